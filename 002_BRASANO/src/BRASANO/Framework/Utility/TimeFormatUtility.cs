@@ -1,0 +1,72 @@
+using System;
+
+namespace BRASANO.Framework.Utility
+{
+    public class TimeFormatUtility
+    {
+        public enum TimeFormat
+        {
+            DcHcMcS,
+            MorWorDorHorM,
+            YsMsD_HcM,
+            DorHcMcS,
+            HcMcS,
+            DorHcMcS_BRASANOTime,
+        }
+
+        /// <summary>
+        /// Fields are TimeSpan remainders, so 90061 gives "1:1:1:1". Negative input yields negative
+        /// fields. Values beyond TimeSpan's range throw OverflowException.
+        /// </summary>
+        public static string ToString(TimeFormat format, long seconds)
+        {
+            var t = TimeSpan.FromSeconds(seconds);
+            switch (format)
+            {
+                case TimeFormat.DcHcMcS:
+                    return string.Format("{0}:{1}:{2}:{3}", t.Days, t.Hours, t.Minutes, t.Seconds);
+
+                case TimeFormat.MorWorDorHorM:
+                    {
+                        if (t.Days >= 30)
+                        {
+                            return "1 mounth";
+                        }
+                        if (t.Days >= 7)
+                        {
+                            return "1 week";
+                        }
+                        if (t.Days > 0)
+                        {
+                            return "1 day";
+                        }
+                        if (t.Hours > 0)
+                        {
+                            return "1 hour";
+                        }
+                        if (t.Minutes > 0)
+                        {
+                            return "1 minute";
+                        }
+                        return $"{t.Seconds} sec";
+                    }
+                case TimeFormat.DorHcMcS:
+                    // The day field is dropped under one day, and fields are unpadded, so 3725
+                    // gives "1:2:5".
+                    if (t.Days > 0)
+                    {
+                        return string.Format("{0}:{1}:{2}:{3}", t.Days, t.Hours, t.Minutes, t.Seconds);
+                    }
+                    return string.Format("{0}:{1}:{2}", t.Hours, t.Minutes, t.Seconds);
+
+                case TimeFormat.HcMcS:
+                    // Fields are zero-padded and days are discarded, so 90061 gives "01:01:01".
+                    return string.Format("{0:00}:{1:00}:{2:00}", t.Hours, t.Minutes, t.Seconds);
+                case TimeFormat.DorHcMcS_BRASANOTime:
+                    return TimeUtility.SecondsToBRASANOTimeFormat(seconds);
+                default:
+                    return string.Empty;
+            }
+        }
+    }
+}

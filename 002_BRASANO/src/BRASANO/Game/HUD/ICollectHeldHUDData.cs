@@ -1,0 +1,7 @@
+namespace BRASANO.Game.HUD
+{
+    public interface ICollectHeldHUDData : ICommonMapHUDData
+    {
+        long CollectRemainTime{ get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+namespace BRASANO.Game.Map
+{
+    /// <summary>
+    /// Unit展示需要的状态
+    /// </summary>
+    public enum UnitStateType
+    {
+        /// <summary>
+        /// Values are implicit from 0, so a new state must be appended to keep the existing
+        /// numbers.
+        /// </summary>
+        Idle = 0,
+        Move,
+        Attack,
+        Death,
+        Destroy,
+        ResCollect,
+        Disappear,
+        
+        //联盟用状态
+        Rally,
+        Reinforce, //驻扎（联盟集结、支援）
+    }
+}

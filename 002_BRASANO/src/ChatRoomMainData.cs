@@ -1,0 +1,7 @@
+/// <summary>
+/// Marker type for notifications with no payload.
+/// </summary>
+public class ChatRoomMainData : IModuleNotifyData
+{
+
+}

@@ -1,0 +1,11 @@
+namespace Doozy.Engine.UI.Base {
+    public enum NamesDatabaseType {
+        /// <summary>
+        /// UIButton is 0, the default of an unset field.
+        /// </summary>
+        UIButton,
+        UICanvas,
+        UIView,
+        UIDrawer
+    }
+}

@@ -1,0 +1,87 @@
+using Unity.UIWidgets.widgets;
+using Unity.UIWidgets.ui;
+using Unity.UIWidgets.painting;
+using Unity.UIWidgets.rendering;
+using Unity.UIWidgets.foundation;
+using TextStyle = Unity.UIWidgets.painting.TextStyle;
+
+namespace Game.Chat
+{
+    /// <summary>
+    /// Immutable configuration for a single-style text label; the state only reads these fields
+    /// back when building.
+    /// </summary>
+    public class ChatTextWidget : StatefulWidget
+    {
+        public readonly string mText;
+        public readonly Alignment mAlignment;
+        public readonly TextStyle mTextStyle;
+        public readonly int mMaxLines;
+
+
+        public ChatTextWidget(string text,float fontSize, Alignment alignment, Color textColor, int maxLines) : base(null)
+        {
+            // The incoming size is scaled by the panel height factor and the global font
+            // multiplier here, so callers pass unscaled sizes and mTextStyle already holds the
+            // final size.
+            fontSize = ChatPanelInfo.FitHeight * fontSize * ChatPanelInfo.FontSizeMultiple;
+            this.mText = text;
+            this.mAlignment = alignment;
+            this.mTextStyle = new TextStyle(true, color: textColor, fontSize: fontSize, fontFamily: "TESTTaipeiSansTCBeta");
+            this.mMaxLines = maxLines;
+        }
+
+        public override State createState()
+        {
+            return new ChatTextWidgetState();
+        }
+    }
+
+    internal class ChatTextWidgetState : State<ChatTextWidget>
+    {
+        private string Text
+        {
+            get
+            {
+                return this.widget.mText;
+            }
+        }
+        private Alignment Alignment
+        {
+            get
+            {
+                return this.widget.mAlignment;
+            }
+        }
+        private TextStyle TextStyle
+        {
+            get
+            {
+                return this.widget.mTextStyle;
+            }
+        }
+        private int MaxLines
+        {
+            get
+            {
+                return this.widget.mMaxLines;
+            }
+        }
+
+        
+        public override Widget build(BuildContext context)
+        {
+            var alignment = this.Alignment;
+            var text = this.Text;
+            var textStyle = this.TextStyle;
+            // Text past maxLines is cut and ends with an ellipsis instead of growing the label.
+            var widget = new Text(text, style: textStyle, maxLines: this.MaxLines, overflow: TextOverflow.ellipsis);
+            
+            Widget text1 = new Align(alignment: alignment, child: widget);
+
+            return text1;
+        }
+    }
+
+
+}

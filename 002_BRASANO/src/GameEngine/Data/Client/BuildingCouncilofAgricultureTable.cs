@@ -1,0 +1,17 @@
+using CryFormGenerater;
+using FlatBuffers;
+using GameEngine.Data.Client;
+
+namespace GameEngine.Data.Client
+{
+    /// <summary>
+    /// Rows are used as loaded, with no extra indexing.
+    /// </summary>
+    [FormTable("m_finance_setting")]
+    public class BuildingCouncilofAgricultureTable : TableBase<BuildingCouncilofAgricultureSource>
+    {
+        public override void Verification()
+        {
+        }
+    }
+}

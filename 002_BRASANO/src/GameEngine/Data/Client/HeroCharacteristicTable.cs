@@ -1,0 +1,7 @@
+namespace GameEngine.Data.Client
+{
+    [FormTable("hero_characteristic")]
+    public class HeroCharacteristicTable : TableBase<HeroCharacteristic>
+    {
+    }
+}

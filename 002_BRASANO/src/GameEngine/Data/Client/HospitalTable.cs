@@ -1,0 +1,16 @@
+using CommonUtility.Database;
+using Main_TableDefine;
+
+namespace GameEngine.Data.Client
+{
+    /// <summary>
+    /// Maps the "hospital" form; Init adds no index.
+    /// </summary>
+    [FormTableAttribute("hospital")]
+    public class HospitalTable : TableBase<Hospital>
+    {
+        public override void Init()
+        {
+        }
+    }
+}

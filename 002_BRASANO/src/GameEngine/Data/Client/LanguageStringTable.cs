@@ -1,0 +1,15 @@
+using CommonUtility.Database;
+using Main_TableDefine;
+
+namespace GameEngine.Data.Client {
+    /// <summary>
+    /// Maps the "language_string" form to LanguageString rows.
+    /// </summary>
+    [FormTableAttribute("language_string")]
+	public class LanguageStringTable : TableBase<LanguageString>{
+        public override void Verification()
+        {
+            
+        }
+	}
+}

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using Main_TableDefine;
+
+namespace GameEngine.Data.Client
+{
+    /// <summary>
+    /// Groups monthly card rows by Group for per-group lookup.
+    /// </summary>
+    [FormTable("monthly_card")]
+    public class MonthlyCardTable : TableBase<MonthlyCard>
+    {
+        private Dictionary<int, List<MonthlyCard>> _dictDataByGroup = new Dictionary<int, List<MonthlyCard>>();
+        private Dictionary<uint, MonthlyCard> _dicDataByMission = new Dictionary<uint, MonthlyCard>();
+
+        public override void Verification()
+        {
+        }
+
+        public override void Init()
+        {
+            // Clearing first lets Init run again without doubling the lists.
+            _dictDataByGroup.Clear();
+            _dicDataByMission.Clear();
+            //根据活动分组
+            foreach (var data in Rows)
+            {
+                if (!_dictDataByGroup.TryGetValue(data.Group, out var list))
+                {
+                    list = new List<MonthlyCard>();
+                    _dictDataByGroup[data.Group] = list;
+                }
+
+                list.Add(data);
+            }
+        }
+
+        /// <summary>
+        /// 获取配置
+        /// </summary>
+        public List<MonthlyCard> GetDataByGroup(int Group)
+        {
+            // Returns null when the group has no rows.
+            if (_dictDataByGroup.TryGetValue(Group, out var data))
+                return data;
+            return null;
+        }
+
+    }
+}

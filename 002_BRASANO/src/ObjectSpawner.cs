@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using FixMath.NET;
+using Framework.Core;
+using Framework.Core.Common;
+using Framework.ED.SG;
+using Game.Common;
+using UnityEngine;
+using UnityEngine.Tilemaps;
+using Main.Game.UI;
+using Main.Game.UI.UIDesigner;
+using UnityEngine.SceneManagement;
+using Main.Game.UI.AddressableLoader;
+#if UNITY_EDITOR
+using UnityEditor;
+#endif
+
+
+public class ObjectSpawner : MonoBehaviour
+{
+    // 要生成的预制体列表
+    public List<GameObject> spawnList = new List<GameObject>();
+    
+    public void IncreaseObject(string name)
+    {
+        
+    for (int i = 0; i < spawnList.Count; i++)
+	{
+        if (spawnList[i].name ==name)
+        {
+                GameObject objFab = GameObject.Instantiate(spawnList[i]);
+                objFab.name = spawnList[i].name;
+                objFab.transform.parent = transform;
+                objFab.transform.position = transform.position;
+                return;
+        }
+	}
+    }
+}

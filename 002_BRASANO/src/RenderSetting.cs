@@ -1,0 +1,6 @@
+using UnityEngine;
+using UnityEngine.Rendering.PostProcessing;
+
+public class RenderSetting
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Server error code handler.
+/// </summary>
+public class ServerErr : CyroRo.Net.ServerErrCode
+{
+}

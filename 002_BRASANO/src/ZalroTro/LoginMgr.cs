@@ -1,0 +1,12 @@
+namespace ZalroTro
+{
+	/// <summary>
+	/// Has no fields or behavior; the constructor does nothing.
+	/// </summary>
+	public class LoginMgr
+	{
+		public LoginMgr()
+		{
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using pure01.Table.Data;
+using GameEngine.Data.Client;
+
+namespace pure01.Table
+{
+
+    /// <summary>
+    /// Table over all_fighting rows with no extra lookups.
+    /// </summary>
+    [FormTable("all_fighting")]
+    public class AllFightingTable : TableBase<AllFighting>
+    {
+        #region override
+        public override void Verification()
+        {
+            if (IFix.WrappersManagerImpl.IsPatched(14461)) { IFix.WrappersManagerImpl.GetPatch(14461).__Gen_Wrap_1(this); return; } 
+        }
+        #endregion
+    }
+}
