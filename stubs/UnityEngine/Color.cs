@@ -1,0 +1,128 @@
+// Stand-in for UnityEngine.Color (Unity engine): RGBA colour with float components.
+using System;
+using System.Globalization;
+
+namespace UnityEngine
+{
+    [Serializable]
+    public struct Color : IEquatable<Color>, IFormattable
+    {
+        public float r;
+        public float g;
+        public float b;
+        public float a;
+
+        public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+        public Color(float r, float g, float b) { this.r = r; this.g = g; this.b = b; a = 1.0F; }
+
+        public static Color red => new Color(1F, 0F, 0F, 1F);
+        public static Color green => new Color(0F, 1F, 0F, 1F);
+        public static Color blue => new Color(0F, 0F, 1F, 1F);
+        public static Color white => new Color(1F, 1F, 1F, 1F);
+        public static Color black => new Color(0F, 0F, 0F, 1F);
+        public static Color yellow => new Color(1F, 0.9215686F, 0.01568628F, 1F);
+        public static Color cyan => new Color(0F, 1F, 1F, 1F);
+        public static Color magenta => new Color(1F, 0F, 1F, 1F);
+        public static Color gray => new Color(.5F, .5F, .5F, 1F);
+        public static Color grey => new Color(.5F, .5F, .5F, 1F);
+        public static Color clear => new Color(0F, 0F, 0F, 0F);
+
+        public float grayscale => 0.299F * r + 0.587F * g + 0.114F * b;
+        public float maxColorComponent => Math.Max(Math.Max(r, g), b);
+        public Color linear => new Color(Mathf.GammaToLinearSpace(r), Mathf.GammaToLinearSpace(g), Mathf.GammaToLinearSpace(b), a);
+        public Color gamma => new Color(Mathf.LinearToGammaSpace(r), Mathf.LinearToGammaSpace(g), Mathf.LinearToGammaSpace(b), a);
+
+        public float this[int index]
+        {
+            get
+            {
+                switch (index)
+                {
+                    case 0: return r;
+                    case 1: return g;
+                    case 2: return b;
+                    case 3: return a;
+                    default: throw new IndexOutOfRangeException("Invalid Color index(" + index + ")!");
+                }
+            }
+            set
+            {
+                switch (index)
+                {
+                    case 0: r = value; break;
+                    case 1: g = value; break;
+                    case 2: b = value; break;
+                    case 3: a = value; break;
+                    default: throw new IndexOutOfRangeException("Invalid Color index(" + index + ")!");
+                }
+            }
+        }
+
+        public static Color Lerp(Color a, Color b, float t) => LerpUnclamped(a, b, Mathf.Clamp01(t));
+        public static Color LerpUnclamped(Color a, Color b, float t)
+            => new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
+
+        public static void RGBToHSV(Color rgbColor, out float H, out float S, out float V)
+        {
+            float max = Math.Max(rgbColor.r, Math.Max(rgbColor.g, rgbColor.b));
+            float min = Math.Min(rgbColor.r, Math.Min(rgbColor.g, rgbColor.b));
+            float delta = max - min;
+            V = max;
+            S = max > 0 ? delta / max : 0;
+            if (delta <= 0) { H = 0; return; }
+            float h;
+            if (max == rgbColor.r) h = (rgbColor.g - rgbColor.b) / delta;
+            else if (max == rgbColor.g) h = 2f + (rgbColor.b - rgbColor.r) / delta;
+            else h = 4f + (rgbColor.r - rgbColor.g) / delta;
+            h /= 6f;
+            if (h < 0) h += 1f;
+            H = h;
+        }
+        public static Color HSVToRGB(float H, float S, float V) => HSVToRGB(H, S, V, true);
+        public static Color HSVToRGB(float H, float S, float V, bool hdr)
+        {
+            Color c = white;
+            if (S == 0) { c.r = c.g = c.b = V; return c; }
+            if (V == 0) { c.r = c.g = c.b = 0; return c; }
+            float h = H * 6f;
+            int i = (int)Math.Floor(h);
+            float f = h - i;
+            float p = V * (1 - S), q = V * (1 - S * f), t = V * (1 - S * (1 - f));
+            switch (((i % 6) + 6) % 6)
+            {
+                case 0: c.r = V; c.g = t; c.b = p; break;
+                case 1: c.r = q; c.g = V; c.b = p; break;
+                case 2: c.r = p; c.g = V; c.b = t; break;
+                case 3: c.r = p; c.g = q; c.b = V; break;
+                case 4: c.r = t; c.g = p; c.b = V; break;
+                default: c.r = V; c.g = p; c.b = q; break;
+            }
+            if (!hdr) { c.r = Mathf.Clamp01(c.r); c.g = Mathf.Clamp01(c.g); c.b = Mathf.Clamp01(c.b); }
+            return c;
+        }
+
+        public static Color operator +(Color a, Color b) => new Color(a.r + b.r, a.g + b.g, a.b + b.b, a.a + b.a);
+        public static Color operator -(Color a, Color b) => new Color(a.r - b.r, a.g - b.g, a.b - b.b, a.a - b.a);
+        public static Color operator *(Color a, Color b) => new Color(a.r * b.r, a.g * b.g, a.b * b.b, a.a * b.a);
+        public static Color operator *(Color a, float b) => new Color(a.r * b, a.g * b, a.b * b, a.a * b);
+        public static Color operator *(float b, Color a) => new Color(a.r * b, a.g * b, a.b * b, a.a * b);
+        public static Color operator /(Color a, float b) => new Color(a.r / b, a.g / b, a.b / b, a.a / b);
+        public static bool operator ==(Color lhs, Color rhs) => (Vector4)lhs == (Vector4)rhs;
+        public static bool operator !=(Color lhs, Color rhs) => !(lhs == rhs);
+        public static implicit operator Vector4(Color c) => new Vector4(c.r, c.g, c.b, c.a);
+        public static implicit operator Color(Vector4 v) => new Color(v.x, v.y, v.z, v.w);
+
+        public override bool Equals(object other) => other is Color c && Equals(c);
+        public bool Equals(Color other) => r.Equals(other.r) && g.Equals(other.g) && b.Equals(other.b) && a.Equals(other.a);
+        public override int GetHashCode() => ((Vector4)this).GetHashCode();
+
+        public override string ToString() => ToString(null, null);
+        public string ToString(string format) => ToString(format, null);
+        public string ToString(string format, IFormatProvider formatProvider)
+        {
+            if (string.IsNullOrEmpty(format)) format = "F3";
+            if (formatProvider == null) formatProvider = CultureInfo.InvariantCulture.NumberFormat;
+            return string.Format("RGBA({0}, {1}, {2}, {3})", r.ToString(format, formatProvider), g.ToString(format, formatProvider), b.ToString(format, formatProvider), a.ToString(format, formatProvider));
+        }
+    }
+}
