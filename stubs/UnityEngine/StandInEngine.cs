@@ -495,9 +495,22 @@ namespace UnityEngine
                 {
                     c.m_WaitObject = null;
                     Step(c);
+                    if (c.m_Done) ResumeWaitersOf(c);
                 }
             }
             s_Coroutines.RemoveAll(c => c.m_Done);
+        }
+
+        // A coroutine that yielded another one goes on as soon as that one ends.
+        static void ResumeWaitersOf(Coroutine finished)
+        {
+            foreach (Coroutine w in s_Coroutines.ToArray())
+            {
+                if (w.m_Done || w.m_Wait != Coroutine.Wait.Coroutine || w.m_WaitObject != finished || OwnerGone(w)) continue;
+                w.m_WaitObject = null;
+                Step(w);
+                if (w.m_Done) ResumeWaitersOf(w);
+            }
         }
 
         // ---- Invoke ----
