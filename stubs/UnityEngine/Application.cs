@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.Application (Unity engine): a desktop player that is running.
 // dataPath = <project root>/Assets (StandInEngine.ProjectRoot), streamingAssetsPath = dataPath/StreamingAssets,
-// persistentDataPath and temporaryCachePath under <system temp>/StandInUnity/<companyName>/<productName>/.
+// persistentDataPath and temporaryCachePath under <system temp>/StandInUnity/<companyName>/<productName>/
+// (or under the folder the environment variable GAME_PERSISTENT_DATA_PATH names, so runs can be kept apart).
 // Quit asks the player loop to stop (StandInEngine.QuitRequested); OpenURL only logs.
 using System;
 using System.IO;
@@ -80,6 +81,15 @@ namespace UnityEngine
         public static string dataPath => Path.Combine(StandInEngine.ProjectRoot, "Assets").Replace('\\', '/');
         public static string streamingAssetsPath => dataPath + "/StreamingAssets";
 
+        static string StandInDataRoot
+        {
+            get
+            {
+                string env = Environment.GetEnvironmentVariable("GAME_PERSISTENT_DATA_PATH");
+                return !string.IsNullOrEmpty(env) ? Path.GetFullPath(env) : Path.Combine(Path.GetTempPath(), "StandInUnity", companyName, productName);
+            }
+        }
+
         static string s_PersistentDataPath;
         public static string persistentDataPath
         {
@@ -87,7 +97,7 @@ namespace UnityEngine
             {
                 if (s_PersistentDataPath == null)
                 {
-                    string p = Path.Combine(Path.GetTempPath(), "StandInUnity", companyName, productName, "persistent");
+                    string p = Path.Combine(StandInDataRoot, "persistent");
                     Directory.CreateDirectory(p);
                     s_PersistentDataPath = p.Replace('\\', '/');
                 }
@@ -102,7 +112,7 @@ namespace UnityEngine
             {
                 if (s_TemporaryCachePath == null)
                 {
-                    string p = Path.Combine(Path.GetTempPath(), "StandInUnity", companyName, productName, "cache");
+                    string p = Path.Combine(StandInDataRoot, "cache");
                     Directory.CreateDirectory(p);
                     s_TemporaryCachePath = p.Replace('\\', '/');
                 }

@@ -17,7 +17,7 @@ namespace UnityEngine
 
             public void LogException(Exception exception, Object context)
             {
-                Write(LogType.Exception, exception.GetType().FullName + ": " + exception.Message, exception.ToString());
+                Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.ToString());
             }
         }
 
@@ -37,7 +37,12 @@ namespace UnityEngine
             lock (s_Lock)
             {
                 Console.Out.WriteLine(prefix + message);
-                if (type == LogType.Exception && stackTrace != null) Console.Out.WriteLine(stackTrace);
+                if (type == LogType.Exception && stackTrace != null)
+                {
+                    // the message is already on the first line
+                    int nl = stackTrace.IndexOf('\n');
+                    if (nl >= 0) Console.Out.WriteLine(stackTrace.Substring(nl + 1).TrimEnd());
+                }
             }
             Application.RaiseLog(message, stackTrace ?? string.Empty, type);
         }
