@@ -1,0 +1,32 @@
+// Stand-in for the InjectFix (IFix) runtime's WrappersManagerImpl: the methods that IFix injected
+// into the game ask IsPatched(id) and, when a loaded patch holds that id, call it through GetPatch(id).
+using System.Collections.Generic;
+
+namespace IFix
+{
+    public static class WrappersManagerImpl
+    {
+        static readonly Dictionary<int, object> patches = new Dictionary<int, object>();
+
+        public static bool IsPatched(int id)
+        {
+            lock (patches) return patches.ContainsKey(id);
+        }
+
+        // The injected calls name generated wrappers (__Gen_Wrap_N) of the patch object: bound at run time.
+        public static dynamic GetPatch(int id)
+        {
+            lock (patches) return patches[id];
+        }
+
+        public static void SetPatch(int id, object wrapper)
+        {
+            lock (patches) patches[id] = wrapper;
+        }
+
+        public static void Clear()
+        {
+            lock (patches) patches.Clear();
+        }
+    }
+}
