@@ -7,7 +7,7 @@ using CyroRo.Config;
 using ZalroTro.Command;
 using CyroRo.Command;
 using ZalroTro.Platform;
-using ZalroTro.LitJson;
+using LitJson;
 using CyroRo.Config.MachineInternal;
 
 /// <summary>

@@ -308,6 +308,7 @@ public class Main_TableDefine {
 
 		public enum BuffRemoveOrderCmd
 		{
+			None = 0,
 			RemoveBuff = 1,
 			AddBuff = 2,
 		}

@@ -1,4 +1,3 @@
-using FormSystem.Table;
 using BRASANO.Game.Map;
 using System;
 using System.Collections.Generic;

@@ -19,7 +19,7 @@ using Game.Zone;
 using Google.Protobuf;
 using Google.Protobuf.WellKnownTypes;
 using Main;
-using Main.Game.Common.CommonDefine;
+using static Main.Game.Common.CommonDefine;
 using Main.Game.Shared.OpCode;
 using NetworkModule;
 using ProtoHandler;

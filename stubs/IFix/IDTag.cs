@@ -4,11 +4,11 @@ using System;
 namespace IFix.Core
 {
     [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
-    public class IDTag : Attribute
+    public class IDTagAttribute : Attribute
     {
         public int ID { get; }
 
-        public IDTag(int id)
+        public IDTagAttribute(int id)
         {
             ID = id;
         }

@@ -3,7 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-using ZalroTro.LitJson;
+using LitJson;
 using UJUnitySDK.Models;
 
 using CyroRo.Net;

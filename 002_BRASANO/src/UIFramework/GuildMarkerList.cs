@@ -2,7 +2,7 @@ namespace UIFramework
 {
     using System;
     using System.Collections.Generic;
-    using Main.Game.Common.CommonDefine;
+    using static Main.Game.Common.CommonDefine;
 
     using Game.Protobuf.Types;
 

@@ -1,6 +1,6 @@
 using CommonUtility;
 using GameEngine.Data.Client;
-using Main_TableDefine;
+using static Main_TableDefine;
 using UnityEngine;
 
 namespace UIFramework

@@ -1,7 +1,7 @@
 using BRASANO.Game.Map;
 using UnityEngine;
-using Main.Game.Common.CommonDefine;
-using Main.Game.Common.CommonDefine.BattleDef;
+using static Main.Game.Common.CommonDefine;
+using static Main.Game.Common.CommonDefine.BattleDef;
 
 namespace UIFramework
 {

@@ -8,7 +8,7 @@ using UnityEngine;
 using ZalroTro;
 using ZalroTro.Utils;
 using ZalroTro.Platform;
-using ZalroTro.LitJson;
+using LitJson;
 using CyroRo;
 using CyroRo.Config;
 using CyroRo.Net;

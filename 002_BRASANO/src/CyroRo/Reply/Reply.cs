@@ -5,7 +5,7 @@ using CyroRo.PageManager;
 using CyroRo.Service;
 using CyroRo.Utils;
 using ZalroTro;
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Platform;
 using System;
 using System.Collections;

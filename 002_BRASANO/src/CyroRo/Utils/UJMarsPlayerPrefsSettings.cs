@@ -1,7 +1,7 @@
 using System.Net.Sockets;
 using UnityEngine;
 using UnityEngine.UI;
-using ZalroTro.LitJson;
+using LitJson;
 using CyroRo.GUIWidget;
 using CyroRo.PageManager;
 using CyroRo.Net;

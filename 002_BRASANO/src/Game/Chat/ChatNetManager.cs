@@ -25,7 +25,7 @@ using GameEngine.Source;
 using Game;
 using Game.Protobuf.Types;
 using Game.Data;
-using Main_TableDefine;
+using static Main_TableDefine;
 using Main.Game.Common;
 using Main.Game.Shared;
 using Telveza.BaseServer.Net;

@@ -1,6 +1,6 @@
 using Common;
 using Game.UI;
-using Main.Game.Common.CommonDefine;
+using static Main.Game.Common.CommonDefine;
 using Proto;
 using ShortcutExtension;
 using Game.RiverChannel;

@@ -2,7 +2,6 @@ namespace Main.Game
 {
     using UnityEngine;
     using Game.Common;
-    using cmd;
 
     public class TableDefine
     {

@@ -4,7 +4,7 @@ namespace ZalroTro.WebServiceAction
     using System.Text;
     using CyroRo.Login;
     using ZalroTro.Command;
-    using ZalroTro.LitJson;
+    using LitJson;
     using ZalroTro.TV;
     using UnityEngine;
     using ZalroTro.Mail;

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
-using pure01.Table.Data;
+using GameEngine.Data;
 using GameEngine.Data.Client;
 
-namespace pure01.Table
+namespace GameEngine.Data.Client
 {
 
     /// <summary>

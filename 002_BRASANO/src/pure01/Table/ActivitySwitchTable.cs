@@ -1,7 +1,7 @@
-using pure01.Table.Data;
+using GameEngine.Data;
 using GameEngine.Data.Client;
 
-namespace pure01.Table
+namespace GameEngine.Data.Client
 {
     /// <summary>
     /// Table over activity_switch rows with no extra index; Init is overridden only so it can be

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
-using pure01.Table.Data;
+using GameEngine.Data;
 using GameEngine.Data.Client;
 using UnityEngine;
 
-namespace pure01.Table
+namespace GameEngine.Data.Client
 {
 
     /// <summary>

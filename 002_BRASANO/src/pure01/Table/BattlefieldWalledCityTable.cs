@@ -1,7 +1,7 @@
-using pure01.Table.Data;
+using GameEngine.Data;
 using GameEngine.Data.Client;
 
-namespace pure01.Table
+namespace GameEngine.Data.Client
 {
     /// <summary>
     /// Table over battlefield_walledcity rows; it only overrides Verification.

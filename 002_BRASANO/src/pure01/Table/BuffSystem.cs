@@ -1,7 +1,6 @@
-using pure01.Action.Exprs;
 using GameEngine.Data.Client;
 
-namespace pure01.Table
+namespace GameEngine.Data.Client
 {
     /// <summary>
     /// One buff order command with up to five integer parameters; unused slots default to 0.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using BRASANO.Game.Map;
 using BRASANO.Game.Common;
 using UnityEngine;
-using Main.Game.Common.CommonDefine;
+using static Main.Game.Common.CommonDefine;
 
 namespace BRASANO.Game.HUD
 {

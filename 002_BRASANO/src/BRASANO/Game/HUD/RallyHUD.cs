@@ -1,6 +1,6 @@
 using ClientSystem;
 using Framework.Logic.LOD;
-using Main.Game.Common.CommonDefine;
+using static Main.Game.Common.CommonDefine;
 using BRASANO.Game.Map;
 using UnityEngine;
 using UnityEngine.UI;

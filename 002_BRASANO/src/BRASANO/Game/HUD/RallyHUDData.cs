@@ -2,7 +2,7 @@ using System;
 using BRASANO.Game.Map;
 using BRASANO.Game.Common;
 using UnityEngine;
-using Main.Game.Common.CommonDefine;
+using static Main.Game.Common.CommonDefine;
 
 namespace BRASANO.Game.HUD
 {

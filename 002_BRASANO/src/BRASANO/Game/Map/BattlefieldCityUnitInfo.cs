@@ -1,5 +1,5 @@
 using ClientSystem;
-using Main.Game.Common.CommonDefine;
+using static Main.Game.Common.CommonDefine;
 using BRASANO.Game.HUD;
 using BRASANO.UI;
 using System;

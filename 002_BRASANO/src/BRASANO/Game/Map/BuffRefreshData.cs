@@ -1,4 +1,4 @@
-using Main_TableDefine;
+using static Main_TableDefine;
 using System.Collections.Generic;
 
 namespace BRASANO.Game.Map

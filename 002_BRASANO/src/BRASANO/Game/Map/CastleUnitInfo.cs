@@ -1,6 +1,6 @@
 using System;
 using Game.Protobuf.Entity;
-using Main_TableDefine.BuffSystemDef;
+using static Main_TableDefine.BuffSystemDef;
 using UnityEngine;
 using BRASANO.Game.HUD;
 using Game.Protobuf.Types;

@@ -6,7 +6,7 @@ using TableConfig;
 using UnityEngine;
 using Game.Protobuf.Entity;
 using BRASANO.HotFix;
-using Main_TableDefine.PublicDef;
+using static Main_TableDefine.PublicDef;
 
 namespace BRASANO.Game.Map
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Main.Game.Common.CommonDefine;
+using static Main.Game.Common.CommonDefine;
 
 namespace BRASANO.Game.Map
 {

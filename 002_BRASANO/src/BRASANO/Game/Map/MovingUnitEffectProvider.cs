@@ -1,5 +1,5 @@
 using UnityEngine;
-using Main.Game.Common.CommonDefine;
+using static Main.Game.Common.CommonDefine;
 
 namespace BRASANO.Game.Map
 {

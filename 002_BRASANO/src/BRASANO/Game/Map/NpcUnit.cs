@@ -6,7 +6,7 @@ using GameEngine.Data.Client;
 using GameEngine.Data.Utility;
 using Main;
 using Main.Game.Common;
-using Main_TableDefine;
+using static Main_TableDefine;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,8 +1,8 @@
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using GameEngine.Data.Client;
-using Main.Game.Common.CommonDefine;
-using Main.Game.CommonDefine;
+using static Main.Game.Common.CommonDefine;
+using static Main.Game.Common.CommonDefine;
 using UnityEngine;
 using static global::ClientSystem.GameConfig;
 using System.Collections;

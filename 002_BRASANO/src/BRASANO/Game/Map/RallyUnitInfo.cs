@@ -1,6 +1,6 @@
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
-using Main.Game.Common.CommonDefine;
+using static Main.Game.Common.CommonDefine;
 using BRASANO.Game.HUD;
 using System.Collections.Generic;
 using UIFramework;

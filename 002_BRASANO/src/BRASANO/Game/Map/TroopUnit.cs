@@ -6,7 +6,7 @@ using Game.Protobuf.Types;
 using GameEngine.Data.Client;
 using GameEngine.Data.Client.Buff;
 using UnityEngine;
-using Main_TableDefine;
+using static Main_TableDefine;
 using Main.Game.Common;
 using BRASANO.Game.Avatar;
 using BRASANO.Game.Common;

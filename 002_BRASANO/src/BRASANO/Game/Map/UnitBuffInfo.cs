@@ -4,7 +4,7 @@ using GameEngine.Data.Client;
 using Game.Protobuf.Entity;
 using Google.Protobuf.WellKnownTypes;
 using UnityEngine;
-using Main_TableDefine.BuffSystemDef;
+using static Main_TableDefine.BuffSystemDef;
 
 using Timestamp = Google.Protobuf.WellKnownTypes.Timestamp;
 using Main.Game.Common;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Main_TableDefine.BuffSystemDef;
+using static Main_TableDefine.BuffSystemDef;
 using BRASANO.Game;
 using UnityEngine;
 using UnityEngine.UI;

@@ -13,7 +13,7 @@ using System.Collections.Generic;
 using UIFramework;
 using UnityEngine;
 using ClientSystem;
-using Main.Game.Common.CommonDefine.EntityDef;
+using static Main.Game.Common.CommonDefine.EntityDef;
 using DG.Tweening;
 using Main.Scene.Map;
 using ResourceManagerSystem;

@@ -1,6 +1,6 @@
 namespace Game.FlatBuffer.Types
 {
-    using global::FlatBuffers;
+    using global::Google.FlatBuffers;
 
     public struct MapAttributeData : IFlatbufferObject
     {
@@ -36,7 +36,7 @@ namespace Game.FlatBuffer.Types
     {
         private Table __p;
         public ByteBuffer ByteBuffer { get { return __p.bb; } }
-        public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_2_0_0(); }
+        public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
         public static MapAttributeDatas GetRootAsMapAttributeDatas(ByteBuffer _bb) { return GetRootAsMapAttributeDatas(_bb, new MapAttributeDatas()); }
         /// <summary>
         /// The root offset is read at the buffer's current Position and added to it, so Position
@@ -144,7 +144,7 @@ namespace Game.FlatBuffer.Types
     {
         private Table __p;
         public ByteBuffer ByteBuffer { get { return __p.bb; } }
-        public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_2_0_0(); }
+        public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
         public static MapBlockDatas GetRootAsMapBlockDatas(ByteBuffer _bb) { return GetRootAsMapBlockDatas(_bb, new MapBlockDatas()); }
         public static MapBlockDatas GetRootAsMapBlockDatas(ByteBuffer _bb, MapBlockDatas obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
         public void __init(int _i, ByteBuffer _bb)

@@ -3,7 +3,7 @@ namespace Game.FlatBuffer.Types
 
 using global::System;
 using global::System.Collections.Generic;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 /// <summary>
 /// Read-only view over a FlatBuffers table holding one vector of MapCastleData structs; it copies
@@ -13,7 +13,7 @@ public struct MapCastleDatas : IFlatbufferObject
 {
   private Table __p;
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
-  public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_2_0_0(); }
+  public static void ValidateVersion() { FlatBufferConstants.FLATBUFFERS_25_2_10(); }
   public static MapCastleDatas GetRootAsMapCastleDatas(ByteBuffer _bb) { return GetRootAsMapCastleDatas(_bb, new MapCastleDatas()); }
   /// <summary>
   /// The first int at Position is the offset from there to the root table.

@@ -5,7 +5,7 @@ using Google.Protobuf.Reflection;
 using System;
 using System.Diagnostics;
 
-namespace Game.Protobuf.Entity;
+namespace Game.Protobuf.Entity {
 
 /// <summary>Holder for reflection information generated from ZoneCommon.proto</summary>
 public static class ZoneCommonReflection
@@ -567,3 +567,4 @@ public sealed class ZoneMovingProgress : IMessage<ZoneMovingProgress>
 }
 
 #endregion
+}

@@ -32,7 +32,7 @@ namespace Game.Protobuf.Types {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public static pb::MessageDescriptor Descriptor {
+    public static global::Google.Protobuf.Reflection.MessageDescriptor Descriptor {
       // Index 0 ties this class to the first message type in its file descriptor. Reordering the
       // message types in that file would point this at the wrong descriptor.
       get { return global::Game.Protobuf.Types.M2CBattleRoundInfoReflection.Descriptor.MessageTypes[0]; }
@@ -40,7 +40,7 @@ namespace Game.Protobuf.Types {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    pb::MessageDescriptor pb::IMessage.Descriptor {
+    global::Google.Protobuf.Reflection.MessageDescriptor pb::IMessage.Descriptor {
       get { return Descriptor; }
     }
 

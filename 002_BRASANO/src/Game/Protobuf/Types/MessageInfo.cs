@@ -99,7 +99,6 @@ namespace Game.Protobuf.Types {
     /// <summary>
     ///消息类型
     /// </summary>
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public const int TypeFieldNumber = 1;
@@ -126,7 +125,6 @@ namespace Game.Protobuf.Types {
     /// <summary>
     ///文字图片表情贴纸语音
     /// </summary>
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public const int ContentFieldNumber = 2;
@@ -156,7 +154,6 @@ namespace Game.Protobuf.Types {
     /// <summary>
     ///发送时间
     /// </summary>
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public const int TimeFieldNumber = 3;
@@ -186,7 +183,6 @@ namespace Game.Protobuf.Types {
     /// <summary>
     ///分享标题
     /// </summary>
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public const int ShareTitleFieldNumber = 4;
@@ -211,7 +207,6 @@ namespace Game.Protobuf.Types {
     /// <summary>
     ///分享坐标X
     /// </summary>
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public const int ShareCoordinateXFieldNumber = 5;
@@ -235,7 +230,6 @@ namespace Game.Protobuf.Types {
     /// <summary>
     ///分享坐标Z
     /// </summary>
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public const int ShareCoordinateZFieldNumber = 6;
@@ -259,7 +253,6 @@ namespace Game.Protobuf.Types {
     /// <summary>
     ///分享uid
     /// </summary>
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public const int ShareUidFieldNumber = 7;
@@ -287,7 +280,6 @@ namespace Game.Protobuf.Types {
     /// <summary>
     ///世界boss信息
     /// </summary>
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public const int WorldBossInfoFieldNumber = 8;
@@ -313,7 +305,6 @@ namespace Game.Protobuf.Types {
     /// <summary>
     ///帮派城主
     /// </summary>
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public const int GuildCityInfoFieldNumber = 9;
@@ -337,7 +328,6 @@ namespace Game.Protobuf.Types {
     /// <summary>
     ///公会宝箱
     /// </summary>
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public const int GuildChestInfoFieldNumber = 10;
@@ -361,7 +351,6 @@ namespace Game.Protobuf.Types {
     /// <summary>
     ///扭蛋
     /// </summary>
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public const int GachaInfoFieldNumber = 11;

@@ -1,4 +1,4 @@
-using Main_TableDefine;
+using static Main_TableDefine;
 
 namespace Game.Shared.Buff
 {

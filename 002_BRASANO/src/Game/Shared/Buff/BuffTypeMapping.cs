@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using GameEngine.Data.Client;
-using Main_TableDefine;
-using Main_TableDefine.CharDefine;
-using Main_TableDefine.BuffSystemDef;
+using static Main_TableDefine;
+using static Main_TableDefine.CharDefine;
+using static Main_TableDefine.BuffSystemDef;
 using Deploy;
 
 namespace Game.Shared.Buff

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Main_TableDefine.BuffSystemDef;
+using static Main_TableDefine.BuffSystemDef;
 
 namespace Game.Shared.Buff
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using CryFormGenerater;
-using FlatBuffers;
+using Google.FlatBuffers;
 using GameEngine.Data.Client;
 using System.Linq;
 

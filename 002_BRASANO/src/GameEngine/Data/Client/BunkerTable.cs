@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CryFormGenerater;
 using GameEngine.Data.Client;
 
 namespace GameEngine.Data.Client

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CryFormGenerater;
 
 namespace GameEngine.Data.Client
 {

@@ -1,4 +1,3 @@
-using CryFormGenerater;
 
 namespace GameEngine.Data.Client
 {

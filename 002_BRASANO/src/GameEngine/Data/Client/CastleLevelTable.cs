@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using CryFormGenerater;
 using GameEngine.Data.Client;
 
 namespace GameEngine.Data.Client

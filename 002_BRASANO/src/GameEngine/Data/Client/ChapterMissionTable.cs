@@ -1,4 +1,3 @@
-using CryFormGenerater;
 using GameEngine.Data.Client;
 
 namespace GameEngine.Data.Client

@@ -1,5 +1,4 @@
-using CryFormGenerater;
-using FlatBuffers;
+using Google.FlatBuffers;
 using GameEngine.Data.Client;
 
 namespace GameEngine.Data.Client

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using GameEngine.DataStructure;
 using UnityEngine;
 namespace GameEngine.Data.Client
 {

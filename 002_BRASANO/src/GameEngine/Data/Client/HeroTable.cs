@@ -1,5 +1,4 @@
-using CommonUtility.Database;
-using Main_TableDefine;
+using static Main_TableDefine;
 
 namespace GameEngine.Data.Client
 {

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using CommonUtility.Database;
-using Main_TableDefine;
+using static Main_TableDefine;
 
 namespace GameEngine.Data.Client
 {

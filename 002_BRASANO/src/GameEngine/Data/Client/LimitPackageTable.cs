@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using CommonUtility.Database;
-using Main_TableDefine;
+using static Main_TableDefine;
 
 namespace GameEngine.Data.Client
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Main_TableDefine;
+using static Main_TableDefine;
 
 namespace GameEngine.Data.Client
 {

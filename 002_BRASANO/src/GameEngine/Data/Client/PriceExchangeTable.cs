@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Main_TableDefine;
+using static Main_TableDefine;
 
 namespace GameEngine.Data.Client
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CommonUtility;
-using Main_TableDefine;
+using static Main_TableDefine;
 
 namespace GameEngine.Data.Client
 {

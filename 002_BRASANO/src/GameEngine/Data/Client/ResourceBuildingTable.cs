@@ -1,5 +1,5 @@
 using CommonUtility;
-using Main.Game.TableDefine;
+using static Main.Game.TableDefine;
 
 namespace GameEngine.Data.Client
 {

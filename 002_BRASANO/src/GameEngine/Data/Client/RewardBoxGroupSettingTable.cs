@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using CommonUtility;
-using Main_TableDefine;
+using static Main_TableDefine;
 
 namespace GameEngine.Data.Client
 {

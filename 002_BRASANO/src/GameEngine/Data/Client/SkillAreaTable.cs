@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using CommonUtility;
-using Main_TableDefine;
+using static Main_TableDefine;
 using TableDefine = Main.Game.TableDefine;
 
 namespace GameEngine.Data.Client

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Collections.Generic;
 using CommonUtility;
-using GameEngine.Vo;
 using TableDefine = Main.Game.TableDefine;
 
 namespace GameEngine.Data.Client

@@ -1,4 +1,3 @@
-using roto;
 using System;
 using System.Diagnostics;
 using System.Text;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GameEngine.Common;
 using Main.Game.Common;
 using UnityEngine;
 

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using GameEngine.Common;
-using GameEngine.Data.PBGenerated;
 using Main.Game.Common;
 using UnityEngine;
 

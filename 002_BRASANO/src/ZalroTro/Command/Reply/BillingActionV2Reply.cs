@@ -1,6 +1,6 @@
 using FlatBuffers;
 using CyroRo.Net;
-using ZalroTro.LitJson;
+using LitJson;
 using System;
 using UnityEngine;
 

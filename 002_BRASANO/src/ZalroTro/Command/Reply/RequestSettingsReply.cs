@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ZalroTro;
 using ZalroTro.DSS;
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Platform;
 using UnityEngine;
 using CyroRo.Utils;
