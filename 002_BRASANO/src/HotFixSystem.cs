@@ -16,7 +16,6 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using EnhancedUI.EnhancedScroller;
 using CommonUtility;
-using ILRuntime.Mono.Cecil;
 using Lean.Touch;
 using ZalroTro.Platform;
 using Telveza.BaseServer.Net;

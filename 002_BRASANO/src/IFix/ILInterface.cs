@@ -29,7 +29,7 @@
         /// Stores eighteen method ids next to the AnonymousStorey state handed to the base
         /// constructor.
         /// </summary>
-        public class ILFixInterfaceBridge : AnonymousStorey, IEnumerator<object>, IEnumerator, IDisposable, IAsyncStateMachine, IEnumerable<SharpNav.Geometry.Triangle3>, IEnumerator<SharpNav.Geometry.Triangle3>, IEnumerable, IEnumerable<Brivario.Path.FinderPoint>, IEnumerator<Brivario.Path.FinderPoint>, IEnumerable<SharpNav.CompactSpan>, IEnumerator<SharpNav.CompactSpan>, IEnumerable<GameEngine.Data.Client.ItemSource>, IEnumerator<GameEngine.Data.Client.ItemSource>, IEnumerable<Unihan.CharStroke>, IEnumerator<Unihan.CharStroke>{
+        public partial class ILFixInterfaceBridge : AnonymousStorey, IEnumerator<object>, IEnumerator, IDisposable, IAsyncStateMachine, IEnumerable<SharpNav.Geometry.Triangle3>, IEnumerator<SharpNav.Geometry.Triangle3>, IEnumerable, IEnumerable<Brivario.Path.FinderPoint>, IEnumerator<Brivario.Path.FinderPoint>, IEnumerable<SharpNav.CompactSpan>, IEnumerator<SharpNav.CompactSpan>, IEnumerable<GameEngine.Data.Client.ItemSource>, IEnumerator<GameEngine.Data.Client.ItemSource>, IEnumerable<Unihan.CharStroke>, IEnumerator<Unihan.CharStroke>{
             int methodId_0;
             int methodId_1;
             int methodId_2;

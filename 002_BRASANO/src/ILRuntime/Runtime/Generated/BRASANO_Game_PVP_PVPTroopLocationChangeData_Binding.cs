@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Reflection;
 using System.Collections.Generic;
-using ILRuntime.Reflection;
 using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
@@ -15,7 +14,7 @@ namespace ILRuntime.Runtime.Generated
     /// Binds PVPTroopLocationChangeData so interpreted script code can read and write its two
     /// location fields and construct it without reflection.
     /// </summary>
-    class BRASANO_Game_PVP_PVPTroopLocationChangeData_Binding
+    unsafe class BRASANO_Game_PVP_PVPTroopLocationChangeData_Binding
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {

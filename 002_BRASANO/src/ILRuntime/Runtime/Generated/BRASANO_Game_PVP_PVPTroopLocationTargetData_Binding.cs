@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Reflection;
 using System.Collections.Generic;
-using ILRuntime.Reflection;
 using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
@@ -15,7 +14,7 @@ namespace ILRuntime.Runtime.Generated
     /// Binds PVPTroopLocationTargetData's single Location field and its parameterless constructor
     /// for script code.
     /// </summary>
-    class BRASANO_Game_PVP_PVPTroopLocationTargetData_Binding
+    unsafe class BRASANO_Game_PVP_PVPTroopLocationTargetData_Binding
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Reflection;
 using System.Collections.Generic;
-using ILRuntime.Reflection;
 using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
@@ -15,7 +14,7 @@ namespace ILRuntime.Runtime.Generated
     /// Binds PVPTroopSetupData: a uint Location plus two protobuf message references, one for the
     /// removed troop and one for the added troop.
     /// </summary>
-    class BRASANO_Game_PVP_PVPTroopSetupData_Binding
+    unsafe class BRASANO_Game_PVP_PVPTroopSetupData_Binding
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Reflection;
 using System.Collections.Generic;
-using ILRuntime.Reflection;
 using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
@@ -11,7 +10,7 @@ using ILRuntime.CLR.Utils;
 using ILRuntime.Runtime;
 namespace ILRuntime.Runtime.Generated
 {
-    partial class BRASANO_Game_Zone_TroopTipData_Binding
+    unsafe partial class BRASANO_Game_Zone_TroopTipData_Binding
     {
         /// <summary>
         /// Registers field access for TroopTipData only; no constructor redirection is set up here.

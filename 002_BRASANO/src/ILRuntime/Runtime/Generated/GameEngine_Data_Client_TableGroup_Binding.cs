@@ -7,11 +7,10 @@ using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
 using ILRuntime.Runtime.Stack;
-using ILRuntime.Reflection;
 using ILRuntime.CLR.Utils;
 namespace ILRuntime.Runtime.Generated
 {
-    partial class GameEngine_Data_Client_TableGroup_Binding
+    unsafe partial class GameEngine_Data_Client_TableGroup_Binding
     {
         /// <summary>
         /// Registers, for each table field of TableGroup, a reflection getter and setter plus a

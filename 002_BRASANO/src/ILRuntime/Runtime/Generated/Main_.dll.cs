@@ -3,8 +3,6 @@ namespace ILRuntime.Runtime.Generated
     using global::System;
     using global::System.Collections.Generic;
     using global::System.Reflection;
-    using global::ILRuntime.Reflection;
-    using global::ILRuntime.CLR.Reflection;
     using global::ILRuntime.Runtime.Enviorment;
     using global::ILRuntime.Runtime.Intepreter;
     using global::ILRuntime.CLR.Method;

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using ILRuntime.Reflection;
 using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;

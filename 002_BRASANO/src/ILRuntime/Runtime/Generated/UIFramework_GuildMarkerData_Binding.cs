@@ -6,7 +6,6 @@ using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
 using ILRuntime.Runtime.Stack;
 using UIFramework;
-using ILRuntime.Reflection;
 using ILRuntime.CLR.Utils;
 
 namespace ILRuntime.Runtime.Generated

@@ -1,0 +1,44 @@
+// The handlers that Register of this class names but that its first part does not hold.
+using System;
+using System.Collections.Generic;
+using ILRuntime.CLR.Method;
+using ILRuntime.CLR.Utils;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Runtime.Stack;
+using System.Reflection;
+using ILRuntime.Runtime.Enviorment;
+using AppDomain = ILRuntime.Runtime.Enviorment.AppDomain;
+
+namespace ILRuntime.Runtime.Generated
+{
+    unsafe partial class GameEngine_Data_Client_HeroAbilityType_Binding
+    {
+        static StackObject* get_PowerMain_0(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* ptr_of_this_method;
+            StackObject* __ret = ILIntepreter.Minus(__esp, 1);
+
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            global::GameEngine.Data.Client.HeroAbilityType instance_of_this_method = (global::GameEngine.Data.Client.HeroAbilityType)typeof(global::GameEngine.Data.Client.HeroAbilityType).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            var result_of_this_method = instance_of_this_method.PowerMain;
+            return ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
+        }
+
+        static StackObject* get_PowerSecondary_1(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* ptr_of_this_method;
+            StackObject* __ret = ILIntepreter.Minus(__esp, 1);
+
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            global::GameEngine.Data.Client.HeroAbilityType instance_of_this_method = (global::GameEngine.Data.Client.HeroAbilityType)typeof(global::GameEngine.Data.Client.HeroAbilityType).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            var result_of_this_method = instance_of_this_method.PowerSecondary;
+            return ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
+        }
+    }
+}

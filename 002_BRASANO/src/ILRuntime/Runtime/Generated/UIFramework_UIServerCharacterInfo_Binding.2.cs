@@ -1,0 +1,29 @@
+// The handlers that Register of this class names but that its first part does not hold.
+using System;
+using System.Collections.Generic;
+using ILRuntime.CLR.Method;
+using ILRuntime.CLR.Utils;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Runtime.Stack;
+using System.Reflection;
+using ILRuntime.Runtime.Enviorment;
+
+namespace ILRuntime.Runtime.Generated
+{
+    unsafe partial class UIFramework_UIServerCharacterInfo_Binding
+    {
+        static StackObject* AssignFromStack_Power_3(ref object o, ILIntepreter __intp, StackObject* ptr_of_this_method, IList<object> __mStack)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            long @Power = (long)typeof(long).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            ((global::UIFramework.UIServerCharacterInfo)o).Power = @Power;
+            return ptr_of_this_method;
+        }
+
+        static StackObject* CopyToStack_Power_3(ref object o, ILIntepreter __intp, StackObject* __ret, IList<object> __mStack)
+        {
+            var result_of_this_method = ((global::UIFramework.UIServerCharacterInfo)o).Power;
+            return ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
+        }
+    }
+}
