@@ -76,7 +76,7 @@ public class GMInstruction : MonoBehaviour
         {
             // Any code other than OK is logged with its raw numeric value next to the echoed
             // method name.
-            if ((ErrorCodeEnum)response.ErrorCode != ErrorCodeEnum.OK)
+            if ((ErrorCode.ErrorCode)response.ErrorCode != ErrorCode.ErrorCode.System_Success)
             {
                 Debug.LogError(string.Format("{0} {1}", response.MethodName, response.ErrorCode));
             }

@@ -1,10 +1,4 @@
-using ExitGames.Client.Photon.StructWrapping;
-using LobbyServer;
-using LobbyServer.Protocol.DataStructure;
 using MainScript;
-using Photon.Client.ClientPackets;
-using Photon.Client.Define;
-using Protocol;
 using BRASANO;
 using BRASANO.Game.City;
 using System;

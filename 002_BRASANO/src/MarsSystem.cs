@@ -7,18 +7,13 @@ using Game.Chat;
 using Game.Protobuf.ZalroTro;
 using Google.Protobuf;
 using Main;
-using MainScript.GameLogic;
 using MainScript.UIFramework;
 using CyroRo.PageManager;
 using System;
 using ZenFulcrum.EmbeddedBrowser;
 using Newtonsoft.Json;
-using GameEngine.Source.Utility;
-using Game.Login;
 using CyroRo;
 using UIFramework;
-using Main_ErrorCodeHelper = Utility.Main_ErrorCodeHelper;
-using SystemErrCode = CommonUtility.Game.SystemErrCode;
 using Utility.Log;
 
 /// <summary>

@@ -7,12 +7,10 @@ using Game.Protobuf.Types;
 using GuidingSystem;
 using IFix.Core;
 using Main;
-using Main.Game.Common.CommonDefine;
-using Main.Script.Adapter.Common;
+using static Main.Game.Common.CommonDefine;
 using NetworkModule;
-using ProtocolCommLibrary;
 using BRASANO.Game.Map;
-using Main_TableDefine;
+using static Main_TableDefine;
 using UnityEngine;
 
 /// <summary>

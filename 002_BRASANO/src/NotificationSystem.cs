@@ -1,10 +1,7 @@
-using Framework.DataTable.Runtime;
 using System;
 using System.Collections.Generic;
-using Main.Scripts.Util;
 using Main.Game.Common;
 using UnityEngine;
-using GameEngine.DataCenter.Common;
 
 /// <summary>
 /// 本地通知功能

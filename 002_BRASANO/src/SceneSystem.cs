@@ -63,7 +63,7 @@ public class SceneSystem : ISubClientSystem
 		_toLoadScene = targetLoadScene;
 		if(_toLoadScene == LoadSceneType.GameMap)
 		{
-			NetSystem.C2MEnterMap(this);
+			NetSystem.C2MEnterMap(_nowLoadScene == LoadSceneType.GameEntry);
 			return;
 		}
 		if(_nowLoadScene == LoadSceneType.GameInit && _toLoadScene == LoadSceneType.GameEntry)

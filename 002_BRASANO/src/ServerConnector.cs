@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using UnityEngine;
-using Main.Game.Shared.MonitorMessage;
 using Main.Game.Shared.OpCode;
 using UIFramework;
 using System.Collections.Generic;

@@ -3,8 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-using ZalroTro.LitJson;
-using UJUnitySDK.Models;
+using LitJson;
 
 using CyroRo.Net;
 

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 using CyroRo.Config;
 
-using ZalroTro.LitJson;
+using LitJson;
 
 namespace ZalroTro
 {

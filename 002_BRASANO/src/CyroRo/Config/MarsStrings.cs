@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Xml;
 using UnityEngine;
 using ZalroTro;
-using ZalroTro.LitJson;
+using LitJson;
 
 namespace CyroRo.Config
 {

@@ -8,16 +8,14 @@ using UnityEngine;
 using ZalroTro;
 using ZalroTro.Utils;
 using ZalroTro.Platform;
-using ZalroTro.LitJson;
+using LitJson;
 using CyroRo;
 using CyroRo.Config;
 using CyroRo.Net;
 using CyroRo.PageManager;
 using CyroRo.Utils;
-using CyroRo.UI.Panel;
 using ZalroTro.Command;
 using ZalroTro.SocialMedia;
-using ZalroTro.LoginBg;
 using ZalroTro.WebServiceAction;
 
 namespace CyroRo.Login

@@ -1,6 +1,6 @@
 using CyroRo.Login.Platform;
 using CyroRo.Net;
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Platform;
 using System.Collections;
 

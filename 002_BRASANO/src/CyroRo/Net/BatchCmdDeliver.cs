@@ -2,7 +2,7 @@ using System;
 
 using UnityEngine;
 
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Command.Extended;
 
 namespace CyroRo.Net

@@ -1,6 +1,6 @@
 using System;
 
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Command.Extended;
 
 namespace CyroRo.Net

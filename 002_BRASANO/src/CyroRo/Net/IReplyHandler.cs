@@ -1,6 +1,6 @@
 using UnityEngine;
 
-using ZalroTro.LitJson;
+using LitJson;
 
 namespace CyroRo.Net
 {

@@ -1,4 +1,4 @@
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Command.Extended;
 
 namespace CyroRo.Net
@@ -39,7 +39,7 @@ namespace CyroRo.Net
             _jsonSet[NetConst.JDKEY_CMD] = _cmd;
         }
 
-        public ZalroTro.LitJson.JsonData JsonSet
+        public LitJson.JsonData JsonSet
         {
             get
             {

@@ -3,7 +3,7 @@ using System.Text;
 using UnityEngine;
 using System.Collections.Generic;
 using System.Diagnostics;
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Platform;
 using ZalroTro.Utils;
 using CyroRo.Config;

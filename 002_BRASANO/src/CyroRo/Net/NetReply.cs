@@ -1,5 +1,5 @@
 using UnityEngine;
-using ZalroTro.LitJson;
+using LitJson;
 
 namespace CyroRo.Net
 {

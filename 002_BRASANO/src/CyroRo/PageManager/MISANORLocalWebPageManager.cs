@@ -1,7 +1,7 @@
 using UnityEngine;
 using CyroRo.Login;
 using ZalroTro;
-using ZalroTro.LitJson;
+using LitJson;
 using System;
 using System.Collections.Generic;
 

@@ -3,7 +3,7 @@ using CyroRo.Login;
 using CyroRo.PageManager;
 using CyroRo.Utils;
 using ZalroTro;
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Platform;
 using System;
 using System.Linq;

@@ -1,12 +1,10 @@
 using System.Net.Sockets;
 using UnityEngine;
 using UnityEngine.UI;
-using ZalroTro.LitJson;
-using CyroRo.GUIWidget;
+using LitJson;
 using CyroRo.PageManager;
 using CyroRo.Net;
 using ZalroTro;
-using CyroRo.Service;
 using CyroRo.Login;
 using ZalroTro.Platform;
 

@@ -2,16 +2,12 @@ using System;
 using System.Collections.Generic;
 using NetworkModule;
 using Telveza.BaseServer.Net;
-using Game.Protobuf.DataFileBuilder;
-using Game.Protobuf.Include;
 using Game.Protobuf.Types;
 using Game.Protobuf.Entity;
 using BRASANO.Game;
 using BRASANO.Game.Map;
 using CommonUtility;
 using Main.Game.Shared.OpCode;
-using Main.Game.Shared.LobbyError;
-using MainScript.DBEntity;
 using UnityEngine;
 
 namespace Game.Module

@@ -1,14 +1,11 @@
 using System;
-using Game.AI;
 using Game.MapServer.Block;
-using Game.MapServer.Entity;
 using Game.Protobuf.Types;
 using Main.Game.Shared;
 using Main.Game.Shared.ErrorCode;
 using Main.Game.Shared.OpCode;
 using NetworkModule;
 using Selderen.CommandHandlerSystem;
-using Selderen.CommandHandlerSystem.CommandEventArgs;
 using UIFramework;
 using UnityEngine;
 

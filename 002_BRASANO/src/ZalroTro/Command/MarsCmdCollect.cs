@@ -5,9 +5,6 @@ using ZalroTro;
 using CyroRo;
 using CyroRo.Login;
 using CyroRo.Config;
-using CyroRo.UI.Config;
-using CyroRo.Server;
-using CyroRo.UI.Login;
 
 namespace ZalroTro.Command
 {

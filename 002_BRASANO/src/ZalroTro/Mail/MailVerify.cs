@@ -234,7 +234,7 @@ namespace ZalroTro.Mail
                 accountVerifyLockStatus});
         }
 
-        public void UpdateStatusData(ZalroTro.LitJson.JsonData data)
+        public void UpdateStatusData(LitJson.JsonData data)
         {
             // All parsing runs before any assignment, so non-integer or out-of-range text throws
             // and leaves the state untouched.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro;
 using ZalroTro.Command;
 using ZalroTro.Platform;

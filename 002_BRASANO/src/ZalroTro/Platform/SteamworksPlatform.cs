@@ -1,4 +1,4 @@
-using ZalroTro.LitJson;
+using LitJson;
 
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,4 +1,4 @@
-using ZalroTro.LitJson;
+using LitJson;
 
 namespace ZalroTro.SocialMedia
 {

@@ -1,5 +1,5 @@
 using ZalroTro.Command;
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Platform;
 using System;
 using System.Collections.Generic;

@@ -4,13 +4,12 @@ namespace ZalroTro.WebServiceAction
     using System.Text;
     using CyroRo.Login;
     using ZalroTro.Command;
-    using ZalroTro.LitJson;
+    using LitJson;
     using ZalroTro.TV;
     using UnityEngine;
     using ZalroTro.Mail;
     using CyroRo.Config;
     using CyroRo.PageManager;
-    using ZalroTro.Authentication;
 
     public class WebServiceManager
     {

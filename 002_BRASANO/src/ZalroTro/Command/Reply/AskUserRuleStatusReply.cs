@@ -1,5 +1,3 @@
-using FlatBuffers;
-using CyroRo.Command;
 using CyroRo.Login;
 using CyroRo.Net;
 using CyroRo.Utils;

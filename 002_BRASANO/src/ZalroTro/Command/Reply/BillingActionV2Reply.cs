@@ -1,6 +1,5 @@
-using FlatBuffers;
 using CyroRo.Net;
-using ZalroTro.LitJson;
+using LitJson;
 using System;
 using UnityEngine;
 

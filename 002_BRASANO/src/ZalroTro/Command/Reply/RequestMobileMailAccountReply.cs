@@ -1,4 +1,3 @@
-using FlatBuffers;
 using CyroRo.Login;
 using CyroRo.Net;
 using System;

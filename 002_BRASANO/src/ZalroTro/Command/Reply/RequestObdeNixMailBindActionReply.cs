@@ -1,4 +1,3 @@
-using FlatBuffers;
 using CyroRo.Net;
 using ZalroTro;
 using ZalroTro.Command;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using CyroRo.PageManager;
 using CyroRo.Utils;
-using ZalroTro.LitJson;
+using LitJson;
 using UnityEngine;
 using CyroRo.Login;
 

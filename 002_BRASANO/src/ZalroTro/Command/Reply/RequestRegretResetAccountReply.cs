@@ -1,6 +1,6 @@
 using CyroRo.Login;
 using CyroRo.PageManager;
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Platform;
 using UnityEngine;
 

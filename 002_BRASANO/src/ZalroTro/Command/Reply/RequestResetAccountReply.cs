@@ -1,7 +1,7 @@
 using System;
 using CyroRo.Login;
 using CyroRo.PageManager;
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Platform;
 using UnityEngine;
 

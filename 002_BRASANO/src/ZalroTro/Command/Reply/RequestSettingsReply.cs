@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZalroTro;
-using ZalroTro.DSS;
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Platform;
 using UnityEngine;
 using CyroRo.Utils;
 using ZalroTro.SocialMedia;
-using ZalroTro.UserHead;
 using ZalroTro.TV;
 using ZalroTro.TL;
 

@@ -1,7 +1,7 @@
 using System;
 using CyroRo.Utils;
 using ZalroTro;
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Platform;
 using ZalroTro.TL;
 using UnityEngine;

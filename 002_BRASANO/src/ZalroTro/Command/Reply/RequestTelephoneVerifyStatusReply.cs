@@ -1,5 +1,5 @@
 using UnityEngine;
-using ZalroTro.LitJson;
+using LitJson;
 using CyroRo.Net;
 using ZalroTro.TV;
 

@@ -1,6 +1,5 @@
 using ZalroTro;
-using ZalroTro.DSS;
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Platform;
 using UnityEngine;
 

@@ -1,5 +1,5 @@
 using ZalroTro;
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Platform;
 using UnityEngine;
 

@@ -1,6 +1,6 @@
 using System;
 using ZalroTro;
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Platform;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Dxx.Util;
 using ZalroTro;
 using UnityEngine;
 namespace ZalroTro.Demo.UI

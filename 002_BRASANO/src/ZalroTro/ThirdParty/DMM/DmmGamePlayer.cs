@@ -2,7 +2,7 @@ using IFix.Core;
 using CyroRo.Net;
 using ZalroTro.Command;
 using ZalroTro.Command.Extended;
-using ZalroTro.LitJson;
+using LitJson;
 using ZalroTro.Platform;
 using System;
 using System.Collections.Generic;
