@@ -1,8 +1,6 @@
 using System;
-using BattleSetting;
+using static BattleSetting;
 using CommonUtility;
-using CommonUtility.Pool;
-using DDebug;
 using Main.Game.Common;
 using BRASANO.Game.Avatar;
 using UnityEngine;
@@ -193,7 +191,7 @@ public class AvatarUnit : MonoBehaviour, IAvatarUnit
     {
         if (unitData == null)
         {
-            CDebug.LogWarning("Avatar SetAvatarUnitData Error, unitData is null");
+            CommonUtility.Debug.LogWarning("Avatar SetAvatarUnitData Error, unitData is null");
             return;
         }
 

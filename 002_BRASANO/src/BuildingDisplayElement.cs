@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Main.Game.Common.CommonDefine.MapEditDef;
+using static Main.Game.Common.CommonDefine.MapEditDef;
 
 /// <summary>
 /// Ties a sprite renderer to the icon recorder used to load its sprite, so the icon can be released

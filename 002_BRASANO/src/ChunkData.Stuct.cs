@@ -1,7 +1,5 @@
-using BRASANO.Resource;
 using System;
 using System.Collections.Generic;
-using Ts.Core;
 using UnityEngine;
 using UnityEngine.AI;
 using Brivario;

@@ -1,5 +1,3 @@
-using Ts.Core;
-using BRASANO.Resource;
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.AI;

@@ -4,7 +4,6 @@ using BRASANO.Game;
 using BRASANO.Game.City;
 using UnityEngine;
 using BRASANO.Game.Camera;
-using BRASANO.CustomUI;
 
 public class CityEntry : GameBaseEntry
 {

@@ -81,7 +81,7 @@ public interface IClientSystemProcessPlugin
     System.Collections.IEnumerator ProcessPluginFlow(ClientSystemFlow nowFlow, ClientSystemBase clientSystem, ClientSystemInitData data);
 }
 
-public class ClientSystemInitData
+public partial class ClientSystemInitData
 {
     /// <summary>
     /// 目标的流程

@@ -6,7 +6,7 @@ using UnityEngine;
 /// <summary>
 /// Holds start-up settings for the client system; only the editor flag is stored.
 /// </summary>
-public class ClientSystemInitData
+public partial class ClientSystemInitData
 {
     public bool IsEditor;
 

@@ -5,10 +5,8 @@ using CyroRo.Reply;
 using CyroRo.Login;
 using CyroRo.Config;
 using ZalroTro.Command;
-using CyroRo.Command;
 using ZalroTro.Platform;
 using ZalroTro.LitJson;
-using CyroRo.Config.MachineInternal;
 
 /// <summary>
 /// Demo MarsClient.

@@ -1,4 +1,4 @@
-using Main.Game.Common.CommonDefine;
+using static Main.Game.Common.CommonDefine;
 using System.Collections.Generic;
 using UnityEngine;
 using Utility;

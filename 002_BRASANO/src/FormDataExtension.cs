@@ -1,7 +1,5 @@
 using UnityEngine;
 using GameEngine.Data.Client;
-using FormSystem;
-using FormSystem.Table;
 using IFix;
 
 public static class FormDataExtension

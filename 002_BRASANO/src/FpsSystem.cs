@@ -1,7 +1,4 @@
 using UnityEngine;
-using SDATA;
-using FormSystem;
-using FormSystem.UI;
 using IFix;
 
 public class FpsSystem : ISubClientSystem

@@ -1,4 +1,3 @@
-using BRASANOGame.OutSource.UI;
 using UnityEngine;
 
 public interface IBuildingDisplayEventExtensionReceiver

@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using SimpleJsonDotNet.Linq;
-using TelveZa;
 
 public interface IModuleNotifyObserver
 {

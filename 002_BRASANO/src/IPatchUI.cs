@@ -1,7 +1,6 @@
 using System;
 using UIFramework;
 using UnityEngine;
-using UnityUI;
 public interface IPatchUI
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using BRASANO.Data.MessageBridge;
 using BRASANO.Game.Map;
 
 public interface ITouchEventHandler

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Main_TableDefine;
+using static Main_TableDefine;
 using CommonUtility;
 using System;
 using DG.Tweening;

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using System.Linq;
-using Main_TableDefine;
+using static Main_TableDefine;
 using Utility;
 
 /// <summary>

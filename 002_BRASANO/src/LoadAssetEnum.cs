@@ -16,7 +16,12 @@ public enum LoadAssetMethodType //加载方式 枚举
     BuiltInAsset,
 
     /// <summary>
-    /// Set to 404 so the error value stays clear of 0 to 2, which the three real methods take.
+    /// Loaded with Resources.Load from the app's Resources folder
+    /// </summary>
+    Resources,
+
+    /// <summary>
+    /// Set to 404 so the error value stays clear of 0 to 3, which the four real methods take.
     /// </summary>
     ErrorType = 404
 }

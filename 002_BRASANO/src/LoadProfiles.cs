@@ -39,7 +39,7 @@ public class LoadAssetMode
     public LoadAssetMode(LoadAssetModeType loadMode)
     {
         LoadAssetMethods = new List<LoadAssetMethodType>();
-        if (loadMode == LoadAssetModeType.Editor)
+        if (loadMode == LoadAssetModeType.LocalResources)
         {
             LoadAssetMethods.Add(LoadAssetMethodType.BuiltInAsset);
             LoadAssetMethods.Add(LoadAssetMethodType.AssetDatabase);

@@ -1,15 +1,7 @@
 using System.Collections.Generic;
-using FixMath.NET;
-using Framework.Core;
-using Framework.Core.Common;
-using Framework.ED.SG;
-using Game.Common;
 using UnityEngine;
 using UnityEngine.Tilemaps;
-using Main.Game.UI;
-using Main.Game.UI.UIDesigner;
 using UnityEngine.SceneManagement;
-using Main.Game.UI.AddressableLoader;
 #if UNITY_EDITOR
 using UnityEditor;
 #endif

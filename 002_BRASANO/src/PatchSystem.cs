@@ -1,6 +1,5 @@
 using System;
 using AssetLoader;
-using AssetLoader.Config;
 using CommonUtility;
 using SimpleDiskUtils;
 using UIFramework;
@@ -87,7 +86,7 @@ public class PatchSystem : ISubClientSystem, IAssetHolder
 		{
 			// In editor simulation mode nothing is downloaded, so the patch is reported as
 			// finished at once and the UI moves on.
-			if (AssetRequests.LoadAssetMode == EAssetLoadMode.EditorSimulate)
+			if (AssetRequests.LoadAssetMode == LoadAssetModeType.LocalResources)
 			{
 				SucessFinalPatch();
 				CommonUtility.Debug.Log("Skip Patch", LogTag.System);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using ClientSystemConfig;
 using UnityEngine;
 
 [CreateAssetMenu(fileName = FileName, menuName = "Config/Create " + FileName)]

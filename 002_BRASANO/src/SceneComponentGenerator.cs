@@ -4,7 +4,6 @@ using UnityEngine;
 using BRASANO.Game.PVP;
 using BRASANO.Game.Zone;
 using BRASANO.Game.Login;
-using BRASANO.Game.Tutorial;
 using BRASANO.Game.Map;
 using IFix;
 using IFix.Core;

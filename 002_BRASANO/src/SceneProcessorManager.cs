@@ -8,7 +8,6 @@ using BRASANO.Framework.Camera;
 using BRASANO.Game;
 using BRASANO.Game.Battlefield;
 using BRASANO.Game.PVP;
-using BRASANO.Game.Rain;
 using BRASANO.Game.Zone;
 using UIFramework;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Value;
 
 public enum SerializeType
 {

@@ -1,5 +1,4 @@
 using AssetLoader;
-using ClientServices;
 using IFix.Core;
 using System;
 using System.Collections.Generic;

@@ -66,7 +66,7 @@ public class SpriteAtlasLoaderAdapt : IAssetLoaderAdapt, AssetRequestEventListen
 
     private void RemoveLoadingAtlas(SpriteAtlasRequestData request)
     {
-        if (request.TagType == TAG_TYPE.UI)
+        if (request.TagType == SpriteAtlasTagType.UI)
         {
             _loadingUIAtlas.Remove(request);
         }
@@ -82,13 +82,13 @@ public class SpriteAtlasLoaderAdapt : IAssetLoaderAdapt, AssetRequestEventListen
 
     private void AddLoadingAtlas(SpriteAtlasRequestData request)
     {
-        if (request.TagType == TAG_TYPE.UI)
+        if (request.TagType == SpriteAtlasTagType.UI)
         {
             _loadingUIAtlas.Add(request);
         }
         else
         {
-            _loadingAvatarAtlas.Remove(request);
+            _loadingAvatarAtlas.Add(request);
         }
         request.IsLoading = true;
     }

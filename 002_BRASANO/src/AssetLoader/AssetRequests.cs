@@ -1,17 +1,12 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using AssetLoader.Exceptions;
-using Network;
-using Network.Fingerprint;
 using UnityEngine;
 using UnityEngine.Networking;
 using UnityEngine.Tilemaps;
 using Utility;
 using Utility.Log;
 using AssetLoader;
-using AssetLoader.Decrypt;
-using PatchGame;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
@@ -567,7 +562,7 @@ namespace AssetLoader
         {
             // Local mode uses no bundles, so the catalog counts as present and any waiters are
             // released.
-            if (_loadProfiles.NowLoadMode == LoadAssetModeType.Local)
+            if (_loadProfiles.NowLoadMode == LoadAssetModeType.LocalResources)
             {
                 //Not use bundle
                 IsFirstBundleDownloaded = true;
@@ -704,7 +699,7 @@ namespace AssetLoader
         private IEnumerator DoUpdateVersionFile(PatchSystem patchSystem)
         {
             CurrentStatus = AssetRequestStatus.VersionFile;
-            if (_loadProfiles.NowLoadMode == LoadAssetModeType.Local)
+            if (_loadProfiles.NowLoadMode == LoadAssetModeType.LocalResources)
             {
                 //not need bundle don't download version file
                 yield break;

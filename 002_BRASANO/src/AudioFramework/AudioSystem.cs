@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using KanKikuchi.AudioManager;
-using FrameworkExtensions;
 using CommonUtility;
 using IFix.Core;
-using NetProtocol;
 using BRASANO.Game.Map;
 
 

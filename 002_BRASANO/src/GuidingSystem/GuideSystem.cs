@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UIFramework;
 using Numba.Awaiting;
 using UnityEngine;
-using Packet.Zone.S2C;
 using ClientSystem;
 using TeachingSystem;
 

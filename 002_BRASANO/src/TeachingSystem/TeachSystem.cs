@@ -1,7 +1,3 @@
-using AssetPipeline;
-using AwaitExtensions;
-using GameSystem;
-using MapSystem;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
 using TeachingSystem;

@@ -3,7 +3,6 @@ using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Utility.Resource;
-using Module.AssetBundles;
 using Object = UnityEngine.Object;
 
 namespace Utility

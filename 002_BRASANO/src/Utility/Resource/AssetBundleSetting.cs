@@ -1,4 +1,3 @@
-using Module.AssetBundles;
 using System;
 using UnityEngine;
 
