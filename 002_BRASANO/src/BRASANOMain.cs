@@ -1,5 +1,4 @@
 using AssetLoader;
-using Numba;
 using BRASANO;
 using UIFramework;
 using UnityEngine;

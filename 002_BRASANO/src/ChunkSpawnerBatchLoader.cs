@@ -31,7 +31,7 @@ public class ChunkSpawnerBatchLoader
     /// <summary>
     /// Items beyond 200 released to the pool are not kept by it; later Gets allocate new ones.
     /// </summary>
-    private readonly ObjectPool<PrefabLoaderData> _prefabLoaderDataPool = new ObjectPool<PrefabLoaderData>(PrefabLoaderData.CreateNew, collectionCheck: false, defaultCapacity: CAPACITY_SIZE, maxSize: CAPACITY_SIZE);
+    private readonly UnityEngine.Pool.ObjectPool<PrefabLoaderData> _prefabLoaderDataPool = new UnityEngine.Pool.ObjectPool<PrefabLoaderData>(PrefabLoaderData.CreateNew, collectionCheck: false, defaultCapacity: CAPACITY_SIZE, maxSize: CAPACITY_SIZE);
     private readonly List<PrefabLoaderData> _prefabLoaderDatas = new List<PrefabLoaderData>(CAPACITY_SIZE);
 
     public ChunkSpawnerBatchLoader(ChunkSpawner chunkSpawner)

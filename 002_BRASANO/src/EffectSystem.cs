@@ -298,7 +298,7 @@ public class EffectSystem : ISubClientSystem
     private readonly HashSet<EffectAsset> _facingEffects = new HashSet<EffectAsset>();
     private readonly HashSet<EffectAsset> _effectsToBeRemovedCache = new HashSet<EffectAsset>();
 
-    private static ObjectPool<EffectSetupData> _setupDataPool = new ObjectPool<EffectSetupData>(
+    private static UnityEngine.Pool.ObjectPool<EffectSetupData> _setupDataPool = new UnityEngine.Pool.ObjectPool<EffectSetupData>(
         EffectSetupData.CreateEffectSetupData);
 
     private int _numOfPreSpwaningEffects;

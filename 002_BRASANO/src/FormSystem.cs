@@ -412,11 +412,11 @@ public class FormSystem : ISubClientSystem, IAssetHolder
         else if (nextState == FormSystemState.InitAllTableDone)
         {
             _ready = true;
-            Debug.Log("Form System InitTable Sucess", CommonUtility.Utility.Log.LogTagEx.FormSystem);
+            Debug.Log("Form System InitTable Sucess", Utility.Log.LogTagEx.FormSystem);
             LoadPer = 1.0f;
         }
 
-        Debug.Log("FormState Switch To:" + _formSystemState, CommonUtility.Utility.Log.LogTagEx.FormSystem);
+        Debug.Log("FormState Switch To:" + _formSystemState, Utility.Log.LogTagEx.FormSystem);
     }
 
     private bool IsFirstTable(string tableName)
@@ -580,14 +580,14 @@ public class FormSystem : ISubClientSystem, IAssetHolder
         {
             if (string.IsNullOrEmpty(textValue))
             {
-                Debug.LogWarning(string.Format("GetServerStringImp string is null or empty [id{0}], use local LanguageStringTable", uid), CommonUtility.Utility.Log.LogTagEx.FormSystem);
+                Debug.LogWarning(string.Format("GetServerStringImp string is null or empty [id{0}], use local LanguageStringTable", uid), Utility.Log.LogTagEx.FormSystem);
                 return GetString(uid);
             }
             return textValue;
         }
         else
         {
-            Debug.LogWarning(string.Format("GetServerStringImp string does not exist [id{0}], use local LanguageStringTable", uid), CommonUtility.Utility.Log.LogTagEx.FormSystem);
+            Debug.LogWarning(string.Format("GetServerStringImp string does not exist [id{0}], use local LanguageStringTable", uid), Utility.Log.LogTagEx.FormSystem);
             return GetString(uid);
         }
     }
@@ -805,7 +805,7 @@ public class FormSystem : ISubClientSystem, IAssetHolder
         }
 
         allTimeWatch.Stop();
-        Debug.Log("Load First Table Form Asset End Total Sec:" + allTimeWatch.Elapsed.TotalSeconds, CommonUtility.Utility.Log.LogTagEx.FormSystem);
+        Debug.Log("Load First Table Form Asset End Total Sec:" + allTimeWatch.Elapsed.TotalSeconds, Utility.Log.LogTagEx.FormSystem);
         var firstTableList = new List<TableFiledData>();
         foreach (var kv in fieldDict)
         {
@@ -841,9 +841,9 @@ public class FormSystem : ISubClientSystem, IAssetHolder
         }
 
         allTimeWatch.Stop();
-        Debug.Log("Deserialization First Form End Total Sec:" + allTimeWatch.Elapsed.TotalSeconds, CommonUtility.Utility.Log.LogTagEx.FormSystem);
+        Debug.Log("Deserialization First Form End Total Sec:" + allTimeWatch.Elapsed.TotalSeconds, Utility.Log.LogTagEx.FormSystem);
         _firstReady = true;
-        Debug.Log("Form System InitFirstTable Sucess", CommonUtility.Utility.Log.LogTagEx.FormSystem);
+        Debug.Log("Form System InitFirstTable Sucess", Utility.Log.LogTagEx.FormSystem);
         LoadPer = 1f;
         SwitchToState(FormSystemState.InitFirstTableDone);
     }
@@ -908,7 +908,7 @@ public class FormSystem : ISubClientSystem, IAssetHolder
         }
 
         allTimeWatch.Stop();
-        Debug.Log("Load Form Asset End Total Sec:" + allTimeWatch.Elapsed.TotalSeconds, CommonUtility.Utility.Log.LogTagEx.FormSystem);
+        Debug.Log("Load Form Asset End Total Sec:" + allTimeWatch.Elapsed.TotalSeconds, Utility.Log.LogTagEx.FormSystem);
         var mainTableList = new List<TableFiledData>();
         foreach (var kv in fieldDict)
         {
@@ -958,14 +958,14 @@ public class FormSystem : ISubClientSystem, IAssetHolder
             var param = new[] { tf.Asset.bytes, null };
             method.Invoke(class_obj, param);
             watch.Stop();
-            Debug.Log(string.Format("Deserialization Main Form, TableName: {0} Size: {1} Sec:", tf.Key, tf.Asset.dataSize) + watch.Elapsed.TotalSeconds, CommonUtility.Utility.Log.LogTagEx.FormSystem);
+            Debug.Log(string.Format("Deserialization Main Form, TableName: {0} Size: {1} Sec:", tf.Key, tf.Asset.dataSize) + watch.Elapsed.TotalSeconds, Utility.Log.LogTagEx.FormSystem);
             currentQueueTime += watch.Elapsed.TotalSeconds;
             // Time is added up across tables, and a frame is yielded only once more than 0.015 s
             // has gathered. The count then starts again from 0.
             bool elapsedOverInterval = currentQueueTime > InitElapsedWaitFrameTime;
             if (elapsedOverInterval)
             {
-                Debug.Log("Deserialization Form WaitFrame", CommonUtility.Utility.Log.LogTagEx.FormSystem);
+                Debug.Log("Deserialization Form WaitFrame", Utility.Log.LogTagEx.FormSystem);
                 currentQueueTime = 0;
                 yield return null;
             }
@@ -977,7 +977,7 @@ public class FormSystem : ISubClientSystem, IAssetHolder
         }
 
         allTimeWatch.Stop();
-        Debug.Log("Deserialization Main Form End Total Sec:" + allTimeWatch.Elapsed.TotalSeconds, CommonUtility.Utility.Log.LogTagEx.FormSystem);
+        Debug.Log("Deserialization Main Form End Total Sec:" + allTimeWatch.Elapsed.TotalSeconds, Utility.Log.LogTagEx.FormSystem);
         allTimeWatch.Reset();
         allTimeWatch.Start();
         var ilFormType = HotFixSystem.LoadedTypes(ILFormSystemType);
@@ -986,7 +986,7 @@ public class FormSystem : ISubClientSystem, IAssetHolder
         HotFixSystem.Invoke(ilInitMethod, _ilFormSystemIns);
 
         allTimeWatch.Stop();
-        Debug.Log("IL InitForm End Total Sec:" + allTimeWatch.Elapsed.TotalSeconds, CommonUtility.Utility.Log.LogTagEx.FormSystem);
+        Debug.Log("IL InitForm End Total Sec:" + allTimeWatch.Elapsed.TotalSeconds, Utility.Log.LogTagEx.FormSystem);
         allTimeWatch.Reset();
         allTimeWatch.Start();
         count = 0;
@@ -997,12 +997,12 @@ public class FormSystem : ISubClientSystem, IAssetHolder
             watch.Restart();
             HotFixSystem.Invoke(ilInitTableMethod, _ilFormSystemIns, kv.Key, kv.Value.bytes);
             watch.Stop();
-            Debug.Log(string.Format("Deserialization IL Form, TableName: {0} Size: {1} Sec:", kv.Key, kv.Value.dataSize) + watch.Elapsed.TotalSeconds, CommonUtility.Utility.Log.LogTagEx.FormSystem);
+            Debug.Log(string.Format("Deserialization IL Form, TableName: {0} Size: {1} Sec:", kv.Key, kv.Value.dataSize) + watch.Elapsed.TotalSeconds, Utility.Log.LogTagEx.FormSystem);
             currentQueueTime += watch.Elapsed.TotalSeconds;
             bool elapsedOverInterval = currentQueueTime > InitElapsedWaitFrameTime;
             if (elapsedOverInterval)
             {
-                Debug.Log("Deserialization IL Form WaitFrame", CommonUtility.Utility.Log.LogTagEx.FormSystem);
+                Debug.Log("Deserialization IL Form WaitFrame", Utility.Log.LogTagEx.FormSystem);
                 currentQueueTime = 0;
                 yield return null;
             }
@@ -1013,9 +1013,9 @@ public class FormSystem : ISubClientSystem, IAssetHolder
         }
 
         allTimeWatch.Stop();
-        Debug.Log("Deserialization IL Form End Total Sec:" + allTimeWatch.Elapsed.TotalSeconds, CommonUtility.Utility.Log.LogTagEx.FormSystem);
+        Debug.Log("Deserialization IL Form End Total Sec:" + allTimeWatch.Elapsed.TotalSeconds, Utility.Log.LogTagEx.FormSystem);
         _ready = true;
-        Debug.Log("Form System InitTable Sucess", CommonUtility.Utility.Log.LogTagEx.FormSystem);
+        Debug.Log("Form System InitTable Sucess", Utility.Log.LogTagEx.FormSystem);
         LoadPer = 1f;
         // Loaded assets are released only after every table has been deserialized from their
         // bytes.

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using System.Threading.Tasks;
-using Numba;
-using Numba.Awaiting;
 using IFix;
 using IFix.Core;
 

@@ -1,4 +1,3 @@
-using Numba.Awaiting.Engine;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Game.FlatBuffer.Types;
 using GameEngine.Data.Client;
 using GameMap.Runtime;
-using Numba.Awaiting.Engine;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

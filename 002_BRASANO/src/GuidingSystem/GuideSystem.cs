@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UIFramework;
-using Numba.Awaiting;
 using UnityEngine;
 using ClientSystem;
 using TeachingSystem;
