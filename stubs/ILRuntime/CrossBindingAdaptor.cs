@@ -100,4 +100,10 @@ namespace ILRuntime.Runtime.Enviorment
         public CrossBindingFunctionInfo(string name) : base(name, 2) { }
         public TResult Invoke(ILTypeInstance instance, T1 p1, T2 p2) => (TResult)InvokeScript(instance, p1, p2);
     }
+
+    public class CrossBindingFunctionInfo<T1, T2, T3, TResult> : CrossBindingMethodBase
+    {
+        public CrossBindingFunctionInfo(string name) : base(name, 3) { }
+        public TResult Invoke(ILTypeInstance instance, T1 p1, T2 p2, T3 p3) => (TResult)InvokeScript(instance, p1, p2, p3);
+    }
 }

@@ -5,7 +5,6 @@ namespace ILScript.UI
     using EnhancedUI.EnhancedScroller;
     using UIFramework;
     using UnityEngine.Events;
-    using ILScript.RuntimeUI;
     using CommonUtility;
 
     /// <summary>

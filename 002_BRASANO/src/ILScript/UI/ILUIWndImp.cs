@@ -5,7 +5,6 @@ namespace ILScript.UI
     using UnityEngine.Events;
     using UIFramework;
     using CommonUtility;
-    using UIPath;
 
     /// <summary>
     /// Script-side base for a window; it takes module and UI-data notifications and forwards

@@ -3,6 +3,7 @@ using System.Reflection;
 
 using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
+using AppDomain = ILRuntime.Runtime.Enviorment.AppDomain;
 using ILRuntime.Runtime.Intepreter;
 using ILScript.UI;
 

@@ -1,3 +1,4 @@
+using Google.Protobuf;
 namespace ILScript.Google.Protobuf
 {
     /// <summary>

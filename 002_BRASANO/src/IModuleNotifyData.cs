@@ -1,0 +1,7 @@
+/// <summary>
+/// The data a network module hands its observers with a notification (IModuleNotifyObserver,
+/// UIWnd.ModuleNotify).
+/// </summary>
+public interface IModuleNotifyData
+{
+}
