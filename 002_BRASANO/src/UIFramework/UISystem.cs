@@ -337,6 +337,71 @@ namespace UIFramework
         }
 
         #region 生命週期
+        /// <summary>
+        /// Sets up the window registry and lists, registers itself for the back button, loads the
+        /// default sorting layers and the builtin GUI_Root (whose camera, canvas and scaler the UI
+        /// uses; IsReady turns true once it is there), then the touch effect.
+        /// </summary>
+        protected override void DoSystemInit(object initData)
+        {
+            _instance = this;
+            _wndInstanceDB = new Dictionary<string, UIWnd>();
+            _wndList = new List<UIWnd>();
+            _openWndList = new List<string>();
+            _observerList = new List<IUISystemObserver>();
+            _uiEventToEWndFormIds = new Dictionary<int, List<string>>();
+            _waitWndInList = new List<WaitWndInAnimationFinish>();
+            _waitWndInPool = new Queue<WaitWndInAnimationFinish>();
+            RegisterBackButtonObserver(this, BackButtonObserverPriority.UI);
+
+            SettingLoaderAdapt.LoadSetting<UISortingLayerSetting>(UI_SORTING_LAYER_DEFAULT_SETTING_PATH, (UnityEngine.Object obj) =>
+            {
+                // The patched setting loaded at PatchDone replaces this one.
+                if (_sortingLayerSetting != null)
+                    return;
+                _sortingLayerSetting = obj as UISortingLayerSetting;
+                if (_sortingLayerSetting == null)
+                {
+                    CommonUtility.Debug.LogError("讀取Sorting Layer 失敗 : " + UI_SORTING_LAYER_DEFAULT_SETTING_PATH, null);
+                    return;
+                }
+                InitSortingLayer();
+            });
+
+            WndLoaderAdpat.LoadPrefab(UI_GUI_ROOT_PATH, (UnityEngine.Object obj) =>
+            {
+                var template = obj as GameObject;
+                if (template == null)
+                {
+                    CommonUtility.Debug.LogError("GUI_Root Load Faild Because " + UI_GUI_ROOT_PATH + " Can't Find");
+                    return;
+                }
+                var root = UnityEngine.Object.Instantiate(template, transform, false);
+                root.name = root.name.Replace("(Clone)", "");
+                _guiCamera = root.GetComponentInChildren<Camera>(true);
+                _rootCanvas = root.GetComponentInChildren<Canvas>(true);
+                _rootRect = _rootCanvas != null ? _rootCanvas.transform as RectTransform : root.transform as RectTransform;
+                _canvasScaler = root.GetComponentInChildren<CanvasScaler>(true);
+                _commandBufferBlur = root.GetComponentInChildren<CommandBufferBlur>(true);
+                if (_commandBufferBlur != null)
+                {
+                    _commandBufferBlur.enabled = false;
+                }
+                _guiRoot = root;
+
+                WndLoaderAdpat.LoadPrefab(TOUCH_EFFECT_PREFAB_PATH, (UnityEngine.Object fx) =>
+                {
+                    _touchEffectTemplate = fx as GameObject;
+                    if (_touchEffectTemplate == null)
+                    {
+                        CommonUtility.Debug.LogError("Touch Effect Load Faild Because " + TOUCH_EFFECT_PREFAB_PATH + " Can't Find");
+                        return;
+                    }
+                    InitTouchEffect();
+                });
+            });
+        }
+
         private void Awake()
         {
         }

@@ -1,0 +1,7 @@
+/// <summary>
+/// A message that ClientSystemBase hands to its IClientSystemMsgReceiver list besides the flow
+/// changes.
+/// </summary>
+public interface IClientSystemMsg
+{
+}

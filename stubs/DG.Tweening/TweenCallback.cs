@@ -1,0 +1,5 @@
+// Stand-in for DG.Tweening.TweenCallback (DOTween).
+namespace DG.Tweening
+{
+    public delegate void TweenCallback();
+}
