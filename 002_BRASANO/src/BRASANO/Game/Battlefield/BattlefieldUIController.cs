@@ -881,7 +881,7 @@ namespace BRASANO.Game.Battlefield
 
             // The camera first moves to the troop's known position, so the unit can be loaded into
             // view before it is looked up.
-            yield return World.cameraController.LookAtPositionWaitArrived(troopUnit.Position, setupData.Immediate);
+            yield return BRASANOCameraUtility.LookAtPositionWaitArrived(World.cameraController, troopUnit.Position, setupData.Immediate);
             // The unit may appear only after the camera move settles, so the lookup waits a frame
             // and retries once more before giving up.
             yield return new WaitForEndOfFrame();

@@ -35,9 +35,9 @@ namespace BRASANO.Game.Camera
 
             // Reuses the zone event IDs, so a look request goes to whichever controller is
             // registered. Each Add needs its matching Remove in ReleaseWithCallback.
-            EventNote.Add<CameraLookSetupData>((uint)GameEvent.ZONE_CAMERA_LOOK_AT_POS, LookAtPosition);
-            EventNote.Add<CameraLookSetupData>((uint)GameEvent.ZONE_CAMERA_LOOK_AT_POS_IN_Y, LookAtPositionAtY);
-            EventNote.Add<CameraLookSetupData>((uint)GameEvent.ZONE_CAMERA_SCALE_TO_TARGET_Y_AND_POSITION, ScaleToTargetYAndPosition);
+            EventNote.Add<CameraLookSetupData>((int)GameEvent.ZONE_CAMERA_LOOK_AT_POS, LookAtPosition);
+            EventNote.Add<CameraLookSetupData>((int)GameEvent.ZONE_CAMERA_LOOK_AT_POS_IN_Y, LookAtPositionAtY);
+            EventNote.Add<CameraLookSetupData>((int)GameEvent.ZONE_CAMERA_SCALE_TO_TARGET_Y_AND_POSITION, ScaleToTargetYAndPosition);
 
             // Only the HUD gets the cameras here; world text is not given a UI camera in this
             // scene.
@@ -49,9 +49,9 @@ namespace BRASANO.Game.Camera
 
         public override void ReleaseWithCallback(Action<IGameEntryComponent> callback = null)
         {
-            EventNote.Remove<CameraLookSetupData>((uint)GameEvent.ZONE_CAMERA_LOOK_AT_POS, LookAtPosition);
-            EventNote.Remove<CameraLookSetupData>((uint)GameEvent.ZONE_CAMERA_LOOK_AT_POS_IN_Y, LookAtPositionAtY);
-            EventNote.Remove<CameraLookSetupData>((uint)GameEvent.ZONE_CAMERA_SCALE_TO_TARGET_Y_AND_POSITION, ScaleToTargetYAndPosition);
+            EventNote.Remove<CameraLookSetupData>((int)GameEvent.ZONE_CAMERA_LOOK_AT_POS, LookAtPosition);
+            EventNote.Remove<CameraLookSetupData>((int)GameEvent.ZONE_CAMERA_LOOK_AT_POS_IN_Y, LookAtPositionAtY);
+            EventNote.Remove<CameraLookSetupData>((int)GameEvent.ZONE_CAMERA_SCALE_TO_TARGET_Y_AND_POSITION, ScaleToTargetYAndPosition);
             base.ReleaseWithCallback(callback);
         }
 

@@ -43,12 +43,12 @@ namespace BRASANO.Game.Camera
 
             // Each handler added here has a matching Remove in ReleaseWithCallback; adding one
             // without the other leaves the event calling into a released controller.
-            EventNote.Add<CameraLookSetupData>((uint)GameEvent.ZONE_LOOK_AT_SELF_ENTITY, LookAtSelfEntity);
-            EventNote.Add<CameraLookSetupData>((uint)GameEvent.ZONE_CAMERA_LOOK_AT_POS, LookAtPosition);
-            EventNote.Add<CameraLookSetupData>((uint)GameEvent.ZONE_CAMERA_LOOK_AT_POS_IN_Y, LookAtPositionAtY);
-            EventNote.Add<CameraLookSetupData>((uint)GameEvent.ZONE_CAMERA_SCALE_TO_TARGET_Y_AND_POSITION, ScaleToTargetYAndPosition);
-            EventNote.Add((uint)GameEvent.FINGER_DRAG_EDGE_MOVE_UPDATE_COORDINATE, UpdateCoordinate);
-            EventNote.Add((uint)WorldEvent.UPDATE_CAMERA_TEXTURE, GenerateTempMainCamTexture);
+            EventNote.Add<CameraLookSetupData>((int)GameEvent.ZONE_LOOK_AT_SELF_ENTITY, LookAtSelfEntity);
+            EventNote.Add<CameraLookSetupData>((int)GameEvent.ZONE_CAMERA_LOOK_AT_POS, LookAtPosition);
+            EventNote.Add<CameraLookSetupData>((int)GameEvent.ZONE_CAMERA_LOOK_AT_POS_IN_Y, LookAtPositionAtY);
+            EventNote.Add<CameraLookSetupData>((int)GameEvent.ZONE_CAMERA_SCALE_TO_TARGET_Y_AND_POSITION, ScaleToTargetYAndPosition);
+            EventNote.Add((int)GameEvent.FINGER_DRAG_EDGE_MOVE_UPDATE_COORDINATE, UpdateCoordinate);
+            EventNote.Add((int)WorldEvent.UPDATE_CAMERA_TEXTURE, GenerateTempMainCamTexture);
 
             WorldHUDManager.SetUICamera(WorldUICamera);
             WorldHUDManager.SetMainCamera(mainCamera);
@@ -60,12 +60,12 @@ namespace BRASANO.Game.Camera
 
         public override void ReleaseWithCallback(Action<IGameEntryComponent> callback = null)
         {
-            EventNote.Remove<CameraLookSetupData>((uint)GameEvent.ZONE_LOOK_AT_SELF_ENTITY, LookAtSelfEntity);
-            EventNote.Remove<CameraLookSetupData>((uint)GameEvent.ZONE_CAMERA_LOOK_AT_POS, LookAtPosition);
-            EventNote.Remove<CameraLookSetupData>((uint)GameEvent.ZONE_CAMERA_LOOK_AT_POS_IN_Y, LookAtPositionAtY);
-            EventNote.Remove<CameraLookSetupData>((uint)GameEvent.ZONE_CAMERA_SCALE_TO_TARGET_Y_AND_POSITION, ScaleToTargetYAndPosition);
-            EventNote.Remove((uint)GameEvent.FINGER_DRAG_EDGE_MOVE_UPDATE_COORDINATE, UpdateCoordinate);
-            EventNote.Remove((uint)WorldEvent.UPDATE_CAMERA_TEXTURE, GenerateTempMainCamTexture);
+            EventNote.Remove<CameraLookSetupData>((int)GameEvent.ZONE_LOOK_AT_SELF_ENTITY, LookAtSelfEntity);
+            EventNote.Remove<CameraLookSetupData>((int)GameEvent.ZONE_CAMERA_LOOK_AT_POS, LookAtPosition);
+            EventNote.Remove<CameraLookSetupData>((int)GameEvent.ZONE_CAMERA_LOOK_AT_POS_IN_Y, LookAtPositionAtY);
+            EventNote.Remove<CameraLookSetupData>((int)GameEvent.ZONE_CAMERA_SCALE_TO_TARGET_Y_AND_POSITION, ScaleToTargetYAndPosition);
+            EventNote.Remove((int)GameEvent.FINGER_DRAG_EDGE_MOVE_UPDATE_COORDINATE, UpdateCoordinate);
+            EventNote.Remove((int)WorldEvent.UPDATE_CAMERA_TEXTURE, GenerateTempMainCamTexture);
             // Handlers are removed before the base release so no event reaches this controller
             // while it is being torn down.
             base.ReleaseWithCallback(callback);
@@ -102,7 +102,7 @@ namespace BRASANO.Game.Camera
             RenderSystem.UpdateHLODHeight(posY);
 
             // Post-processing is refreshed with every height change, after the HLOD update.
-            EventNote.Invoke((uint)GameEvent.LOW_POST_PROCESS_UPDATE);
+            EventNote.Invoke((int)GameEvent.LOW_POST_PROCESS_UPDATE);
         }
 
         /// <summary>

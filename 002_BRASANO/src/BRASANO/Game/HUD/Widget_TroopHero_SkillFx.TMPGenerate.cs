@@ -10,7 +10,7 @@ namespace BRASANO.Game.HUD
     /// Forwards skill-effect calls to the widget instance through CallInstanceFunc instead of
     /// touching it directly.
     /// </summary>
-    public class Widget_TroopHero_SkillFxTemplate : HUDComponentTemplate<Widget_TroopHero_SkillFx>
+    public partial class Widget_TroopHero_SkillFxTemplate : HUDComponentTemplate<Widget_TroopHero_SkillFx>
     {
         /// <summary>
         /// 激活主动技能特效

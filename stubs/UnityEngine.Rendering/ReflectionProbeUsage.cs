@@ -1,0 +1,8 @@
+// Stand-in for UnityEngine.Rendering.ReflectionProbeUsage (Unity engine): a rendering setting the stand-in only holds.
+namespace UnityEngine.Rendering
+{
+    public enum ReflectionProbeUsage
+    {
+        Off = 0, BlendProbes = 1, BlendProbesAndSkybox = 2, Simple = 3
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for UnityEngine.TouchPhase (Unity engine): the enum the Input stand-in uses.
+namespace UnityEngine
+{
+    public enum TouchPhase
+    {
+        Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4
+    }
+}
