@@ -1,10 +1,10 @@
-// Stand-in for UnityEngine.Plane (Unity engine), plainest form (the map part owns the full one).
+// Stand-in for UnityEngine.Plane (Unity engine): a plane as normal and distance, with ray casts.
 namespace UnityEngine
 {
     public struct Plane
     {
-        private Vector3 m_Normal;
-        private float m_Distance;
+        Vector3 m_Normal;
+        float m_Distance;
 
         public Plane(Vector3 inNormal, Vector3 inPoint)
         {
@@ -12,8 +12,30 @@ namespace UnityEngine
             m_Distance = -Vector3.Dot(m_Normal, inPoint);
         }
 
-        public Vector3 normal { get { return m_Normal; } }
-        public float distance { get { return m_Distance; } }
+        public Plane(Vector3 inNormal, float d)
+        {
+            m_Normal = inNormal.normalized;
+            m_Distance = d;
+        }
+
+        public Plane(Vector3 a, Vector3 b, Vector3 c)
+        {
+            m_Normal = Vector3.Normalize(Vector3.Cross(b - a, c - a));
+            m_Distance = -Vector3.Dot(m_Normal, a);
+        }
+
+        public Vector3 normal { get => m_Normal; set => m_Normal = value; }
+        public float distance { get => m_Distance; set => m_Distance = value; }
+
+        public void SetNormalAndPosition(Vector3 inNormal, Vector3 inPoint)
+        {
+            m_Normal = inNormal.normalized;
+            m_Distance = -Vector3.Dot(m_Normal, inPoint);
+        }
+
+        public float GetDistanceToPoint(Vector3 point) => Vector3.Dot(m_Normal, point) + m_Distance;
+        public bool GetSide(Vector3 point) => GetDistanceToPoint(point) > 0f;
+        public Vector3 ClosestPointOnPlane(Vector3 point) => point - m_Normal * GetDistanceToPoint(point);
 
         public bool Raycast(Ray ray, out float enter)
         {
