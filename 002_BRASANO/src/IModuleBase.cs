@@ -1,158 +1,84 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Base for game-data modules. Observers are held by reference until they unregister or Detach
-/// clears them.
+/// Base of every game-data module that ModuleManager holds (the built-in ones through
+/// NetworkModule.NetworkModuleBase, the script ones through its adapter). It keeps the manager,
+/// the data opcode the module syncs, and the observers that its Notify calls reach.
 /// </summary>
 public abstract class IModuleBase
 {
-    /// <summary>
-    /// This struct holds a list, so copies share one WaitNotifyList, and adding through a copy also
-    /// changes the stored entry.
-    /// </summary>
-    public struct QueueModuleNotify
-    {
-        public int Ev;
-
-        public List<IModuleNotifyData> WaitNotifyList;
-
-        public QueueModuleNotify(int ev, IModuleNotifyData data)
-        {
-            Ev = ev;
-            WaitNotifyList = new List<IModuleNotifyData>();
-            WaitNotifyList.Add(data);
-        }
-
-        /// <summary>
-        /// Duplicates are matched by reference, so the same data object is queued at most once per
-        /// event.
-        /// </summary>
-        public void AddNotifyData(IModuleNotifyData notifyData)
-        {
-            for (int i = 0; i < WaitNotifyList.Count; i++)
-            {
-                if (WaitNotifyList[i] == notifyData) return;
-            }
-            WaitNotifyList.Add(notifyData);
-        }
-    }
-
     protected ModuleManager _moduleManager;
 
-    private bool _attached;
+    private readonly List<IModuleNotifyObserver> _observers = new List<IModuleNotifyObserver>();
 
-    protected List<QueueModuleNotify> _moduleNotifyList = new List<QueueModuleNotify>();
+    protected IModuleBase(ModuleManager module)
+    {
+        _moduleManager = module;
+    }
 
-    protected List<IModuleNotifyObserver> _observerList = new List<IModuleNotifyObserver>();
-
+    /// <summary>
+    /// The module-data opcode this module registered; 0 while it has none.
+    /// </summary>
     public ushort DataOpCode { get; protected set; }
 
-    public IModuleBase(ModuleManager moduleManager)
+    public bool IsAttached { get; private set; }
+
+    public abstract string GetModuleType();
+
+    public virtual bool ModuleBusy()
     {
-        _moduleManager = moduleManager;
+        return false;
     }
 
-    /// <summary>
-    /// _attached is set only after OnAttach returns, so if OnAttach throws, the next Attach calls
-    /// it again.
-    /// </summary>
     public void Attach()
     {
-        if (_attached) return;
+        if (IsAttached)
+            return;
+        IsAttached = true;
         OnAttach();
-        _attached = true;
     }
 
-    /// <summary>
-    /// There is no attached check, so OnDetach runs on every call. Observers must register again
-    /// after a later Attach.
-    /// </summary>
     public void Detach()
     {
+        if (!IsAttached)
+            return;
+        IsAttached = false;
         OnDetach();
-        _observerList.Clear();
-        _attached = false;
     }
 
-    public bool RegisterObserver(IModuleNotifyObserver observer)
+    public void Update()
     {
-        if (_observerList.IndexOf(observer) >= 0) return false;
-        _observerList.Add(observer);
-        return true;
+        if (IsAttached)
+            DoUpdate();
+    }
+
+    public void RegisterObserver(IModuleNotifyObserver observer)
+    {
+        if (observer != null && !_observers.Contains(observer))
+            _observers.Add(observer);
     }
 
     public void UnRegisterObserver(IModuleNotifyObserver observer)
     {
-        int index = _observerList.IndexOf(observer);
-        if (index < 0) return;
-        _observerList.RemoveAt(index);
+        _observers.Remove(observer);
     }
+
+    protected virtual void OnAttach() { }
+
+    protected virtual void OnDetach() { }
+
+    protected virtual void DoUpdate() { }
 
     /// <summary>
-    /// Observers whose NotifyEnable returns false miss this event, and nothing is queued for them.
+    /// Tells every observer that accepts notices now; the list is copied first, so an observer
+    /// may unregister itself while being told.
     /// </summary>
-    protected void Notify(int ev, IModuleNotifyData data = null)
+    protected void Notify(int ev, IModuleNotifyData data)
     {
-        for (int i = 0; i < _observerList.Count; i++)
+        foreach (IModuleNotifyObserver observer in _observers.ToArray())
         {
-            if (_observerList[i].NotifyEnable())
-                _observerList[i].ModuleNotify(ev, data);
+            if (observer.NotifyEnable())
+                observer.ModuleNotify(ev, data);
         }
-    }
-
-    private void DoNotify()
-    {
-        if (_moduleNotifyList.Count <= 0)
-            return;
-
-        for (int i = 0; i < _moduleNotifyList.Count; i++)
-        {
-            QueueModuleNotify queueModuleNotify = _moduleNotifyList[i];
-            int ev = queueModuleNotify.Ev;
-            for (int j = 0; j < queueModuleNotify.WaitNotifyList.Count; j++)
-            {
-                IModuleNotifyData data = queueModuleNotify.WaitNotifyList[j];
-                for (int k = 0; k < _observerList.Count; k++)
-                {
-                    _observerList[k].ModuleNotify(ev, data);
-                }
-            }
-        }
-        _moduleNotifyList.Clear();
-    }
-
-    protected void NotifyRefreshData(IModuleNotifyData data)
-    {
-        Notify(10000, data);
-    }
-
-    protected void NotifyAddData(IModuleNotifyData data)
-    {
-        Notify(10001, data);
-    }
-
-    protected void NotifyDeleteData(IModuleNotifyData data)
-    {
-        Notify(10002, data);
-    }
-
-    public T GetModule<T>() where T : IModuleBase
-    {
-        return _moduleManager.GetModule<T>();
-    }
-
-    public abstract string GetModuleType();
-
-    protected abstract void OnAttach();
-
-    protected abstract void OnDetach();
-
-    protected abstract void DoUpdate();
-
-    public abstract bool ModuleBusy();
-
-    public void Update()
-    {
-        DoUpdate();
     }
 }

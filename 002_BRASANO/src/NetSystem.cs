@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using AwaitExtensions;
 using CommonUtility;
 using Game;
 using Game.Data;

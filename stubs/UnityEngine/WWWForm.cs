@@ -48,18 +48,18 @@ namespace UnityEngine
                     return body.ToArray();
                 }
 
-                foreach (var field in _fields)
+                foreach (var part in _fields)
                 {
                     Write(body, "--" + _boundary + "\r\n");
-                    if (field.fileName == null)
+                    if (part.fileName == null)
                     {
-                        Write(body, "Content-Disposition: form-data; name=\"" + field.name + "\"\r\nContent-Type: text/plain; charset=\"utf-8\"\r\n\r\n");
+                        Write(body, "Content-Disposition: form-data; name=\"" + part.name + "\"\r\nContent-Type: text/plain; charset=\"utf-8\"\r\n\r\n");
                     }
                     else
                     {
-                        Write(body, "Content-Disposition: form-data; name=\"" + field.name + "\"; filename=\"" + field.fileName + "\"\r\nContent-Type: " + field.mimeType + "\r\n\r\n");
+                        Write(body, "Content-Disposition: form-data; name=\"" + part.name + "\"; filename=\"" + part.fileName + "\"\r\nContent-Type: " + part.mimeType + "\r\n\r\n");
                     }
-                    body.Write(field.data, 0, field.data.Length);
+                    body.Write(part.data, 0, part.data.Length);
                     Write(body, "\r\n");
                 }
                 Write(body, "--" + _boundary + "--\r\n");

@@ -1,0 +1,14 @@
+namespace LitJson
+{
+    /// <summary>
+    /// The SDK layer asks a JsonData object whether it holds a key through Contains; the LitJson
+    /// package names that ContainsKey.
+    /// </summary>
+    public static class JsonDataExtensions
+    {
+        public static bool Contains(this JsonData data, string key)
+        {
+            return data.ContainsKey(key);
+        }
+    }
+}
