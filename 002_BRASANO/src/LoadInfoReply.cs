@@ -7,7 +7,7 @@ using System.Collections;
 /// </summary>
 public class LoadInfoReply : NetReplyBase
 {
-    public override void OnNetReply(ZalroTro.LitJson.JsonData obj)
+    public override void OnNetReply(LitJson.JsonData obj)
     {
         // Wraps the reply in a one-item ArrayList for ON_LOAD_INFO_REPLY observers.
         this.SubjectNotify(eSubjectKind.ON_LOAD_INFO_REPLY, new ArrayList { obj });

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using static ClientSystem.CommonUtility;
 using static ClientSystem.FPSPerformanceSetting;
 
 namespace ClientSystem

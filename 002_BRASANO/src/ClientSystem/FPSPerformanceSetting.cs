@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BRASANO.Game.Avatar;
 using UnityEngine;
-using static ClientSystem.CommonUtility;
 
 namespace ClientSystem
 {

@@ -1,0 +1,6 @@
+/// <summary>
+/// A message the client system sends its receivers besides flow changes (IClientSystemMsgReceiver).
+/// </summary>
+public interface IClientSystemMsg
+{
+}
