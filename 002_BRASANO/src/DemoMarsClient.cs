@@ -6,7 +6,7 @@ using CyroRo.Login;
 using CyroRo.Config;
 using ZalroTro.Command;
 using ZalroTro.Platform;
-using ZalroTro.LitJson;
+using LitJson;
 
 /// <summary>
 /// Demo MarsClient.
