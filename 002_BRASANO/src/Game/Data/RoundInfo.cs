@@ -51,7 +51,7 @@ namespace Game.Data {
       damageInfos_ = other.damageInfos_.Clone();
       buffPhaseInfos_ = other.buffPhaseInfos_.Clone();
       // A null round-end troop info stays null in the copy, so the copy still writes no field 5.
-      roundEndTroopInfo_ = other.roundEndTroopInfo_ != null ? other.roundEndTroopInfo_.Clone() : null;
+      roundEndTroopInfo_ = other.roundEndTroopInfo_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.roundEndTroopInfo_) : null;
       swarmInfos_ = other.swarmInfos_.Clone();
       troopVarieties_ = other.troopVarieties_.Clone();
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
@@ -277,7 +277,7 @@ namespace Game.Data {
         if (roundEndTroopInfo_ == null) {
           RoundEndTroopInfo = new global::Game.Data.RoundTroopInfo();
         }
-        RoundEndTroopInfo.MergeFrom(other.RoundEndTroopInfo);
+        global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(RoundEndTroopInfo, other.RoundEndTroopInfo);
       }
       swarmInfos_.Add(other.swarmInfos_);
       troopVarieties_.Add(other.troopVarieties_);

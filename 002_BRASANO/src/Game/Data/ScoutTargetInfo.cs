@@ -64,9 +64,9 @@ namespace Game.Data {
       canRaidResNum_ = other.canRaidResNum_.Clone();
       troopAmount_ = other.troopAmount_;
       // A null hero stays null in the copy, so equality with the source still holds.
-      primaryHero_ = other.primaryHero_ != null ? other.primaryHero_.Clone() : null;
-      secondaryHero_ = other.secondaryHero_ != null ? other.secondaryHero_.Clone() : null;
-      tertiaryHero_ = other.tertiaryHero_ != null ? other.tertiaryHero_.Clone() : null;
+      primaryHero_ = other.primaryHero_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.primaryHero_) : null;
+      secondaryHero_ = other.secondaryHero_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.secondaryHero_) : null;
+      tertiaryHero_ = other.tertiaryHero_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.tertiaryHero_) : null;
       rallyNowNum_ = other.rallyNowNum_;
       rallyMaxNum_ = other.rallyMaxNum_;
       reinforceMaxNum_ = other.reinforceMaxNum_;
@@ -1036,19 +1036,19 @@ namespace Game.Data {
         if (primaryHero_ == null) {
           PrimaryHero = new global::Game.Data.HeroDetailInfo();
         }
-        PrimaryHero.MergeFrom(other.PrimaryHero);
+        global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(PrimaryHero, other.PrimaryHero);
       }
       if (other.secondaryHero_ != null) {
         if (secondaryHero_ == null) {
           SecondaryHero = new global::Game.Data.HeroDetailInfo();
         }
-        SecondaryHero.MergeFrom(other.SecondaryHero);
+        global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(SecondaryHero, other.SecondaryHero);
       }
       if (other.tertiaryHero_ != null) {
         if (tertiaryHero_ == null) {
           TertiaryHero = new global::Game.Data.HeroDetailInfo();
         }
-        TertiaryHero.MergeFrom(other.TertiaryHero);
+        global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(TertiaryHero, other.TertiaryHero);
       }
       if (other.RallyNowNum != 0) {
         RallyNowNum = other.RallyNowNum;

@@ -2,6 +2,7 @@ namespace Main.Game
 {
     using UnityEngine;
     using Game.Common;
+    using static Main_TableDefine;
 
     public class TableDefine
     {

@@ -47,7 +47,7 @@ namespace Game.Protobuf.Entity {
       // Dependencies must be listed in the same order as the imports in the serialized descriptor
       // and must already be built, since their descriptors are read here.
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { global::Game.Protobuf.MapCommonReflection.Descriptor, global::Game.Protobuf.Types.TroopAttributeReflection.Descriptor, global::Game.Protobuf.Types.EntitySyncDataReflection.Descriptor, },
+          new pbr::FileDescriptor[] { global::Game.Protobuf.Entity.MapCommonReflection.Descriptor, global::Game.Protobuf.Types.TroopAttributeReflection.Descriptor, global::Game.Protobuf.Types.EntitySyncDataReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::Game.Protobuf.Entity.BattlefieldCityDataToClient), global::Game.Protobuf.Entity.BattlefieldCityDataToClient.Parser, new[]{ "Serial", "CityId", "Position", "Soldier", "Heros", "Attr", "TargetState", "BuffState", "HolderState", "TowerhpData", "SyncGuildData", "CityProtectTime", "HasFirstOccupied", "UnderAttackData", "ScoreSended", "IsCity" }, null, null, null, null)
           }));

@@ -58,10 +58,10 @@ namespace Game.Protobuf.Entity {
       guildName_ = other.guildName_;
       position_ = other.position_ != null ? other.position_.Clone() : null;
       level_ = other.level_;
-      soldier_ = other.soldier_ != null ? other.soldier_.Clone() : null;
+      soldier_ = other.soldier_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.soldier_) : null;
       heros_ = other.heros_.Clone();
-      attr_ = other.attr_ != null ? other.attr_.Clone() : null;
-      targetState_ = other.targetState_ != null ? other.targetState_.Clone() : null;
+      attr_ = other.attr_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.attr_) : null;
+      targetState_ = other.targetState_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.targetState_) : null;
       buffState_ = other.buffState_ != null ? other.buffState_.Clone() : null;
       holderState_ = other.holderState_ != null ? other.holderState_.Clone() : null;
       towerhpData_ = other.towerhpData_ != null ? other.towerhpData_.Clone() : null;
@@ -143,10 +143,10 @@ namespace Game.Protobuf.Entity {
 
     /// <summary>Field number for the "position" field.</summary>
     public const int PositionFieldNumber = 6;
-    private global::Game.Protobuf.MapPosition position_;
+    private global::Game.Protobuf.Entity.MapPosition position_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public global::Game.Protobuf.MapPosition Position {
+    public global::Game.Protobuf.Entity.MapPosition Position {
       get { if (IFix.WrappersManagerImpl.IsPatched(23963)) { return IFix.WrappersManagerImpl.GetPatch(23963).__Gen_Wrap_871(this); } return position_; }
       set {
         if (IFix.WrappersManagerImpl.IsPatched(23964)) { IFix.WrappersManagerImpl.GetPatch(23964).__Gen_Wrap_2(this, value); return; }
@@ -169,10 +169,10 @@ namespace Game.Protobuf.Entity {
 
     /// <summary>Field number for the "soldier" field.</summary>
     public const int SoldierFieldNumber = 8;
-    private global::Game.Protobuf.SoldierData soldier_;
+    private global::Game.Protobuf.Entity.SoldierData soldier_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public global::Game.Protobuf.SoldierData Soldier {
+    public global::Game.Protobuf.Entity.SoldierData Soldier {
       get { if (IFix.WrappersManagerImpl.IsPatched(23967)) { return IFix.WrappersManagerImpl.GetPatch(23967).__Gen_Wrap_3214(this); } return soldier_; }
       set {
         if (IFix.WrappersManagerImpl.IsPatched(23968)) { IFix.WrappersManagerImpl.GetPatch(23968).__Gen_Wrap_2(this, value); return; }
@@ -186,16 +186,16 @@ namespace Game.Protobuf.Entity {
     /// Tag 74 is field 9 with wire type 2 (9 * 8 + 2). The same codec is used to write, size and
     /// read the list, so every hero is sent as its own length-delimited entry.
     /// </summary>
-    private static readonly pb::FieldCodec<global::Game.Protobuf.HeroData> _repeated_heros_codec
-        = pb::FieldCodec.ForMessage(74U, global::Game.Protobuf.HeroData.Parser);
+    private static readonly pb::FieldCodec<global::Game.Protobuf.Entity.HeroData> _repeated_heros_codec
+        = pb::FieldCodec.ForMessage(74U, global::Game.Protobuf.Entity.HeroData.Parser);
     /// <summary>
     /// This is readonly and has no setter. Callers change the list's contents instead of replacing
     /// it, and the list is never null.
     /// </summary>
-    private readonly pbc::RepeatedField<global::Game.Protobuf.HeroData> heros_ = new pbc::RepeatedField<global::Game.Protobuf.HeroData>();
+    private readonly pbc::RepeatedField<global::Game.Protobuf.Entity.HeroData> heros_ = new pbc::RepeatedField<global::Game.Protobuf.Entity.HeroData>();
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public pbc::RepeatedField<global::Game.Protobuf.HeroData> Heros {
+    public pbc::RepeatedField<global::Game.Protobuf.Entity.HeroData> Heros {
       get { if (IFix.WrappersManagerImpl.IsPatched(23969)) { return IFix.WrappersManagerImpl.GetPatch(23969).__Gen_Wrap_3064(this); } return heros_; }
     }
 
@@ -214,10 +214,10 @@ namespace Game.Protobuf.Entity {
 
     /// <summary>Field number for the "targetState" field.</summary>
     public const int TargetStateFieldNumber = 21;
-    private global::Game.Protobuf.TargetStateData targetState_;
+    private global::Game.Protobuf.Entity.TargetStateData targetState_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public global::Game.Protobuf.TargetStateData TargetState {
+    public global::Game.Protobuf.Entity.TargetStateData TargetState {
       get { if (IFix.WrappersManagerImpl.IsPatched(23972)) { return IFix.WrappersManagerImpl.GetPatch(23972).__Gen_Wrap_3212(this); } return targetState_; }
       set {
         if (IFix.WrappersManagerImpl.IsPatched(23973)) { IFix.WrappersManagerImpl.GetPatch(23973).__Gen_Wrap_2(this, value); return; }
@@ -227,10 +227,10 @@ namespace Game.Protobuf.Entity {
 
     /// <summary>Field number for the "buffState" field.</summary>
     public const int BuffStateFieldNumber = 22;
-    private global::Game.Protobuf.AllBuffStateData buffState_;
+    private global::Game.Protobuf.Entity.AllBuffStateData buffState_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public global::Game.Protobuf.AllBuffStateData BuffState {
+    public global::Game.Protobuf.Entity.AllBuffStateData BuffState {
       get { if (IFix.WrappersManagerImpl.IsPatched(23974)) { return IFix.WrappersManagerImpl.GetPatch(23974).__Gen_Wrap_3335(this); } return buffState_; }
       set {
         if (IFix.WrappersManagerImpl.IsPatched(23975)) { IFix.WrappersManagerImpl.GetPatch(23975).__Gen_Wrap_2(this, value); return; }
@@ -240,10 +240,10 @@ namespace Game.Protobuf.Entity {
 
     /// <summary>Field number for the "holderState" field.</summary>
     public const int HolderStateFieldNumber = 23;
-    private global::Game.Protobuf.HolderStateData holderState_;
+    private global::Game.Protobuf.Entity.HolderStateData holderState_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public global::Game.Protobuf.HolderStateData HolderState {
+    public global::Game.Protobuf.Entity.HolderStateData HolderState {
       get { if (IFix.WrappersManagerImpl.IsPatched(23976)) { return IFix.WrappersManagerImpl.GetPatch(23976).__Gen_Wrap_3227(this); } return holderState_; }
       set {
         if (IFix.WrappersManagerImpl.IsPatched(23977)) { IFix.WrappersManagerImpl.GetPatch(23977).__Gen_Wrap_2(this, value); return; }
@@ -253,10 +253,10 @@ namespace Game.Protobuf.Entity {
 
     /// <summary>Field number for the "towerhpData" field.</summary>
     public const int TowerhpDataFieldNumber = 24;
-    private global::Game.Protobuf.TowerHpData towerhpData_;
+    private global::Game.Protobuf.Entity.TowerHpData towerhpData_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public global::Game.Protobuf.TowerHpData TowerhpData {
+    public global::Game.Protobuf.Entity.TowerHpData TowerhpData {
       get { if (IFix.WrappersManagerImpl.IsPatched(23978)) { return IFix.WrappersManagerImpl.GetPatch(23978).__Gen_Wrap_3336(this); } return towerhpData_; }
       set {
         if (IFix.WrappersManagerImpl.IsPatched(23979)) { IFix.WrappersManagerImpl.GetPatch(23979).__Gen_Wrap_2(this, value); return; }
@@ -266,10 +266,10 @@ namespace Game.Protobuf.Entity {
 
     /// <summary>Field number for the "siegeTimeData" field.</summary>
     public const int SiegeTimeDataFieldNumber = 25;
-    private global::Game.Protobuf.SiegeTimeData siegeTimeData_;
+    private global::Game.Protobuf.Entity.SiegeTimeData siegeTimeData_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public global::Game.Protobuf.SiegeTimeData SiegeTimeData {
+    public global::Game.Protobuf.Entity.SiegeTimeData SiegeTimeData {
       get { if (IFix.WrappersManagerImpl.IsPatched(23980)) { return IFix.WrappersManagerImpl.GetPatch(23980).__Gen_Wrap_3349(this); } return siegeTimeData_; }
       set {
         if (IFix.WrappersManagerImpl.IsPatched(23981)) { IFix.WrappersManagerImpl.GetPatch(23981).__Gen_Wrap_2(this, value); return; }
@@ -344,10 +344,10 @@ namespace Game.Protobuf.Entity {
 
     /// <summary>Field number for the "underAttackData" field.</summary>
     public const int UnderAttackDataFieldNumber = 31;
-    private global::Game.Protobuf.UnderAttackData underAttackData_;
+    private global::Game.Protobuf.Entity.UnderAttackData underAttackData_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public global::Game.Protobuf.UnderAttackData UnderAttackData {
+    public global::Game.Protobuf.Entity.UnderAttackData UnderAttackData {
       get { if (IFix.WrappersManagerImpl.IsPatched(23992)) { return IFix.WrappersManagerImpl.GetPatch(23992).__Gen_Wrap_3339(this); } return underAttackData_; }
       set {
         if (IFix.WrappersManagerImpl.IsPatched(23993)) { IFix.WrappersManagerImpl.GetPatch(23993).__Gen_Wrap_2(this, value); return; }
@@ -661,7 +661,7 @@ namespace Game.Protobuf.Entity {
         // An empty sub-message is created first so there is always an object to merge into.
         // Afterwards this message never shares the source's sub-message instance.
         if (position_ == null) {
-          Position = new global::Game.Protobuf.MapPosition();
+          Position = new global::Game.Protobuf.Entity.MapPosition();
         }
         Position.MergeFrom(other.Position);
       }
@@ -670,9 +670,9 @@ namespace Game.Protobuf.Entity {
       }
       if (other.soldier_ != null) {
         if (soldier_ == null) {
-          Soldier = new global::Game.Protobuf.SoldierData();
+          Soldier = new global::Game.Protobuf.Entity.SoldierData();
         }
-        Soldier.MergeFrom(other.Soldier);
+        global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(Soldier, other.Soldier);
       }
       // This appends rather than replaces. Merging the same source twice duplicates its heroes.
       heros_.Add(other.heros_);
@@ -680,35 +680,35 @@ namespace Game.Protobuf.Entity {
         if (attr_ == null) {
           Attr = new global::Game.Protobuf.Types.TroopAttribute();
         }
-        Attr.MergeFrom(other.Attr);
+        global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(Attr, other.Attr);
       }
       if (other.targetState_ != null) {
         if (targetState_ == null) {
-          TargetState = new global::Game.Protobuf.TargetStateData();
+          TargetState = new global::Game.Protobuf.Entity.TargetStateData();
         }
-        TargetState.MergeFrom(other.TargetState);
+        global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(TargetState, other.TargetState);
       }
       if (other.buffState_ != null) {
         if (buffState_ == null) {
-          BuffState = new global::Game.Protobuf.AllBuffStateData();
+          BuffState = new global::Game.Protobuf.Entity.AllBuffStateData();
         }
         BuffState.MergeFrom(other.BuffState);
       }
       if (other.holderState_ != null) {
         if (holderState_ == null) {
-          HolderState = new global::Game.Protobuf.HolderStateData();
+          HolderState = new global::Game.Protobuf.Entity.HolderStateData();
         }
         HolderState.MergeFrom(other.HolderState);
       }
       if (other.towerhpData_ != null) {
         if (towerhpData_ == null) {
-          TowerhpData = new global::Game.Protobuf.TowerHpData();
+          TowerhpData = new global::Game.Protobuf.Entity.TowerHpData();
         }
         TowerhpData.MergeFrom(other.TowerhpData);
       }
       if (other.siegeTimeData_ != null) {
         if (siegeTimeData_ == null) {
-          SiegeTimeData = new global::Game.Protobuf.SiegeTimeData();
+          SiegeTimeData = new global::Game.Protobuf.Entity.SiegeTimeData();
         }
         SiegeTimeData.MergeFrom(other.SiegeTimeData);
       }
@@ -730,7 +730,7 @@ namespace Game.Protobuf.Entity {
       }
       if (other.underAttackData_ != null) {
         if (underAttackData_ == null) {
-          UnderAttackData = new global::Game.Protobuf.UnderAttackData();
+          UnderAttackData = new global::Game.Protobuf.Entity.UnderAttackData();
         }
         UnderAttackData.MergeFrom(other.UnderAttackData);
       }
@@ -780,7 +780,7 @@ namespace Game.Protobuf.Entity {
             // A repeated occurrence of the same message field merges into the existing object
             // instead of replacing it. The later values win only for the subfields they set.
             if (position_ == null) {
-              Position = new global::Game.Protobuf.MapPosition();
+              Position = new global::Game.Protobuf.Entity.MapPosition();
             }
             input.ReadMessage(Position);
             break;
@@ -791,7 +791,7 @@ namespace Game.Protobuf.Entity {
           }
           case 66: {
             if (soldier_ == null) {
-              Soldier = new global::Game.Protobuf.SoldierData();
+              Soldier = new global::Game.Protobuf.Entity.SoldierData();
             }
             input.ReadMessage(Soldier);
             break;
@@ -814,35 +814,35 @@ namespace Game.Protobuf.Entity {
           // + 2).
           case 170: {
             if (targetState_ == null) {
-              TargetState = new global::Game.Protobuf.TargetStateData();
+              TargetState = new global::Game.Protobuf.Entity.TargetStateData();
             }
             input.ReadMessage(TargetState);
             break;
           }
           case 178: {
             if (buffState_ == null) {
-              BuffState = new global::Game.Protobuf.AllBuffStateData();
+              BuffState = new global::Game.Protobuf.Entity.AllBuffStateData();
             }
             input.ReadMessage(BuffState);
             break;
           }
           case 186: {
             if (holderState_ == null) {
-              HolderState = new global::Game.Protobuf.HolderStateData();
+              HolderState = new global::Game.Protobuf.Entity.HolderStateData();
             }
             input.ReadMessage(HolderState);
             break;
           }
           case 194: {
             if (towerhpData_ == null) {
-              TowerhpData = new global::Game.Protobuf.TowerHpData();
+              TowerhpData = new global::Game.Protobuf.Entity.TowerHpData();
             }
             input.ReadMessage(TowerhpData);
             break;
           }
           case 202: {
             if (siegeTimeData_ == null) {
-              SiegeTimeData = new global::Game.Protobuf.SiegeTimeData();
+              SiegeTimeData = new global::Game.Protobuf.Entity.SiegeTimeData();
             }
             input.ReadMessage(SiegeTimeData);
             break;
@@ -870,7 +870,7 @@ namespace Game.Protobuf.Entity {
           }
           case 250: {
             if (underAttackData_ == null) {
-              UnderAttackData = new global::Game.Protobuf.UnderAttackData();
+              UnderAttackData = new global::Game.Protobuf.Entity.UnderAttackData();
             }
             input.ReadMessage(UnderAttackData);
             break;

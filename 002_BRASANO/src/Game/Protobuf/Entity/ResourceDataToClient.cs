@@ -83,10 +83,10 @@ namespace Game.Protobuf.Entity {
 
     /// <summary>Field number for the "position" field.</summary>
     public const int PositionFieldNumber = 2;
-    private global::Game.Protobuf.MapPosition position_;
+    private global::Game.Protobuf.Entity.MapPosition position_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
-    public global::Game.Protobuf.MapPosition Position {
+    public global::Game.Protobuf.Entity.MapPosition Position {
       get { if ((!IFix.WrappersManagerImpl.IsPatched(24694))) { return position_; } else { return IFix.WrappersManagerImpl.GetPatch(24694).__Gen_Wrap_871(this); } }
       set { if ((!IFix.WrappersManagerImpl.IsPatched(24695))) { position_ = value;return; } else {IFix.WrappersManagerImpl.GetPatch(24695).__Gen_Wrap_2(this, value);return; }}
     }
@@ -424,7 +424,7 @@ namespace Game.Protobuf.Entity {
       // so that merging into null is avoided.
       if (other.position_ != null) {
         if (position_ == null) {
-          Position = new global::Game.Protobuf.MapPosition();
+          Position = new global::Game.Protobuf.Entity.MapPosition();
         }
         Position.MergeFrom(other.Position);
       }
@@ -494,7 +494,7 @@ namespace Game.Protobuf.Entity {
             // format requires, instead of replacing it. Scalar and string cases simply overwrite,
             // so the last occurrence wins.
             if (position_ == null) {
-              Position = new global::Game.Protobuf.MapPosition();
+              Position = new global::Game.Protobuf.Entity.MapPosition();
             }
             input.ReadMessage(Position);
             break;

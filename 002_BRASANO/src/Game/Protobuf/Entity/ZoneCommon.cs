@@ -102,7 +102,7 @@ public sealed class ZoneMovingState : IMessage<ZoneMovingState>
 		zoneId_ = other.zoneId_;
 		// This is a deep copy. The nested message is cloned, so later changes to either copy do
 		// not show in the other.
-		movingState_ = other.movingState_ != null ? other.movingState_.Clone() : null;
+		movingState_ = other.movingState_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.movingState_) : null;
 		_unknownFields = global::Google.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
 	}
 
@@ -274,7 +274,7 @@ public sealed class ZoneMovingState : IMessage<ZoneMovingState>
 			{
 				MovingState = new global::Game.Protobuf.Entity.MovingStateData();
 			}
-			MovingState.MergeFrom(other.MovingState);
+			global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(MovingState, other.MovingState);
 		}
 		// Unknown fields from both sides are combined, so neither side's unknown data is lost.
 		_unknownFields = UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
@@ -368,7 +368,7 @@ public sealed class ZoneMovingProgress : IMessage<ZoneMovingProgress>
 	{
 		zoneId_ = other.zoneId_;
 		// This is a deep copy. The progress message is cloned, not shared.
-		movingProgress_ = other.movingProgress_ != null ? other.movingProgress_.Clone() : null;
+		movingProgress_ = other.movingProgress_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.movingProgress_) : null;
 		_unknownFields = global::Google.Protobuf.UnknownFieldSet.Clone(other._unknownFields);
 	}
 
@@ -527,7 +527,7 @@ public sealed class ZoneMovingProgress : IMessage<ZoneMovingProgress>
 			{
 				MovingProgress = new global::Game.Protobuf.Entity.MovingProgressData();
 			}
-			MovingProgress.MergeFrom(other.MovingProgress);
+			global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(MovingProgress, other.MovingProgress);
 		}
 		_unknownFields = UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
 	}
@@ -567,4 +567,5 @@ public sealed class ZoneMovingProgress : IMessage<ZoneMovingProgress>
 }
 
 #endregion
+}
 }

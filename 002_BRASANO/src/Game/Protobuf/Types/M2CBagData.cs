@@ -88,7 +88,7 @@ return Descriptor; } }
       // and unknown fields are cloned as well.
       itemId_ = other.itemId_;
       amount_ = other.amount_;
-      itemData_ = other.itemData_ != null ? other.itemData_.Clone() : null;
+      itemData_ = other.itemData_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.itemData_) : null;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
@@ -275,7 +275,7 @@ if (other == null) {
         if (itemData_ == null) {
           ItemData = new global::Game.Protobuf.Types.ItemData();
         }
-        ItemData.MergeFrom(other.ItemData);
+        global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(ItemData, other.ItemData);
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }

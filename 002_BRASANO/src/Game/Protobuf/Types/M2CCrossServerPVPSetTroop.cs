@@ -57,8 +57,8 @@ namespace Game.Protobuf.Types {
       location_ = other.location_;
       // A null sub-message stays null in the copy rather than becoming an empty instance, which
       // keeps its absence visible on the wire.
-      simpleTroopData_ = other.simpleTroopData_ != null ? other.simpleTroopData_.Clone() : null;
-      addedTroop_ = other.addedTroop_ != null ? other.addedTroop_.Clone() : null;
+      simpleTroopData_ = other.simpleTroopData_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.simpleTroopData_) : null;
+      addedTroop_ = other.addedTroop_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.addedTroop_) : null;
       removedEntity_ = other.removedEntity_ != null ? other.removedEntity_.Clone() : null;
       totalTroopPower_ = other.totalTroopPower_;
       // changedLocations_ is readonly and never null, so no null check is needed here.
@@ -314,13 +314,13 @@ namespace Game.Protobuf.Types {
         if (simpleTroopData_ == null) {
           SimpleTroopData = new global::Game.Protobuf.Types.PVPSimpleTroopData();
         }
-        SimpleTroopData.MergeFrom(other.SimpleTroopData);
+        global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(SimpleTroopData, other.SimpleTroopData);
       }
       if (other.addedTroop_ != null) {
         if (addedTroop_ == null) {
           AddedTroop = new global::Game.Protobuf.Entity.TroopDataToClient();
         }
-        AddedTroop.MergeFrom(other.AddedTroop);
+        global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(AddedTroop, other.AddedTroop);
       }
       if (other.removedEntity_ != null) {
         if (removedEntity_ == null) {

@@ -210,7 +210,7 @@ namespace Game.Protobuf.Types {
         // copy never alters the source's members, cities or chests. A null sub-message stays null
         // rather than becoming an empty instance.
         simpleData_ = other.simpleData_ != null ? other.simpleData_.Clone() : null;
-        config_ = other.config_ != null ? other.config_.Clone() : null;
+        config_ = other.config_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.config_) : null;
         requestList_ = other.requestList_.Clone();
         guildMemberList_ = other.guildMemberList_.Clone();
         markerList_ = other.markerList_.Clone();
@@ -229,7 +229,7 @@ namespace Game.Protobuf.Types {
         guildChestKey_ = other.guildChestKey_;
         canOpenGuildChests_ = other.canOpenGuildChests_.Clone();
         guildMemberChests_ = other.guildMemberChests_.Clone();
-        milestone_ = other.milestone_ != null ? other.milestone_.Clone() : null;
+        milestone_ = other.milestone_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.milestone_) : null;
         bunkerReinforce_ = other.bunkerReinforce_.Clone();
         guildLeaderLocationRealm_ = other.guildLeaderLocationRealm_;
         // Unknown fields are copied as well, so a clone re-encodes to the same bytes as the
@@ -662,7 +662,7 @@ namespace Game.Protobuf.Types {
         if (config_ == null) {
           Config = new global::Game.Protobuf.Types.GuildConfig();
         }
-        Config.MergeFrom(other.Config);
+        global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(Config, other.Config);
       }
       // Repeated fields are appended, never replaced. Merging the same full snapshot twice
       // duplicates every member, request, city and chest entry. To replace the contents, clear the
@@ -707,7 +707,7 @@ namespace Game.Protobuf.Types {
         if (milestone_ == null) {
           Milestone = new global::Game.Protobuf.Types.M2CGuildMilestone();
         }
-        Milestone.MergeFrom(other.Milestone);
+        global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(Milestone, other.Milestone);
       }
       bunkerReinforce_.Add(other.bunkerReinforce_);
       if (other.GuildLeaderLocationRealm != 0) {

@@ -5,7 +5,6 @@ using pb = global::Google.Protobuf;
 using pbc = global::Google.Protobuf.Collections;
 using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
-using IFix = global::IFix;
 namespace Game.Protobuf.Types {
 
   #region Messages

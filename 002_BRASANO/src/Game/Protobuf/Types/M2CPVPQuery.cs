@@ -44,7 +44,7 @@ namespace Game.Protobuf.Types {
       // The property names listed here must stay in field-number order and match the public
       // properties, since reflection pairs them with the descriptor's fields by position.
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { pb::WellKnownTypes.TimestampReflection.Descriptor, global::PVPSimpleDataReflection.Descriptor, },
+          new pbr::FileDescriptor[] { pb::WellKnownTypes.TimestampReflection.Descriptor, global::Game.Protobuf.Types.PVPSimpleDataReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::Game.Protobuf.Types.M2CPVPQuery), global::Game.Protobuf.Types.M2CPVPQuery.Parser, new[]{ "MinamlDataOnly", "SelfCard", "LeaderboardCard", "WeeklyRefreshTime", "ChallengeTimes", "NumOfTokens", "IsInSettlement", "SettlementEndTime" }, null, null, null, null)
           }));
@@ -148,10 +148,10 @@ namespace Game.Protobuf.Types {
 
     /// <summary>Field number for the "self_card" field.</summary>
     public const int SelfCardFieldNumber = 2;
-    private global::PVPSimpleProfileCard selfCard_;
+    private global::Game.Protobuf.Types.PVPSimpleProfileCard selfCard_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public global::PVPSimpleProfileCard SelfCard {
+    public global::Game.Protobuf.Types.PVPSimpleProfileCard SelfCard {
       get {
         if (IFix.WrappersManagerImpl.IsPatched(29820)) {
             return IFix.WrappersManagerImpl.GetPatch(29820).__Gen_Wrap_4039(this);
@@ -173,12 +173,12 @@ namespace Game.Protobuf.Types {
     /// Tag 26 is field 3 with wire type 2 (3 &lt;&lt; 3 | 2), the length-delimited form each card
     /// is written in.
     /// </summary>
-    private static readonly pb::FieldCodec<global::PVPSimpleProfileCard> _repeated_leaderboardCard_codec
-        = pb::FieldCodec.ForMessage(26, global::PVPSimpleProfileCard.Parser);
-    private readonly pbc::RepeatedField<global::PVPSimpleProfileCard> leaderboardCard_ = new pbc::RepeatedField<global::PVPSimpleProfileCard>();
+    private static readonly pb::FieldCodec<global::Game.Protobuf.Types.PVPSimpleProfileCard> _repeated_leaderboardCard_codec
+        = pb::FieldCodec.ForMessage(26, global::Game.Protobuf.Types.PVPSimpleProfileCard.Parser);
+    private readonly pbc::RepeatedField<global::Game.Protobuf.Types.PVPSimpleProfileCard> leaderboardCard_ = new pbc::RepeatedField<global::Game.Protobuf.Types.PVPSimpleProfileCard>();
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public pbc::RepeatedField<global::PVPSimpleProfileCard> LeaderboardCard {
+    public pbc::RepeatedField<global::Game.Protobuf.Types.PVPSimpleProfileCard> LeaderboardCard {
       get {
         if (IFix.WrappersManagerImpl.IsPatched(29822)) {
             return IFix.WrappersManagerImpl.GetPatch(29822).__Gen_Wrap_4044(this);
@@ -464,7 +464,7 @@ namespace Game.Protobuf.Types {
       if (other.selfCard_ != null) {
         // A sub-message is created only when needed and then merged field by field, not replaced.
         if (selfCard_ == null) {
-          SelfCard = new global::PVPSimpleProfileCard();
+          SelfCard = new global::Game.Protobuf.Types.PVPSimpleProfileCard();
         }
         global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(SelfCard, other.SelfCard);
       }
@@ -517,7 +517,7 @@ namespace Game.Protobuf.Types {
             // A repeated tag for a sub-message merges into the existing one, as the protobuf rules
             // for embedded messages require.
             if (selfCard_ == null) {
-              SelfCard = new global::PVPSimpleProfileCard();
+              SelfCard = new global::Game.Protobuf.Types.PVPSimpleProfileCard();
             }
             input.ReadMessage(SelfCard);
             break;

@@ -40,7 +40,7 @@ namespace Game.Protobuf.Types {
             "RF9UUk9PUBABEhQKEElTX0lOX1NFVFRMRU1FTlQQAkIWqgITR2FtZS5Qcm90",
             "b2J1Zi5UeXBlc2IGcHJvdG8z"));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { pb::WellKnownTypes.TimestampReflection.Descriptor, global::PVPSimpleDataReflection.Descriptor, },
+          new pbr::FileDescriptor[] { pb::WellKnownTypes.TimestampReflection.Descriptor, global::Game.Protobuf.Types.PVPSimpleDataReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::Game.Protobuf.Types.M2CPVPQueryChallenge), global::Game.Protobuf.Types.M2CPVPQueryChallenge.Parser, new[]{ "Result", "SelfCard", "RivalCards", "ChallengeTimes", "NumOfTokens", "IsInSettlement", "SettlementEndTime" }, null, new[]{ typeof(global::Game.Protobuf.Types.M2CPVPQueryChallenge.Types.Result) }, null, null)
           }));

@@ -312,7 +312,7 @@ namespace Game.Protobuf.Types {
       // The repeated field is always copied, never shared, because notifyPlayers_ is readonly and
       // cannot be null. Room, Executor and UpdateData are deep-cloned only when they are set.
       notifyPlayers_ = other.notifyPlayers_.Clone();
-      updateData_ = other.updateData_ != null ? other.updateData_.Clone() : null;
+      updateData_ = other.updateData_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.updateData_) : null;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
@@ -430,7 +430,7 @@ namespace Game.Protobuf.Types {
         if (updateData_ == null) {
           UpdateData = new global::Game.Protobuf.Types.RoomMemberUpdateData();
         }
-        UpdateData.MergeFrom(other.UpdateData);
+        global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(UpdateData, other.UpdateData);
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }

@@ -1,3 +1,5 @@
+using CodedInputStream = global::Google.Protobuf.CodedInputStream;
+using CodedOutputStream = global::Google.Protobuf.CodedOutputStream;
 namespace ILScript.Google.Protobuf
 {
     /// <summary>
