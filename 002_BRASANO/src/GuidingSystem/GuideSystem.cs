@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UIFramework;
-using Numba.Awaiting;
 using UnityEngine;
-using Packet.Zone.S2C;
 using ClientSystem;
 using TeachingSystem;
 

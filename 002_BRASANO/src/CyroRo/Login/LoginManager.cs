@@ -14,10 +14,8 @@ using CyroRo.Config;
 using CyroRo.Net;
 using CyroRo.PageManager;
 using CyroRo.Utils;
-using CyroRo.UI.Panel;
 using ZalroTro.Command;
 using ZalroTro.SocialMedia;
-using ZalroTro.LoginBg;
 using ZalroTro.WebServiceAction;
 
 namespace CyroRo.Login

@@ -2,7 +2,6 @@ using CyroRo.Config;
 using CyroRo.Login;
 using CyroRo.Net;
 using CyroRo.PageManager;
-using CyroRo.Service;
 using CyroRo.Utils;
 using ZalroTro;
 using LitJson;

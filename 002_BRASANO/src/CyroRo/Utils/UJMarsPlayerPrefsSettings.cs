@@ -2,11 +2,9 @@ using System.Net.Sockets;
 using UnityEngine;
 using UnityEngine.UI;
 using LitJson;
-using CyroRo.GUIWidget;
 using CyroRo.PageManager;
 using CyroRo.Net;
 using ZalroTro;
-using CyroRo.Service;
 using CyroRo.Login;
 using ZalroTro.Platform;
 

@@ -10,7 +10,6 @@ namespace ZalroTro.WebServiceAction
     using ZalroTro.Mail;
     using CyroRo.Config;
     using CyroRo.PageManager;
-    using ZalroTro.Authentication;
 
     public class WebServiceManager
     {

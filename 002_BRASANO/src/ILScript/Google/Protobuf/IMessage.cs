@@ -1,5 +1,4 @@
-using CodedInputStream = global::Google.Protobuf.CodedInputStream;
-using CodedOutputStream = global::Google.Protobuf.CodedOutputStream;
+using Google.Protobuf;
 namespace ILScript.Google.Protobuf
 {
     /// <summary>

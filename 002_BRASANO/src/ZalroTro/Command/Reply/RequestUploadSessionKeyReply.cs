@@ -1,5 +1,4 @@
 using ZalroTro;
-using ZalroTro.DSS;
 using LitJson;
 using ZalroTro.Platform;
 using UnityEngine;
