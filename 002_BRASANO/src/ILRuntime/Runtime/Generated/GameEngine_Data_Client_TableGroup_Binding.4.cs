@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using ILRuntime.CLR.Utils;
 
 namespace ILRuntime.Runtime.Generated
 {
