@@ -38,7 +38,7 @@ namespace ILRuntime.CLR.TypeSystem
         public string Name => TypeForCLR.Name;
         public string FullName => TypeForCLR.FullName;
         public Type TypeForCLR { get; }
-        public Type ReflectionType => TypeForCLR;
+        public virtual Type ReflectionType => TypeForCLR;
         public Runtime.Enviorment.AppDomain AppDomain { get; }
         public int TypeIndex { get; }
 
@@ -103,10 +103,14 @@ namespace ILRuntime.CLR.TypeSystem
     public class ILType : TypeBase
     {
         ILTypeInstance staticInstance;
+        Type reflectionType;
 
         public ILType(Type type, Runtime.Enviorment.AppDomain domain, int index) : base(type, domain, index)
         {
         }
+
+        /// <summary>A reflection view whose members also take an ILTypeInstance as their target.</summary>
+        public override Type ReflectionType => reflectionType ??= new Reflection.ILRuntimeType(TypeForCLR);
 
         /// <summary>The type's static fields, reached by field index like an instance's.</summary>
         public ILTypeInstance StaticInstance => staticInstance ??= new ILTypeInstance(this, null);

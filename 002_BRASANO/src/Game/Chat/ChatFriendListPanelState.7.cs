@@ -7,6 +7,7 @@ using Game.Framework;
 using UnityEngine.UI;
 using Game.DataCenter.Player.DataType;
 using Logic.Core;
+using ILRuntime.Reflection;
 using System.Linq;
 using System;
 using Game.Test;

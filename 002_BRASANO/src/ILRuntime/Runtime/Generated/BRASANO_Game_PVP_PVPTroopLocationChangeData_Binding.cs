@@ -2,6 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Reflection;
 using System.Collections.Generic;
+using ILRuntime.Reflection;
 using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;

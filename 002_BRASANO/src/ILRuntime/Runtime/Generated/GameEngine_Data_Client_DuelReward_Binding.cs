@@ -4,6 +4,7 @@ using System.Reflection;
 using ILRuntime.CLR.Method;
 using ILRuntime.CLR.Utils;
 using ILRuntime.CLR.TypeSystem;
+using ILRuntime.Reflection;
 using ILRuntime.Runtime.Intepreter;
 using ILRuntime.Runtime.Stack;
 using ILRuntime.Runtime.Enviorment;

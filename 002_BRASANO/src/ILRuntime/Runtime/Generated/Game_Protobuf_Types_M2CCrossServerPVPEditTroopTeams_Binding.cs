@@ -11,7 +11,6 @@ namespace ILRuntime.Runtime.Generated
     using global::ILRuntime.CLR.Method;
     using global::ILRuntime.CLR.Utils;
     using global::Google.Protobuf.Collections;
-    using HotUpdate = global::Game.HotUpdate;
     using global::Game.Protobuf;
     /// <summary>
     /// Redirects the Teams getter of M2CCrossServerPVPEditTroopTeams so scripts can read the field

@@ -2,6 +2,7 @@ using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
 using ILRuntime.Runtime.Stack;
+using ILRuntime.Reflection;
 using ILRuntime.CLR.TypeSystem;
 using ILRuntime.CLR.Utils;
 using System;

@@ -3,6 +3,7 @@ namespace ILRuntime.Runtime.Generated
     using global::System;
     using global::System.Collections.Generic;
     using global::System.Reflection;
+    using global::ILRuntime.Reflection;
     using global::ILRuntime.Runtime.Enviorment;
     using global::ILRuntime.Runtime.Intepreter;
     using global::ILRuntime.CLR.Method;

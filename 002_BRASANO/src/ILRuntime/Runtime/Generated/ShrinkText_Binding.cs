@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using ILRuntime.Reflection;
 using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
