@@ -1,14 +1,4 @@
 using UnityEngine;
-public interface IUIParticleToTargetAnimationObserver
-{
-    /// <summary>
-    /// 發射粒子動畫中時，都會觸發這個事件，
-    /// 可在這做音效播放。
-    /// </summary>
-    void ActiveParticleEvent();
-    Vector3 GetWorldPosition(Transform transform);
-}
-
 /// <summary>
 /// Drives particles of a burst toward a target in the last part of their lifetime and tells an
 /// observer as batches arrive.

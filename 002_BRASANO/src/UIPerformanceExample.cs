@@ -1,7 +1,6 @@
 using UnityEngine;
 using Doozy.Engine.UI;
 using UIFramework;
-using UIFramework.Coroutine;
 
 public class UIPerformanceExample : MonoBehaviour, IUIPerformanceActionObserver
 {

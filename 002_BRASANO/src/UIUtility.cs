@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using UnityEngine.DDA;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;

@@ -1,7 +1,6 @@
 using System.Collections;
 using Doozy.Engine.UI;
 using UIFramework;
-using UIFramework.Coroutine;
 using UnityEngine;
 
 /// <summary>

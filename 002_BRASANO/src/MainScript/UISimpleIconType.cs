@@ -1,4 +1,3 @@
-using Main.Scripts.DataType;
 using UnityEngine;
 using UnityEngine.UI;
 

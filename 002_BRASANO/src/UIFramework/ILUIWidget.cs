@@ -2,9 +2,7 @@ using ILRuntime.CLR.Method;
 using ILRuntime.Other;
 using ILRuntime.Runtime.Enviorment;
 using ILScript.UI;
-using ILScript.UI.DataSystem;
 using System;
-using TcpProtocol;
 using UnityEngine;
 
 namespace UIFramework

@@ -1,6 +1,5 @@
 using ILRuntime.CLR.Method;
 using ILScript.UI;
-using ILScript.UI.DataSystem;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

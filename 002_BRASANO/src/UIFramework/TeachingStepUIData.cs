@@ -8,12 +8,6 @@ using Debug = CommonUtility.Debug;
 
 namespace UIFramework
 {
-    public enum TeachType
-    {
-        Teaching,
-        Guiding
-    }
-
     /// <summary>
     /// Wraps either a teaching step or a guiding step, chosen by the constructor and recorded in
     /// TeachType. Members that read _sourceStep only work for Teaching data, and GuidingStepType

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Chinese;
 using Google.Protobuf.WellKnownTypes;
 using Main;
 using Main.Game.Common;
-using Models;
 using Newtonsoft.Json;
 using UnityEngine;
 using UnityEngine.UI;

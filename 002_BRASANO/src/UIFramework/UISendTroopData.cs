@@ -1,7 +1,6 @@
 using BRASANO.Game.Map;
 using UnityEngine;
 using static Main.Game.Common.CommonDefine;
-using static Main.Game.Common.CommonDefine.BattleDef;
 
 namespace UIFramework
 {

@@ -1,10 +1,7 @@
 using System;
 using UnityEngine.UI;
 using UnityEngine;
-using Numba;
 using UnityEngine.EventSystems;
-using UnityEngine.Assertions;
-using Misc;
 
 namespace UIFramework
 {

@@ -6,9 +6,7 @@ using UnityEngine;
 using DG.Tweening;
 using UnityEngine.EventSystems;
 using Spine.Unity;
-using Timers;
 using ILRuntime.CLR.TypeSystem;
-using Misc;
 using BRASANO.Game;
 
 namespace UIFramework

@@ -3,19 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using CommonUtility;
-using GooglePlayGames;
 using UnityEngine.Events;
 using IFix;
 using EnhancedUI.EnhancedScroller;
-using SimpleJSON;
 using Spine;
-using UnityEngine.TextCore;
 using Debug = CommonUtility.Debug;
-using Logic.Core;
-using Media;
-using NetWork;
-using SoundPlay.Domain;
-using SoundPlay.InfrastructureServices;
 using TeachingSystem;
 
 

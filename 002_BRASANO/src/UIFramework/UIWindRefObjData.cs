@@ -1,5 +1,4 @@
 using CommonUtility;
-using GameDataSerialization;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using UnityEngine;
 using UnityEngine.Networking;
 using UnityEngine.UI;
 using UnityEngine.Events;
-using Numba.Awaiting;
 using MainScript.UIFramework;
 using Newtonsoft.Json;
 using SystemEventID = MainScript.UIFramework.UIEventID;

@@ -1,8 +1,5 @@
-using Framework.Structs;
 using LitJson;
-using MainScript.Constants;
 using MainScript.UIFramework;
-using Packet;
 using System;
 using System.Collections;
 using System.Collections.Generic;
