@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using BRASANO.Framework.Camera;
 using BRASANO.Game.Camera;
 using BRASANO.Game.Map;
-using BRASANO.Game.SceneData;
 using UnityEngine;
 
 namespace BRASANO.Game

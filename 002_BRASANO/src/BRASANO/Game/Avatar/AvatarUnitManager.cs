@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using CommonUtility;
 using ClientSystem;
-using BRASANO.Game.Scene.Utility;
 using System;
 
 namespace BRASANO.Game.Avatar

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BRASANO.Framework.Game.Avatar;
 
 namespace BRASANO.Game.Avatar
 {

@@ -1,5 +1,4 @@
 using BRASANO.Framework;
-using BRASANO.Framework.Module;
 using BRASANO.Framework.Utility;
 using System.Collections.Generic;
 using UnityEngine;

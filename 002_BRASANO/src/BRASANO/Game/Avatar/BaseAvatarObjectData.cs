@@ -3,7 +3,6 @@ using GameMap.Runtime;
 using BRASANO.Framework.Utility;
 using BRASANO.Game.City;
 using BRASANO.Game.Map;
-using BRASANO.Game.Resource;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using BRASANO.Main.Game.Service.Battle;
 
 namespace BRASANO.Game.Avatar
 {

@@ -1,5 +1,4 @@
 using Main.Game.Common;
-using BRASANO.Client.Troop;
 using UnityEngine;
 
 namespace BRASANO.Game.Avatar

@@ -1,6 +1,4 @@
 using System;
-using BRASANO.Main.Game.Service.Battle;
-using BRASANO.Main.Game.Test;
 
 namespace BRASANO.Game.Avatar
 {

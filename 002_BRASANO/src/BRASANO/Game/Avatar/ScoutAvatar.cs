@@ -1,5 +1,3 @@
-using BRASANO.Main.Game.Service.Battle;
-using BRASANO.Main.Game.Test;
 
 namespace BRASANO.Game.Avatar
 {

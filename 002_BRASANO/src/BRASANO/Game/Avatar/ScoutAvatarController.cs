@@ -1,4 +1,3 @@
-using Battle;
 using GameMap.Runtime;
 using BRASANO.Framework.Utility;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using System;
-using FormSystem.Table;
 using GameMap.Runtime;
 using Main.Game.Common;
 using BRASANO.Framework;

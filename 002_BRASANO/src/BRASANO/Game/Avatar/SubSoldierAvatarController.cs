@@ -1,7 +1,5 @@
 using UnityEngine;
 using BRASANO.Framework.Utility;
-using BRASANO.Main.Game.Battle;
-using BRASANO.Main.Game.Common;
 
 namespace BRASANO.Game.Avatar
 {

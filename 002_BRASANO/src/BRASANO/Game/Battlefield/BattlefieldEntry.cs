@@ -5,7 +5,6 @@ using BRASANO.Game.Map;
 using System;
 using BRASANO.Game.Camera;
 using Newtonsoft.Json;
-using BRASANO.Setting;
 using TMPro;
 using Game.Protobuf.Types;
 using BRASANO.Game.HUD;

@@ -1,6 +1,4 @@
 using Game;
-using Game.Battlefield;
-using Game.Map;
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using BRASANO.Game.Map;

@@ -1,9 +1,6 @@
-using EventNote;
 using MainScript.UIFramework;
 using BRASANO.Game.Camera;
 using BRASANO.Game.Map;
-using Main.Game.CSharp;
-using Main.Game.Map;
 using BRASANO;
 using BRASANO.Game;
 using System.Collections;
@@ -48,7 +45,7 @@ namespace BRASANO.Game.Battlefield
 
             _selectUnitIdList = new List<ulong>();
 
-            EventNote.EventNote.Add<CameraLookSetupData>((int)MessageEvent.FOLLOW_AND_SELECT_SELFTROOP, FollowAndSelectSelfTroop);
+            EventNote.Add<CameraLookSetupData>((int)MessageEvent.FOLLOW_AND_SELECT_SELFTROOP, FollowAndSelectSelfTroop);
 
             worldUnitSelectionController = World.GetEntryComponent<WorldUnitSelectionController>();
             worldUnitSelectionController.RegisterOnUnitSelectionUnitsChange(OnUnitSelectionChanged);
@@ -65,7 +62,7 @@ namespace BRASANO.Game.Battlefield
         /// </summary>
         public void ReleaseWithCallback(System.Action<IGameEntryComponent> callback = null)
         {
-            EventNote.EventNote.Remove<CameraLookSetupData>((int)MessageEvent.FOLLOW_AND_SELECT_SELFTROOP, FollowAndSelectSelfTroop);
+            EventNote.Remove<CameraLookSetupData>((int)MessageEvent.FOLLOW_AND_SELECT_SELFTROOP, FollowAndSelectSelfTroop);
             worldUnitSelectionController?.RemoveOnUnitSelectionUnitsChange(OnUnitSelectionChanged);
 
             if (callback != null)

@@ -67,11 +67,11 @@ namespace BRASANO.Framework.Camera
         [Header("Move")]
         public float slideMultiplier = 1f;
         public float smoothMoveSpeed = 200f;
-        public AnimationCurve smoothMoveCurve = AnimationCurve.EaseInOut(0f, 0f, 1f, 1f);
+        public AnimationCurve smoothMoveCurve = new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(1f, 1f));
         public float speedDownMaxStartSpeed = 300f;
         public float speedDownMultiplier = 1f;
         public float speedDownDuration = 0.5f;
-        public AnimationCurve speedDownCurve = AnimationCurve.Linear(0f, 1f, 1f, 0f);
+        public AnimationCurve speedDownCurve = new AnimationCurve(new Keyframe(0f, 1f), new Keyframe(1f, 0f));
         public float dragEdgeMoveSpeed = 50f;
         /// <summary>Share of the screen size, from each edge, where a held finger moves the camera.</summary>
         public float dragEdgeValidScreenPercent = 0.1f;

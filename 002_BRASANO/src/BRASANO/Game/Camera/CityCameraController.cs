@@ -1,5 +1,4 @@
 using MainScript;
-using Numba.Awaiting;
 using BRASANO.Framework.Camera;
 using BRASANO.Game.City;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using Lean.Touch;
 using MainScript.UIFramework;
-using Numba.Awaiting;
 using BRASANO.Framework.Camera;
 using BRASANO.Game.Map;
 using UIFramework;

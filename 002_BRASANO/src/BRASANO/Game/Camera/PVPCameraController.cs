@@ -3,7 +3,6 @@ using Lean.Touch;
 using BRASANO.Framework.Camera;
 using BRASANO.Game.Map;
 using System;
-using Numba;
 
 namespace BRASANO.Game.Camera
 {

@@ -2,15 +2,12 @@ using UnityEngine;
 using Lean.Touch;
 using BRASANO.Framework.Camera;
 using BRASANO.Game.Map;
-using BRASANO.Game.Serialize;
 using System;
 using UIFramework;
 using BRASANO.Game.Zone;
-using Numba;
 using DG.Tweening;
 using UnityEngine.Rendering.PostProcessing;
 using System.Collections.Generic;
-using BRASANO.Timeline;
 
 namespace BRASANO.Game.Camera
 {

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using CommonUtility;
-using BRASANO.Common.Perfomance;
-using BRASANO.Performance.FxCache;
-using BRASANO.Performance.SwitchCache;
 
 namespace BRASANO.Game.City
 {

@@ -1,18 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using Game.Map;
 using IFix.Core;
 using ILRuntime.CLR.TypeSystem;
-using ILScript.Constant;
 using ILScript.Core;
-using ILScript.Cross.Base;
-using ILScript.Game.City;
 using UnityEngine;
 using BRASANO.Game.Camera;
-using UnityEngine.AddressableAssets;
-using OutPutLogSystem;
-using BRASANO.Common.Perfomance;
 
 namespace BRASANO.Game.City
 {

@@ -1,6 +1,4 @@
 using BRASANO.Game.Avatar;
-using BRASANO.Game.Effect;
-using SkillEventSystem;
 using System.Collections;
 using UnityEngine;
 

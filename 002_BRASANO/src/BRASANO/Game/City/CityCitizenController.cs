@@ -1,5 +1,4 @@
 using ILRuntime.Runtime.Generated;
-using BRASANO.Core.EventSystem;
 using BRASANO.Framework;
 using BRASANO.Game.Avatar;
 using BRASANO.Game.City;

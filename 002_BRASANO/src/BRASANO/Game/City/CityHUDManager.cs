@@ -1,5 +1,3 @@
-using FixMath.NET;
-using Framework2;
 using BRASANO.Framework;
 using System.Collections.Generic;
 using UIFramework;
@@ -21,7 +19,7 @@ namespace BRASANO.Game.City
 
         public ILBuildingHUD buildingHUDTemplate;
 
-        Camera _uiCamera;
+        UnityEngine.Camera _uiCamera;
         /// <summary>
         /// Area Id to BuildingHUD
         /// </summary>
@@ -41,7 +39,7 @@ namespace BRASANO.Game.City
             _uiCamera = null;
         }
 
-        public void SetUICamera(Camera camera)
+        public void SetUICamera(UnityEngine.Camera camera)
         {
             _uiCamera = camera;
             buildingCanvas.worldCamera = camera;

@@ -1,4 +1,3 @@
-using Framework2;
 using Lean.Touch;
 using Selderen.CommandHandlerSystem;
 using BRASANO.Framework;

@@ -1,6 +1,5 @@
 using BRASANO.Game.Avatar;
 using BRASANO.Game.Extension;
-using SkillEventSystem;
 using System;
 using System.Collections.Generic;
 using System.Linq;

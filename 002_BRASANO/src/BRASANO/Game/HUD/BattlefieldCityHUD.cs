@@ -2,11 +2,8 @@ using UnityEngine;
 
 using BRASANO.Game.Map;
 
-using Game.Protobuf.Battlefield;
-using BRASANO.Base;
 using ClientSystem;
 
-using ST.Attribute.Entity;
 using Game.Protobuf.Entity;
 
 namespace BRASANO.Game.HUD

@@ -1,5 +1,4 @@
 using System;
-using BRASANO.Config;
 using BRASANO.Game.Map;
 
 namespace BRASANO.Game.HUD

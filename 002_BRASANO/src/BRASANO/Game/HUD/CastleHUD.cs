@@ -1,4 +1,3 @@
-using ClientDataModel;
 using Game.Protobuf.Entity;
 using BRASANO.Game.Map;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using ClientDataModel;
 using UnityEngine;
 
 namespace BRASANO.Game.HUD

@@ -1,4 +1,3 @@
-using ClientDataModel;
 using UnityEngine;
 using ILRuntime.Runtime;
 namespace BRASANO.Game.HUD

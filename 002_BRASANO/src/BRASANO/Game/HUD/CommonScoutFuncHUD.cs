@@ -1,4 +1,3 @@
-using ClientDataModel;
 using BRASANO.Game.Map;
 using UnityEngine;
 

@@ -1,8 +1,6 @@
 using BRASANO.Game.Map;
-using BRASANO.Interface;
 using System;
 using UnityEngine;
-using Util;
 
 namespace BRASANO.Game.HUD
 {

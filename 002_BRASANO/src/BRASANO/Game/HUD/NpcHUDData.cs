@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BRASANO.Game.Map;
-using BRASANO.Game.Common;
 using UnityEngine;
 using static Main.Game.Common.CommonDefine;
 

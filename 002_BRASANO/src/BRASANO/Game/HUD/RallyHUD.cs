@@ -1,5 +1,4 @@
 using ClientSystem;
-using Framework.Logic.LOD;
 using static Main.Game.Common.CommonDefine;
 using BRASANO.Game.Map;
 using UnityEngine;

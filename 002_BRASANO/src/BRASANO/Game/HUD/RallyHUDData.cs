@@ -1,6 +1,5 @@
 using System;
 using BRASANO.Game.Map;
-using BRASANO.Game.Common;
 using UnityEngine;
 using static Main.Game.Common.CommonDefine;
 

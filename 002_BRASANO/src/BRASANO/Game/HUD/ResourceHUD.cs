@@ -1,4 +1,3 @@
-using Framework.Logic.LOD;
 using UnityEngine;
 using UnityEngine.UI;
 

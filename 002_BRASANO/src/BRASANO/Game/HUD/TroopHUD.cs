@@ -1,13 +1,9 @@
 using ClientSystem;
 using DG.Tweening;
-using DilemmaData;
-using Framework.RTSLib.Battle;
 using GameEngine.Data;
-using Team;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Profiling;
-using FormSystem;
 using BRASANO.Game.Map;
 
 namespace BRASANO.Game.HUD

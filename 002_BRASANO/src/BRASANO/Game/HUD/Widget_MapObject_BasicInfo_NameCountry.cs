@@ -1,6 +1,5 @@
 using System;
 using DG.Tweening;
-using Framework;
 using UnityEngine.UI;
 
 namespace BRASANO.Game.HUD

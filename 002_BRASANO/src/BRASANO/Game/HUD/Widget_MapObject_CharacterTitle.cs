@@ -1,5 +1,4 @@
 using System;
-using Framework;
 using Main.Game.Common;
 using UnityEngine;
 using UnityEngine.UI;

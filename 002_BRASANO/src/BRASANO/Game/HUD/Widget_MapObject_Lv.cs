@@ -1,5 +1,4 @@
 using System;
-using Framework;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.UI.Extensions;

@@ -1,4 +1,3 @@
-using Cysharp.Threading.Tasks;
 using BRASANO.Game.Map;
 using UnityEngine;
 

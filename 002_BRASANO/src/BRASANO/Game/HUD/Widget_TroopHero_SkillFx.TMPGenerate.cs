@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using BRASANO.Framework.UIComponent;
-using BRASANO.Game.Battle;
 using BRASANO.Game.Map;
 
 namespace BRASANO.Game.HUD

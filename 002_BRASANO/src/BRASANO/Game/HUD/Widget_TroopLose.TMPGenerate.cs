@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Framework;
 using BRASANO.Framework.UIComponent;
 using UnityEngine.UI;
 

@@ -3,9 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using CommonUtility;
 using BRASANO.Framework.UIComponent;
-using BRASANO.Game.Data.Client;
-using Sirenix.OdinInspector;
-using Game.Resource;
 using Game.Protobuf;
 
 namespace BRASANO.Game.HUD

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using CommonUtility;
 using BRASANO.Framework.UIComponent;
-using BRASANO.Game.Data.Client;
 using BRASANO.Game.Map;
 using Game.Protobuf;
 

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using BRASANO.Framework.UIComponent;
-using BRASANO.Game.Data.Client;
 using BRASANO.Game.Map;
 
 namespace BRASANO.Game.HUD

@@ -1,16 +1,5 @@
 using System;
-using ObviLia.Network.API.Alphabet;
-using ObviLia.Network.API.ILProtocol;
-using ObviLia.Network.API.Protocol;
-using BRASANO.Common.Utility;
-using BRASANO.Game.EventSystem;
-using BRASANO.Game.LocalSetting;
-using BRASANO.Game.Manager;
 using BRASANO.Game.Map;
-using BRASANO.Game.SceneObject;
-using BRASANO.Game.View.Module.ResourceField;
-using BRASANO.Game.View.Module.Sandbox;
-using BRASANO.Logic;
 using UnityEngine;
 using UnityEngine.UI;
 

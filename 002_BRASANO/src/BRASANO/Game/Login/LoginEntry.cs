@@ -1,8 +1,4 @@
-using BRASANO.Common.Utility;
-using BRASANO.Game.EventSystem;
 using BRASANO.Game.HUD;
-using BRASANO.Game.View.Module.Sandbox;
-using BRASANO.Logic;
 using UnityEngine;
 
 namespace BRASANO.Game.Login

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Main.Game.Common;
+using SoldaLix.Playback;
 
 namespace BRASANO.Game.Map
 {

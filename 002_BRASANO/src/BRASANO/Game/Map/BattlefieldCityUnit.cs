@@ -2,8 +2,6 @@ using System.Collections;
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using BRASANO.Game.HUD;
-using BRASANO.Game.Map.Effect;
-using BRASANO.Game.Map.Marker;
 using UnityEngine;
 
 

@@ -1,7 +1,6 @@
 using ClientSystem;
 using static Main.Game.Common.CommonDefine;
 using BRASANO.Game.HUD;
-using BRASANO.UI;
 using System;
 using UnityEngine;
 

@@ -1,13 +1,11 @@
 using System.Collections;
 using DG.Tweening;
 using DG.Tweening.Plugins.Options;
-using Framework;
 using Game;
 using Game.MapServer.Block;
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using GameEngine.Data.Client;
-using BRASANO.Game.ClientData.Map.BuildableObject;
 using BRASANO.Game.HUD;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using System;
 using ClientSystem;
-using Framework;
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using GameEngine.Data.Client;

@@ -37,7 +37,7 @@ namespace BRASANO.Game.Map
             this._dirtyHUDBaseList = new List<HUDBase>();
         }
 
-        public void SetUICamera(Camera camera) 
+        public void SetUICamera(UnityEngine.Camera camera) 
         {
             Canvas.worldCamera = camera;
         }
@@ -140,7 +140,7 @@ namespace BRASANO.Game.Map
         /// 设置UI相机
         /// </summary>
         /// <param name="camera"></param>
-        public void SetUICamera(Camera camera)
+        public void SetUICamera(UnityEngine.Camera camera)
         {
             int length = CanvasHUDContentList.Count;
             for (int i = 0; i < length; i++)

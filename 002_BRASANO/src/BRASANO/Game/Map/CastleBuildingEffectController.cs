@@ -1,9 +1,5 @@
 using System.Collections.Generic;
-using GameEngine.Data.Client.Table;
 using UnityEngine;
-using AzusaPool;
-using Azusa;
-using GameEngine.Map;
 using GameEngine.Data.Client;
 
 namespace BRASANO.Game.Map

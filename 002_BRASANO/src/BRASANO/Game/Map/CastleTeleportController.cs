@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using IFix;
-using DDebug;
 using DG.Tweening;
 using GameEngine.Data.Client;
 

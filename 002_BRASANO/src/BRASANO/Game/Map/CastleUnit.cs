@@ -2,7 +2,6 @@ using System.Collections;
 using UnityEngine;
 using System.Diagnostics;
 using BRASANO.Game.HUD;
-using BRASANO.Game.RenderSystem;
 
 namespace BRASANO.Game.Map
 {

@@ -1,7 +1,5 @@
-using Cysharp.Threading.Tasks;
 using GameEngine.Data.Client;
 using GameMap.Runtime;
-using GameUIAgent.Map;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -1,11 +1,6 @@
-using FormSystem.Table;
-using BRASANO.Effect.ViewEffects;
 using BRASANO.Game.HUD;
-using BRASANO.Game.SdkDataManager.DTO;
-using TableConfig;
 using UnityEngine;
 using Game.Protobuf.Entity;
-using BRASANO.HotFix;
 using static Main_TableDefine.PublicDef;
 
 namespace BRASANO.Game.Map

@@ -1,9 +1,7 @@
 using System;
-using Cysharp.Text;
 using Game.Protobuf.Entity;
 using GameEngine.Data.Client;
 using BRASANO.Game;
-using BRASANO.Game.Dungeon;
 using BRASANO.Game.HUD;
 
 namespace BRASANO.Game.Map

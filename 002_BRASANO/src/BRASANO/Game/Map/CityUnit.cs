@@ -1,12 +1,9 @@
 using System;
 using System.Collections;
-using Cysharp.Text;
 using Game.Protobuf.Entity;
-using Game.Protobuf.Service;
 using Game.Protobuf.Types;
 using GameEngine.Data.Client;
 using Newtonsoft.Json.Linq;
-using BRASANO.Game.Dungeon;
 using UnityEngine;
 
 namespace BRASANO.Game.Map

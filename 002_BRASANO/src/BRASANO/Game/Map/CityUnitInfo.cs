@@ -1,4 +1,3 @@
-using Game.Map;
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using GameEngine.Data.Client;

@@ -1,4 +1,3 @@
-using Game.Map;
 using Game.Protobuf.Entity;
 using Main.Game.Common;
 using System.Diagnostics;

@@ -1,7 +1,5 @@
 using System;
 using ClientSystem;
-using Table;
-using FormSystem;
 using Google.Protobuf.Collections;
 using GameEngine.Data.Client;
 using Main.Game.Common;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using JALVEDOR.Core.Pool;
 
 namespace BRASANO.Game.Map
 {

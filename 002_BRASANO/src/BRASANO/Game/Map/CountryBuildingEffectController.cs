@@ -1,8 +1,4 @@
-using GameEngine.Data.Client.Table;
 using UnityEngine;
-using AzusaPool;
-using Azusa;
-using GameEngine.Map;
 using GameEngine.Data.Client;
 
 namespace BRASANO.Game.Map

@@ -1,5 +1,4 @@
 using DG.Tweening;
-using DDebug;
 using UnityEngine;
 using Proto = Game.Protobuf;
 using Main.Game.Common;

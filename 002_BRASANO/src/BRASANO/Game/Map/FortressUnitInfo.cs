@@ -5,11 +5,8 @@ using UnityEngine;
 
 using Proto = Game.Protobuf;
 using Main.Game.Common;
-using Core.Table;
 using BRASANO.Game;
 using BRASANO.Game.HUD;
-using Game.Protobuf.Core.Entity;
-using Game.Protobuf.Enum;
 
 namespace BRASANO.Game.Map
 {

@@ -1,11 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
-using Game.MapServer.Entity;
-using Game.MapServer.Map;
-using Game.MapServer.World;
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
-using Graphic;
 using BRASANO.Game.HUD;
 using UnityEngine;
 using EntityState = Game.Protobuf.Data.EntityState;

@@ -1,12 +1,10 @@
 namespace BRASANO.Game.Map
 {
     using System;
-    using Firebase.Storage;
     using Game.Protobuf.Entity;
     using Game.Protobuf.Types;
     using GameEngine.Data.Client;
     using BRASANO.Game.HUD;
-    using BRASANO.Game.SpaceMesh;
     using UnityEngine;
 
     public class GuildBuildingUnitInfo : UnitInfoBase, IUnitGuildInfo, IUnitHolderInfo, IDecorationRadiusInfo, ISpaceRadiusUnit

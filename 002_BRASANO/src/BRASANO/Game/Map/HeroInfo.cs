@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using FormSystem;
 using Google.Protobuf.Collections;
 using GameEngine.Data.Client;
 

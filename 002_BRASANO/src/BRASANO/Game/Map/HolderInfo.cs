@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using FormSystem;
 using ClientSystem;
 using Game.Protobuf.Types;
-using FormSystem.Utility;
 
 namespace BRASANO.Game.Map
 {

@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
-using Game.Struct;
 using Game.Protobuf.Types;
 using CommonUtility;
-using Game.Struct.Team;
-using Game.Struct.Unit;
-using XuULuaComponent;
 using TeachingSystem;
 using Game.Protobuf.Entity;
 

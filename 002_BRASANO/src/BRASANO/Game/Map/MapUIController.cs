@@ -1,8 +1,6 @@
-using GameEngine.Map.Terrain.HLOD;
 using MainScript.UIFramework;
 using BRASANO;
 using BRASANO.Game.Camera;
-using ClientSystem.UI;
 using System;
 using System.Collections.Generic;
 using TeachingSystem;
@@ -11,8 +9,6 @@ using UIUtility = BRASANO.Game.UI.UIUtility;
 using CommonDefine = Main.Game.Common.CommonDefine;
 using CommonUtility;
 using Main;
-using ModuleQueryAdapter;
-using GameLogic;
 namespace BRASANO.Game.Map
 {
     public class MapUIController : UnityEngine.MonoBehaviour, IGameEntryComponent, ITouchEventHandler, IHUDOperationExtension, IHLODEventExtensionReceiver

@@ -1,9 +1,5 @@
-using DarkTonic.MasterAudio;
-using FPAction;
-using Framework;
 using GameEngine.Data;
 using GameEngine.Data.Client;
-using GameEngine.Data.Utility;
 using Main;
 using Main.Game.Common;
 using static Main_TableDefine;

@@ -1,21 +1,12 @@
 using BRASANO.Game.Avatar;
 using Game;
-using UIWidgets;
-using Game.Manager;
 using DG.Tweening;
-using Cysharp.Threading.Tasks;
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using static Main_TableDefine.BuffSystemDef;
-using Server;
-using TOOL.SharedData;
 using static Main_TableDefine;
 using System.Collections.Generic;
 using Game.MapServer.Block;
-using Game.Configer.Utils;
-using Server.Data;
-using Game.Configer.Manager;
-using AvatarChangeTool;
 using UnityEngine;
 
 namespace BRASANO.Game.Map

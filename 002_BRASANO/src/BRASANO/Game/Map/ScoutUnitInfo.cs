@@ -1,17 +1,9 @@
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using GameEngine.Data.Client;
-using GameEngine.Data.Formula;
 using System;
 using System.Collections.Generic;
-using FormSystem.Table;
-using GameEngine.Data.Table;
 using UnityEngine;
-using Services;
-using BRASANO.Game.Maze;
-using CodeLibrary;
-using BRASANO.Game.Buff;
-using BRASANO.UI;
 
 namespace BRASANO.Game.Map
 {

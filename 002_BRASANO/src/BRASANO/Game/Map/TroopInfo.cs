@@ -1,6 +1,4 @@
 using UnityEngine;
-using FormSystem;
-using FormSystem.Utility;
 using GameEngine.Data.Client;
 
 namespace BRASANO.Game.Map

@@ -3,10 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using GameMap.Runtime;
 using IFix.Core;
-using BRASANO.Game.Entry;
-using BRASANO.Game.JZMap.GameBuilding;
-using BRASANO.Game.KRMap.AttackMonster;
-using BRASANO.Game.KRMap.GameBuilding.DropMonsterBuilding;
 using UnityEngine;
 
 namespace BRASANO.Game.Map

@@ -4,12 +4,10 @@ using Game.MapServer.Block;
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using GameEngine.Data.Client;
-using GameEngine.Data.Client.Buff;
 using UnityEngine;
 using static Main_TableDefine;
 using Main.Game.Common;
 using BRASANO.Game.Avatar;
-using BRASANO.Game.Common;
 using BRASANO.Game.HUD;
 
 namespace BRASANO.Game.Map

@@ -1,10 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
-using BRASANO.UI;
 using BRASANO.Game.HUD;
 using Game.Protobuf.Types;
 using Game.Protobuf.Entity;
-using BRASANO.UIFramework;
 
 namespace BRASANO.Game.Map
 {

@@ -2,12 +2,9 @@ using System;
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using GameEngine.Data.Client;
-using GameEngine.Logic.Network;
 using UnityEngine;
-using WartortleUI;
 using BRASANO.Game.HUD;
 
-using FormSystem.Table;
 using BRASANO.Game.Map;
 using CommonUtility;
 

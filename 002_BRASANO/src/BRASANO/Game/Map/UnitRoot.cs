@@ -109,7 +109,7 @@ namespace BRASANO.Game.Map
         /// <summary>
         /// Builds a new visibility controller. Units already attached are not re-added to it.
         /// </summary>
-        public void ResetCameraData(Camera cam, int width, int height, int col, int row)
+        public void ResetCameraData(UnityEngine.Camera cam, int width, int height, int col, int row)
         {
             InitVisiblityController(cam, width, height, col, row);
         }
@@ -139,7 +139,7 @@ namespace BRASANO.Game.Map
             worldUnitSelectionController.RemoveSelectedUnit(unit as Unit);
         }
 
-        private void InitVisiblityController(Camera cam, int width, int height, int col, int row)
+        private void InitVisiblityController(UnityEngine.Camera cam, int width, int height, int col, int row)
         {
             _visiblityController = new MapObjectVisibilityController(cam, width, height, col, row);
             _visiblityController.enableDebug = true;

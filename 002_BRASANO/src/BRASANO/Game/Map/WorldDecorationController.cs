@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CommonUtility;
-using IGGGAMESANA;
 using UnityEngine;
 
 namespace BRASANO.Game.Map
@@ -264,12 +263,12 @@ namespace BRASANO.Game.Map
         private void InitializeUnitTypeToRadius()
         {
             float GetRadius(int settingKey) => FormSystem.Table.CommonSettingsTable.GetValue(settingKey);
-            _unitTypeToRadiusCache[UnitType.Castle] = GetRadius((int)CommonSettings.CastleDecorationRadius);
-            _unitTypeToRadiusCache[UnitType.Resource] = GetRadius((int)CommonSettings.ResourcesDecorationRadius);
+            _unitTypeToRadiusCache[UnitType.Castle] = GetRadius(CommonSettingsDefine.T125_CastleCoverDecorationRadius);
+            _unitTypeToRadiusCache[UnitType.Resource] = GetRadius(CommonSettingsDefine.T126_ResourceNodeCoverDecorationRadius);
             // Caves share the resource radius setting.
-            _unitTypeToRadiusCache[UnitType.Cave] = GetRadius((int)CommonSettings.ResourcesDecorationRadius);
-            _unitTypeToRadiusCache[UnitType.Fortress] = GetRadius((int)CommonSettings.FortressDecorationRadius);
-            _unitTypeToRadiusCache[UnitType.Bunker] = GetRadius((int)CommonSettings.BunkerDecorationRadius);
+            _unitTypeToRadiusCache[UnitType.Cave] = GetRadius(CommonSettingsDefine.T126_ResourceNodeCoverDecorationRadius);
+            _unitTypeToRadiusCache[UnitType.Fortress] = GetRadius(CommonSettingsDefine.T127_FortressDecorationRadius);
+            _unitTypeToRadiusCache[UnitType.Bunker] = GetRadius(CommonSettingsDefine.T144_BunkerDecorationRadius);
         }
 
         private float GetRadiusByUnitType(UnitType type)

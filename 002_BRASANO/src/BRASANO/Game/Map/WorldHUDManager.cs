@@ -20,8 +20,8 @@ namespace BRASANO.Game.Map
         LinkedList<CanvasHUDContent> _processCanvasHUDContetnLinkList = new LinkedList<CanvasHUDContent>();
         LinkedListNode<CanvasHUDContent> _processCanvasHUDContentResumeNode;
         GameObject _hudCanvasTemplateGo;
-        Camera _uiCamera;
-        Camera _mainCamera;
+        UnityEngine.Camera _uiCamera;
+        UnityEngine.Camera _mainCamera;
         HashSet<Unit> _nowSelectUnit;
         HashSet<Unit> _lastSelectUnit = new HashSet<Unit>();
         IHUDOperationExtension _hudOperationExtension;
@@ -134,12 +134,12 @@ namespace BRASANO.Game.Map
             return canvas;
         }
 
-        public static void SetUICamera(Camera camera)
+        public static void SetUICamera(UnityEngine.Camera camera)
         {
             _instance.DoSetUICamera(camera);
         }
 
-        void DoSetUICamera(Camera camera)
+        void DoSetUICamera(UnityEngine.Camera camera)
         {
             _uiCamera = camera;
 
@@ -172,12 +172,12 @@ namespace BRASANO.Game.Map
             }
         }
 
-        public static void SetMainCamera(Camera camera)
+        public static void SetMainCamera(UnityEngine.Camera camera)
         {
             _instance.DoSetMainCamera(camera);
         }
 
-        void DoSetMainCamera(Camera camera)
+        void DoSetMainCamera(UnityEngine.Camera camera)
         {
             _mainCamera = camera;
         }

@@ -75,7 +75,7 @@ namespace BRASANO.Game.Map
             }
         }
         
-        public void SetUICamera(Camera camera)
+        public void SetUICamera(UnityEngine.Camera camera)
         {
             for (int i = 0; i < _textCanvas.Count; i++)
             {

@@ -1,7 +1,4 @@
-using CommandHandlers;
-using Kingdom;
 using Lean.Touch;
-using OrangeConsole;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,8 +9,6 @@ using UnityEngine.EventSystems;
 using UnityEngine.Serialization;
 using BRASANO.Game.Camera;
 using BRASANO.Framework.Camera;
-using DDebug;
-using BRASANO.Framework.UIBase;
 
 namespace BRASANO.Game.Map
 {
@@ -429,7 +424,7 @@ namespace BRASANO.Game.Map
                 {
                     var troopUnit = unit.IInfo as TroopUnitInfo;
 
-                    if (troopUnit != null && troopUnit.State == TroopState.Standby)
+                    if (troopUnit != null && troopUnit.State == UnitStateType.Idle)
                     {
                         return unit;
                     }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using Cysharp.Text;
-using DataModel;
 using BRASANO.Framework;
 using BRASANO.Framework.Camera;
 using UnityEngine;

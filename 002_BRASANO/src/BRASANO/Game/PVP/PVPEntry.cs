@@ -1,12 +1,9 @@
-using Dorothy;
-using Framework;
 using Game.Data;
 using Game.Protobuf;
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using Main.Game.Common;
 using MainScript.UIFramework;
-using BRASANO.Animation;
 using BRASANO.Game.Camera;
 using BRASANO.Game.Map;
 using System;

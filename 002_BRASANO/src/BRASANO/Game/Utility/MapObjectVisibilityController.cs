@@ -29,7 +29,7 @@ namespace BRASANO.Game.Utility
         /// </summary>
         private int _curIndex = 1; // when index > 0 is valid
 
-        private Camera _curCamera;
+        private UnityEngine.Camera _curCamera;
         private Transform _cameraTransform;
 
         private int _width; // area width
@@ -46,7 +46,7 @@ namespace BRASANO.Game.Utility
         /// Update runs once here, so the areas in view at construction fill the visible set and
         /// raise show events before any handler can be attached.
         /// </summary>
-        public MapObjectVisibilityController(Camera cam, int width, int height, int col, int row)
+        public MapObjectVisibilityController(UnityEngine.Camera cam, int width, int height, int col, int row)
         {
             _curCamera = cam;
             _cameraTransform = cam.transform;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System;
-using State;
 using Game.Protobuf.Types;
 namespace BRASANO.Game.Zone
 {

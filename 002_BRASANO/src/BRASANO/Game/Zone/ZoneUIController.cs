@@ -1,9 +1,4 @@
-using Framework;
-using GameData;
-using GameProto;
-using MainScript.Game.Data;
 using MainScript.UIFramework;
-using TroopSystem;
 using BRASANO.Game.Camera;
 using BRASANO.Game.Map;
 using TeachingSystem;
@@ -15,10 +10,6 @@ using UnityEngine;
 using ClientSystem;
 using static Main.Game.Common.CommonDefine.EntityDef;
 using DG.Tweening;
-using Main.Scene.Map;
-using ResourceManagerSystem;
-using UIState;
-using WorldSystem;
 
 namespace BRASANO.Game.Zone
 {

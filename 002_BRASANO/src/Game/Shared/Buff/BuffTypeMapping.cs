@@ -3,7 +3,6 @@ using GameEngine.Data.Client;
 using static Main_TableDefine;
 using static Main_TableDefine.CharDefine;
 using static Main_TableDefine.BuffSystemDef;
-using Deploy;
 
 namespace Game.Shared.Buff
 {
