@@ -2,6 +2,7 @@ using BRASANO.Game.Map;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using GameEngine.Data.Client;
 
 namespace BRASANO.Game.Avatar
 {

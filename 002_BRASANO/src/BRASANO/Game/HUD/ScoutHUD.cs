@@ -1,4 +1,5 @@
 using UnityEngine;
+using BRASANO.Game.Map;
 
 namespace BRASANO.Game.HUD
 {

@@ -7,8 +7,6 @@ using DG.Tweening;
 using GameEngine.Data.Client;
 
 using UnityEngine;
-using FormSystem = BRASANO.Game.UI.FormSystem;
-using ModuleQueryAdapter = BRASANO.Game.ModuleQueryAdapter;
 
 namespace BRASANO.Game.Map
 {

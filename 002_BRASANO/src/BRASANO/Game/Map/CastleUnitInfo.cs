@@ -97,9 +97,9 @@ namespace BRASANO.Game.Map
         public uint AvatarFrameId { get; protected set; }
         public uint CurCharacterTitleId { get; protected set; }
         public int CastleExp { get; protected set; }
-        public BRASANO.Module.Model.TroopInfo Troop { get;  protected set; } = new BRASANO.Module.Model.TroopInfo();
-        public BRASANO.Module.Model.HeroInfo Hero { get;  protected set; } = new BRASANO.Module.Model.HeroInfo();
-        public BRASANO.Module.Model.HolderInfo HolderInfo { get;  protected set; } = new BRASANO.Module.Model.HolderInfo();
+        public TroopInfo Troop { get;  protected set; } = new TroopInfo();
+        public HeroInfo Hero { get;  protected set; } = new HeroInfo();
+        public HolderInfo HolderInfo { get;  protected set; } = new HolderInfo();
         public uint CastleLevel { get;  protected set; } = 1;
         private int energyNow;
         public int EnergyNow { get { return energyNow; } protected set { energyNow = value; OnEnergyNowChange(energyNow); } }        // 怒气

@@ -1,7 +1,6 @@
 using BRASANO.Game.HUD;
 using UnityEngine;
 using Game.Protobuf.Entity;
-using static Main_TableDefine.PublicDef;
 
 namespace BRASANO.Game.Map
 {

@@ -1,8 +1,8 @@
 namespace BRASANO.Game.Map
 {
     using System;
-    using Game.Protobuf.Entity;
-    using Game.Protobuf.Types;
+    using global::Game.Protobuf.Entity;
+    using global::Game.Protobuf.Types;
     using GameEngine.Data.Client;
     using BRASANO.Game.HUD;
     using UnityEngine;

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using TeachingSystem;
 using UIFramework;
-using UIUtility = BRASANO.Game.UI.UIUtility;
 using CommonDefine = Main.Game.Common.CommonDefine;
 using CommonUtility;
 using Main;

@@ -26,7 +26,7 @@ namespace BRASANO.Game.PVP
 
 		//--------------
 		//- Data
-		private Game.Protobuf.Types.M2CLoadPVPData _pvpData;
+		private global::Game.Protobuf.Types.M2CLoadPVPData _pvpData;
 		/// <summary>
 		/// Keyed by map slot location; a slot holds at most one troop, so assigning to an occupied
 		/// key replaces the earlier info.

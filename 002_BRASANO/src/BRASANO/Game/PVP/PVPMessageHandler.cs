@@ -1,7 +1,6 @@
 using Game.Protobuf.Entity;
 using System.Collections.Generic;
 using UnityEngine;
-using DevelopMode = BRASANO.Develop.DevelopMode;
 
 namespace BRASANO.Game.PVP
 {

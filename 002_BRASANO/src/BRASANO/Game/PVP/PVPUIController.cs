@@ -1,5 +1,4 @@
 using UnityEngine;
-using DevelopMode = BRASANO.Develop.DevelopMode;
 
 namespace BRASANO.Game.PVP
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Main_TableDefine = GameEngine.Data.Client.Main_TableDefine;
 using GameEngine.Data.Client;
 
 namespace Game.Shared.Buff
