@@ -18,7 +18,6 @@ using static Main.Game.Common.CommonDefine;
 using Main.Game.Shared.OpCode;
 using NetworkModule;
 using UnityEngine;
-using UnityEngine.Assertions;
 using Telveza.BaseServer.Net;
 using Packet = Telveza.BaseServer.Net.Packet;
 

@@ -4,4 +4,16 @@ public enum eSubjectKind
     /// Same number as NC_LOAD_INFO, yet a distinct enum type.
     /// </summary>
     ON_LOAD_INFO_REPLY = 101,
+
+    // The account SDK's subject kinds: its subjects notify CyroRo.Net.Shared_eSubjectKind values,
+    // which reach observers converted to these.
+    login = (int)CyroRo.Net.Shared_eSubjectKind.OnLoginReply,
+    RequestLoginReplyNotify = (int)CyroRo.Net.Shared_eSubjectKind.OnLoginReply,
+    serv_err = (int)CyroRo.Net.Shared_eSubjectKind.ServiceError_code,
+    RequestHashAccountIdReplyNotify = (int)CyroRo.Net.Shared_eSubjectKind.RequestHashedAccountIdReply,
+    RequestError = (int)CyroRo.Net.Shared_eSubjectKind.RequestHashedAccountIdErrorReply,
+    bind_sns = (int)CyroRo.Net.Shared_eSubjectKind.RequestBindPlatformReply,
+    RequestBindPlatformNotify = (int)CyroRo.Net.Shared_eSubjectKind.RequestBindPlatformReply,
+    modifyPlayerIdPwd = (int)CyroRo.Net.Shared_eSubjectKind.ModifyPlayerIdPasswordReply,
+    request_set_nickname_reply = (int)CyroRo.Net.Shared_eSubjectKind.RequestSetNicknameReply,
 }

@@ -34,6 +34,7 @@ namespace ZalroTro
         {
             ERROR = 3,		//错误级别日志
             WARNING = 4,		//警告级别日志
+            message = 5,		// a message for the player
             INFO = 6,			//信息级别日志
         };
         public static class UserMenu

@@ -65,6 +65,10 @@ namespace CyroRo.Login
         /// </summary>
         Mars = 13,
         /// <summary>
+        /// Login by a Mars player id and password (the Mars agent takes both).
+        /// </summary>
+        MobileID = Mars,
+        /// <summary>
         /// Line登入
         /// </summary>
         Line = 14,

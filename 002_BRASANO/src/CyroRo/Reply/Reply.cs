@@ -2,6 +2,7 @@ using CyroRo.Config;
 using CyroRo.Login;
 using CyroRo.Net;
 using CyroRo.PageManager;
+using CyroRo.Service;
 using CyroRo.Utils;
 using ZalroTro;
 using LitJson;

@@ -5,6 +5,7 @@ using LitJson;
 using CyroRo.PageManager;
 using CyroRo.Net;
 using ZalroTro;
+using CyroRo.Service;
 using CyroRo.Login;
 using ZalroTro.Platform;
 

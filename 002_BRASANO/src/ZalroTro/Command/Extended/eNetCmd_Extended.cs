@@ -96,5 +96,36 @@ namespace ZalroTro.Command.Extended
         /// This is the only code here without a request/reply pair.
         /// </summary>
         Reply_Client_Message = 999,
+        // Reply ids under the names the reply handlers and MarsCmdManager use.
+        ASK_USER_RULE_STATUS = RequestAskUserRuleStatus_reply,
+        BILLING_ACTION = BillingActionV2_reply,
+        CLIENT_MESSAGE = Reply_Client_Message,
+        FORGOT_MOBILE_MAIL_ACCOUNT = ForgotMobileMailAccount_reply,
+        GIFT_CODE_ACTION = GiftCodeAction_reply,
+        LOGIN_BY_MOBILE_MAIL_ACCOUNT = LoginByMobileMailAccount_reply,
+        MODIFY_MOBILE_MAIL_ACCOUNT_PASSWORD = ModifyMobileMailAccountPassword_reply,
+        REGRET_RESET_ACCOUNT = RequestRegretResetAccount_reply,
+        REQUEST_HASHED_ACCOUNT_ID = RequestExistedHashedAccountIdBySns_reply,
+        REQUEST_MAIL_BIND_ACTION = RequestMailBindAction_reply,
+        REQUEST_MAIL_CONTENT_DATA = RequestMailContentDataReply,
+        REQUEST_MAIL_VERIFY_STATUS = RequestMailVerifyStatus_reply,
+        REQUEST_MARS_BIND_SNS_DATA = RequestPlayerBindSnsData_reply,
+        REQUEST_MOBILE_MAIL_ACCOUNT = RequestMobileMailAccount_reply,
+        REQUEST_OBDENIX_MAIL_BIND_ACTION = RequestObdeNixMailBindAction_reply,
+        REQUEST_OBDENIX_MAIL_VERIFY_STATUS = RequestObdeNixMailVerifyStatus_reply,
+        REQUEST_RESET_ACCOUNT = RequestResetAccount_reply,
+        REQUEST_SETTINGS = RequestSettings_reply,
+        REQUEST_TELEPHONE_BIND_ACTION = RequestTelephoneBindAction_reply,
+        REQUEST_TELEPHONE_LOGIN_ACTION = RequestTelephoneLoginAction_reply,
+        REQUEST_TELEPHONE_PASS_ACTION = RequestTelephonePassAction_reply,
+        REQUEST_TELEPHONE_TEST_SERVER_SMSCONTENT = RequestTelephoneVerifySMSData_reply,
+        REQUEST_TELEPHONE_VERIFY_AREA_CODE_ACTION = RequestTelephoneVerifyAreaCode_reply,
+        REQUEST_TELEPHONE_VERIFY_RULE_ACTION = RequestTelephoneVerifyRule_reply,
+        REQUEST_TELEPHONE_VERIFY_STATUS = RequestTelephoneVerifyStatus_reply,
+        REQUEST_UPLOAD_SESSION_KEY = RequestUploadSessionKey_reply,
+        STEAM_ACTION = SteamAction_reply,
+        UJ_WEB_BILLING_GET_TOKEN = UJWEB_BILLING_GETTOKEN_REPLY,
+        WEB_SERVICE_ACTION = WebServiceAction_reply,
+
     }
 }

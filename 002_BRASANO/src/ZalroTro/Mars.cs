@@ -1,0 +1,46 @@
+using CyroRo.Config;
+using CyroRo.Login;
+using ZalroTro.Command;
+using UnityEngine;
+
+namespace ZalroTro
+{
+    /// <summary>
+    /// The SDK's main behaviour on the "MarsObject": it points the SDK's network agent at the Mars
+    /// service and asks the service for its settings; the settings reply reports the SDK ready
+    /// (MarsPlatform.MsgProcessInitMSDKCompleted).
+    /// </summary>
+    public class Mars : CyroRo.Main
+    {
+        protected override void V_Awake()
+        {
+        }
+
+        protected override void V_ServerMaintainShow()
+        {
+            Debug.LogWarning("Mars service in maintenance");
+        }
+
+        public void InitUnityPlugin(string serviceURL)
+        {
+            MarsConfig.SetServiceURL(serviceURL);
+            LoginManager.Mars_Version = MarsConfig.Get("MarsVersion").ToString();
+            LoginManager.network_agent = new LoginManagerNetworkAgent(serviceURL);
+            MarsCmdCollect.SendRequestSettingsCmd();
+        }
+
+        public void InitUnityPluginWithOS(string serviceURL, int os)
+        {
+            LoginManagerNetworkAgent.setOsCode(os);
+            InitUnityPlugin(serviceURL);
+        }
+
+        /// <summary>
+        /// The service URL kept from an earlier start.
+        /// </summary>
+        public void InitUnityPluginWithOS(int os)
+        {
+            InitUnityPluginWithOS(MarsConfig.GetServiceURL(), os);
+        }
+    }
+}
