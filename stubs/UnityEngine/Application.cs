@@ -57,9 +57,9 @@ namespace UnityEngine
         public static bool genuine => true;
         public static bool genuineCheckAvailable => false;
 
-        public static RuntimePlatform platform =>
-            OperatingSystem.IsWindows() ? RuntimePlatform.WindowsPlayer :
-            OperatingSystem.IsMacOS() ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer;
+        // The stand-in plays the game's desktop build, the Windows player, on any OS: the game knows
+        // only the Windows, Android and iPhone players (ClientSetting, LoadProfiles).
+        public static RuntimePlatform platform => RuntimePlatform.WindowsPlayer;
 
         public static string version { get; set; } = "1.0.0";
         public static string unityVersion => "2021.3.0f1";

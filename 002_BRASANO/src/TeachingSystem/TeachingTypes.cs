@@ -182,6 +182,9 @@ namespace TeachingSystem
         EnterScene = 2,
         TeachingGroupEnd = 3,
         ParameterName = 4,
+        ItemID = 5,
+        Always = 6,
+        DirectlyFinish = 7,
     }
 
     public enum TeachingRewardType : int
