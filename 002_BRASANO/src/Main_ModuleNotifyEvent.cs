@@ -50,6 +50,7 @@ public enum Main_ModuleNotifyEvent
     UnitLeave = 10502,
     TroopAdd = 10503,
     TroopRemove = 10504,
+    TroopRemoved = TroopRemove,
     TroopUpdateTargerState = 10505,
     TroopUpdateUnderAttack = 10506,
     TroopUpdateHelderState = 10507,

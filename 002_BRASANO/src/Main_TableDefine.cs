@@ -166,6 +166,7 @@ public class Main_TableDefine {
 		public enum BuffOrderCmd : uint
 		{
 			None = 0,
+			INVALID = None,
 			BuffImmune = 1,
 			Heal = 4,
 			Damage = 5,
@@ -501,6 +502,7 @@ public class Main_TableDefine {
 		WorldBossIcon = 2,
 		TeamTitle = 3,
 		Icon = 4,
+		None = NoDisplay,
     }
 	
 	public enum ArmyUnitAttackType
@@ -793,6 +795,15 @@ public class Main_TableDefine {
 		CharacterTitle = 26,
 		Wildcard = 31,
 		MaxType = 32,
+		HERO = Hero,
+		HeroCard = Hero,
+		EQUIP = Equip,
+		CITYSKIN = Skin,
+		WildcardEquip = Wildcard,
+	}
+	public enum GameEvent
+	{
+		COMMON_LANGUAGE_CHANGE = EventNoteDefine.EVENT_LANGUAGE_MODULE_ON_CHANGE_LANGUAGE,
 	}
 
 	public enum RewardType

@@ -24,17 +24,19 @@ namespace Game.Data {
     static TeachDataReflection() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "Cg9UZWFjaERhdGEucHJvdG8iCwoJVGVhY2hEYXRhIiEKDlRlYWNoR3JvdXBE",
-            "YXRhEg8KB2dyb3VwSWQYASABKA0iqAEKD1RlYWNoaW5nU2V0dGluZxIyCgln",
-            "cm91cERpY3QYASADKAsyHy5UZWFjaGluZ1NldHRpbmcuR3JvdXBEaWN0RW50",
-            "cnkSHgoWbGFzdEZvcmNlVGVhY2hpbmdHcm91cBgCIAEoBRpBCg5Hcm91cERp",
-            "Y3RFbnRyeRILCgNrZXkYASABKAUSHgoFdmFsdWUYAiABKAsyDy5UZWFjaEdy",
-            "b3VwRGF0YToCOAFCDKoCCUdhbWUuRGF0YWIGcHJvdG8z"));
+            "Cg9UZWFjaERhdGEucHJvdG8iCwoJVGVhY2hEYXRhIoUBCg5UZWFjaEdyb3Vw",
+            "RGF0YRIPCgdncm91cElEGAEgASgFEhEKCWhpZGVHcm91cBgCIAEoCBIRCgln",
+            "cm91cE5hbWUYAyABKAkSFAoMbmVlZFByZUdyb3VwGAQgASgIEhIKCnByZUdy",
+            "b3VwSUQYBSABKAUSEgoKbmVlZFJld2FyZBgGIAEoCCKoAQoPVGVhY2hpbmdT",
+            "ZXR0aW5nEjIKCWdyb3VwRGljdBgBIAMoCzIfLlRlYWNoaW5nU2V0dGluZy5H",
+            "cm91cERpY3RFbnRyeRIeChZsYXN0Rm9yY2VUZWFjaGluZ0dyb3VwGAIgASgF",
+            "GkEKDkdyb3VwRGljdEVudHJ5EgsKA2tleRgBIAEoBRIeCgV2YWx1ZRgCIAEo",
+            "CzIPLlRlYWNoR3JvdXBEYXRhOgI4AUIMqgIJR2FtZS5EYXRhYgZwcm90bzM="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { },
           new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::Game.Data.TeachData), global::Game.Data.TeachData.Parser, null, null, null, null, null),
-            new pbr::GeneratedClrTypeInfo(typeof(global::Game.Data.TeachGroupData), global::Game.Data.TeachGroupData.Parser, new[]{ "GroupId" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Game.Data.TeachGroupData), global::Game.Data.TeachGroupData.Parser, new[]{ "GroupID", "HideGroup", "GroupName", "NeedPreGroup", "PreGroupID", "NeedReward" }, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Game.Data.TeachingSetting), global::Game.Data.TeachingSetting.Parser, new[]{ "GroupDict", "LastForceTeachingGroup" }, null, null, null, new pbr::GeneratedClrTypeInfo[] { null, })
           }));
     }

@@ -46,7 +46,12 @@ namespace Game.Data {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public TeachGroupData(TeachGroupData other) : this() {
-      groupId_ = other.groupId_;
+      groupID_ = other.groupID_;
+      hideGroup_ = other.hideGroup_;
+      groupName_ = other.groupName_;
+      needPreGroup_ = other.needPreGroup_;
+      preGroupID_ = other.preGroupID_;
+      needReward_ = other.needReward_;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
@@ -56,15 +61,75 @@ namespace Game.Data {
       return new TeachGroupData(this);
     }
 
-    /// <summary>Field number for the "groupId" field.</summary>
-    public const int GroupIdFieldNumber = 1;
-    private uint groupId_;
+    /// <summary>Field number for the "groupID" field.</summary>
+    public const int GroupIDFieldNumber = 1;
+    private int groupID_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public uint GroupId {
-      get { return groupId_; }
+    public int GroupID {
+      get { return groupID_; }
       set {
-        groupId_ = value;
+        groupID_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "hideGroup" field.</summary>
+    public const int HideGroupFieldNumber = 2;
+    private bool hideGroup_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public bool HideGroup {
+      get { return hideGroup_; }
+      set {
+        hideGroup_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "groupName" field.</summary>
+    public const int GroupNameFieldNumber = 3;
+    private string groupName_ = "";
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public string GroupName {
+      get { return groupName_; }
+      set {
+        groupName_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+      }
+    }
+
+    /// <summary>Field number for the "needPreGroup" field.</summary>
+    public const int NeedPreGroupFieldNumber = 4;
+    private bool needPreGroup_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public bool NeedPreGroup {
+      get { return needPreGroup_; }
+      set {
+        needPreGroup_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "preGroupID" field.</summary>
+    public const int PreGroupIDFieldNumber = 5;
+    private int preGroupID_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public int PreGroupID {
+      get { return preGroupID_; }
+      set {
+        preGroupID_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "needReward" field.</summary>
+    public const int NeedRewardFieldNumber = 6;
+    private bool needReward_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public bool NeedReward {
+      get { return needReward_; }
+      set {
+        needReward_ = value;
       }
     }
 
@@ -83,7 +148,12 @@ namespace Game.Data {
       if (ReferenceEquals(other, this)) {
         return true;
       }
-      if (GroupId != other.GroupId) return false;
+      if (GroupID != other.GroupID) return false;
+      if (HideGroup != other.HideGroup) return false;
+      if (GroupName != other.GroupName) return false;
+      if (NeedPreGroup != other.NeedPreGroup) return false;
+      if (PreGroupID != other.PreGroupID) return false;
+      if (NeedReward != other.NeedReward) return false;
       return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -91,7 +161,12 @@ namespace Game.Data {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override int GetHashCode() {
       int hash = 1;
-      if (GroupId != 0) hash ^= GroupId.GetHashCode();
+      if (GroupID != 0) hash ^= GroupID.GetHashCode();
+      if (HideGroup != false) hash ^= HideGroup.GetHashCode();
+      if (GroupName.Length != 0) hash ^= GroupName.GetHashCode();
+      if (NeedPreGroup != false) hash ^= NeedPreGroup.GetHashCode();
+      if (PreGroupID != 0) hash ^= PreGroupID.GetHashCode();
+      if (NeedReward != false) hash ^= NeedReward.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -110,9 +185,29 @@ namespace Game.Data {
     #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
       output.WriteRawMessage(this);
     #else
-      if (GroupId != 0) {
+      if (GroupID != 0) {
         output.WriteRawTag(8);
-        output.WriteUInt32(GroupId);
+        output.WriteInt32(GroupID);
+      }
+      if (HideGroup != false) {
+        output.WriteRawTag(16);
+        output.WriteBool(HideGroup);
+      }
+      if (GroupName.Length != 0) {
+        output.WriteRawTag(26);
+        output.WriteString(GroupName);
+      }
+      if (NeedPreGroup != false) {
+        output.WriteRawTag(32);
+        output.WriteBool(NeedPreGroup);
+      }
+      if (PreGroupID != 0) {
+        output.WriteRawTag(40);
+        output.WriteInt32(PreGroupID);
+      }
+      if (NeedReward != false) {
+        output.WriteRawTag(48);
+        output.WriteBool(NeedReward);
       }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(output);
@@ -124,9 +219,29 @@ namespace Game.Data {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
-      if (GroupId != 0) {
+      if (GroupID != 0) {
         output.WriteRawTag(8);
-        output.WriteUInt32(GroupId);
+        output.WriteInt32(GroupID);
+      }
+      if (HideGroup != false) {
+        output.WriteRawTag(16);
+        output.WriteBool(HideGroup);
+      }
+      if (GroupName.Length != 0) {
+        output.WriteRawTag(26);
+        output.WriteString(GroupName);
+      }
+      if (NeedPreGroup != false) {
+        output.WriteRawTag(32);
+        output.WriteBool(NeedPreGroup);
+      }
+      if (PreGroupID != 0) {
+        output.WriteRawTag(40);
+        output.WriteInt32(PreGroupID);
+      }
+      if (NeedReward != false) {
+        output.WriteRawTag(48);
+        output.WriteBool(NeedReward);
       }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(ref output);
@@ -138,8 +253,23 @@ namespace Game.Data {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public int CalculateSize() {
       int size = 0;
-      if (GroupId != 0) {
-        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(GroupId);
+      if (GroupID != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(GroupID);
+      }
+      if (HideGroup != false) {
+        size += 1 + 1;
+      }
+      if (GroupName.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(GroupName);
+      }
+      if (NeedPreGroup != false) {
+        size += 1 + 1;
+      }
+      if (PreGroupID != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(PreGroupID);
+      }
+      if (NeedReward != false) {
+        size += 1 + 1;
       }
       if (_unknownFields != null) {
         size += _unknownFields.CalculateSize();
@@ -153,8 +283,23 @@ namespace Game.Data {
       if (other == null) {
         return;
       }
-      if (other.GroupId != 0) {
-        GroupId = other.GroupId;
+      if (other.GroupID != 0) {
+        GroupID = other.GroupID;
+      }
+      if (other.HideGroup != false) {
+        HideGroup = other.HideGroup;
+      }
+      if (other.GroupName.Length != 0) {
+        GroupName = other.GroupName;
+      }
+      if (other.NeedPreGroup != false) {
+        NeedPreGroup = other.NeedPreGroup;
+      }
+      if (other.PreGroupID != 0) {
+        PreGroupID = other.PreGroupID;
+      }
+      if (other.NeedReward != false) {
+        NeedReward = other.NeedReward;
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
@@ -176,7 +321,27 @@ namespace Game.Data {
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, input);
             break;
           case 8: {
-            GroupId = input.ReadUInt32();
+            GroupID = input.ReadInt32();
+            break;
+          }
+          case 16: {
+            HideGroup = input.ReadBool();
+            break;
+          }
+          case 26: {
+            GroupName = input.ReadString();
+            break;
+          }
+          case 32: {
+            NeedPreGroup = input.ReadBool();
+            break;
+          }
+          case 40: {
+            PreGroupID = input.ReadInt32();
+            break;
+          }
+          case 48: {
+            NeedReward = input.ReadBool();
             break;
           }
         }
@@ -199,7 +364,27 @@ namespace Game.Data {
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
           case 8: {
-            GroupId = input.ReadUInt32();
+            GroupID = input.ReadInt32();
+            break;
+          }
+          case 16: {
+            HideGroup = input.ReadBool();
+            break;
+          }
+          case 26: {
+            GroupName = input.ReadString();
+            break;
+          }
+          case 32: {
+            NeedPreGroup = input.ReadBool();
+            break;
+          }
+          case 40: {
+            PreGroupID = input.ReadInt32();
+            break;
+          }
+          case 48: {
+            NeedReward = input.ReadBool();
             break;
           }
         }

@@ -49,6 +49,7 @@ namespace Game.Protobuf.Entity {
       buffId_ = other.buffId_;
       endTime_ = other.endTime_ != null ? global::Google.Protobuf.Compatibility.ProtobufExtensions.Clone(other.endTime_) : null;
       isInCooldown_ = other.isInCooldown_;
+      notifyState_ = other.notifyState_;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
@@ -94,6 +95,18 @@ namespace Game.Protobuf.Entity {
       }
     }
 
+    /// <summary>Field number for the "notifyState" field.</summary>
+    public const int NotifyStateFieldNumber = 4;
+    private global::Game.Protobuf.Entity.NotifyBuffState notifyState_ = global::Game.Protobuf.Entity.NotifyBuffState.None;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public global::Game.Protobuf.Entity.NotifyBuffState NotifyState {
+      get { return notifyState_; }
+      set {
+        notifyState_ = value;
+      }
+    }
+
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override bool Equals(object other) {
@@ -112,6 +125,7 @@ namespace Game.Protobuf.Entity {
       if (BuffId != other.BuffId) return false;
       if (!object.Equals(EndTime, other.EndTime)) return false;
       if (IsInCooldown != other.IsInCooldown) return false;
+      if (NotifyState != other.NotifyState) return false;
       return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -122,6 +136,7 @@ namespace Game.Protobuf.Entity {
       if (BuffId != 0) hash ^= BuffId.GetHashCode();
       if (endTime_ != null) hash ^= EndTime.GetHashCode();
       if (IsInCooldown != false) hash ^= IsInCooldown.GetHashCode();
+      if (NotifyState != global::Game.Protobuf.Entity.NotifyBuffState.None) hash ^= NotifyState.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -152,6 +167,10 @@ namespace Game.Protobuf.Entity {
         output.WriteRawTag(24);
         output.WriteBool(IsInCooldown);
       }
+      if (NotifyState != global::Game.Protobuf.Entity.NotifyBuffState.None) {
+        output.WriteRawTag(32);
+        output.WriteEnum((int) NotifyState);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(output);
       }
@@ -174,6 +193,10 @@ namespace Game.Protobuf.Entity {
         output.WriteRawTag(24);
         output.WriteBool(IsInCooldown);
       }
+      if (NotifyState != global::Game.Protobuf.Entity.NotifyBuffState.None) {
+        output.WriteRawTag(32);
+        output.WriteEnum((int) NotifyState);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(ref output);
       }
@@ -192,6 +215,9 @@ namespace Game.Protobuf.Entity {
       }
       if (IsInCooldown != false) {
         size += 1 + 1;
+      }
+      if (NotifyState != global::Game.Protobuf.Entity.NotifyBuffState.None) {
+        size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) NotifyState);
       }
       if (_unknownFields != null) {
         size += _unknownFields.CalculateSize();
@@ -216,6 +242,9 @@ namespace Game.Protobuf.Entity {
       }
       if (other.IsInCooldown != false) {
         IsInCooldown = other.IsInCooldown;
+      }
+      if (other.NotifyState != global::Game.Protobuf.Entity.NotifyBuffState.None) {
+        NotifyState = other.NotifyState;
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
@@ -251,6 +280,10 @@ namespace Game.Protobuf.Entity {
             IsInCooldown = input.ReadBool();
             break;
           }
+          case 32: {
+            NotifyState = (global::Game.Protobuf.Entity.NotifyBuffState) input.ReadEnum();
+            break;
+          }
         }
       }
     #endif
@@ -283,6 +316,10 @@ namespace Game.Protobuf.Entity {
           }
           case 24: {
             IsInCooldown = input.ReadBool();
+            break;
+          }
+          case 32: {
+            NotifyState = (global::Game.Protobuf.Entity.NotifyBuffState) input.ReadEnum();
             break;
           }
         }

@@ -20,6 +20,8 @@ namespace Game.Protobuf.Entity {
     [pbr::OriginalName("Reinforce")] Reinforce = 4,
     [pbr::OriginalName("FightBack")] FightBack = 5,
     [pbr::OriginalName("Scout")] Scout = 6,
+    AttackBase = Recall,
+    Back = Recall,
   }
 
   /// <summary>

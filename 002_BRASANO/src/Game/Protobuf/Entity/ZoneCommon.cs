@@ -568,4 +568,3 @@ public sealed class ZoneMovingProgress : IMessage<ZoneMovingProgress>
 
 #endregion
 }
-}

@@ -489,6 +489,7 @@ namespace Game.Protobuf.Types {
       public enum NotfityType {
         [pbr::OriginalName("City")] City = 0,
         [pbr::OriginalName("Bunker")] Bunker = 1,
+        Castle = City,
       }
 
     }

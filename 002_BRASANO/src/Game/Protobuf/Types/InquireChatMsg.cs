@@ -60,7 +60,7 @@ namespace Game.Protobuf.Types {
 
     /// <summary>Field number for the "act" field.</summary>
     public const int ActFieldNumber = 1;
-    private global::Game.Protobuf.Types.InquireChatMsg.Types.InquireAction act_ = global::Game.Protobuf.Types.InquireChatMsg.Types.InquireAction.None;
+    private global::Game.Protobuf.Types.InquireChatMsg.Types.InquireAction act_ = global::Game.Protobuf.Types.InquireChatMsg.Types.InquireAction.Before;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public global::Game.Protobuf.Types.InquireChatMsg.Types.InquireAction Act {
@@ -84,10 +84,10 @@ namespace Game.Protobuf.Types {
 
     /// <summary>Field number for the "inquireTime" field.</summary>
     public const int InquireTimeFieldNumber = 3;
-    private global::Google.Protobuf.WellKnownTypes.Timestamp inquireTime_;
+    private global::Game.Protobuf.Types.InquireTime inquireTime_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public global::Google.Protobuf.WellKnownTypes.Timestamp InquireTime {
+    public global::Game.Protobuf.Types.InquireTime InquireTime {
       get { return inquireTime_; }
       set {
         inquireTime_ = value;
@@ -119,7 +119,7 @@ namespace Game.Protobuf.Types {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override int GetHashCode() {
       int hash = 1;
-      if (Act != global::Game.Protobuf.Types.InquireChatMsg.Types.InquireAction.None) hash ^= Act.GetHashCode();
+      if (Act != global::Game.Protobuf.Types.InquireChatMsg.Types.InquireAction.Before) hash ^= Act.GetHashCode();
       if (room_ != null) hash ^= Room.GetHashCode();
       if (inquireTime_ != null) hash ^= InquireTime.GetHashCode();
       if (_unknownFields != null) {
@@ -140,7 +140,7 @@ namespace Game.Protobuf.Types {
     #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
       output.WriteRawMessage(this);
     #else
-      if (Act != global::Game.Protobuf.Types.InquireChatMsg.Types.InquireAction.None) {
+      if (Act != global::Game.Protobuf.Types.InquireChatMsg.Types.InquireAction.Before) {
         output.WriteRawTag(8);
         output.WriteEnum((int) Act);
       }
@@ -162,7 +162,7 @@ namespace Game.Protobuf.Types {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
-      if (Act != global::Game.Protobuf.Types.InquireChatMsg.Types.InquireAction.None) {
+      if (Act != global::Game.Protobuf.Types.InquireChatMsg.Types.InquireAction.Before) {
         output.WriteRawTag(8);
         output.WriteEnum((int) Act);
       }
@@ -184,7 +184,7 @@ namespace Game.Protobuf.Types {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public int CalculateSize() {
       int size = 0;
-      if (Act != global::Game.Protobuf.Types.InquireChatMsg.Types.InquireAction.None) {
+      if (Act != global::Game.Protobuf.Types.InquireChatMsg.Types.InquireAction.Before) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Act);
       }
       if (room_ != null) {
@@ -205,7 +205,7 @@ namespace Game.Protobuf.Types {
       if (other == null) {
         return;
       }
-      if (other.Act != global::Game.Protobuf.Types.InquireChatMsg.Types.InquireAction.None) {
+      if (other.Act != global::Game.Protobuf.Types.InquireChatMsg.Types.InquireAction.Before) {
         Act = other.Act;
       }
       if (other.room_ != null) {
@@ -216,7 +216,7 @@ namespace Game.Protobuf.Types {
       }
       if (other.inquireTime_ != null) {
         if (inquireTime_ == null) {
-          InquireTime = new global::Google.Protobuf.WellKnownTypes.Timestamp();
+          InquireTime = new global::Game.Protobuf.Types.InquireTime();
         }
         global::Google.Protobuf.Compatibility.ProtobufExtensions.MergeFrom(InquireTime, other.InquireTime);
       }
@@ -252,7 +252,7 @@ namespace Game.Protobuf.Types {
           }
           case 26: {
             if (inquireTime_ == null) {
-              InquireTime = new global::Google.Protobuf.WellKnownTypes.Timestamp();
+              InquireTime = new global::Game.Protobuf.Types.InquireTime();
             }
             input.ReadMessage(InquireTime);
             break;
@@ -289,7 +289,7 @@ namespace Game.Protobuf.Types {
           }
           case 26: {
             if (inquireTime_ == null) {
-              InquireTime = new global::Google.Protobuf.WellKnownTypes.Timestamp();
+              InquireTime = new global::Game.Protobuf.Types.InquireTime();
             }
             input.ReadMessage(InquireTime);
             break;
@@ -305,7 +305,8 @@ namespace Game.Protobuf.Types {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public static partial class Types {
       public enum InquireAction {
-        [pbr::OriginalName("INQUIRE_ACTION_NONE")] None = 0,
+        [pbr::OriginalName("INQUIRE_ACTION_BEFORE")] Before = 0,
+        [pbr::OriginalName("INQUIRE_ACTION_AFTER")] After = 1,
       }
 
     }

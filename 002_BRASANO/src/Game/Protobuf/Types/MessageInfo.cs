@@ -799,6 +799,7 @@ namespace Game.Protobuf.Types {
         ///公会标记
         /// </summary>
         [pbr::OriginalName("GuildShareMarker")] GuildShareMarker = 9,
+        FakeBroadCastDivider = 100,
         /// <summary>
         ///系统群组发送——PB_S2C_CreateChatGroupBackMessage——
         ///加入成员

@@ -15,6 +15,7 @@ namespace Game.Protobuf.Types {
     [pbr::OriginalName("Born")] Born = 0,
     [pbr::OriginalName("Appear")] Appear = 1,
     [pbr::OriginalName("Teleport")] Teleport = 2,
+    Wander = Born,
   }
 
   /// <summary>

@@ -251,6 +251,11 @@ namespace Game.Protobuf.Types {
     public static partial class Types {
       public enum RoomType {
         [pbr::OriginalName("ROOM_TYPE_NONE")] None = 0,
+        [pbr::OriginalName("ROOM_TYPE_WORLD")] World = 1,
+        [pbr::OriginalName("ROOM_TYPE_COUNTRY")] Country = 2,
+        [pbr::OriginalName("ROOM_TYPE_GUILD")] Guild = 3,
+        [pbr::OriginalName("ROOM_TYPE_GROUP")] Group = 4,
+        [pbr::OriginalName("ROOM_TYPE_PRIVATE")] Private = 5,
       }
 
     }

@@ -71,10 +71,10 @@ namespace GameEngine.Data.Client {
 
     /// <summary>Field number for the "value" field.</summary>
     public const int ValueFieldNumber = 2;
-    private int value_;
+    private float value_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public int Value {
+    public float Value {
       get { return value_; }
       set {
         value_ = value;
@@ -97,7 +97,7 @@ namespace GameEngine.Data.Client {
         return true;
       }
       if (Id != other.Id) return false;
-      if (Value != other.Value) return false;
+      if (!pbc::ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(Value, other.Value)) return false;
       return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -106,7 +106,7 @@ namespace GameEngine.Data.Client {
     public override int GetHashCode() {
       int hash = 1;
       if (Id != 0) hash ^= Id.GetHashCode();
-      if (Value != 0) hash ^= Value.GetHashCode();
+      if (Value != 0F) hash ^= pbc::ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(Value);
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -129,9 +129,9 @@ namespace GameEngine.Data.Client {
         output.WriteRawTag(8);
         output.WriteInt32(Id);
       }
-      if (Value != 0) {
-        output.WriteRawTag(16);
-        output.WriteInt32(Value);
+      if (Value != 0F) {
+        output.WriteRawTag(21);
+        output.WriteFloat(Value);
       }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(output);
@@ -147,9 +147,9 @@ namespace GameEngine.Data.Client {
         output.WriteRawTag(8);
         output.WriteInt32(Id);
       }
-      if (Value != 0) {
-        output.WriteRawTag(16);
-        output.WriteInt32(Value);
+      if (Value != 0F) {
+        output.WriteRawTag(21);
+        output.WriteFloat(Value);
       }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(ref output);
@@ -164,8 +164,8 @@ namespace GameEngine.Data.Client {
       if (Id != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(Id);
       }
-      if (Value != 0) {
-        size += 1 + pb::CodedOutputStream.ComputeInt32Size(Value);
+      if (Value != 0F) {
+        size += 1 + 4;
       }
       if (_unknownFields != null) {
         size += _unknownFields.CalculateSize();
@@ -182,7 +182,7 @@ namespace GameEngine.Data.Client {
       if (other.Id != 0) {
         Id = other.Id;
       }
-      if (other.Value != 0) {
+      if (other.Value != 0F) {
         Value = other.Value;
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
@@ -208,8 +208,8 @@ namespace GameEngine.Data.Client {
             Id = input.ReadInt32();
             break;
           }
-          case 16: {
-            Value = input.ReadInt32();
+          case 21: {
+            Value = input.ReadFloat();
             break;
           }
         }
@@ -235,8 +235,8 @@ namespace GameEngine.Data.Client {
             Id = input.ReadInt32();
             break;
           }
-          case 16: {
-            Value = input.ReadInt32();
+          case 21: {
+            Value = input.ReadFloat();
             break;
           }
         }

@@ -25,7 +25,7 @@ namespace GameEngine.Data.Client {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
             "ChRDb21tb25TZXR0aW5ncy5wcm90byIrCg5Db21tb25TZXR0aW5ncxIKCgJp",
-            "ZBgBIAEoBRINCgV2YWx1ZRgCIAEoBUIZqgIWR2FtZUVuZ2luZS5EYXRhLkNs",
+            "ZBgBIAEoBRINCgV2YWx1ZRgCIAEoAkIZqgIWR2FtZUVuZ2luZS5EYXRhLkNs",
             "aWVudGIGcHJvdG8z"));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { },

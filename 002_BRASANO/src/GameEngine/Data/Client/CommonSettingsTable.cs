@@ -13,6 +13,24 @@ namespace GameEngine.Data.Client
         public static int[] CastleSkinLevelId = new int[] {2001, 2002, 2003, 2004};
 
         /// <summary>
+        /// Setting ids by name; the radii are the same rows the unit infos read by number.
+        /// </summary>
+        public enum Id : uint
+        {
+            TroopTeleRadius = 101,
+            castleTeleportCenterRadius = 102,
+            FortressTeleRadius = 103,
+            CityTairTeleRadius = 104,
+            CityCapitalTeleRadius = 105,
+            ImperialityTeleRadius = 106,
+            CityPassTeleRadius = 107,
+            SingleResourceRadius = 108,
+            CollectResTeleRadius = 137,
+            CollectTreasureTeleRadius = 139,
+            BunkerTeleRadius = 141,
+        }
+
+        /// <summary>
         /// Missing ids read as 0, so callers cannot tell a missing row from a stored zero.
         /// </summary>
         public float GetValue(int id)

@@ -73,10 +73,10 @@ namespace GameEngine.Data.Client {
 
     /// <summary>Field number for the "groupId" field.</summary>
     public const int GroupIdFieldNumber = 2;
-    private int groupId_;
+    private uint groupId_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public int GroupId {
+    public uint GroupId {
       get { return groupId_; }
       set {
         groupId_ = value;
@@ -161,7 +161,7 @@ namespace GameEngine.Data.Client {
       }
       if (GroupId != 0) {
         output.WriteRawTag(16);
-        output.WriteInt32(GroupId);
+        output.WriteUInt32(GroupId);
       }
       if (BuffWine != 0) {
         output.WriteRawTag(24);
@@ -187,7 +187,7 @@ namespace GameEngine.Data.Client {
       }
       if (GroupId != 0) {
         output.WriteRawTag(16);
-        output.WriteInt32(GroupId);
+        output.WriteUInt32(GroupId);
       }
       if (BuffWine != 0) {
         output.WriteRawTag(24);
@@ -211,7 +211,7 @@ namespace GameEngine.Data.Client {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(Id);
       }
       if (GroupId != 0) {
-        size += 1 + pb::CodedOutputStream.ComputeInt32Size(GroupId);
+        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(GroupId);
       }
       if (BuffWine != 0) {
         size += 1 + pb::CodedOutputStream.ComputeUInt32Size(BuffWine);
@@ -267,7 +267,7 @@ namespace GameEngine.Data.Client {
             break;
           }
           case 16: {
-            GroupId = input.ReadInt32();
+            GroupId = input.ReadUInt32();
             break;
           }
           case 24: {
@@ -302,7 +302,7 @@ namespace GameEngine.Data.Client {
             break;
           }
           case 16: {
-            GroupId = input.ReadInt32();
+            GroupId = input.ReadUInt32();
             break;
           }
           case 24: {

@@ -25,7 +25,7 @@ namespace GameEngine.Data.Client {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
             "ChtOcGNNYXBEcm9wR3JvdXBTb3VyY2UucHJvdG8iVgoVTnBjTWFwRHJvcEdy",
-            "b3VwU291cmNlEgoKAmlkGAEgASgFEg8KB2dyb3VwSWQYAiABKAUSEAoIYnVm",
+            "b3VwU291cmNlEgoKAmlkGAEgASgFEg8KB2dyb3VwSWQYAiABKA0SEAoIYnVm",
             "ZldpbmUYAyABKA0SDgoGd2VpZ2h0GAQgASgFQhmqAhZHYW1lRW5naW5lLkRh",
             "dGEuQ2xpZW50YgZwcm90bzM="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,

@@ -216,6 +216,13 @@ namespace Main.Game.Common
       SecondStageWaitSiegeStart = 5,
       SecondStageSieging = 6,
       SecondStageSiegeEnd = 7,
+      WarStage1 = WaitFirstSiege,
+      WarStage2 = FirstStageWaitSiegeStart,
+      WarStage3 = FirstStageSieging,
+      WarStage4 = FirstStageSiegeEnd,
+      WarStage5 = SecondStageWaitSiegeStart,
+      WarStage6 = SecondStageSieging,
+      WarStage7 = SecondStageSiegeEnd,
     }
 
     /// <summary>
@@ -310,6 +317,8 @@ namespace Main.Game.Common
     {
       Wine = 0,
       Chest = 1,
+      Buff = Wine,
+      Resource = Wine,
     }
 
     public enum HeroCharacteristic

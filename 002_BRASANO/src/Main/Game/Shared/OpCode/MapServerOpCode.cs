@@ -415,6 +415,44 @@ namespace Main.Game.Shared.OpCode
         /// As the last member, this entry has no trailing comma. A new code added after it needs a
         /// comma here and a value below 65536.
         /// </summary>
-        C2M_TurnTableDraw = 32500
+        C2M_TurnTableDraw = 32500,
+
+        // The names NetSystem and the modules use for codes listed above.
+        C2BZJoinZone = C2BZ_JoinZone,
+        C2BZStartZone = C2BZ_StartZone,
+        C2BZZoneAddArmy = C2BZ_ZoneAddArmy,
+        C2BZZoneAddTroop = C2BZ_ZoneAddTroop,
+        C2BZZoneSearchEntity = C2BZ_ZoneSearchEntity,
+        C2BZZoneSendTroop = C2M_ZoneStageSendTroop,
+        C2BZZoneTroopAttack = C2BZ_ZoneTroopAttack,
+        C2BZZoneTroopIdle = C2BZ_ZoneTroopIdle,
+        C2BZZoneTroopMove = C2BZ_ZoneTroopMove,
+        C2BZZoneTroopReturn = C2BZ_ZoneTroopReturn,
+        C2BfBattlefieldSearchEntity = C2BF_ZoneSearchEntity,
+        C2BfBattlefieldTroopAttack = C2BF_ZoneTroopAttack,
+        C2BfBattlefieldTroopIdle = C2BF_ZoneTroopIdle,
+        C2BfBattlefieldTroopMove = C2BF_ZoneTroopMove,
+        C2BfBattlefieldTroopReturn = C2BF_ZoneTroopReturn,
+        C2BfCheckJoinZone = C2BF_CheckJoinZone,
+        C2BfEnterZone = C2BF_EnterZone,
+        C2BfTroopFollow = C2BF_ZoneTroopFollow,
+        C2MBattlefieldSendTroop = C2M_Battlefield_SendTroop,
+        C2MCastleTeleportItemUse = C2M_CastleTeleportItemUse,
+        C2MCitySendTroop = C2M_CastleSendTroop,
+        C2MEstimateDistance = C2M_EstimateDistance,
+        C2MScout = C2M_CastleScoutSetTarget,
+        C2MScoutBack = C2M_ScoutBack,
+        C2MScoutChangeTarget = C2M_ScoutChangeTarget,
+        C2MSearchEntity = C2M_SearchEntity,
+        C2MSyncServerTime = C2M_SyncServerTime,
+        C2MTroopAttack = C2M_TroopAttack,
+        C2MTroopFollow = C2M_TroopFollow,
+        C2MTroopIdle = C2M_TroopIdle,
+        C2MTroopMove = C2M_TroopMove,
+        C2MTroopReturn = C2M_TroopReturn,
+        C2MUpdatePlayerMapPosition = C2M_BlockUpdate,
+        M2CCreateChatRoom = C2M_ChatRoomCreate,
+        M2CSetChatRoomSetting = C2M_ChatRoomSetSetting,
+        M2CSetChatRoomState = C2M_ChatRooomSetState,
     }
 }
