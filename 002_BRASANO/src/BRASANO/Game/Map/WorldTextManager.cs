@@ -3,6 +3,7 @@ using static Main_TableDefine.BuffSystemDef;
 using BRASANO.Game;
 using UnityEngine;
 using UnityEngine.UI;
+using SoldaLix.Playback;
 
 namespace BRASANO.Game.Map
 {
@@ -75,7 +76,7 @@ namespace BRASANO.Game.Map
             }
         }
         
-        public void SetUICamera(Camera camera)
+        public void SetUICamera(UnityEngine.Camera camera)
         {
             for (int i = 0; i < _textCanvas.Count; i++)
             {
