@@ -1114,7 +1114,7 @@ namespace Game.Chat
                 {
                     var byteString = ByteString.FromBase64(data.msg);
                     var info = Game.Protobuf.Types.GuildCityInfo.Parser.ParseFrom(byteString);
-                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.CityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
+                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
                     if (info.OriGuildName == "")
                     {
                         msg = FormSystem.GetFormatString(3722, info.GuildName, info.PlayerName, cityName);
@@ -1137,7 +1137,7 @@ namespace Game.Chat
                 {
                     var byteString = ByteString.FromBase64(data.msg);
                     var info = Game.Protobuf.Types.GuildCityInfo.Parser.ParseFrom(byteString);
-                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.CityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
+                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
                     if (info.OriGuildName == "")
                     {
                         msg = FormSystem.GetFormatString(3723, info.GuildName, info.PlayerName, cityName);
@@ -1157,7 +1157,7 @@ namespace Game.Chat
                 {
                     var byteString = ByteString.FromBase64(data.msg);
                     var info = Game.Protobuf.Types.GuildCityInfo.Parser.ParseFrom(byteString);
-                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.CityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);                    
+                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);                    
                     if (info.OriGuildName == "")
                     {
                         msg = FormSystem.GetFormatString(3724, info.GuildName, cityName);
@@ -1224,7 +1224,7 @@ namespace Game.Chat
             {
                 var byteString = ByteString.FromBase64(data.msg);
                 var notfityData = Game.Protobuf.Types.GuildCityInfo.Parser.ParseFrom(byteString);
-                if ((int) notfityData.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.CityType.Castle)
+                if ((int) notfityData.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle)
                 {
                     var castleEditorData =
                         ClientSystem.GameConfig.CityEditorDatas.Find(c => c.id == notfityData.CityId);
@@ -1444,7 +1444,7 @@ namespace Game.Chat
                 {
                     var byteString = ByteString.FromBase64(chatReceiveMsgData.msg);
                     var info = Game.Protobuf.Types.GuildCityInfo.Parser.ParseFrom(byteString);
-                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.CityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
+                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
                     if (info.OriGuildName == "")
                     {
                         roomMsg = FormSystem.GetFormatString(3722, info.GuildName, info.PlayerName, cityName);
@@ -1459,7 +1459,7 @@ namespace Game.Chat
                 {
                     var byteString = ByteString.FromBase64(chatReceiveMsgData.msg);
                     var info = Game.Protobuf.Types.GuildCityInfo.Parser.ParseFrom(byteString);
-                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.CityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
+                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
                     if (info.OriGuildName == "")
                     {
                         roomMsg = FormSystem.GetFormatString(3723, info.GuildName, info.PlayerName, cityName);
@@ -1474,7 +1474,7 @@ namespace Game.Chat
                 {
                     var byteString = ByteString.FromBase64(chatReceiveMsgData.msg);
                     var info = Game.Protobuf.Types.GuildCityInfo.Parser.ParseFrom(byteString);
-                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.CityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
+                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
                     if (info.OriGuildName == "")
                     {
                         roomMsg = FormSystem.GetFormatString(3724, info.GuildName, cityName);

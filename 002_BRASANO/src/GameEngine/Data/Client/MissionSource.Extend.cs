@@ -16,5 +16,18 @@ namespace GameEngine.Data.Client
         {
             NextOpenMission.Add(mission);
         }
+
+        /// <summary>
+        /// The progress toward GoalValue, kept between 0 and the goal.
+        /// </summary>
+        public long ClampProgress(long progress)
+        {
+            return progress < 0 ? 0 : progress > GoalValue ? GoalValue : progress;
+        }
+
+        public bool CanFinish(long progress)
+        {
+            return progress >= GoalValue;
+        }
     }
 }
