@@ -32,7 +32,7 @@ namespace ILRuntime.Runtime.Generated
             var result_of_this_method = instance_of_this_method.TryGetNpcUnitInfo(@p0, out @p1);
 
             ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
-            ILIntepreter.UnboxObject(ILIntepreter.ResolveReference(ptr_of_this_method), @p1, __mStack, __domain);
+            ILIntepreter.UnboxObject(ILIntepreter.GetObjectAndResolveReference(ptr_of_this_method), @p1, __mStack, __domain);
             return ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
         }
 
@@ -56,7 +56,7 @@ namespace ILRuntime.Runtime.Generated
             var result_of_this_method = instance_of_this_method.TryGetUnitInfoById(@p0, out @p1);
 
             ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
-            ILIntepreter.UnboxObject(ILIntepreter.ResolveReference(ptr_of_this_method), @p1, __mStack, __domain);
+            ILIntepreter.UnboxObject(ILIntepreter.GetObjectAndResolveReference(ptr_of_this_method), @p1, __mStack, __domain);
             return ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
         }
 

@@ -46,7 +46,7 @@ namespace ILRuntime.Runtime.Generated
             var result_of_this_method = instance_of_this_method.TryGetMyRallyUnitInfoByTroopID(@p0, out @p1);
 
             ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
-            ILIntepreter.UnboxObject(ILIntepreter.ResolveReference(ptr_of_this_method), @p1, __mStack, __domain);
+            ILIntepreter.UnboxObject(ILIntepreter.GetObjectAndResolveReference(ptr_of_this_method), @p1, __mStack, __domain);
             return ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
         }
 
@@ -70,7 +70,7 @@ namespace ILRuntime.Runtime.Generated
             var result_of_this_method = instance_of_this_method.FindEntityType(@p0, out @p1);
 
             ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
-            ILIntepreter.UnboxObject(ILIntepreter.ResolveReference(ptr_of_this_method), @p1, __mStack, __domain);
+            ILIntepreter.UnboxObject(ILIntepreter.GetObjectAndResolveReference(ptr_of_this_method), @p1, __mStack, __domain);
             return ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
         }
     }
