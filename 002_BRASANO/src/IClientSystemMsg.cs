@@ -1,6 +1,5 @@
 /// <summary>
-/// A message that ClientSystemBase hands to its IClientSystemMsgReceiver list besides the flow
-/// changes.
+/// A message the client system sends its receivers besides flow changes (IClientSystemMsgReceiver).
 /// </summary>
 public interface IClientSystemMsg
 {

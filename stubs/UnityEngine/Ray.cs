@@ -1,10 +1,10 @@
-// Stand-in for UnityEngine.Ray (Unity engine), plainest form (the map part owns the full one).
+// Stand-in for UnityEngine.Ray (Unity engine): an origin and a normalised direction.
 namespace UnityEngine
 {
     public struct Ray
     {
-        private Vector3 m_Origin;
-        private Vector3 m_Direction;
+        Vector3 m_Origin;
+        Vector3 m_Direction;
 
         public Ray(Vector3 origin, Vector3 direction)
         {
@@ -12,12 +12,9 @@ namespace UnityEngine
             m_Direction = direction.normalized;
         }
 
-        public Vector3 origin { get { return m_Origin; } set { m_Origin = value; } }
-        public Vector3 direction { get { return m_Direction; } set { m_Direction = value.normalized; } }
-
-        public Vector3 GetPoint(float distance)
-        {
-            return m_Origin + m_Direction * distance;
-        }
+        public Vector3 origin { get => m_Origin; set => m_Origin = value; }
+        public Vector3 direction { get => m_Direction; set => m_Direction = value.normalized; }
+        public Vector3 GetPoint(float distance) => m_Origin + m_Direction * distance;
+        public override string ToString() => $"Origin: {m_Origin}, Dir: {m_Direction}";
     }
 }
