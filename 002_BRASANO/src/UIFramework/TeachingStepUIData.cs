@@ -3,7 +3,6 @@ using CommonUtility;
 using GuidingSystem;
 using TeachingSystem;
 using UnityEngine;
-using static GuidingSystem.GuidingDefine;
 using Debug = CommonUtility.Debug;
 
 namespace UIFramework
