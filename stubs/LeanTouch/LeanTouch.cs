@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.EventSystems;
 
 namespace Lean.Touch
 {
@@ -25,7 +26,7 @@ namespace Lean.Touch
         public static float SwipeThreshold = 100f;
         public static int ReferenceDpi = 200;
 
-        /// <summary>Host side: decides whether a screen point is over UI (none without a UI raycaster).</summary>
+        /// <summary>Host side: decides whether a screen point is over UI (else the EventSystem's raycasters do).</summary>
         public static Func<Vector2, bool> GuiCheck;
 
         public static float ScalingFactor
@@ -37,7 +38,22 @@ namespace Lean.Touch
             }
         }
 
-        public static bool PointOverGui(Vector2 screenPosition) => GuiCheck != null && GuiCheck(screenPosition);
+        public static bool PointOverGui(Vector2 screenPosition) => GuiCheck != null ? GuiCheck(screenPosition) : RaycastGui(screenPosition).Count > 0;
+
+        static readonly List<RaycastResult> s_TempRaycastResults = new List<RaycastResult>(10);
+
+        /// <summary>The UI elements under a screen point, as the current EventSystem's raycasters find them.</summary>
+        public static List<RaycastResult> RaycastGui(Vector2 screenPosition)
+        {
+            s_TempRaycastResults.Clear();
+            var eventSystem = EventSystem.current;
+            if (eventSystem != null)
+            {
+                var pointer = new PointerEventData(eventSystem) { position = screenPosition };
+                eventSystem.RaycastAll(pointer, s_TempRaycastResults);
+            }
+            return s_TempRaycastResults;
+        }
 
         protected virtual void OnEnable() => Instances.Add(this);
         protected virtual void OnDisable() => Instances.Remove(this);

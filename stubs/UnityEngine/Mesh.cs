@@ -168,6 +168,8 @@ namespace UnityEngine
         public void RecalculateTangents() { m_Tangents = new Vector4[m_Vertices.Length]; }
         public void Optimize() { }
         public void MarkDynamic() { }
+        /// <summary>Tells renderers the geometry changed; nothing is drawn, so there is nobody to tell.</summary>
+        public void MarkModified() { }
         public void UploadMeshData(bool markNoLongerReadable) { }
 
         public void CombineMeshes(CombineInstance[] combine) => CombineMeshes(combine, true, true);

@@ -202,14 +202,14 @@ namespace Brivario.Path
             // Points aiming at the same corner lie on one straight leg, so the 2D distance is
             // exact.
             if (Points[startIndex].targetCorner == Points[endIndex].targetCorner) {
-                return Points[endIndex].Pos.Distance2D(Points[startIndex].Pos);
+                return SharpNav.Geometry.Vector3Extensions.Distance2D(Points[endIndex].Pos, Points[startIndex].Pos);
             }
             for (int i = startIndex + 1; i <= endIndex; i++)
             {
                 if (Points[i].Corner || i == endIndex)
                 {//距离为 当前点到最后一个点
                     // Sums straight legs from each corner to the next, ignoring height.
-                    length += Points[i].Pos.Distance2D(Points[startIndex].Pos);
+                    length += SharpNav.Geometry.Vector3Extensions.Distance2D(Points[i].Pos, Points[startIndex].Pos);
                     startIndex = i;
                 }
             }

@@ -39,12 +39,12 @@ namespace Brivario.Util
             }
         }
 
-        public static SharpNav.Geometry.Vector3 UnityVec3ToNavVec3(Vector3 pos)
+        public static SharpNav.Geometry.Vector3 UnityVec3ToNavVec3(this Vector3 pos)
         {
             return new SharpNav.Geometry.Vector3(pos.x, pos.y, pos.z);
         }
 
-        public static Vector3 NavVec3ToUnityVec3(SharpNav.Geometry.Vector3 pos)
+        public static Vector3 NavVec3ToUnityVec3(this SharpNav.Geometry.Vector3 pos)
         {
             return new Vector3(pos.X, pos.Y, pos.Z);
         }

@@ -6,7 +6,6 @@ using System;
 using UIFramework;
 using BRASANO.Game.Zone;
 using DG.Tweening;
-using UnityEngine.Rendering.PostProcessing;
 using System.Collections.Generic;
 
 namespace BRASANO.Game.Camera

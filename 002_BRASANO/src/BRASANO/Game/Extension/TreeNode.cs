@@ -84,5 +84,27 @@ namespace BRASANO.Game.Extension
         {
             return new[] { this }.Concat(_children.SelectMany(x => x.FlattenByNode()));
         }
+
+        /// <summary>
+        /// Every node reachable from this one, pre-order, each once: a node linked in at more than
+        /// one place (AddChildByNode) is listed the first time and its loop is not followed.
+        /// </summary>
+        public List<TreeNode<T>> GetNodeList()
+        {
+            var list = new List<TreeNode<T>>();
+            var visited = new HashSet<TreeNode<T>>();
+            var stack = new Stack<TreeNode<T>>();
+            stack.Push(this);
+            while (stack.Count > 0)
+            {
+                var node = stack.Pop();
+                if (!visited.Add(node))
+                    continue;
+                list.Add(node);
+                for (int i = node._children.Count - 1; i >= 0; i--)
+                    stack.Push(node._children[i]);
+            }
+            return list;
+        }
     } 
 }

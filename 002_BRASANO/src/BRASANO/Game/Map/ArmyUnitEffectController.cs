@@ -1,6 +1,5 @@
 using UnityEngine;
 using Main.Game.Common;
-using SoldaLix.Playback;
 
 namespace BRASANO.Game.Map
 {

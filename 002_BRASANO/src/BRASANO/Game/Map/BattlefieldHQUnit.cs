@@ -1,6 +1,5 @@
 using System.Collections;
 using DG.Tweening;
-using DG.Tweening.Plugins.Options;
 using Game;
 using Game.MapServer.Block;
 using Game.Protobuf.Entity;

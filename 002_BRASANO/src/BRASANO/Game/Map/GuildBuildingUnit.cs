@@ -4,7 +4,6 @@ using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using BRASANO.Game.HUD;
 using UnityEngine;
-using EntityState = Game.Protobuf.Data.EntityState;
 
 namespace BRASANO.Game.Map
 {

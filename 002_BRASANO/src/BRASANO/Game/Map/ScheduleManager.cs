@@ -8,7 +8,7 @@ namespace BRASANO.Framework.Sechduler
     /// method gets its schedule key, the time since its last call and the object it was scheduled
     /// with. Schedules are run from this object's Update, in the order they were made.
     /// </summary>
-    public class ScheduleManager : SoldaLix.Playback.Singleton<ScheduleManager>
+    public class ScheduleManager : Singleton<ScheduleManager>
     {
         public delegate bool ScheduleCallback(int key, float deltaTime, object obj);
 

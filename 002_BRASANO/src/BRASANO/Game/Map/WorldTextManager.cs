@@ -3,7 +3,6 @@ using static Main_TableDefine.BuffSystemDef;
 using BRASANO.Game;
 using UnityEngine;
 using UnityEngine.UI;
-using SoldaLix.Playback;
 
 namespace BRASANO.Game.Map
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using BRASANO.Framework;
 using BRASANO.Framework.Camera;
 using UnityEngine;
-using Event = ClientData.Event;
 
 namespace BRASANO.Game.Map
 {
