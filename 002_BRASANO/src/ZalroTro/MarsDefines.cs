@@ -30,6 +30,17 @@ namespace ZalroTro
         public static int MAIL_VERIFYCODE_RESEND_TIME = 30; //邮箱验证码重发时间
         public static int CLIENT_UI_TYPE = 0;  //0为乌龙客户端 ， 1为官方客户端
         #region  枚举和静态class
+        /// <summary>
+        /// The web services the local pages ask for, numbered as WebServiceManager's SERVICE_*
+        /// (the second verification guards a password change).
+        /// </summary>
+        public enum WebServicePostCommand
+        {
+            TELEPHONEVERIFY = 1,
+            MAILVERIFY = 2,
+            SECONDVERIFY = 3,
+            DELETEACCOUNT = 4,
+        }
         public enum LogLevel
         {
             ERROR = 3,		//错误级别日志

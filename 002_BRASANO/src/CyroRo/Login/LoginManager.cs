@@ -29,6 +29,8 @@ namespace CyroRo.Login
         public enum ActionAfterLogin
         {
             ACTION_NONE = 0,
+            // A plain login: nothing to do after it.
+            NORMAL_LOGIN = ACTION_NONE,
             ACTION_BINDFACEBOOK,
             ACTION_BINDGOOGLE,
             ACTION_UNBINDFACEBOOK,
@@ -783,7 +785,7 @@ namespace CyroRo.Login
         public static void RequestUserRuleStatusOuter()
         {
             long curTime = MarsTools.CurrentTimeMillis() / 1000;
-            long ruleTime = UJMarsPlayerPrefs.Instance().GetUserRuleUpdateTime();
+            long ruleTime = UJMarsPlayerPrefs.Instance().GetUserRuleUpdateTime(0);
 
             if (curTime >= ruleTime)
             {

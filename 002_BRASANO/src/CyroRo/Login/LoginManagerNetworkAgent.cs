@@ -1,5 +1,6 @@
 using CyroRo.Login.Platform;
 using CyroRo.Net;
+using static CyroRo.Login.LoginManager;
 using LitJson;
 using ZalroTro.Platform;
 using System.Collections;

@@ -30,6 +30,7 @@ namespace CyroRo.Net
         GmInstruction = 54,
         GmInstruction_reply = 55,
         ServiceError_reply = 56,
+        onServiceError = ServiceError_reply,
         GetGoodsList = 57,
         GetGoodsList_reply = 58,
         BillingAction = 59,
