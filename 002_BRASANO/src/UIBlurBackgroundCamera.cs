@@ -1,7 +1,7 @@
 using UIFramework;
 using UnityEngine;
 
-public class UIBlurBackgroundCamera : GaussianBlur
+public class UIBlurBackgroundCamera : GaussianBlurCameraEffect
 {
     [SerializeField] private UIBlurBackgroundProfile _profile;
 

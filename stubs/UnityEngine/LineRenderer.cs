@@ -16,6 +16,35 @@ namespace UnityEngine
         public int numCornerVertices { get; set; }
         public LineTextureMode textureMode { get; set; }
 
+        Gradient m_ColorGradient;
+
+        /// <summary>A copy of the colour gradient; setting it also sets startColor and endColor.</summary>
+        public Gradient colorGradient
+        {
+            get
+            {
+                var g = new Gradient();
+                if (m_ColorGradient != null)
+                {
+                    g.mode = m_ColorGradient.mode;
+                    g.SetKeys(m_ColorGradient.colorKeys, m_ColorGradient.alphaKeys);
+                }
+                else
+                {
+                    g.SetKeys(new[] { new GradientColorKey(startColor, 0f), new GradientColorKey(endColor, 1f) },
+                        new[] { new GradientAlphaKey(startColor.a, 0f), new GradientAlphaKey(endColor.a, 1f) });
+                }
+                return g;
+            }
+            set
+            {
+                m_ColorGradient = new Gradient { mode = value.mode };
+                m_ColorGradient.SetKeys(value.colorKeys, value.alphaKeys);
+                startColor = value.Evaluate(0f);
+                endColor = value.Evaluate(1f);
+            }
+        }
+
         public int positionCount
         {
             get => m_Positions.Length;

@@ -47,8 +47,11 @@ namespace UnityEngine
         public void SetVectorArray(int nameID, List<Vector4> values) => m_Values[nameID] = values.ToArray();
         public void SetMatrixArray(int nameID, Matrix4x4[] values) => m_Values[nameID] = values;
         public void SetMatrixArray(string name, Matrix4x4[] values) => m_Values[Shader.PropertyToID(name)] = values;
+        public void SetMatrixArray(int nameID, List<Matrix4x4> values) => m_Values[nameID] = values.ToArray();
         public void SetBuffer(string name, ComputeBuffer value) => m_Values[Shader.PropertyToID(name)] = value;
         public void SetBuffer(int nameID, ComputeBuffer value) => m_Values[nameID] = value;
         public void SetBuffer(int nameID, GraphicsBuffer value) => m_Values[nameID] = value;
+        public void SetConstantBuffer(int nameID, ComputeBuffer value, int offset, int size) => m_Values[nameID] = value;
+        public void SetConstantBuffer(int nameID, GraphicsBuffer value, int offset, int size) => m_Values[nameID] = value;
     }
 }

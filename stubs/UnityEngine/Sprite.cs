@@ -10,6 +10,11 @@ namespace UnityEngine
         public float pixelsPerUnit { get; private set; } = 100f;
         public Vector4 border { get; private set; }
 
+        /// <summary>The sprite's extent in world units around its pivot.</summary>
+        public Bounds bounds => new Bounds(
+            new Vector3((rect.width * 0.5f - pivot.x) / pixelsPerUnit, (rect.height * 0.5f - pivot.y) / pixelsPerUnit, 0f),
+            new Vector3(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit, 0f));
+
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
             return Create(texture, rect, pivot, 100f);

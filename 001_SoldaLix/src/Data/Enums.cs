@@ -14,7 +14,12 @@ namespace SoldaLix.Data
         /// <summary>
         /// 對於每個實體化物件都觸發
         /// </summary>
-        EachDeliverTransform
+        EachDeliverTransform,
+        /// <summary>
+        /// Other names of Single that the timelines use.
+        /// </summary>
+        Self = Single,
+        Person = Single
     }
 
     /// <summary>
@@ -89,6 +94,29 @@ namespace SoldaLix.Data
         ///  世界上的視窗對應點（類似：滑鼠在螢幕上的位置）
         /// </summary>
         Viewport = byte.MaxValue
+    }
+
+    /// <summary>
+    /// Reference.type values that the id reconnectors rewrite: a node's id (Other) or a
+    /// referenceable timeline's id. Reference.type is a byte, hence constants.
+    /// </summary>
+    public static class ReferenceType
+    {
+        public const byte Node = (byte)eReferenceTarget.Other;
+        public const byte TimelineObject = (byte)eReferenceTarget.ReferenceableTimeline;
+    }
+
+    /// <summary>
+    /// Which transforms a timeline drives: the delivered ones (three spellings are in use), the
+    /// bound ones or another node's.
+    /// </summary>
+    public enum eTransformRefer
+    {
+        DeliverTransforms,
+        DeliverTransform = DeliverTransforms,
+        Transform = DeliverTransforms,
+        BindingTransforms,
+        OtherTransform
     }
 
     /// <summary>

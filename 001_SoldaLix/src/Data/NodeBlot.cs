@@ -25,7 +25,7 @@ namespace SoldaLix.Data
             this.connectedNodes = new List<int>(others.connectedNodes.Distinct<int>());
         }
 
-        public NodeBlot(SoldaLix.Playback.eNodeBlotType blotType)
+        public NodeBlot(eNodeBlotType blotType)
         {
             this.blotType = blotType;
             this.connectedNodes = new List<int>();

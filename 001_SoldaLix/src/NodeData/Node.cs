@@ -671,7 +671,7 @@ namespace SoldaLix.NodeData
             }
             catch(System.Exception e)
             {
-                var debugInfo = this.Playback.GetDebugInformation();
+                var debugInfo = GrapePlayback.GetDebugInformation(this.Playback);
                 Debug.LogError("SoldaLix 節點在執行 Start Events 時遇到錯誤，詳細錯誤資訊如下：\n" + $" @ {Time.renderedFrameCount}" + "\n\n" + debugInfo + "\n\n" + e);
             }
 
@@ -687,7 +687,7 @@ namespace SoldaLix.NodeData
             }
             catch(System.Exception e)
             {
-                var debugInfo = this.Playback.GetDebugInformation();
+                var debugInfo = GrapePlayback.GetDebugInformation(this.Playback);
                 Debug.LogError("SoldaLix 節點在執行 Start 時遇到錯誤，Update階段將被忽略，詳細錯誤資訊如下：\n" + $" @ {Time.renderedFrameCount}" + "\n\n" + debugInfo + "\n\n" + e);
             }
             // DelayTime nodes wait on the playback clock and never call Update().
@@ -728,7 +728,7 @@ namespace SoldaLix.NodeData
             }
             catch(System.Exception e)
             {
-                var debugInfo = this.Playback.GetDebugInformation();
+                var debugInfo = GrapePlayback.GetDebugInformation(this.Playback);
                 Debug.LogError("SoldaLix 節點在執行 Ended 時遇到錯誤，詳細錯誤資訊如下：\n" + $" @ {Time.renderedFrameCount}" + "\n\n" + debugInfo + "\n\n" + e);
             }
 
@@ -738,7 +738,7 @@ namespace SoldaLix.NodeData
             }
             catch(System.Exception e)
             {
-                var debugInfo = this.Playback.GetDebugInformation();
+                var debugInfo = GrapePlayback.GetDebugInformation(this.Playback);
                 Debug.LogError("SoldaLix 節點在執行 Ended Events 時遇到錯誤，詳細錯誤資訊如下：\n" + $" @ {Time.renderedFrameCount}" + "\n\n" + debugInfo + "\n\n" + e);
             }
             
@@ -787,7 +787,7 @@ namespace SoldaLix.NodeData
             }
             catch(System.Exception e)
             {
-                var debugInfo = this.Playback.GetDebugInformation();
+                var debugInfo = GrapePlayback.GetDebugInformation(this.Playback);
                 Debug.LogError("SoldaLix 節點在 Update 時遇到錯誤，將直接結束節點，詳細錯誤資訊如下：\n" + $" @ {Time.renderedFrameCount}" + "\n\n" + debugInfo + "\n\n" + e);
                 this.IsDone = true;
             }
@@ -798,7 +798,7 @@ namespace SoldaLix.NodeData
             }
             catch(System.Exception e)
             {
-                var debugInfo = this.Playback.GetDebugInformation();
+                var debugInfo = GrapePlayback.GetDebugInformation(this.Playback);
                 Debug.LogError("SoldaLix 節點在執行 Update Events 時遇到錯誤，詳細錯誤資訊如下：\n" + $" @ {Time.renderedFrameCount}" + "\n\n" + debugInfo + "\n\n" + e);
             }
             return float.NaN;

@@ -87,7 +87,7 @@ namespace SoldaLix.NodeData
                         if (Playback is SoldaLixPlayer fxgrp)
                             Debug.LogError(
                                 "偵測到重複的 Timeline 佔用多個陣列欄位，請打開 SoldaLix Editor 重新儲存檔案。",
-                                fxgrp.asset);
+                                fxgrp.asset as UnityEngine.Object);
                         else if (Playback is NodeSubPlayer subPlayer) Debug.LogError(
                             "偵測到重複的 Timeline 佔用多個陣列欄位，請打開 SoldaLix Editor 重新儲存檔案。", subPlayer.asset);
                     }
@@ -449,28 +449,28 @@ namespace SoldaLix.NodeData
             ReferenceTimelineData positionReferenceA = null;
             ReferenceTimelineData positionReferenceB = null;
 
-            if (a is TimelinePrefab aPrefab)
+            if (a is SoldaLix.Data.Timelines.TimelinePrefab aPrefab)
             {
                 positionReferenceA = aPrefab.PositionReference;
             }
-            else if (a is TimelineAudio aAudio)
+            else if (a is SoldaLix.Data.Timelines.TimelineAudio aAudio)
             {
                 positionReferenceA = aAudio.PositionReference;
             }
-            else if (a is TimelineTransform aTransform)
+            else if (a is SoldaLix.Data.Timelines.TimelineTransform aTransform)
             {
                 positionReferenceA = aTransform.PositionReference;
             }
 
-            if (b is TimelinePrefab bPrefab)
+            if (b is SoldaLix.Data.Timelines.TimelinePrefab bPrefab)
             {
                 positionReferenceB = bPrefab.PositionReference;
             }
-            else if (b is TimelineAudio bAudio)
+            else if (b is SoldaLix.Data.Timelines.TimelineAudio bAudio)
             {
                 positionReferenceB = bAudio.PositionReference;
             }
-            else if (b is TimelineTransform bTransform)
+            else if (b is SoldaLix.Data.Timelines.TimelineTransform bTransform)
             {
                 positionReferenceB = bTransform.PositionReference;
             }

@@ -233,6 +233,62 @@ namespace SoldaLix.NodeVisual
         }
     }
 
+    class TimelineVisualDataIDComparer : IEqualityComparer<TimelineVisualData>
+    {
+        public bool Equals(TimelineVisualData x, TimelineVisualData y)
+        {
+            if (ReferenceEquals(x, y))
+            {
+                return true;
+            }
+
+            if (ReferenceEquals(x, null) || ReferenceEquals(y, null))
+            {
+                return false;
+            }
+
+            return x.timelineId == y.timelineId;
+        }
+
+        public int GetHashCode(TimelineVisualData obj)
+        {
+            if (ReferenceEquals(obj, null))
+            {
+                return 0;
+            }
+
+            return obj.timelineId.GetHashCode();
+        }
+    }
+
+    class NodeVisualGroupIDComparer : IEqualityComparer<NodeVisualGroup>
+    {
+        public bool Equals(NodeVisualGroup x, NodeVisualGroup y)
+        {
+            if (ReferenceEquals(x, y))
+            {
+                return true;
+            }
+
+            if (ReferenceEquals(x, null) || ReferenceEquals(y, null))
+            {
+                return false;
+            }
+
+            return x.groupId == y.groupId;
+        }
+
+        public int GetHashCode(NodeVisualGroup obj)
+        {
+            if (ReferenceEquals(obj, null))
+            {
+                return 0;
+            }
+
+            return obj.groupId.GetHashCode();
+        }
+    }
+
     [Serializable]
     public sealed class NodeVisualData
     {

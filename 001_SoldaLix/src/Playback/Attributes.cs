@@ -322,6 +322,24 @@ namespace SoldaLix.Playback
     }
 
     /// <summary>
+    /// Type of the constant a NodeValueData serves. Null serves nothing; Rotation is a Quaternion.
+    /// </summary>
+    public enum eValueDataType
+    {
+        Null,
+        Bool,
+        Int,
+        Float,
+        Vector2,
+        Vector3,
+        Vector4,
+        Color,
+        Rotation,
+        String,
+        UnityObject
+    }
+
+    /// <summary>
     /// 刪除索引值時的行為
     /// </summary>
     public enum eGrapeStopBehavior
@@ -348,7 +366,11 @@ namespace SoldaLix.Playback
         /// <summary>
         /// 覆蓋 SoldaLixPlayer 的新設置
         /// </summary>
-        Override
+        Override,
+        /// <summary>
+        /// Takes the layer of the NodeTimelines node that holds the timeline.
+        /// </summary>
+        Node
     }
 
     /// <summary>

@@ -596,6 +596,38 @@ namespace SoldaLix.Playback
             }
         }
 
+        /// <summary>
+        /// true plays every system and lets the trails emit; false only stops emitting, so live
+        /// particles finish their lifetime (callers wait MaxLifetime before recycling).
+        /// </summary>
+        public void SetEmission(bool emit)
+        {
+            if (NullCheck(particleSystems == null))
+            {
+                return;
+            }
+            for (int system_index = 0; system_index < particleSystems.Length; system_index++)
+            {
+                if (particleSystems[system_index] == null) continue;
+
+                if (emit)
+                    particleSystems[system_index].Play(false);
+                else
+                    particleSystems[system_index].Stop(false, ParticleSystemStopBehavior.StopEmitting);
+            }
+            if (trails == null)
+            {
+                return;
+            }
+            foreach (TrailRenderer trail in this.trails)
+            {
+                if (trail)
+                {
+                    trail.emitting = emit;
+                }
+            }
+        }
+
         public void SwitchToParticleProperty(string name)
         {
             if (NullCheck(this.particlePropertySwitchers == null) || string.IsNullOrWhiteSpace(name))

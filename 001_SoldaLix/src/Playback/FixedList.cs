@@ -4,6 +4,14 @@ using UnityEngine;
 namespace SoldaLix.Playback
 {
     /// <summary>
+    /// Capacities handed to FixedList.
+    /// </summary>
+    public static class FixedListSize
+    {
+        public const int Length512 = 512;
+    }
+
+    /// <summary>
     /// 可動態增加的陣列，但不會使已存的物件重新排序
     /// </summary>
     [Serializable]

@@ -42,7 +42,7 @@ namespace SoldaLix.Playback
         /// <summary>
         /// markAsDone sets whether the cloned nodes are marked as finished.
         /// </summary>
-        void RunCloneNodes(Node previousNode, NodeBlot nodeBlot, object deliverData, bool markAsDone);
+        void RunCloneNodes(Node previousNode, NodeBlot nodeBlot, object deliverData, bool markAsDone = true);
         /// <summary>
         /// The flags decide whether instanced nodes and flow-control nodes are marked as well.
         /// </summary>

@@ -1,7 +1,6 @@
 using SoldaLix.Data;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Animations;
 
 namespace SoldaLix.Playback
 {

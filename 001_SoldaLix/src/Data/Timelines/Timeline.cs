@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System;
 using UnityEngine;
-using UnityEngine.Assertions;
 using SoldaLix.Data.TimelineDatas;
 using SoldaLix.Playback;
 using SoldaLix.NodeData;
@@ -538,7 +537,7 @@ namespace SoldaLix.Data.Timelines
     /// Blends the weighted sum of the from references into the weighted sum of the to references by
     /// normalizedTime; weights are summed as given, not normalized.
     /// </summary>
-    protected Vector3 GetInterpolatedPositionByReferenceInfo(RelativeDirection relativeDirection, Vector3 sourcePosition, ReferenceInfo info, Vector3 position, ReferenceAgent local, int arrayIndex, bool cacheLocation)
+    protected Vector3 GetInterpolatedPositionByReferenceInfo(RelativeDirection relativeDirection, Vector3 sourcePosition, ReferenceInfo info, Vector3 position, ReferenceAgent local, int arrayIndex = 0, bool cacheLocation = true)
     {
       Vector3 prev = Vector3.zero;
       if (info.from != null)
@@ -695,7 +694,7 @@ namespace SoldaLix.Data.Timelines
     protected Quaternion GetInterpolatedRotationByReferenceInfo(
       Quaternion sourceRotation, Vector3 objPosition, Vector3 nextObjPosition,
       RotationReferenceInfo info, Quaternion rotation,
-      ReferenceAgent local, int arrayIndex, bool cacheLocation
+      ReferenceAgent local, int arrayIndex = 0, bool cacheLocation = true
     )
     {
       // 파생방향만으로 회전하는 경우

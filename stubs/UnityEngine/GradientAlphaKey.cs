@@ -1,0 +1,16 @@
+// Stand-in for UnityEngine.GradientAlphaKey: an alpha at a time (0..1) of a Gradient.
+namespace UnityEngine
+{
+    [System.Serializable]
+    public struct GradientAlphaKey
+    {
+        public float alpha;
+        public float time;
+
+        public GradientAlphaKey(float alpha, float time)
+        {
+            this.alpha = alpha;
+            this.time = time;
+        }
+    }
+}
