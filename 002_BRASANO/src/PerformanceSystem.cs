@@ -8,8 +8,6 @@ using ILScript.Core;
 
 using ILMethod=ILRuntime.CLR.Method.IMethod;
 using ILRuntime.Runtime.Enviorment;
-using Unity.UIWidgets.foundation;
-using UnityEngine.Rendering.PostProcessing;
 
 /// <summary>
 /// Spreads deferred work across frames: queued activation changes, dirty UI data, scheduled process
@@ -98,17 +96,17 @@ public class PerformanceSystem : ISubClientSystem
         {
             // Resolves the hot-patched counterpart once; scene and GC forwarding stay inert if
             // creation or lookup fails.
-            string typeName=ILScriptDefine.ILCoreFullName(nameof(ILPerformanceSystem));
-            _ilWrap = HotFixSystem.Invoke(typeName, nameof(ILPerformanceSystem.NewObject), null, null) as ILMonoWarp;
+            string typeName=ILScriptDefine.ILCoreFullName("ILPerformanceSystem");
+            _ilWrap = HotFixSystem.Invoke(typeName, "NewObject", null, null) as ILMonoWarp;
             if (_ilWrap == null)
             {
                 CommonUtility.Debug.LogError("Init IL PerformanceSystem Faild");
                 return;
             }
             _ilWarpType = HotFixSystem.LoadedTypes(typeName);
-            _ilEnterScene = _ilWarpType.GetMethod(nameof(ILPerformanceSystem.EnterScene), 2, false);
-            _ilExitSscene = _ilWarpType.GetMethod(nameof(ILPerformanceSystem.ExitScene), 2, false);
-            _ilTriggerGC = _ilWarpType.GetMethod(nameof(ILPerformanceSystem.TriggerGC), 0, false);
+            _ilEnterScene = _ilWarpType.GetMethod("EnterScene", 2, false);
+            _ilExitSscene = _ilWarpType.GetMethod("ExitScene", 2, false);
+            _ilTriggerGC = _ilWarpType.GetMethod("TriggerGC", 0, false);
         }
     }
 

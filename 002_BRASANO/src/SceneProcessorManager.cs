@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using MainScript.UIFramework;
-using Selderen.CommandHandlerForUnity;
 using BRASANO.Framework.Camera;
 using BRASANO.Game;
 using BRASANO.Game.Battlefield;

@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.AssetBundle (Unity engine). A bundle here is a zip file whose entries are
 // the asset files under their project paths (e.g. "Assets/Res/Form/hero.bytes"); an asset is read
-// from its entry the same way Resources reads a file under Assets/. A manifest bundle holds an
+// from its entry the same way Resources reads a file under Assets/ (text and .bytes as TextAsset,
+// ScriptableObjects as JSON, prefabs as PrefabLoader descriptions). A manifest bundle holds an
 // entry "AssetBundleManifest" (JSON, see AssetBundleManifest).
 using System;
 using System.Collections.Generic;
@@ -301,6 +302,13 @@ namespace UnityEngine
             }
 
             var leaf = Path.GetFileNameWithoutExtension(path);
+            if (PrefabLoader.IsPrefabFile(path) &&
+                (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)))
+            {
+                var go = PrefabLoader.FromJson(System.Text.Encoding.UTF8.GetString(data), leaf);
+                return go == null || !typeof(Component).IsAssignableFrom(type) ? (Object)go : go.GetComponent(type);
+            }
+
             var isJson = LooksLikeJson(data);
             if (typeof(ScriptableObject).IsAssignableFrom(type) || (type == typeof(Object) && isJson && HasTypeName(data)))
             {

@@ -178,6 +178,7 @@ namespace UnityEngine
                 if (f == null) continue;
                 f.SetValue(target, FromJson(p.Value, f.FieldType));
             }
+            (target as ISerializationCallbackReceiver)?.OnAfterDeserialize();
         }
 
         static FieldInfo FindField(Type type, string name)

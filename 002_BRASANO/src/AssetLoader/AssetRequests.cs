@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Networking;
-using UnityEngine.Tilemaps;
 using Utility;
 using Utility.Log;
 using AssetLoader;
