@@ -1,12 +1,9 @@
-using Dorothy;
-using Framework;
 using Game.Data;
 using Game.Protobuf;
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using Main.Game.Common;
 using MainScript.UIFramework;
-using BRASANO.Animation;
 using BRASANO.Game.Camera;
 using BRASANO.Game.Map;
 using System;
@@ -29,7 +26,7 @@ namespace BRASANO.Game.PVP
 
 		//--------------
 		//- Data
-		private Game.Protobuf.Types.M2CLoadPVPData _pvpData;
+		private global::Game.Protobuf.Types.M2CLoadPVPData _pvpData;
 		/// <summary>
 		/// Keyed by map slot location; a slot holds at most one troop, so assigning to an occupied
 		/// key replaces the earlier info.
