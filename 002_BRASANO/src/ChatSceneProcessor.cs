@@ -1,6 +1,3 @@
-using Game.Manager;
-using Game.Scene;
-using Numba;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Common;
 using GameEngine;
 using GameEngine.Data;
 using GameEngine.Data.Client;

@@ -6,10 +6,8 @@ using Unity.UIWidgets.painting;
 using Unity.UIWidgets.rendering;
 using Unity.UIWidgets.ui;
 using Unity.UIWidgets.widgets;
-using Unity.UIWidgets.cupertino;
 using Color = Unity.UIWidgets.ui.Color;
 using UnityEngine;
-using UICommon.Chat;
 
 namespace Game.Chat
 {

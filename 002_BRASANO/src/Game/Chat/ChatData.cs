@@ -5,7 +5,7 @@ using UnityEngine;
 using GameEngine.Data.Client;
 using System.IO;
 using Main.Game.Common;
-using ClientSystem.GameConfig;
+using static ClientSystem.GameConfig;
 
 namespace Game.Chat
 {

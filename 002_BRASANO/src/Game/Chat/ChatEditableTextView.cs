@@ -1,6 +1,5 @@
 using System;
 using Unity.UIWidgets.animation;
-using Unity.UIWidgets.cupertino;
 using Unity.UIWidgets.foundation;
 using Unity.UIWidgets.ui;
 using Unity.UIWidgets.widgets;

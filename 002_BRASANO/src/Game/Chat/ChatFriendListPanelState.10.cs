@@ -1,15 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using PD.BDFramework;
-using PD.SDK;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Text;
-using TypeEnum;
 using Unity.UIWidgets.widgets;
 using UnityEngine.Rendering;
-using PDLog;
 using Unity.UIWidgets.engine;
 using Unity.UIWidgets.painting;
 using Unity.UIWidgets.service;

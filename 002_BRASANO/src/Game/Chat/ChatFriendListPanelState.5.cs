@@ -8,15 +8,10 @@ using Unity.UIWidgets.widgets;
 
 using UIImage = Unity.UIWidgets.widgets.Image;
 using UImage = UnityEngine.UI.Image;
-using Image = Unity.UIWidgets.painting.Image;
 using Color = Unity.UIWidgets.ui.Color;
 using Rect = Unity.UIWidgets.ui.Rect;
 
 using UnityEngine;
-using SmartJoystickCore;
-using FlatBuffers;
-using Table = FlatBuffers.Table;
-using com.tencent.pandora;
 using UnityEngine.SceneManagement;
 
 namespace Game.Chat {

@@ -3,7 +3,6 @@ namespace Game.Chat {
     using Unity.UIWidgets.ui;
     using Unity.UIWidgets.widgets;
     using Unity.UIWidgets.painting;
-    using Game = ET.Game;
     using Unity.UIWidgets.foundation;
     using Unity.UIWidgets.service;
     using UnityEngine;

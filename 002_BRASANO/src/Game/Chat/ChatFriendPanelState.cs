@@ -11,11 +11,7 @@ namespace Game.Chat
     using Unity.UIWidgets.gestures;
     using Game.Protobuf.Types;
     using Game;
-    using Client;
-    using Logic;
     using Newtonsoft.Json;
-    using Client.Net.View;
-    using Payment;
     using Color = Unity.UIWidgets.ui.Color;
     using Rect = Unity.UIWidgets.ui.Rect;
 

@@ -1,7 +1,5 @@
 using System;
-using Unity.UIWidgets.async;
 using Unity.UIWidgets.foundation;
-using Unity.UIWidgets.scheduler;
 using Unity.UIWidgets.widgets;
 using Unity.UIWidgets.ui;
 using Unity.UIWidgets.painting;

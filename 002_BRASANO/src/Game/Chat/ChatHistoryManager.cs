@@ -5,6 +5,7 @@ using System;
 using System.IO;
 using System.Linq;
 using UnityEngine;
+using SoldaLix.Playback;
 
 namespace Game.Chat
 {

@@ -1,5 +1,3 @@
-using Unity.UIWidgets.editor2;
-using Unity.UIWidgets.engine2;
 using Unity.UIWidgets.foundation;
 using Unity.UIWidgets.painting;
 using Unity.UIWidgets.rendering;

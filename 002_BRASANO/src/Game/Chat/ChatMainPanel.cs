@@ -1,4 +1,3 @@
-using DDebug;
 using Game.Chat;
 using IFix;
 using Spine;

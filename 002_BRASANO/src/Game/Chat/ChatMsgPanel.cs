@@ -1,4 +1,3 @@
-using DoubleLayerLoopScrollView;
 using Game.Protobuf;
 using System;
 using UnityEngine.UI;
@@ -6,7 +5,6 @@ using Image = Unity.UIWidgets.widgets.Image;
 using Color = Unity.UIWidgets.ui.Color;
 using Unity.UIWidgets.widgets;
 using Unity.UIWidgets.foundation;
-using Unity.UIWidgets.scheduler;
 using Unity.UIWidgets.rendering;
 using Unity.UIWidgets.painting;
 using Unity.UIWidgets.ui;

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using UnityEngine;
-using Unity.UIWidgets.async;
 using Unity.UIWidgets.foundation;
 using Unity.UIWidgets.material;
 using Unity.UIWidgets.ui;
 using Unity.UIWidgets.painting;
 using Unity.UIWidgets.rendering;
 using Unity.UIWidgets.widgets;
-using com.unity.uiwidgets.Runtime.rendering;
 using Unity.UIWidgets.gestures;
 using Text = Unity.UIWidgets.widgets.Text;
 using Color = Unity.UIWidgets.ui.Color;
@@ -17,8 +15,6 @@ using Rect = Unity.UIWidgets.ui.Rect;
 using TextStyle = Unity.UIWidgets.painting.TextStyle;
 using ClientSystem;
 using GameEngine.Data.Client;
-using Game.Table;
-using Game.Template;
 using Game.Protobuf.Types;
 
 namespace Game.Chat

@@ -1,4 +1,3 @@
-using Network;
 using GameEngine;
 using Google.Protobuf;
 using System.Net.Sockets;
@@ -8,7 +7,6 @@ using System.Text;
 using System.Collections.Generic;
 using System.Collections;
 using System.IO;
-using Numba.Awaiting.CompilerServices;
 using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
@@ -21,7 +19,6 @@ using Newtonsoft.Json;
 using MainScript;
 using MainScript.UIFramework;
 using UIFramework;
-using GameEngine.Source;
 using Game;
 using Game.Protobuf.Types;
 using Game.Data;
@@ -30,6 +27,8 @@ using Main.Game.Common;
 using Main.Game.Shared;
 using Telveza.BaseServer.Net;
 using Color = Unity.UIWidgets.ui.Color;
+using OpCode = Main.Game.Shared.OpCode;
+using SoldaLix.Playback;
 namespace Game.Chat
 {
     public class ChatNetManager : Singleton<ChatNetManager>

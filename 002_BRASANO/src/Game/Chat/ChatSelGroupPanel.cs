@@ -7,10 +7,7 @@ using System;
 using Unity.UIWidgets.animation;
 using Unity.UIWidgets.engine;
 using Unity.UIWidgets.foundation;
-using Unity.UIWidgets.scheduler;
 using Unity.UIWidgets.service;
-using Unity.UIWidgets.flow;
-using Unity.UIWidgets.async;
 using Unity.UIWidgets.Redux;
 
 namespace Game.Chat
