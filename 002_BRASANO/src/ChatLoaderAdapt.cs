@@ -221,8 +221,15 @@ public class ChatLoaderAdapt : AssetLoader.IAssetLoaderAdapt
         , ImageRepeat repeat = ImageRepeat.noRepeat
         , Rect centerSlice = null
         , bool gaplessPlayback = false
-        , FilterMode filterMode = FilterMode.Bilinear)
+        , FilterMode filterMode = FilterMode.Bilinear
+        , BlendMode? blendMode = null
+        , BlendMode? colorFilter = null
+        , float? fitWidth = null
+        , float? widthFactor = null)
     {
+        // Callers name the blend mode and the scale in several ways.
+        colorBlendMode = blendMode ?? colorFilter ?? colorBlendMode;
+        scale = fitWidth ?? widthFactor ?? scale;
         return _instance.LoadImageImp(file, key, scale, width, height, color, colorBlendMode, fit, alignment, repeat, centerSlice, gaplessPlayback, filterMode);
     }
 

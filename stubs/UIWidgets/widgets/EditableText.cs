@@ -82,6 +82,19 @@ namespace Unity.UIWidgets.widgets
 
     public abstract class TextSelectionControls
     {
+        /// <summary>The captions of the selection toolbar's buttons.</summary>
+        public string cutText = "Cut";
+        public string copyText = "Copy";
+        public string pasteText = "Paste";
+        public string selectAllText = "Select all";
+
+        public void SetText(string cut, string copy, string paste, string selectAll)
+        {
+            cutText = cut;
+            copyText = copy;
+            pasteText = paste;
+            selectAllText = selectAll;
+        }
     }
 
     public class EditableText : Widget

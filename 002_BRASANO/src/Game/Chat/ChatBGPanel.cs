@@ -9,6 +9,7 @@ using Unity.UIWidgets.widgets;
 using Color = Unity.UIWidgets.ui.Color;
 using UnityEngine;
 
+using Stack = Unity.UIWidgets.widgets.Stack;
 namespace Game.Chat
 {
     /// <summary>

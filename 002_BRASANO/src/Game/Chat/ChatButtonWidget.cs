@@ -38,7 +38,7 @@ namespace Game.Chat
         /// A width or height of zero makes the icon use the button's size instead.
         /// </summary>
         public ChatButtonWidget(ChatBtnInfo btnInfo, Alignment alignment, Action<ChatBtnClickInfo> onClick, float width = 0, float height = 0, ChatBtnClickInfo clickInfo = null, float iconWidth =0f, float iconHeight
-= 0f) : base()
+= 0f, string txt = null) : base()
         {
             mBtnInfo = btnInfo;
             mOnClick = onClick;
@@ -49,6 +49,23 @@ namespace Game.Chat
             mIconHeight = iconHeight;
             mPadding = 0;
             mClickInfo = clickInfo;
+        }
+
+        /// <summary>
+        /// The form the group panel builds it in: the button's size and its icon's size.
+        /// </summary>
+        public ChatButtonWidget(ChatBtnInfo btnInfo, Alignment align, float iconW, float iconH, Action<ChatBtnClickInfo> onClick,
+            float resourceIconWidth, float resourceIconHeight)
+            : this(btnInfo, align, onClick, iconW, iconH, null, resourceIconWidth, resourceIconHeight)
+        {
+        }
+
+        /// <summary>
+        /// Centred when no alignment is given.
+        /// </summary>
+        public ChatButtonWidget(ChatBtnInfo btnInfo, Action<ChatBtnClickInfo> onClick, float width, float height)
+            : this(btnInfo, Alignment.center, onClick, width, height)
+        {
         }
 
         public override State createState()

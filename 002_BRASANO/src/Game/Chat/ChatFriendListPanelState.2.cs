@@ -17,8 +17,9 @@ namespace Game.Chat
         /// With bRedTip false an empty Column takes the dot's place, so the icon never shifts. With
         /// it true, the dot sits over the icon's top-left quarter, at the same 16.4% top offset.
         /// </summary>
-        Widget GetLeftButtonWidget(float width, float height, string bgPath, string picPath, string typeStr, ChatBtnType chatBtnType, bool bSelect, bool bRedTip)
+        Widget GetLeftButtonWidget(float width, float height, string imgPath, string iconPath, string text, ChatBtnType type, bool IsCenter, bool Point)
         {
+            string bgPath = imgPath, picPath = iconPath, typeStr = text; ChatBtnType chatBtnType = type; bool bSelect = IsCenter, bRedTip = Point;
             // Unselected labels are grey and selected ones are white. Both use ARGB with full
             // alpha, and the grey is 0x93 on each channel.
             Color textColor = new Color(0xFF939393);

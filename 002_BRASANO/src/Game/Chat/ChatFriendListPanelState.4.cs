@@ -9,6 +9,7 @@ using Unity.UIWidgets.ui;
 using Unity.UIWidgets.widgets;
 using Object = System.Object;
 
+using Container = Unity.UIWidgets.widgets.Container;
 namespace Game.Chat
 {
     public partial class ChatFriendListPanelState:State<ChatFriendListPanel>

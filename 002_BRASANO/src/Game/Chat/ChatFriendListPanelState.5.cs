@@ -22,7 +22,7 @@ namespace Game.Chat {
 		/// state arrow, and an optional red dot when bTip is true. type indexes
 		/// mBoolFriendListSort, so its int value must lie within that array.
 		/// </summary>
-		private Widget GetMyFriendScrollTitleWidget(float height,float width,MyFriendPageSortType type,string picPath,string title,bool bTip)
+		private Widget GetMyFriendScrollTitleWidget(float height,float width,MyFriendPageSortType type,string picPath,string title,bool bTip = false)
 		{
 			// The Stack layers the frame at 70% of height, centred vertically, then the content
 			// row, then the dot. The dot is offset by half its width (height*0.375) left of the

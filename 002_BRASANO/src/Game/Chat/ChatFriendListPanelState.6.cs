@@ -14,7 +14,7 @@ namespace Game.Chat
         /// when bInvite is true, deny and accept buttons at the right edge. playerId is copied into
         /// every click payload, so the portrait and both buttons act on this player.
         /// </summary>
-        private Widget GetPlayerDataWidget(float height, float width, uint playerId, bool bInvite)
+        private Widget GetPlayerDataWidget(float height, float width, uint playerId, bool bInvite = false)
         {
             // Three layers are stacked: banner at the back, portrait and name above it, buttons on
             // top; Overflow.clip cuts off the name cell, which is twice the row height.

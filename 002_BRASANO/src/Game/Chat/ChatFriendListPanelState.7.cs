@@ -15,6 +15,7 @@ using System.ComponentModel;
 using Unity.UIWidgets.rendering;
 using Unity.UIWidgets.gestures;
 using Unity.UIWidgets.service;
+using Container = Unity.UIWidgets.widgets.Container;
 namespace Game.Chat
 {
 

@@ -24,6 +24,10 @@ namespace Game.Chat
             mRoomAllData = roomAllData;
         }
 
+        public ChatGroupPicWidget(float newWH, RoomAllData data) : this(newWH, null, null, data)
+        {
+        }
+
         public override State createState()
         {
             return new ChatGroupPicWidgetState();

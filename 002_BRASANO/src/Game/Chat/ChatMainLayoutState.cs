@@ -20,6 +20,7 @@ namespace Game.Chat
     using Image = Unity.UIWidgets.widgets.Image;
     using Debug = CommonUtility.Debug;
     using Path = System.IO.Path;
+    using Stack = Unity.UIWidgets.widgets.Stack;
     using CommonUtility;
     using System.Text;
     using Newtonsoft.Json;
@@ -2804,7 +2805,7 @@ namespace Game.Chat
         {
             if(actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(229));
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(229), null);
                 return;
             }
             NativeCamera.CheckPermission(true);
@@ -2831,7 +2832,7 @@ namespace Game.Chat
         {
             if(actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(229));
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(229), null);
                 return;
             }
             // System settings are opened through NativeGallery for camera, photo and microphone
@@ -2852,7 +2853,7 @@ namespace Game.Chat
         {
             if(actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(230));
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(230), null);
                 return;
             }
             NativeGallery.RequestPermission(NativeGallery.PermissionType.Read, NativeGallery.MediaType.Image);
@@ -2878,7 +2879,7 @@ namespace Game.Chat
         {
             if(actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(230));
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(230), null);
                 return;
             }
             if(NativeGallery.CanOpenSettings())
@@ -2897,7 +2898,7 @@ namespace Game.Chat
         {
             if(actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(228));
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(228), null);
                 return;
             }
             PermissionCallbacks callbacks = new PermissionCallbacks();
@@ -2943,7 +2944,7 @@ namespace Game.Chat
         {
             if (actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(228));
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(228), null);
                 return;
             }
             if (NativeGallery.CanOpenSettings())

@@ -17,6 +17,7 @@ using ClientSystem;
 using GameEngine.Data.Client;
 using Game.Protobuf.Types;
 
+using Container = Unity.UIWidgets.widgets.Container;
 namespace Game.Chat
 {
     internal class ChatMsgPaneltState : State<ChatMsgPanel>

@@ -2382,7 +2382,7 @@ namespace Game.Chat
             {
                 name = FormSystem.GetString(300029) + name;
             }
-            else if (job == (int) GuildPosition.Community)
+            else if (job == (int) CommonDefine.GuildDefine.GuildJob.CoLeader)
             {
                 name = FormSystem.GetString(300030) + name;
             }

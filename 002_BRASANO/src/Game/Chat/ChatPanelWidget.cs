@@ -660,6 +660,15 @@ namespace Game.Chat
             this.mBNormalFrame = bNormalFrame;
         }
 
+        /// <summary>
+        /// The form other widgets build it in: the icon, its size, and the player shown (a group
+        /// member or the other side of a private room), with the title badge when asked.
+        /// </summary>
+        public ChatPlayerPicWidget(string bgPicPath, float width, uint member = 0, bool haveFrameAndName = false, uint playerSide = 0)
+            : this(bgPicPath, width, null, null, false, haveFrameAndName, false, member != 0 ? member : playerSide)
+        {
+        }
+
         public override State createState()
         {
             return new ChatPlayerPicWidgetState();

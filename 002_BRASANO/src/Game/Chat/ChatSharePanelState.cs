@@ -8,6 +8,7 @@ using Unity.UIWidgets.service;
 using Unity.UIWidgets.material;
 using TextStyle = Unity.UIWidgets.painting.TextStyle;
 
+using NationTyp = Main.Game.Common.CommonDefine.CountryId;
 namespace Game.Chat
 {
   class ChatSharePanelState : State<ChatSharePanel>

@@ -30,8 +30,9 @@ namespace Game.Chat
         /// the default value again.
         /// </summary>
         public ChatButtonClickType bTapDown;
-        public ChatTextButtonWidget(ChatBtnClickInfo chatBtnClickInfo, string bgPath, System.Action<ChatBtnClickInfo> onClick, float bgWidth, float bgHeight, string text,float fontSize) : base(null)
+        public ChatTextButtonWidget(ChatBtnClickInfo chatBtnClickInfo, string bgPath, System.Action<ChatBtnClickInfo> onClick, float width, float height, string str,float fontSize) : base(null)
         {
+            float bgWidth = width, bgHeight = height; string text = str;
             this.mChatBtnClickInfo = chatBtnClickInfo;
             this.mBgPath = bgPath;
             this.mOnClick = onClick;

@@ -19,8 +19,9 @@ namespace Game.Chat
         public readonly int mMaxLines;
 
 
-        public ChatTextWidget(string text,float fontSize, Alignment alignment, Color textColor, int maxLines) : base(null)
+        public ChatTextWidget(string text,float fontSize, Alignment align, Color textColor, int maxLines) : base(null)
         {
+            var alignment = align;
             // The incoming size is scaled by the panel height factor and the global font
             // multiplier here, so callers pass unscaled sizes and mTextStyle already holds the
             // final size.
@@ -29,6 +30,23 @@ namespace Game.Chat
             this.mAlignment = alignment;
             this.mTextStyle = new TextStyle(true, color: textColor, fontSize: fontSize, fontFamily: "TESTTaipeiSansTCBeta");
             this.mMaxLines = maxLines;
+        }
+
+        /// <summary>
+        /// The form other widgets build it in, with other names for the size, alignment and colour
+        /// and a UnityEngine.FontStyle value; one line unless told otherwise.
+        /// </summary>
+        public ChatTextWidget(string text, float? fontSize = null, Alignment alignment = null, Color color = null,
+            int maxLines = 1, int fontStyle = 0, float? size = null, float? systemFontSize = null,
+            Alignment messageTextAlignment = null, Color messageTextColor = null)
+            : this(text, fontSize ?? size ?? systemFontSize ?? ChatPanelInfo.FontSize, alignment ?? messageTextAlignment ?? Alignment.centerLeft,
+                color ?? messageTextColor ?? Color.white, maxLines)
+        {
+            var bold = fontStyle == (int)UnityEngine.FontStyle.Bold || fontStyle == (int)UnityEngine.FontStyle.BoldAndItalic;
+            var italic = fontStyle == (int)UnityEngine.FontStyle.Italic || fontStyle == (int)UnityEngine.FontStyle.BoldAndItalic;
+            if (bold || italic)
+                mTextStyle = mTextStyle.merge(new TextStyle(fontWeight: bold ? FontWeight.bold : null,
+                    fontStyle: italic ? Unity.UIWidgets.ui.FontStyle.italic : (Unity.UIWidgets.ui.FontStyle?)null));
         }
 
         public override State createState()

@@ -27,7 +27,29 @@ namespace Main.Game.Shared.OpCode
 		InquireMessageHistory,
 		ChangeRoomTitle,
 		Translate,
-		ChangeGuildTitle
+		ChangeGuildTitle,
+		/// <summary>
+		/// The names ChatNetManager sends under.
+		/// </summary>
+		ChatAuthenticate = Login,
+		ChatMessageRequest = SendMessage,
+		ChatGroupAddResponse = InquireRoomList,
+		ContactListRequest = InquireFriendInviteList,
+		ChatContactListRequest = InquireFriendList,
+		BlackListRequest = InquireBlacklist,
+		HasSendInviteListRequest = InquireHasSendInviteList,
+		AddBuddyReply = ReplyFriend,
+		CreateRoomRequest = CreateRoom,
+		AddBuddyRequest = Friend,
+		RemoveBuddyRequest = Unfriend,
+		AddBlacklistRequest = AddBlacklist,
+		RemoveBlacklistRequest = RemoveBlacklist,
+		AddRoomMemberRequest = AddRoomMember,
+		RemoveRoomMemberRequest = RemoveRoomMember,
+		QuitRoomRequest = QuitRoom,
+		RoomRename = ChangeRoomTitle,
+		InquireChatMsgAfter = InquireMessageHistory,
+		InquireChatMsgs_Before = InquireMessageHistory,
 	}
 
 	public enum ChatServerToClientOpCode : ushort
