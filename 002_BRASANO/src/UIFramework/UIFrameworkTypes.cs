@@ -148,6 +148,8 @@ namespace UIFramework
     {
         Confirm = 0,
         Cancel = 1,
+        OK = Confirm,
+        Ok = Confirm,
     }
 
     /// <summary>
