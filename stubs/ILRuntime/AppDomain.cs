@@ -65,7 +65,17 @@ namespace ILRuntime.Runtime.Enviorment
             stream.CopyTo(bytes);
             var assembly = Assembly.Load(bytes.ToArray());
             scriptAssemblies.Add(assembly);
-            foreach (var type in assembly.GetTypes())
+            Type[] loaded;
+            try
+            {
+                loaded = assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                // A type whose host base is missing is skipped; the others still load.
+                loaded = e.Types.Where(t => t != null).ToArray();
+            }
+            foreach (var type in loaded)
                 LoadedTypes[type.FullName] = GetType(type);
         }
 
