@@ -3,19 +3,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.Threading;
-using FlatBuffers;
-using IdCsv;
-using RoomChatP;
-using Ss.MsgCsv;
-using UIWidgets.examples;
-using UIWidgets.examples.switchAccount;
-using Unihan;
 using Unity.UIWidgets.foundation;
 using Unity.UIWidgets.painting;
 using Unity.UIWidgets.ui;
 using Unity.UIWidgets.widgets;
 using Object = System.Object;
 
+using Container = Unity.UIWidgets.widgets.Container;
 namespace Game.Chat
 {
     public partial class ChatFriendListPanelState:State<ChatFriendListPanel>

@@ -8,7 +8,7 @@ namespace Game.Chat
     using Unity.UIWidgets.rendering;
     using Unity.UIWidgets.widgets;
     using Unity.UIWidgets.material;
-    using Framework;
+    using SoldaLix.Playback;
     using GameEngine.Data.Client;
     using GameEngine;
     using Unity.UIWidgets.gestures;
@@ -658,6 +658,15 @@ namespace Game.Chat
             this.newIconWh = newWH;
             this.mPlayerId = playerId;
             this.mBNormalFrame = bNormalFrame;
+        }
+
+        /// <summary>
+        /// The form other widgets build it in: the icon, its size, and the player shown (a group
+        /// member or the other side of a private room), with the title badge when asked.
+        /// </summary>
+        public ChatPlayerPicWidget(string bgPicPath, float width, uint member = 0, bool haveFrameAndName = false, uint playerSide = 0)
+            : this(bgPicPath, width, null, null, false, haveFrameAndName, false, member != 0 ? member : playerSide)
+        {
         }
 
         public override State createState()
