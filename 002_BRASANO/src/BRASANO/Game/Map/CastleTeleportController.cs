@@ -3,13 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using IFix;
-using DDebug;
 using DG.Tweening;
 using GameEngine.Data.Client;
 
 using UnityEngine;
-using FormSystem = BRASANO.Game.UI.FormSystem;
-using ModuleQueryAdapter = BRASANO.Game.ModuleQueryAdapter;
 
 namespace BRASANO.Game.Map
 {
