@@ -63,6 +63,14 @@ public abstract class IModuleBase
         _observers.Remove(observer);
     }
 
+    /// <summary>
+    /// Another module of the same manager, found by its type.
+    /// </summary>
+    protected T GetModule<T>() where T : IModuleBase
+    {
+        return _moduleManager.GetModule<T>();
+    }
+
     protected virtual void OnAttach() { }
 
     protected virtual void OnDetach() { }

@@ -53,6 +53,15 @@ public enum Main_ModuleNotifyEvent
     TroopUpdateTargerState = 10505,
     TroopUpdateUnderAttack = 10506,
     TroopUpdateHelderState = 10507,
+    /// <summary>
+    /// The names the zone modules notify their own troops under: changed (added or updated) and
+    /// removed as above, and a new number for a changed troop count and soldier count.
+    /// </summary>
+    TroopChange = TroopAdd,
+    TroopRemoved = TroopRemove,
+    TroopCountChanged = 10508,
+    TroopUpdateCount = TroopCountChanged,
+    TroopSoldierCountUpdate = 10509,
     MissionFinish = 10601,
     CloseAllNewItemRedPoint = 10701,
     HeroStarUp = 10801,

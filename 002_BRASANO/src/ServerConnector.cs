@@ -353,13 +353,13 @@ public class ServerConnector : ConnectorBase<ServerConnectorType>
 
     private void NotifyNetworkConnectComplete()
     {
-        EventNote.Invoke<ServerConnectorType>((uint)NetworkEvents.ConeccteComplete, ServerType);
+        EventNote.Invoke<ServerConnectorType>((int)NetworkEvents.ConeccteComplete, ServerType);
         NetSystem.OnConnected(ServerType);
     }
     
     private void NotifyNetworkDisconnect()
     {
-        EventNote.Invoke<ServerConnectorType>((uint)NetworkEvents.ConeccteDisconnected, ServerType);
+        EventNote.Invoke<ServerConnectorType>((int)NetworkEvents.ConeccteDisconnected, ServerType);
     }
 
     protected void SendPacketProcess(Packet packet)

@@ -220,7 +220,7 @@ namespace Game.Module
         private void M2C_EstimateTripTime(Telveza.BaseServer.Net.Packet packet)
         {
             var response = packet.ReadMessage<M2CEstimateDistance>();
-            this.Notify((int)ModuleEvent.EstimateDistanceTime, new EstimateDistanceData(response));
+            this.Notify((int)Main_ModuleNotifyEvent.EstimateDistanceData, new EstimateDistanceData(response));
         }
 
         protected override void ReciveMoudleMainData(ushort opCode, Telveza.BaseServer.Net.Packet pack)
@@ -274,7 +274,7 @@ namespace Game.Module
         private void OnConnectionComplete(ServerConnectorType connectorType)
         {
             // Connections of other connector types leave area state untouched.
-            if (connectorType != ServerConnectorType.Game)
+            if (connectorType != ServerConnectorType.MapServer)
                 return;
 
             // Cleared before re-registering so nothing uses the pre-reconnect area until the
