@@ -72,11 +72,11 @@ public class GMInstruction : MonoBehaviour
 
         // The reply is handled asynchronously and only logged. Callers get no result back, which
         // is why the bool-returning handlers below can only report that the request was sent.
-        NetSystem.SendRequest<M2CGMInstruction>(OpCode.MapServerOpCode.GMInstruction, msg, response =>
+        NetSystem.SendRequest<M2CGMInstruction>(Main.Game.Shared.OpCode.MapServerOpCode.C2M_GMInstruction, msg, response =>
         {
             // Any code other than OK is logged with its raw numeric value next to the echoed
             // method name.
-            if ((ErrorCode.ErrorCode)response.ErrorCode != ErrorCode.ErrorCode.System_Success)
+            if ((Main.Game.Shared.ErrorCode.ErrorCode)response.ErrorCode != Main.Game.Shared.ErrorCode.ErrorCode.System_Success)
             {
                 Debug.LogError(string.Format("{0} {1}", response.MethodName, response.ErrorCode));
             }

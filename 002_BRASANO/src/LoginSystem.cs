@@ -317,7 +317,7 @@ public class LoginSystem : ISubClientSystem
         // Tokens are cleared before the release and scene switch so a reconnect triggered during
         // teardown cannot log back in with them.
         BRASANOMain.Release();
-        BRASANO.Game.Chat.ChatNetManager.Clear();
+        Game.Chat.ChatNetManager.Clear();
         Singleton<CityHUDManager>.Instance.Clear();
         SceneSystem.SwitchToScene(LoadSceneType.GameInit);
     }

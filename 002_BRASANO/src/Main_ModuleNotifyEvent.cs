@@ -55,11 +55,10 @@ public enum Main_ModuleNotifyEvent
     TroopUpdateUnderAttack = 10506,
     TroopUpdateHelderState = 10507,
     /// <summary>
-    /// The names the zone modules notify their own troops under: changed (added or updated) and
-    /// removed as above, and a new number for a changed troop count and soldier count.
+    /// The names the zone modules notify their own troops under: changed (added or updated) as
+    /// above, and a new number for a changed troop count and soldier count.
     /// </summary>
     TroopChange = TroopAdd,
-    TroopRemoved = TroopRemove,
     TroopCountChanged = 10508,
     TroopUpdateCount = TroopCountChanged,
     TroopSoldierCountUpdate = 10509,

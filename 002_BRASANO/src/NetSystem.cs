@@ -365,7 +365,7 @@ public class NetSystem : ISubClientSystem, IAssetHolder
         // returns to login. Any other answer does nothing.
         RetrySystemWindow(ans =>
         {
-            if (ans == UIFramework.UISystemWindowsActionType.OK)
+            if (ans == UIFramework.UISystemWindowsActionType.Confirm)
             {
                 ReconnectAll();
             }
@@ -385,7 +385,7 @@ public class NetSystem : ISubClientSystem, IAssetHolder
         TeachingSystem.TeachSystem.CancelTeaching();
         UIFramework.UISystem.OpenSystemWindow(FormSystem.GetString(157), FormSystem.GetFormatString(1000323), ans =>
         {
-            if (ans == UIFramework.UISystemWindowsActionType.OK)
+            if (ans == UIFramework.UISystemWindowsActionType.Confirm)
             {
                 LoginSystem.ReturnLogin();
             }
@@ -547,7 +547,7 @@ public class NetSystem : ISubClientSystem, IAssetHolder
         DisconnectAll();
         UIFramework.UISystem.OpenSystemWindow(FormSystem.GetString(220), FormSystem.GetFormatString(117), ans =>
         {
-            if (ans == UIFramework.UISystemWindowsActionType.OK)
+            if (ans == UIFramework.UISystemWindowsActionType.Confirm)
             {
                 LoginSystem.ReturnLogin();
             }

@@ -77,7 +77,7 @@ public class NotificationSystem : ISubClientSystem
     /// </summary>
     void OnApplicationPause(bool pause)
     {
-        if (!Main.Scripts.Util.MarsSystem.IsNotificationEnable())
+        if (!MarsSystem.IsNotificationEnable())
             return;
         if (pause && !_isRegist)
         {
@@ -87,7 +87,7 @@ public class NotificationSystem : ISubClientSystem
         else if (!pause && _isRegist)
         {
             _isRegist = false;
-            Main.Scripts.Util.MarsSystem.CancelAllNotification();
+            MarsSystem.CancelAllNotification();
         }
     }
 
@@ -96,7 +96,7 @@ public class NotificationSystem : ISubClientSystem
         // 登入時間觸發通知
         NotificationSystem.SetNotify(CommonDefine.NotifyId.AfkLogin, TimeUtility.ServerUtcNow.AddDays(1), 0);
 
-        if (!Main.Scripts.Util.MarsSystem.IsNotificationEnable())
+        if (!MarsSystem.IsNotificationEnable())
             return;
         // After a pause the notifications were already scheduled, so quitting does not schedule
         // them twice.
@@ -158,7 +158,7 @@ public class NotificationSystem : ISubClientSystem
             title = " " + title;
         }
         
-        Main.Scripts.Util.MarsSystem.LocalNotification(displayTime, realNotifyId, title, content);
+        MarsSystem.LocalNotification(displayTime, realNotifyId, title, content);
 
         CommonUtility.Debug.Log($"add {title} {content} at time: {displayTime}", global::CommonUtility.LogTag.System);
     }

@@ -3,6 +3,8 @@ namespace BRASANO.Game.Map
     // 应该是NetUnit的概念；递增ID，目的是读数据减少额外开销；添加类型需要和服务器侧对齐；
     public enum UnitType
     {
+        // No type: the value an unset UnitType reads.
+        UnitType_Invalid = 0,
         /// <summary>
         /// Values must match the server, so existing numbers must never change; a new type gets the
         /// next free number on both sides.

@@ -41,6 +41,8 @@ namespace Main.Game.Common
       StaminaFull = 702,
 
       AfkLogin = 801,
+
+      SkyGarden = 901,
     }
   }
 }
