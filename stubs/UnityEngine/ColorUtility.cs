@@ -1,58 +1,55 @@
-// Stand-in for UnityEngine.ColorUtility: colours to and from HTML strings.
-using System.Collections.Generic;
+// Stand-in for UnityEngine.ColorUtility: HTML colour strings to and from Color.
 using System.Globalization;
 
 namespace UnityEngine
 {
     public static class ColorUtility
     {
-        static readonly Dictionary<string, string> s_Named = new Dictionary<string, string>
-        {
-            { "red", "FF0000" }, { "cyan", "00FFFF" }, { "blue", "0000FF" }, { "darkblue", "0000A0" },
-            { "lightblue", "ADD8E6" }, { "purple", "800080" }, { "yellow", "FFFF00" }, { "lime", "00FF00" },
-            { "fuchsia", "FF00FF" }, { "white", "FFFFFF" }, { "silver", "C0C0C0" }, { "grey", "808080" },
-            { "black", "000000" }, { "orange", "FFA500" }, { "brown", "A52A2A" }, { "maroon", "800000" },
-            { "green", "008000" }, { "olive", "808000" }, { "navy", "000080" }, { "teal", "008080" },
-            { "aqua", "00FFFF" }, { "magenta", "FF00FF" },
-        };
-
-        /// <summary>
-        /// Reads #RGB, #RGBA, #RRGGBB, #RRGGBBAA or a colour name; alpha is 1 when not given.
-        /// </summary>
+        // "#RGB", "#RGBA", "#RRGGBB" and "#RRGGBBAA" (hex digits); alpha is 1 when it is not given.
         public static bool TryParseHtmlString(string htmlString, out Color color)
         {
             color = new Color(0f, 0f, 0f, 1f);
-            if (string.IsNullOrEmpty(htmlString))
+            if (string.IsNullOrEmpty(htmlString) || htmlString[0] != '#')
+            {
                 return false;
+            }
 
-            string hex;
-            if (htmlString[0] == '#')
-                hex = htmlString.Substring(1);
-            else if (!s_Named.TryGetValue(htmlString.ToLowerInvariant(), out hex))
-                return false;
-
+            var hex = htmlString.Substring(1);
             if (hex.Length == 3 || hex.Length == 4)
             {
                 var wide = new System.Text.StringBuilder();
-                foreach (char c in hex)
+                foreach (var c in hex)
+                {
                     wide.Append(c).Append(c);
+                }
+
                 hex = wide.ToString();
             }
-            if (hex.Length != 6 && hex.Length != 8)
-                return false;
-            if (!uint.TryParse(hex, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out uint value))
-                return false;
-            if (hex.Length == 6)
-                value = (value << 8) | 0xFF;
 
-            color = new Color32((byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value);
+            if ((hex.Length != 6 && hex.Length != 8) ||
+                !uint.TryParse(hex, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var value))
+            {
+                return false;
+            }
+
+            if (hex.Length == 6)
+            {
+                value = (value << 8) | 0xFF;
+            }
+
+            color = new Color(((value >> 24) & 0xFF) / 255f, ((value >> 16) & 0xFF) / 255f, ((value >> 8) & 0xFF) / 255f, (value & 0xFF) / 255f);
             return true;
         }
 
         public static string ToHtmlStringRGBA(Color color)
         {
-            Color32 c = color;
-            return $"{c.r:X2}{c.g:X2}{c.b:X2}{c.a:X2}";
+            return Channel(color.r) + Channel(color.g) + Channel(color.b) + Channel(color.a);
+        }
+
+        static string Channel(float value)
+        {
+            var b = (int)System.Math.Round(System.Math.Clamp(value, 0f, 1f) * 255f);
+            return b.ToString("X2", CultureInfo.InvariantCulture);
         }
     }
 }

@@ -6,11 +6,10 @@ using Unity.UIWidgets.painting;
 using Unity.UIWidgets.rendering;
 using Unity.UIWidgets.ui;
 using Unity.UIWidgets.widgets;
-using Unity.UIWidgets.cupertino;
 using Color = Unity.UIWidgets.ui.Color;
 using UnityEngine;
-using UICommon.Chat;
 
+using Stack = Unity.UIWidgets.widgets.Stack;
 namespace Game.Chat
 {
     /// <summary>
