@@ -151,9 +151,9 @@ public class AtlasAnimationClip
     {
         // These slots receive the same AvatarFrames instance as their source, not a copy, so
         // changing one also changes the other.
-        _directionFrames[(int)SpriteDirectionIndex.Direc123] = _directionFrames[(int)SpriteDirectionIndex.Direct41];
-        _directionFrames[(int)SpriteDirectionIndex.Direc321] = _directionFrames[(int)SpriteDirectionIndex.Direct21];
-        _directionFrames[(int)SpriteDirectionIndex.Direc21] = _directionFrames[(int)SpriteDirectionIndex.Direct321];
+        _directionFrames[(int)SpriteDirectionIndex.Left_Up] = _directionFrames[(int)SpriteDirectionIndex.Right_Up];
+        _directionFrames[(int)SpriteDirectionIndex.Left] = _directionFrames[(int)SpriteDirectionIndex.Right];
+        _directionFrames[(int)SpriteDirectionIndex.Left_Down] = _directionFrames[(int)SpriteDirectionIndex.Right_Down];
     }
 }
 

@@ -11,7 +11,7 @@ public static class FormDataExtension
     {
         // Slot 0 of the hero's skill list always holds the active skill group.
         var skillId = data.Skills[ACTIVE_SKILL_INDEX];
-        return SkillTable.GetSkillByGroupId(skillId, skillLv);
+        return FormSystem.Table.SkillTable.GetSkillByGroupId(skillId, skillLv);
     }
 
     public static SkillSource PassiveSkill(this Hero data, int skillLv, int index = 0)
@@ -19,11 +19,11 @@ public static class FormDataExtension
         // Passive skills follow the active one in the list, so passive index 0 reads slot 1; index
         // must stay below the skill count minus one.
         var skillId = data.Skills[PASSIVE_SKILL_OFFSET + index];
-        return SkillTable.GetSkillByGroupId(skillId, skillLv);
+        return FormSystem.Table.SkillTable.GetSkillByGroupId(skillId, skillLv);
     }
 
     public static HeroRankData RankData(this Hero data, uint rankLevel)
     {
-        return HeroRankTable.GetRankData(data.HeroClass, rankLevel);
+        return FormSystem.Table.HeroRankTable.GetRankData(data.HeroClass, rankLevel);
     }
 }

@@ -35,7 +35,12 @@ namespace UnityEngine
 
         public int pixelWidth => (int)(TargetWidth * rect.width);
         public int pixelHeight => (int)(TargetHeight * rect.height);
-        public Rect pixelRect => new Rect(rect.x * TargetWidth, rect.y * TargetHeight, pixelWidth, pixelHeight);
+        public Rect pixelRect
+        {
+            get => new Rect(rect.x * TargetWidth, rect.y * TargetHeight, pixelWidth, pixelHeight);
+            // kept as the normalized rect, as Unity does
+            set => rect = new Rect(value.x / TargetWidth, value.y / TargetHeight, value.width / TargetWidth, value.height / TargetHeight);
+        }
         int TargetWidth => targetTexture != null ? targetTexture.width : Screen.width;
         int TargetHeight => targetTexture != null ? targetTexture.height : Screen.height;
 

@@ -98,6 +98,8 @@ namespace UnityEngine
         }
         public void SetIndices(List<int> indices, MeshTopology topology, int submesh, bool calculateBounds = true) => SetIndices(indices.ToArray(), topology, submesh, calculateBounds);
 
+        // Tells renderers the geometry changed; nothing is drawn here, so there is no one to tell.
+        public void MarkModified() { }
         public void SetVertices(List<Vector3> inVertices) => vertices = inVertices.ToArray();
         public void SetVertices(Vector3[] inVertices) => vertices = inVertices;
         public void SetNormals(List<Vector3> inNormals) => normals = inNormals.ToArray();
