@@ -98,8 +98,6 @@ namespace UnityEngine
         }
         public void SetIndices(List<int> indices, MeshTopology topology, int submesh, bool calculateBounds = true) => SetIndices(indices.ToArray(), topology, submesh, calculateBounds);
 
-        // Tells renderers the geometry changed; nothing is drawn here, so there is no one to tell.
-        public void MarkModified() { }
         public void SetVertices(List<Vector3> inVertices) => vertices = inVertices.ToArray();
         public void SetVertices(Vector3[] inVertices) => vertices = inVertices;
         public void SetNormals(List<Vector3> inNormals) => normals = inNormals.ToArray();
@@ -170,6 +168,8 @@ namespace UnityEngine
         public void RecalculateTangents() { m_Tangents = new Vector4[m_Vertices.Length]; }
         public void Optimize() { }
         public void MarkDynamic() { }
+        /// <summary>Tells renderers the geometry changed; nothing is drawn, so there is nobody to tell.</summary>
+        public void MarkModified() { }
         public void UploadMeshData(bool markNoLongerReadable) { }
 
         public void CombineMeshes(CombineInstance[] combine) => CombineMeshes(combine, true, true);

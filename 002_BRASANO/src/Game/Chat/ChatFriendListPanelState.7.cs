@@ -3,25 +3,19 @@ using UnityEngine.UI.Extensions;
 using System.Collections.Generic;
 using Unity.UIWidgets.foundation;
 using Unity.UIWidgets.widgets;
-using Game.Framework;
 using UnityEngine.UI;
-using Game.DataCenter.Player.DataType;
-using Logic.Core;
 using ILRuntime.Reflection;
 using System.Linq;
 using System;
-using Game.Test;
 using System.Globalization;
 using System.Threading;
-using HedgehogTeam.EasyTouch;
-using Unihan;
 using Unity.UIWidgets.painting;
 using Unity.UIWidgets.ui;
 using System.ComponentModel;
 using Unity.UIWidgets.rendering;
-using Unity.UIWidgets.async;
 using Unity.UIWidgets.gestures;
 using Unity.UIWidgets.service;
+using Container = Unity.UIWidgets.widgets.Container;
 namespace Game.Chat
 {
 

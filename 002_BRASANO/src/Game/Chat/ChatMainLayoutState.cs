@@ -20,6 +20,7 @@ namespace Game.Chat
     using Image = Unity.UIWidgets.widgets.Image;
     using Debug = CommonUtility.Debug;
     using Path = System.IO.Path;
+    using Stack = Unity.UIWidgets.widgets.Stack;
     using CommonUtility;
     using System.Text;
     using Newtonsoft.Json;
@@ -1114,7 +1115,7 @@ namespace Game.Chat
                 {
                     var byteString = ByteString.FromBase64(data.msg);
                     var info = Game.Protobuf.Types.GuildCityInfo.Parser.ParseFrom(byteString);
-                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.CityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
+                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
                     if (info.OriGuildName == "")
                     {
                         msg = FormSystem.GetFormatString(3722, info.GuildName, info.PlayerName, cityName);
@@ -1137,7 +1138,7 @@ namespace Game.Chat
                 {
                     var byteString = ByteString.FromBase64(data.msg);
                     var info = Game.Protobuf.Types.GuildCityInfo.Parser.ParseFrom(byteString);
-                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.CityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
+                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
                     if (info.OriGuildName == "")
                     {
                         msg = FormSystem.GetFormatString(3723, info.GuildName, info.PlayerName, cityName);
@@ -1157,7 +1158,7 @@ namespace Game.Chat
                 {
                     var byteString = ByteString.FromBase64(data.msg);
                     var info = Game.Protobuf.Types.GuildCityInfo.Parser.ParseFrom(byteString);
-                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.CityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);                    
+                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);                    
                     if (info.OriGuildName == "")
                     {
                         msg = FormSystem.GetFormatString(3724, info.GuildName, cityName);
@@ -1224,7 +1225,7 @@ namespace Game.Chat
             {
                 var byteString = ByteString.FromBase64(data.msg);
                 var notfityData = Game.Protobuf.Types.GuildCityInfo.Parser.ParseFrom(byteString);
-                if ((int) notfityData.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.CityType.Castle)
+                if ((int) notfityData.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle)
                 {
                     var castleEditorData =
                         ClientSystem.GameConfig.CityEditorDatas.Find(c => c.id == notfityData.CityId);
@@ -1444,7 +1445,7 @@ namespace Game.Chat
                 {
                     var byteString = ByteString.FromBase64(chatReceiveMsgData.msg);
                     var info = Game.Protobuf.Types.GuildCityInfo.Parser.ParseFrom(byteString);
-                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.CityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
+                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
                     if (info.OriGuildName == "")
                     {
                         roomMsg = FormSystem.GetFormatString(3722, info.GuildName, info.PlayerName, cityName);
@@ -1459,7 +1460,7 @@ namespace Game.Chat
                 {
                     var byteString = ByteString.FromBase64(chatReceiveMsgData.msg);
                     var info = Game.Protobuf.Types.GuildCityInfo.Parser.ParseFrom(byteString);
-                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.CityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
+                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
                     if (info.OriGuildName == "")
                     {
                         roomMsg = FormSystem.GetFormatString(3723, info.GuildName, info.PlayerName, cityName);
@@ -1474,7 +1475,7 @@ namespace Game.Chat
                 {
                     var byteString = ByteString.FromBase64(chatReceiveMsgData.msg);
                     var info = Game.Protobuf.Types.GuildCityInfo.Parser.ParseFrom(byteString);
-                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.CityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
+                    var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
                     if (info.OriGuildName == "")
                     {
                         roomMsg = FormSystem.GetFormatString(3724, info.GuildName, cityName);
@@ -2804,7 +2805,7 @@ namespace Game.Chat
         {
             if(actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(229));
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(229), null);
                 return;
             }
             NativeCamera.CheckPermission(true);
@@ -2831,7 +2832,7 @@ namespace Game.Chat
         {
             if(actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(229));
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(229), null);
                 return;
             }
             // System settings are opened through NativeGallery for camera, photo and microphone
@@ -2852,7 +2853,7 @@ namespace Game.Chat
         {
             if(actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(230));
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(230), null);
                 return;
             }
             NativeGallery.RequestPermission(NativeGallery.PermissionType.Read, NativeGallery.MediaType.Image);
@@ -2878,7 +2879,7 @@ namespace Game.Chat
         {
             if(actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(230));
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(230), null);
                 return;
             }
             if(NativeGallery.CanOpenSettings())
@@ -2897,7 +2898,7 @@ namespace Game.Chat
         {
             if(actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(228));
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(228), null);
                 return;
             }
             PermissionCallbacks callbacks = new PermissionCallbacks();
@@ -2943,7 +2944,7 @@ namespace Game.Chat
         {
             if (actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(228));
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(228), null);
                 return;
             }
             if (NativeGallery.CanOpenSettings())
