@@ -1,5 +1,5 @@
-// Stand-in for the [Hotfix] marker (hot-fix tooling): marks a class whose methods the hot-fix
-// injector may patch. It changes nothing at run time.
+// Stand-in for the [Hotfix] marker of the IFix runtime (namespace IFix): it marks a class whose
+// methods a patch may replace. This stand-in loads no patch, so nothing reads it at run time.
 using System;
 
 namespace IFix
