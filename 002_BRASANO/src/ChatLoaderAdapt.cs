@@ -99,7 +99,7 @@ public class ChatLoaderAdapt : AssetLoader.IAssetLoaderAdapt
     public static void PreloadWidgetRes()
     {
         _instance._bundleLoadingDone = false;
-        if (AssetLoader.AssetRequests.LoadModeType == AssetLoader.LoadMode.Editor)
+        if (AssetLoader.AssetRequests.LoadModeType == LoadAssetModeType.LocalResources)
         {
             _instance._bundleLoadingDone = true;
             return;
@@ -169,7 +169,7 @@ public class ChatLoaderAdapt : AssetLoader.IAssetLoaderAdapt
         dirName = Path.GetFileNameWithoutExtension(dirName);
         string fileName = Path.GetFileName(file).ToLower();
 
-        if (AssetLoader.AssetRequests.LoadModeType == AssetLoader.LoadMode.Editor)
+        if (AssetLoader.AssetRequests.LoadModeType == LoadAssetModeType.LocalResources)
         {
             if (dirName.ToLower().Contains("playerface") || dirName.ToLower().Contains("charactertitle")
                 || dirName.ToLower().Contains("headframe"))

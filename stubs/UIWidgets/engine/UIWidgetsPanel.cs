@@ -9,6 +9,12 @@ namespace Unity.UIWidgets.engine
     public class UIWidgetsPanel : RawImage
     {
         Element _root;
+        readonly ui.Window _window = new ui.Window();
+
+        public ui.Window window
+        {
+            get { return _window; }
+        }
 
         /// <summary>The element of the shown tree while the panel is enabled.</summary>
         public Element rootElement

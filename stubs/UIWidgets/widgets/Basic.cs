@@ -128,12 +128,12 @@ namespace Unity.UIWidgets.widgets
     {
         public Row(
             Key key = null,
+            TextDirection? textDirection = null,
+            TextBaseline? textBaseline = null,
             MainAxisAlignment mainAxisAlignment = MainAxisAlignment.start,
             MainAxisSize mainAxisSize = MainAxisSize.max,
             CrossAxisAlignment crossAxisAlignment = CrossAxisAlignment.center,
-            TextDirection? textDirection = null,
             VerticalDirection verticalDirection = VerticalDirection.down,
-            TextBaseline? textBaseline = null,
             List<Widget> children = null) : base(Axis.horizontal, key, mainAxisAlignment, mainAxisSize,
             crossAxisAlignment, textDirection, verticalDirection, textBaseline, children)
         {
@@ -144,12 +144,12 @@ namespace Unity.UIWidgets.widgets
     {
         public Column(
             Key key = null,
+            TextDirection? textDirection = null,
+            TextBaseline? textBaseline = null,
             MainAxisAlignment mainAxisAlignment = MainAxisAlignment.start,
             MainAxisSize mainAxisSize = MainAxisSize.max,
             CrossAxisAlignment crossAxisAlignment = CrossAxisAlignment.center,
-            TextDirection? textDirection = null,
             VerticalDirection verticalDirection = VerticalDirection.down,
-            TextBaseline? textBaseline = null,
             List<Widget> children = null) : base(Axis.vertical, key, mainAxisAlignment, mainAxisSize,
             crossAxisAlignment, textDirection, verticalDirection, textBaseline, children)
         {

@@ -462,11 +462,11 @@ namespace Game.Chat
                 return (Math.Pow(Math.Pow((MsgArea_W - frameWidth * 2), 2) + Math.Pow((ListHeight - frameWidth * 2), 2), 0.5f));
             }
         }
-        public static double FriendDiagonalLength
+        public static float FriendDiagonalLength
         {
             get
             {
-                return (Math.Pow(Math.Pow(((MsgArea_W * 0.48f)), 2) + Math.Pow(((Screen.height * 0.9f)), 2), 0.5f));
+                return (float)(Math.Pow(Math.Pow(((MsgArea_W * 0.48f)), 2) + Math.Pow(((Screen.height * 0.9f)), 2), 0.5f));
             }
         }
 

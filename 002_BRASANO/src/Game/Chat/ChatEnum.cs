@@ -45,6 +45,7 @@ namespace Game.Chat
         ShareEdit,
         GroupEditTitle,
         SearchPlayer,
+        Default = None,
     }
     /// <summary>
     /// Phase of a press, so hold-style actions can tell the press from the release.
@@ -329,7 +330,11 @@ namespace Game.Chat
         StartRecord,
         EndRecord,
         CancelRecord,
-        PlayVoice
+        PlayVoice,
+        // Names other widgets use for the buttons above.
+        RoomCreate = RoomNewCreate,
+        SendGroupTitle = SendGroupTitleEditText,
+        GroupMemberTipsClose = BackToGroupListFriend,
     }
     /// <summary>
     /// Values are explicit and must match the values the messages carry; the gaps group user
@@ -398,6 +403,7 @@ namespace Game.Chat
         Time = 1000,
         System = 1001,
         SystemRoom = 1002,
+        NormalMsg = Text,
     }
     public enum ChatIconType
     {
@@ -439,6 +445,8 @@ namespace Game.Chat
         FriendAddRoom,
         //房间转让选择界面
         GroupListFriendAddRoomSelect,
+        ChatFriendSetting_None = None,
+        Friend = MyFriend,
     }
     public enum ChatFriendSettingType
     {
@@ -463,6 +471,7 @@ namespace Game.Chat
         /// 玩家信息返回到房间成员界面
         /// </summary>
         PlayerBackToRoomMember,
+        ChatFriendSetting_None = None,
     }
     /// <summary>
     /// Per-player row state in member selection lists; PlayerHas100Room marks a player that cannot
@@ -485,7 +494,8 @@ namespace Game.Chat
         None,
         Phiz,
         Image,
-        Voice
+        Voice,
+        Text = None,
     }
     /// <summary>
     /// 好友页面排序

@@ -141,7 +141,7 @@ namespace Game.Chat
                 // themselves.
                 foreach (var data in Singleton < ChatNetManager >.Instance.GetRoomAllDataByRoomIndex(widget.mChatPanelTransData.groupIndex).roomInfo.Members)
                 {
-                    if (data != Game.Logic.ModuleQueryAdapter.CharacterID())
+                    if (data != ModuleQueryAdapter.CharacterID())
                     {
                         sortData.Add(new PlayerSortData { Id = data, Name = Singleton<ChatNetManager>.Instance.GetPlayerName(data, false, true) });
                     }

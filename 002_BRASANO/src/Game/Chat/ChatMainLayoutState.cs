@@ -1872,6 +1872,7 @@ namespace Game.Chat
                         });
                         break;
                     case ChatBtnType.PrivateMessage:
+                    {
                         RoomAllData roomData =
                             Singleton<ChatNetManager>.Instance.GetRoomAllData(new Game.Protobuf.Types.RoomBaseData()
                             {
@@ -1883,6 +1884,7 @@ namespace Game.Chat
                         MainPanel.FriendListType = ChatFriendListType.None;
                         MainPanel.chatPanelTransData.playerId = 0;
                         break;
+                    }
                     case ChatBtnType.CloseFriendListPage:
                         setState(() =>
                         {

@@ -847,7 +847,7 @@ namespace Game.Chat
                     
                     // The format arguments are hero name, castle name, then the x and y
                     // coordinates; the same coordinates are also passed to the widget.
-                    content = FormSystem.GetFormatString((ulong)TextForMatType.RealmGhostBirth, FormSystem.GetString(bossHero.HeroName), FormSystem.GetString(mapCastle.Name), bossInfo.PosX, bossInfo.PosY);
+                    content = FormSystem.GetFormatString((long)TextForMatType.RealmGhostBirth, FormSystem.GetString(bossHero.HeroName), FormSystem.GetString(mapCastle.Name), bossInfo.PosX, bossInfo.PosY);
                     return new ChatMsgSystemTipTextWidget(content, GenDefaultDateTime().Add(new TimeSpan(data.sender.time.Ticks)), bossInfo.PosX, bossInfo.PosY);
                 }
 
@@ -857,8 +857,8 @@ namespace Game.Chat
                     // guild shows the bare player name.
                     string playerName = bossInfo.GuildName == string.Empty ? 
                         bossInfo.PlayerName : 
-                        FormSystem.GetFormatString((ulong)TextForMatType.StakeGuild, bossInfo.GuildName, bossInfo.PlayerName);
-                    content = FormSystem.GetFormatString((ulong)TextForMatType.RealmGhostDie, FormSystem.GetString(bossHero.HeroName), playerName);
+                        FormSystem.GetFormatString((long)TextForMatType.StakeGuild, bossInfo.GuildName, bossInfo.PlayerName);
+                    content = FormSystem.GetFormatString((long)TextForMatType.RealmGhostDie, FormSystem.GetString(bossHero.HeroName), playerName);
                 }
 
                 else if (data.chatMsgType == ChatMsgType.SystemBossDisappear)
@@ -868,7 +868,7 @@ namespace Game.Chat
                     {
                         return new Container();
                     }
-                    content = FormSystem.GetFormatString((ulong)TextForMatType.RealmGhostRun, FormSystem.GetString(bossHero.HeroName), FormSystem.GetString(mapCastle.Name));
+                    content = FormSystem.GetFormatString((long)TextForMatType.RealmGhostRun, FormSystem.GetString(bossHero.HeroName), FormSystem.GetString(mapCastle.Name));
                 }
                 else if (data.chatMsgType == ChatMsgType.SystemBossProtectionEnd)
                 {
@@ -877,7 +877,7 @@ namespace Game.Chat
                     {
                         return new Container();
                     }
-                    content = FormSystem.GetFormatString((ulong)TextForMatType.RealmProtectionEnd, FormSystem.GetString(bossHero.HeroName), FormSystem.GetString(mapCastle.Name), bossInfo.PosX, bossInfo.PosY);
+                    content = FormSystem.GetFormatString((long)TextForMatType.RealmProtectionEnd, FormSystem.GetString(bossHero.HeroName), FormSystem.GetString(mapCastle.Name), bossInfo.PosX, bossInfo.PosY);
                     return new ChatMsgSystemTipTextWidget(content, GenDefaultDateTime().Add(new TimeSpan(data.sender.time.Ticks)), bossInfo.PosX, bossInfo.PosY);
                 }
                 return new ChatMsgSystemTipTextWidget(content, GenDefaultDateTime().Add(new TimeSpan(data.sender.time.Ticks)));
@@ -896,12 +896,12 @@ namespace Game.Chat
                 // text, which takes the original guild as an extra argument before the city name.
                 if (guildCityInfo.OriGuildName == "")
                 {
-                    content = FormSystem.GetFormatString((ulong)TextForMatType.StakeGuildAttackCity, guildCityInfo.GuildName, guildCityInfo.PlayerName, mapCity);
+                    content = FormSystem.GetFormatString((long)TextForMatType.StakeGuildAttackCity, guildCityInfo.GuildName, guildCityInfo.PlayerName, mapCity);
                 }
                 else
                 {
                     content = FormSystem.GetFormatString(
-                        (ulong)TextForMatType.StakeGuildAttackCrossServerCity, guildCityInfo.GuildName,
+                        (long)TextForMatType.StakeGuildAttackCrossServerCity, guildCityInfo.GuildName,
                         guildCityInfo.PlayerName, guildCityInfo.OriGuildName,mapCity);
                 }
                 Vector2 position = GetCityBunkerPosition(guildCityInfo);
@@ -944,12 +944,12 @@ namespace Game.Chat
                 {
                     // The siege texts take no player name, only the guild, the original guild when
                     // cross-server, and the city.
-                    content = FormSystem.GetFormatString((ulong)TextForMatType.StakeGuildSiegeCity, guildCityInfo.GuildName, mapCity);
+                    content = FormSystem.GetFormatString((long)TextForMatType.StakeGuildSiegeCity, guildCityInfo.GuildName, mapCity);
                 }
                 else
                 {
                     content = FormSystem.GetFormatString(
-                        (ulong)TextForMatType.StakeGuildSiegeCrossServerCity, guildCityInfo.GuildName,
+                        (long)TextForMatType.StakeGuildSiegeCrossServerCity, guildCityInfo.GuildName,
                         guildCityInfo.OriGuildName,mapCity);
                 }
                 Vector2 position = GetCityBunkerPosition(guildCityInfo);
@@ -962,7 +962,7 @@ namespace Game.Chat
                 // This lookup passes true as its second flag, unlike the group-message lookups,
                 // which pass false.
                 string playerName = ChatNetManager.Instance.GetPlayerName(guildChestInfo.PlayerId, true, true);
-                string content = FormSystem.GetFormatString((ulong)TextForMatType.StakeGuildTreasurePointsAreOff, playerName);
+                string content = FormSystem.GetFormatString((long)TextForMatType.StakeGuildTreasurePointsAreOff, playerName);
                 return new ChatMsgSystemTipTextWidget(content, GenDefaultDateTime().Add(new TimeSpan(data.sender.time.Ticks)));
             }
             else if (data.chatMsgType == ChatMsgType.SystemGachaBroadcast)

@@ -28,7 +28,6 @@ using Main.Game.Shared;
 using Telveza.BaseServer.Net;
 using Color = Unity.UIWidgets.ui.Color;
 using OpCode = Main.Game.Shared.OpCode;
-using SoldaLix.Playback;
 namespace Game.Chat
 {
     public class ChatNetManager : Singleton<ChatNetManager>
@@ -3234,7 +3233,7 @@ namespace Game.Chat
                         FormSystem.Table.CommonSettingsTable.GetData((int) ChatCommonSettingID.MAX_GET_PERSON).Value)
                         break;
                 }
-                Send(OpCode.MapServerOpCode.C2MQueryPlayerProfile, playerProfiles);
+                Send(OpCode.MapServerOpCode.C2M_QueryPlayerProfile, playerProfiles);
             }
         }
 

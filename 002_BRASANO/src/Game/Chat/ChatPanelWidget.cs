@@ -8,7 +8,6 @@ namespace Game.Chat
     using Unity.UIWidgets.rendering;
     using Unity.UIWidgets.widgets;
     using Unity.UIWidgets.material;
-    using SoldaLix.Playback;
     using GameEngine.Data.Client;
     using GameEngine;
     using Unity.UIWidgets.gestures;

@@ -38,9 +38,9 @@ namespace Game.Chat
         /// </summary>
         public ChatTextWidget(string text, float? fontSize = null, Alignment alignment = null, Color color = null,
             int maxLines = 1, int fontStyle = 0, float? size = null, float? systemFontSize = null,
-            Alignment messageTextAlignment = null, Color messageTextColor = null)
+            Alignment messageTextAlignment = null, Color messageTextColor = null, Color textColor = null)
             : this(text, fontSize ?? size ?? systemFontSize ?? ChatPanelInfo.FontSize, alignment ?? messageTextAlignment ?? Alignment.centerLeft,
-                color ?? messageTextColor ?? Color.white, maxLines)
+                color ?? textColor ?? messageTextColor ?? Color.white, maxLines)
         {
             var bold = fontStyle == (int)UnityEngine.FontStyle.Bold || fontStyle == (int)UnityEngine.FontStyle.BoldAndItalic;
             var italic = fontStyle == (int)UnityEngine.FontStyle.Italic || fontStyle == (int)UnityEngine.FontStyle.BoldAndItalic;
