@@ -2,7 +2,6 @@ using UIFramework;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityObject = UnityEngine.Object;
-using UnityComponentBase = UIFramework.UIComponent_Base;
 
 
 public class AbilityDisplyText : MonoBehaviour

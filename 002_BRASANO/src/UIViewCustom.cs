@@ -1,5 +1,6 @@
 using System.Collections;
 using Doozy.Engine.UI;
+using Doozy.Engine.UI.Animation;
 using UIFramework;
 using UnityEngine;
 

@@ -11,8 +11,6 @@ using Game.Chat;
 using Game.Protobuf;
 using Game.Protobuf.Types;
 using Main.Game.Common;
-using UIWidgets;
-using NativeGalleryNamespace;
 
 namespace UIFramework
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using MainScript.UIFramework;
 using UIFramework;
-using UIWidgets;
 using UnityEngine.UI.Extensions;
 
 namespace UIFramework

@@ -8,6 +8,15 @@ namespace GameEngine.Data.Client
     public sealed partial class HeroStar
     {
         /// <summary>
+        /// The abilities one star grants: each type with its value.
+        /// </summary>
+        public struct StarUpAbilityData
+        {
+            public pbc::RepeatedField<int> AbilityType;
+            public pbc::RepeatedField<float> AbilityValue;
+        }
+
+        /// <summary>
         /// Soul needed to go up from the given star; 0 past the end of the list.
         /// </summary>
         public int GetStartUpSoul(int star)
