@@ -257,7 +257,7 @@ namespace UIFramework
 
             // Sets the starting state from the step type. An unknown type is logged and the state
             // keeps its default value.
-            if (StepType == TeachingGroupStepType.NpcTalk)
+            if (StepType == TeachingGroupStepType.Talk)
             {
                 UpdateState(NowTeachingStepState.TalkSetup);
             }

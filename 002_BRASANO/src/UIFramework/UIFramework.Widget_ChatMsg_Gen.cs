@@ -645,7 +645,7 @@ namespace UIFramework
                 }
                 else if (msgData.msgType == ChatMsgType.SharePlace)
                 {
-                    FuncMsgBtn.onClick.AddListener(() => { UISystem.LookAtPos(msgData.shareCoordinate); });
+                    FuncMsgBtn.onClick.AddListener(() => { UISystem.LookAtPos(msgData.shareCoordinate, true); });
                 }
                 else if (msgData.msgType == ChatMsgType.ShareSpyInfo)
                 {

@@ -453,7 +453,7 @@ namespace UIFramework
         /// </summary>
         private void GameObjectBehavior(GameObjectBehavior goBehavior)
         {
-            if (goBehavior.BehaviorType == GameObjectBehaviorType.StartUp)
+            if (goBehavior.BehaviorType == GameObjectBehaviorType.KeepOn)
             {
                 goBehavior.TargetGameObject.SetActive(true);
             }

@@ -523,7 +523,7 @@ namespace UIFramework
 
         private static void ShowAssociationTip(string wnd, int associationId, RectTransform rect)
         {
-            LoadWnd(wnd, true, new UITipData(rect, associationId));
+            LoadWnd(wnd, true, new UITipData(rect, dataId: associationId));
         }
 
         private static void ShowJoinWarTip(string wnd, RectTransform rect, object value)

@@ -696,6 +696,20 @@ namespace UIFramework
             _instance.RemoveWndStack(eWndFormID);
         }
 
+        // The open windows, newest last: an open moves the window to the top.
+        private readonly List<string> _wndStack = new List<string>();
+
+        private void AddWndStack(string eWndFormID)
+        {
+            _wndStack.Remove(eWndFormID);
+            _wndStack.Add(eWndFormID);
+        }
+
+        private void RemoveWndStack(string eWndFormID)
+        {
+            _wndStack.Remove(eWndFormID);
+        }
+
         public static void ForceNotifyNowOpenWndList()
         {
             _instance.NotifyObserverOpenWndList(_instance._openWndList);

@@ -141,7 +141,7 @@ namespace UIFramework
         }
         void Click_UIButtonCustom_Btn_Language()
         {
-            UISystem.LoadWnd("WndForm_OptionsLanguage", true, new GenericsUIData(), null);
+            UISystem.LoadWnd("WndForm_OptionsLanguage", true, new GenericsUIData(null), null);
         }
         void Click_UIButtonCustom_Btn_DataRestore()
         {

@@ -230,7 +230,7 @@ namespace UIFramework
             GameObject_ProgressBar.SetActive(true);
             // PatchPer sets the slider directly, with no easing, while the text shows the
             // megabytes done and the total.
-            Slider_ProgressBar.value = result.PatchPer;
+            Slider_ProgressBar.value = (float)result.PatchPer;
             Text_ProgressTxt.gameObject.SetActive(true);
             Text_ProgressTxt.text = stringValue;
         }

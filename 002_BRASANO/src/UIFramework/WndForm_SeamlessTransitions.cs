@@ -139,7 +139,7 @@ namespace UIFramework
             _data.InvokeOnTransitionEnd();
             _data = null;
             // 無條件隱藏, 避免隱藏失敗卡死在場景最下層
-            _SetVisible(false, ignoreChkVisibleState: true);
+            _SetVisible(false);
             // Script generate end : 
         }
 
