@@ -1,3 +1,4 @@
+using BRASANO.Game.HUD;
 using UnityEngine;
 
 public class HUDComponentUtitliy
