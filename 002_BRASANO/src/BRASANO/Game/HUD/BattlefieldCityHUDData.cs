@@ -7,6 +7,42 @@ namespace BRASANO.Game.HUD
     /// </summary>
     public class BattlefieldCityHUDData : MapHUDDataBase, ITroopHeroStaticHUDData, ICommonMapHUDData, ITroopValuePercentageData, ITroopHeroSkillHUDData, ITroopMainHeroHUDData
     {
+        /// <summary>Ids of the properties under the names the battlefield city HUD switches on.</summary>
+        public enum PropertyID
+        {
+            BrivarioGuildFlagBGColor = HUDDataPropertyType.BrivarioGuildFlagBackgroundColor,
+            BrivarioGuildFlagColor = HUDDataPropertyType.BrivarioGuildFlagColor,
+            BrivarioGuildFlagType = HUDDataPropertyType.BrivarioGuildFlagType,
+            BrivarioOccupationDuration = HUDDataPropertyType.BrivarioOccupationDuration,
+            CaoGuildFlagBGColor = HUDDataPropertyType.CaoGuildFlagBackgroundColor,
+            CaoGuildFlagColor = HUDDataPropertyType.CaoGuildFlagColor,
+            CaoGuildFlagType = HUDDataPropertyType.CaoGuildFlagType,
+            CaoOccupationDuration = HUDDataPropertyType.CaoOccupationDuration,
+            CityLevel = HUDDataPropertyType.CityLevel,
+            CityStar = HUDDataPropertyType.CityStar,
+            Country = HUDDataPropertyType.Country,
+            CurrentOccupationDuration = HUDDataPropertyType.CurrentOccupationDuration,
+            GuildFlagBackgroundColor = HUDDataPropertyType.GuildFlagBackgroundColor,
+            GuildFlagColor = HUDDataPropertyType.GuildFlagColor,
+            GuildFlagType = HUDDataPropertyType.GuildFlagType,
+            GuildName = HUDDataPropertyType.GuildName,
+            HasFirstOccupied = HUDDataPropertyType.HasFirstOccupied,
+            HelderMainHeroId = HUDDataPropertyType.HelderMainHeroId,
+            IsInBattle = HUDDataPropertyType.IsInBattle,
+            IsInBattlefield = HUDDataPropertyType.IsInBattlefield,
+            IsProtected = HUDDataPropertyType.IsProtected,
+            IsRunning = HUDDataPropertyType.IsRunning,
+            IsSelfInHelder = HUDDataPropertyType.IsSelfInHelder,
+            IsWalledCity = HUDDataPropertyType.IsWalledCity,
+            Name = HUDDataPropertyType.Name,
+            Position = HUDDataPropertyType.Position,
+            Relation = HUDDataPropertyType.RelationType,
+            ScoreHasSent = HUDDataPropertyType.ScoreHasSent,
+            SiegeShowTime = HUDDataPropertyType.SiegeShowTime,
+            UnitState = HUDDataPropertyType.State,
+            WarAndProtectionVisible = HUDDataPropertyType.WarAndProtectionVisible,
+        }
+
         #region Field
 
         #region ICommonMapHUDData

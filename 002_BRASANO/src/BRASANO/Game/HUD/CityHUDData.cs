@@ -15,6 +15,24 @@ namespace BRASANO.Game.HUD
     public class CityHUDData : MapHUDDataBase, ITroopHeroStaticHUDData, ICommonMapHUDData 
         , ITroopValuePercentageData, ITroopHeroSkillHUDData, ITroopMainHeroHUDData
     {
+        // Ids of the properties under the names the HUDs switch on (HUDDataTypeMapping).
+        public const int CityData_IsProtected_PropertyID = (int)HUDDataPropertyType.IsProtected;
+        public const int CityData_Level_PropertyID = (int)HUDDataPropertyType.CityLevel;
+        public const int CityData_SiegeShowTime_PropertyID = (int)HUDDataPropertyType.SiegeShowTime;
+        public const int CityData_Star_PropertyID = (int)HUDDataPropertyType.CityStar;
+        public const int Country_PropertyID = (int)HUDDataPropertyType.Country;
+        public const int EntityData_RelationType_PropertyID = (int)HUDDataPropertyType.RelationType;
+        public const int GuildFlagBackgroundColor_PropertyID = (int)HUDDataPropertyType.GuildFlagBackgroundColor;
+        public const int GuildFlagColor_PropertyID = (int)HUDDataPropertyType.GuildFlagColor;
+        public const int GuildFlag_PropertyID = (int)HUDDataPropertyType.GuildFlagType;
+        public const int GuildName_PropertyID = (int)HUDDataPropertyType.GuildName;
+        public const int HelderMainHeroId_PropertyID = (int)HUDDataPropertyType.HelderMainHeroId;
+        public const int IsInBattle_PropertyID = (int)HUDDataPropertyType.IsInBattle;
+        public const int IsSelfInHelder_PropertyID = (int)HUDDataPropertyType.IsSelfInHelder;
+        public const int Name_PropertyID = (int)HUDDataPropertyType.Name;
+        public const int Position_PropertyID = (int)HUDDataPropertyType.Position;
+        public const int UnitState_PropertyID = (int)HUDDataPropertyType.State;
+
         /// <summary>
         /// Level and star come straight from the city unit info on every InitByInfo call; they are
         /// not derived here.

@@ -14,6 +14,9 @@ namespace BRASANO.Game.HUD
     /// </summary>
     public class CollectHUDData : MapHUDDataBase
     {
+        // Ids of the properties under the names the HUDs switch on (HUDDataTypeMapping).
+        public const int CollectHoldId_PropertyID = (int)HUDDataPropertyType.CollectHoldId;
+
         private ulong _collectHoldId;
         public ulong CollectHoldId
         {

@@ -12,6 +12,19 @@ namespace BRASANO.Game.HUD
     public class GuildBuildingHUDData : MapHUDDataBase, ITroopHeroStaticHUDData, ICommonMapHUDData
         , ITroopValuePercentageData, ITroopHeroSkillHUDData, ITroopMainHeroHUDData
     {
+        // Ids of the properties under the names the HUDs switch on (HUDDataTypeMapping).
+        public const int COUNTRY_PROP = (int)HUDDataPropertyType.Country;
+        public const int GUILD_FLAG_BG_COLOR_PROP = (int)HUDDataPropertyType.GuildFlagBackgroundColor;
+        public const int GUILD_FLAG_COLOR_PROP = (int)HUDDataPropertyType.GuildFlagColor;
+        public const int GUILD_FLAG_TYPE_PROP = (int)HUDDataPropertyType.GuildFlagType;
+        public const int GUILD_NAME_PROP = (int)HUDDataPropertyType.GuildName;
+        public const int HELDER_MAIN_HEROID_PROP = (int)HUDDataPropertyType.HelderMainHeroId;
+        public const int IS_IN_BATTLE_PROP = (int)HUDDataPropertyType.IsInBattle;
+        public const int IS_SELF_IN_HELDER_PROP = (int)HUDDataPropertyType.IsSelfInHelder;
+        public const int NAME_PROP = (int)HUDDataPropertyType.Name;
+        public const int RELATION_TYPE_PROP = (int)HUDDataPropertyType.RelationType;
+        public const int STATE_PROP = (int)HUDDataPropertyType.State;
+
         private uint _country = 0;
 
         public uint Country

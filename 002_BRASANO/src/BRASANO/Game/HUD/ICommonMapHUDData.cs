@@ -8,6 +8,10 @@ namespace BRASANO.Game.HUD
     /// </summary>
     public interface ICommonMapHUDData
     {
+        // Ids of the properties under the names the HUDs switch on (HUDDataTypeMapping).
+        public const int Id_PropertyID = (int)HUDDataPropertyType.Id;
+        public const int Position_PropertyID = (int)HUDDataPropertyType.Position;
+
         ulong Id { get; set; }
         UnitRelationType RelationType { get; set; }
         UnitStateType State { get; set; }

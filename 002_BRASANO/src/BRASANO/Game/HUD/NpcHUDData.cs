@@ -22,6 +22,14 @@ namespace BRASANO.Game.HUD
             IArmyInfoHUDData,
             ICustomLODTransformHUDData
     {
+        // Ids of the properties under the names the HUDs switch on (HUDDataTypeMapping).
+        public const int ARMY_TEAM_TITLE_PROP = (int)HUDDataPropertyType.ArmyTeamTitle;
+        public const int ID_PROP = (int)HUDDataPropertyType.Id;
+        public const int IS_IN_BATTLE_PROP = (int)HUDDataPropertyType.IsInBattle;
+        public const int IS_PLAY_LOSE_ANIM_PROP = (int)HUDDataPropertyType.IsPlayLoseAnim;
+        public const int IS_QUEST_STAGE_PROP = (int)HUDDataPropertyType.IsQuestStage;
+        public const int POSITION_PROP = (int)HUDDataPropertyType.Position;
+
         /// <summary>
         /// Starts true, so a marker made before InitByInfo runs shows as alive.
         /// </summary>

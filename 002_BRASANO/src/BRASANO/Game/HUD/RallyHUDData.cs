@@ -24,6 +24,18 @@ namespace BRASANO.Game.HUD
         ITroopAliveCountHUDData,
         ITroopNameHUDData
     {
+        // Ids of the properties under the names the HUDs switch on (HUDDataTypeMapping).
+        public const int HelderMainHeroIdPropertyId = (int)HUDDataPropertyType.HelderMainHeroId;
+        public const int IsAlivePropertyId = (int)HUDDataPropertyType.IsAlive;
+        public const int IsInBattlePropertyId = (int)HUDDataPropertyType.IsInBattle;
+        public const int IsPlayLoseAnimPropertyId = (int)HUDDataPropertyType.IsPlayLoseAnim;
+        public const int IsSelectedPropertyId = (int)HUDDataPropertyType.IsSelected;
+        public const int IsSelfInHelderPropertyId = (int)HUDDataPropertyType.IsSelfInHelder;
+        public const int NamePropertyId = (int)HUDDataPropertyType.Name;
+        public const int PositionPropertyId = (int)HUDDataPropertyType.Position;
+        public const int RelationPropertyId = (int)HUDDataPropertyType.RelationType;
+        public const int UnitStatePropertyId = (int)HUDDataPropertyType.State;
+
         private RallyDef.RallyStatus _rallyStatus;
         private int  _mainHeroSettingId = 0;
         /// <summary>

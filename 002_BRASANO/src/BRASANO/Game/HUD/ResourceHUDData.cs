@@ -9,6 +9,11 @@ namespace BRASANO.Game.HUD
     /// </summary>
     public class ResourceHUDData : MapHUDDataBase
     {
+        // Ids of the properties under the names the HUDs switch on (HUDDataTypeMapping).
+        public const int IdPropertyId = (int)HUDDataPropertyType.Id;
+        public const int ResourceHoldIdPropertyId = (int)HUDDataPropertyType.ResourceHoldId;
+        public const int ResourceLevelPropertyId = (int)HUDDataPropertyType.ResourceLevel;
+
         private int _resourceLevel;
 
         private ulong _resourceHoldId;

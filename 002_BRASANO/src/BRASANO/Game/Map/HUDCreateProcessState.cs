@@ -7,6 +7,7 @@ namespace BRASANO.Game.Map
     {
         WaitingCreate,
         Creating,
-        Created
+        Created,
+        Destroying
     }
 }

@@ -20,5 +20,10 @@ namespace BRASANO.Game.Map
         //联盟用状态
         Rally,
         Reinforce, //驻扎（联盟集结、支援）
+
+        // States the HUDs test for (no state, the plain state, a PVP troop ready to act).
+        None,
+        Normal,
+        ReadyToWork,
     }
 }

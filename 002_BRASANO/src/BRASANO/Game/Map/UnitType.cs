@@ -7,6 +7,7 @@ namespace BRASANO.Game.Map
         /// Values must match the server, so existing numbers must never change; a new type gets the
         /// next free number on both sides.
         /// </summary>
+        None = 0,
         Troop = 1,
         Castle = 2,
         City = 3,
