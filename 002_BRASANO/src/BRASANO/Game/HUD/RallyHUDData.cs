@@ -33,6 +33,7 @@ namespace BRASANO.Game.HUD
         public const int IsSelfInHelderPropertyId = (int)HUDDataPropertyType.IsSelfInHelder;
         public const int NamePropertyId = (int)HUDDataPropertyType.Name;
         public const int PositionPropertyId = (int)HUDDataPropertyType.Position;
+        public const int RallyStatePropertyIdId = (int)HUDDataPropertyType.RallyStatus;
         public const int RelationPropertyId = (int)HUDDataPropertyType.RelationType;
         public const int UnitStatePropertyId = (int)HUDDataPropertyType.State;
 

@@ -7,5 +7,6 @@ namespace BRASANO.Game.Map
     {
         AlwaysCreate,
         Ignorable,
+        Replaceable,
     }
 }

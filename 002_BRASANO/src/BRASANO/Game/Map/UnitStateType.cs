@@ -25,5 +25,6 @@ namespace BRASANO.Game.Map
         None,
         Normal,
         ReadyToWork,
+        Use,
     }
 }
