@@ -5,7 +5,6 @@ using UnityEngine;
 using GameEngine.Data.Client;
 using System.IO;
 using Main.Game.Common;
-using static ClientSystem.GameConfig;
 
 namespace Game.Chat
 {
