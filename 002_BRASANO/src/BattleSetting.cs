@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Main.Game.Common;
 using static Main.Game.Common.CommonDefine;
+using static Main_UIObjectSetTable;
 using System.IO;
 
 /// <summary>

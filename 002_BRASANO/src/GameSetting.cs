@@ -296,7 +296,7 @@ public class GameSetting : ScriptableObject
 
     private static T InvokeILMethod<T>(string methodName, params object[] param)
     {
-        MethodInfo method = HotFixSystem.LoadedTypes[ "ILGameSetting" ].ReflectionType.GetMethod(methodName);
+        MethodInfo method = HotFixSystem.LoadedTypes("ILGameSetting").ReflectionType.GetMethod(methodName);
         try
         {
             object returnObj = method.Invoke(null, param);

@@ -12,6 +12,7 @@ using UIFramework;
 using UnityEngine;
 using UnityEngine.Scripting;
 using UnityEngine.SceneManagement;
+using AwaitExtensions;
 
 public class SceneProcessorManager : MonoBehaviour, IAssetHolder
 {

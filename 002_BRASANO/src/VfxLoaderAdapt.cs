@@ -359,7 +359,7 @@ public class VfxLoaderAdapt : AssetLoader.IAssetLoaderAdapt
             return null;
         }
 
-        var go = prefab.InstantiateObj<GameObject>();
+        var go = PerformanceSystem.InstantiateObj<GameObject>(prefab);
         var effectAsset = go.GetComponent<EffectAsset>();
 
         // init asset

@@ -9,6 +9,7 @@ namespace UnityEngine.Tilemaps
         readonly Dictionary<Vector3Int, Object> m_Tiles = new Dictionary<Vector3Int, Object>();
 
         public Color color { get; set; } = Color.white;
+        public Vector3 tileAnchor { get; set; } = new Vector3(0.5f, 0.5f, 0f);
         public Grid layoutGrid => GetComponentInParent<Grid>();
 
         public bool HasTile(Vector3Int position) => m_Tiles.ContainsKey(position);

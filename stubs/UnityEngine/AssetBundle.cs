@@ -118,6 +118,23 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The bundle's first asset (the main asset of old single-asset bundles).</summary>
+        public Object mainAsset
+        {
+            get
+            {
+                foreach (var key in _entries.Keys)
+                {
+                    if (!key.EndsWith(".unity", StringComparison.OrdinalIgnoreCase))
+                    {
+                        return LoadAsset(key, typeof(Object));
+                    }
+                }
+
+                return null;
+            }
+        }
+
         public bool Contains(string name) => FindEntry(name) != null;
 
         /// <summary>Asset paths in lower case, as Unity reports them.</summary>

@@ -19,6 +19,9 @@ namespace UnityEngine
 
     public sealed class InstructionAwaiter : ICriticalNotifyCompletion
     {
+        // An awaiter is awaitable itself (`await new WaitUntil(..).GetAwaiter()`).
+        public InstructionAwaiter GetAwaiter() => this;
+
         readonly object m_Instruction;
         readonly bool m_IsRoutine;
         Coroutine m_Coroutine;

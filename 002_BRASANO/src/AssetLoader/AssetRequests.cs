@@ -885,7 +885,7 @@ namespace AssetLoader
             return assetData.Obj;
         }
 
-        public static bool ReleaseAsset(string path, bool releaseByAsset)
+        public static bool ReleaseAsset(string path, bool releaseByAsset = false)
         {
             return _instance._requestModule.ReleaseAsset(path, releaseByAsset);
         }

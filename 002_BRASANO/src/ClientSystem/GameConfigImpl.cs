@@ -193,7 +193,7 @@ namespace ClientSystem
             CommLoaderAdapt.LoadTextAsset(MAP_BLOCK_DATA_PATH, obj =>
             {
                 //設定檔解译
-                MapBlockDatas mapBlockData = Game.FlatBuffer.Types.MapBlockDatas.GetRootAsMapBlockDatas(new FlatBuffers.ByteBuffer((obj as TextAsset).bytes));
+                MapBlockDatas mapBlockData = Game.FlatBuffer.Types.MapBlockDatas.GetRootAsMapBlockDatas(new Google.FlatBuffers.ByteBuffer((obj as TextAsset).bytes));
                 int listLen = mapBlockData.MapBlockDataListLength;
                 // The file must hold exactly 600 x 600 entries; on mismatch the grid keeps its
                 // defaults and the asset is not released.
@@ -229,7 +229,7 @@ namespace ClientSystem
 
             CommLoaderAdapt.LoadTextAsset(MAP_ATTRIBUTE_DATA_PATH, obj =>
             {
-                MapAttributeDatas mapAttributeData = Game.FlatBuffer.Types.MapAttributeDatas.GetRootAsMapAttributeDatas(new FlatBuffers.ByteBuffer((obj as TextAsset).bytes));
+                MapAttributeDatas mapAttributeData = Game.FlatBuffer.Types.MapAttributeDatas.GetRootAsMapAttributeDatas(new Google.FlatBuffers.ByteBuffer((obj as TextAsset).bytes));
                 int listLen = mapAttributeData.MapAttributeDataListLength;
                 // Same layout as the block file at 1200 x 1200, twice the block grid's resolution
                 // on each axis.
@@ -261,7 +261,7 @@ namespace ClientSystem
 
             CommLoaderAdapt.LoadTextAsset(MAP_CASTLE_DATA_PATH, obj =>
              {
-                 var castleDatas = MapCastleDatas.GetRootAsMapCastleDatas(new FlatBuffers.ByteBuffer((obj as TextAsset).bytes));
+                 var castleDatas = MapCastleDatas.GetRootAsMapCastleDatas(new Google.FlatBuffers.ByteBuffer((obj as TextAsset).bytes));
 
                  for (int i = 0; i < castleDatas.MapCastleDataListLength; i++)
                  {

@@ -116,7 +116,7 @@ namespace GuidingSystem
                     }
                 case ClientSystemFlow.HotFixSystemDone:
                     {
-                        _ilGuideSystemIns = HotFixSystem.InstantiateObject(ILGuideSystemType, this);
+                        _ilGuideSystemIns = HotFixSystem.InstantiateObject(ILGuideSystemType, new object[] { this });
                         // Passes this system to the script's Init so script code can call back
                         // into it.
                         InvokeIL(ILGuideSystemInitMethod, this);
@@ -132,7 +132,7 @@ namespace GuidingSystem
             _guidingParams = new List<int>();
             // Registered so the back button cancels a running guide instead of doing its usual
             // action.
-            UISystem.RegisterBackButtonObserver(this);
+            UISystem.RegisterBackButtonObserver(this, BackButtonObserverPriority.Guide);
         }
 
         #endregion

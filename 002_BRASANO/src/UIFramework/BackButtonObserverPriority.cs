@@ -8,5 +8,6 @@ namespace UIFramework
     {
         public const int UI = 0;
         public const int Chat = 100;
+        public const int Guide = 200;
     }
 }
