@@ -2,6 +2,7 @@
 // is no rendering.
 namespace UnityEngine
 {
+    [RequireComponent(typeof(RectTransform))]
     public sealed class Canvas : Behaviour
     {
         public RenderMode renderMode { get; set; }

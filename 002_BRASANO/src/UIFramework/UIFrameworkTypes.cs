@@ -148,6 +148,8 @@ namespace UIFramework
     {
         Confirm = 0,
         Cancel = 1,
+        OK = Confirm,
+        Ok = Confirm,
     }
 
     /// <summary>
@@ -200,5 +202,26 @@ namespace UIFramework
         BattleReportCityBuffTipLeft = 40,
         BattleReportCityBuffTipRight = 41,
         WildcardTip = 42,
+        // The hero-tip kinds TipNameDict maps to WndForm_Tip_Hero.
+        HeroFullStar = 43,
+        HeroBattlePower = 44,
+        HeroAmount = 45,
+        HeroRegeneration = 46,
+        HeroCareer = 47,
+        HeroAttackPower = 48,
+        HeroExp = 49,
+        BroadConditionConsume = 50,
+        HeroFixedAttribute = 51,
+        HeroUltimate = 52,
+        HeroBasicAttack = 53,
+        HeroJobSkill = 54,
+        HeroSkill = 55,
+        Default = 56,
+        InstitutionMaxLevel = 57,
+        StrategyBattlePower = 58,
+        TechSpeed = 59,
+        TechCoin = 60,
+        GuildTechMaxLevel = 61,
+        StageWarning = 62,
     }
 }
