@@ -6,27 +6,18 @@ namespace IFix
 {
     public static class WrappersManagerImpl
     {
+        // Filled by a patch loader; PatchManager.Load runs no patch IL, so it registers none.
         static readonly Dictionary<int, object> patches = new Dictionary<int, object>();
 
         public static bool IsPatched(int id)
         {
-            lock (patches) return patches.ContainsKey(id);
+            return patches.ContainsKey(id);
         }
 
         // The injected calls name generated wrappers (__Gen_Wrap_N) of the patch object: bound at run time.
         public static dynamic GetPatch(int id)
         {
-            lock (patches) return patches[id];
-        }
-
-        public static void SetPatch(int id, object wrapper)
-        {
-            lock (patches) patches[id] = wrapper;
-        }
-
-        public static void Clear()
-        {
-            lock (patches) patches.Clear();
+            return patches[id];
         }
     }
 }
