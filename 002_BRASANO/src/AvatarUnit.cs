@@ -268,7 +268,7 @@ public class AvatarUnit : MonoBehaviour, IAvatarUnit
     /// The speed rate is set only for Idle, Move, Attack and Death. Any other state keeps the
     /// previous rate.
     /// </summary>
-    public void PlayAnimationWithSpeedRate(AvatarStateType avatarStateType, AvatarSetting avatarSetting, bool isLoop)
+    public void PlayAnimationWithSpeedRate(AvatarStateType avatarStateType, AvatarSetting avatarSetting, bool isLoop = true)
     {
         PlayAnimation(avatarStateType, isLoop);
 

@@ -335,7 +335,7 @@ namespace BRASANO.Game.Avatar
                 }
 
                 AvatarUnitSpriteState state = avatarUnit.UpdateAvatar(_skippingSpriteFrames);
-                if (state != AvatarUnitSpriteState.NoNeedToUpdate)
+                if (state != AvatarUnitSpriteState.NotUpdated)
                 {
                     // Counts every unit that was processed, including those that were processed
                     // without a sprite change; the name is left over from creation.

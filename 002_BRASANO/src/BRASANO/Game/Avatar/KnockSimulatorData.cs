@@ -188,12 +188,12 @@ namespace BRASANO.Game.Avatar
         {
             // Relies on the enum order: values at or above each threshold count as the larger
             // size.
-            if (soldierUnitType >= CommonDefine.AvatarUnitType.VeryHugusSoldierCount)
+            if (soldierUnitType >= CommonDefine.AvatarUnitType.LargeObjectStart)
             {
                 return CommonDefine.AvatarSizeType.Large;
             }
 
-            if (soldierUnitType >= CommonDefine.AvatarUnitType.MiddleHugusSoldierCount)
+            if (soldierUnitType >= CommonDefine.AvatarUnitType.MediumObjectStart)
             {
                 return CommonDefine.AvatarSizeType.Medium;
             }

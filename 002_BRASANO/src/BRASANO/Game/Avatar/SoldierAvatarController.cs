@@ -50,9 +50,9 @@ namespace BRASANO.Game.Avatar
                 }
                 if (_data.IsBoat)
                 {
-                    return SoldierShowTable.GetBoatShowCount(_data.AliveCount);
+                    return FormSystem.Table.SoldierShowTable.GetBoatShowCount(_data.AliveCount);
                 }
-                return SoldierShowTable.GetSoldierShowCount(_data.AliveCount);
+                return FormSystem.Table.SoldierShowTable.GetSoldierShowCount(_data.AliveCount);
             }
         }
 

@@ -1,5 +1,6 @@
 using UnityEngine;
 using BRASANO.Framework.Utility;
+using Main.Game.Common;
 
 namespace BRASANO.Game.Avatar
 {

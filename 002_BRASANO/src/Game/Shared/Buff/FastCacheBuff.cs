@@ -14,26 +14,16 @@ namespace Game.Shared.Buff
         {
             _cacheTypeSet = new HashSet<int>()
             {
-                (int) Main_TableDefine.AttributeType.attack,
-                (int) Main_TableDefine.AttributeType.attack_max,
-                (int) Main_TableDefine.AttributeType.defence,
-                (int) Main_TableDefine.AttributeType.defence_max,
-                (int) Main_TableDefine.AttributeType.crit_rate,
-                (int) Main_TableDefine.AttributeType.crit_rate_max,
-                (int) Main_TableDefine.AttributeType.crit_power,
-                (int) Main_TableDefine.AttributeType.crit_power_max,
-                (int) Main_TableDefine.AttributeType.resil_rate,
-                (int) Main_TableDefine.AttributeType.resil_rate_max,
-                (int) Main_TableDefine.AttributeType.resil_power,
-                (int) Main_TableDefine.AttributeType.resil_power_max,
-                (int) Main_TableDefine.AttributeType.max_hp,
-                (int) Main_TableDefine.AttributeType.max_hp_max,
-                (int) Main_TableDefine.AttributeType.iceAttribute,
-                (int) Main_TableDefine.AttributeType.fireAttribute,
-                (int) Main_TableDefine.AttributeType.thunderAttribute,
-                (int) Main_TableDefine.AttributeType.waterAttribute,
-                (int) Main_TableDefine.AttributeType.moveSpeed,
-                (int) Main_TableDefine.AttributeType.moveSpeed_max,
+                (int) Main_TableDefine.AttributeType.HeroAtk,
+                (int) Main_TableDefine.AttributeType.HeroDef,
+                (int) Main_TableDefine.AttributeType.CritChance,
+                (int) Main_TableDefine.AttributeType.CritRate,
+                (int) Main_TableDefine.AttributeType.BlockChance,
+                (int) Main_TableDefine.AttributeType.BlockRate,
+                (int) Main_TableDefine.AttributeType.Hp,
+                (int) Main_TableDefine.AttributeType.MoveSpeed,
+                // The template's *_max and element (ice, fire, thunder, water) attributes have no
+                // AttributeType member in this game.
             };
 
             _statusDict = new Dictionary<int, float>();

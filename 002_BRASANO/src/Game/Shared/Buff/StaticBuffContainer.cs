@@ -529,7 +529,7 @@ namespace Game.Shared.Buff
                 foreach (var orderSetting in orders)
                 {
                     var orderCommand = orderSetting.OrderCommand;
-                    if (orderCommand == Main_TableDefine.BuffSystemDef.OrderCommandType.None)
+                    if (orderCommand == Main_TableDefine.BuffSystemDef.BuffOrderCmd.None)
                     {
                         continue;
                     }
@@ -559,7 +559,7 @@ namespace Game.Shared.Buff
                 foreach (var orderSetting in orders)
                 {
                     var orderCommand = orderSetting.OrderCommand;
-                    if (orderCommand == Main_TableDefine.BuffSystemDef.OrderCommandType.None)
+                    if (orderCommand == Main_TableDefine.BuffSystemDef.BuffOrderCmd.None)
                     {
                         continue;
                     }
@@ -605,11 +605,11 @@ namespace Game.Shared.Buff
                 case Main_TableDefine.BuffSystemDef.BuffTargetType.PlayerSelf:
                 case Main_TableDefine.BuffSystemDef.BuffTargetType.ThisGuild:
                 {
-                    // A buff counts as static only if it is checked at creation, its first active
-                    // condition is Active and its second is None. Any other buff goes through the
+                    // A buff counts as static only if it is checked when got and both its active
+                    // conditions are None (always active). Any other buff goes through the
                     // non-static callbacks. ActiveCondition must have at least two entries.
-                    if (buffData.CheckTimeType != Main_TableDefine.BuffSystemDef.BuffCheckTimeType.Create ||
-                        buffData.ActiveCondition[0] != Main_TableDefine.BuffSystemDef.ActiveConditionType.Active ||
+                    if (buffData.CheckTimeType != Main_TableDefine.BuffSystemDef.CheckTimeType.GotBuff ||
+                        buffData.ActiveCondition[0] != Main_TableDefine.BuffSystemDef.ActiveConditionType.None ||
                         buffData.ActiveCondition[1] != Main_TableDefine.BuffSystemDef.ActiveConditionType.None)
                     {
                         return false;

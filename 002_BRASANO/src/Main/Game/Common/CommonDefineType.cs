@@ -47,6 +47,10 @@ namespace Main.Game.Common
       LargeObjectStart = 21,
       Boat = 21,
       Catapult = 22,
+      /// <summary>
+      /// Never knocked back (AvatarUnit.StartKnock). Its soldier_type number is not known here.
+      /// </summary>
+      NotTarget,
     }
 
     public enum BagDataResult
