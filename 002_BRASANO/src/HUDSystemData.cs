@@ -4,7 +4,7 @@ using UnityEngine;
 public enum HUDNumberRenderType
 {
     /// <summary>
-    /// Only the first value is fixed; the rest follow as 1 to 7.
+    /// Only the first value is fixed; the rest follow as 1 to 8.
     /// </summary>
     HUDShowPlayerSkillAdd = 0,//增益                                  
     HUDShowPlayerSkillHurt,//技能伤害
@@ -13,7 +13,8 @@ public enum HUDNumberRenderType
     HUDShowPlayerCTHurt,
     HUDShowPlayerPositiveEffect,
     HUDShowPlayerNegativeEffect,
-    HUDShowPlayerNeutralEffect
+    HUDShowPlayerNeutralEffect,
+    HUDShowPlayerSkillComboHurt
 }
 public enum HUDAlignType
 {

@@ -51,6 +51,26 @@ namespace BRASANO.Game.Map
         }
     }
 
+    public static class HUDTilteTypeExtensions
+    {
+        /// <summary>
+        /// The number-table entry of an effect title; any other title maps to PositiveEffect.
+        /// </summary>
+        public static HUDNumberRenderType ToHUDNumberRenderType(this HUDTilteType titleType)
+        {
+            switch (titleType)
+            {
+                case HUDTilteType.NegativeAnimEffect:
+                    return HUDNumberRenderType.HUDShowPlayerNegativeEffect;
+
+                case HUDTilteType.NeutralAnimEffect:
+                    return HUDNumberRenderType.HUDShowPlayerNeutralEffect;
+            }
+
+            return HUDNumberRenderType.HUDShowPlayerPositiveEffect;
+        }
+    }
+
     public static class HUDAlignTypeExtensions
     {
         /// <summary>
