@@ -464,7 +464,7 @@ namespace BRASANO.Game.Battlefield
             var attackUnit = world.UnitRoot.GetUnit(info.SwarmSerial);
             if (attackUnit != null)
             {
-                color = attackUnit.Relation == UnitRelationType.Enemy ? WorldTextType.HurtEffectTextOfEnemy : WorldTextType.HurtEffectTextOfFriendly;
+                color = attackUnit.Relation == UnitRelationType.Enemy ? WorldTextType.NegativeStateEffect : WorldTextType.PositiveStateEffect;
             }
 
             var unit = world.UnitRoot.GetUnit(info.Serial);

@@ -285,9 +285,9 @@ namespace BRASANO.Game.HUD
                     Army_LOD1.SetStatusIcon(UnitStateType.Attack, global::Game.Protobuf.Entity.TargetPurpose.Attack);
                     Army_LOD2.SetStatusIcon(UnitStateType.Attack, global::Game.Protobuf.Entity.TargetPurpose.Attack);
                     break;
-                case UnitStateType.Killed:
+                case UnitStateType.Death:
                 case UnitStateType.Disappear:
-                // Killed, Disappear and any state not listed fall back to the gathering icon.
+                // Death, Disappear and any state not listed fall back to the gathering icon.
                 default:
                     Army_LOD1.SetStatusIcon(UnitStateType.Rally, global::Game.Protobuf.Entity.TargetPurpose.Move);
                     Army_LOD2.SetStatusIcon(UnitStateType.Rally, global::Game.Protobuf.Entity.TargetPurpose.Move);

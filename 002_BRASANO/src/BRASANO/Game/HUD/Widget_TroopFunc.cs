@@ -185,7 +185,7 @@ namespace BRASANO.Game.HUD
 					}
 				}
 			}
-			else if (relation == UnitRelationType.Enemy || relation == UnitRelationType.Allies || relation == UnitRelationType.None)
+			else if (relation == UnitRelationType.Enemy || relation == UnitRelationType.Allies || relation == UnitRelationType.Neutral)
 			{
 				if (troopFunc == TroopFuncType.Scout)
 				{

@@ -617,7 +617,7 @@ namespace BRASANO.Game.Map
             IUnit swarmUnit = world.UnitRoot.GetUnit(info.SwarmSerial);
             if (swarmUnit != null)
             {
-                type = swarmUnit.Relation == UnitRelationType.Enemy? WorldTextType.EnemeySwarm : WorldTextType.FriendSwarm;
+                type = swarmUnit.Relation == UnitRelationType.Enemy? WorldTextType.NegativeStateEffect : WorldTextType.PositiveStateEffect;
             }
             IUnit hitUnit = world.UnitRoot.GetUnit(info.Serial);
             if(hitUnit != null)

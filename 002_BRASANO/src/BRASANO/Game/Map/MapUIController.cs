@@ -339,7 +339,7 @@ namespace BRASANO.Game.Map
                     case UnitType.Resource:
                         switch (targetUnit.Relation)
                         {
-                            case UnitRelationType.Monster:
+                            case UnitRelationType.Neutral:
                                 touchToNetworkEvent.TroopFollow(startUnit, targetUnit);
                                 break;
                         }
@@ -538,7 +538,7 @@ namespace BRASANO.Game.Map
                     case UnitType.Resource:
                         switch (targetUnit.Relation)
                         {
-                            case UnitRelationType.Monster:
+                            case UnitRelationType.Neutral:
                                 touchToNetworkEvent.TroopFollow(troopUnitInRssNode, targetUnit);
                                 break;
                         }
@@ -714,7 +714,7 @@ namespace BRASANO.Game.Map
                         return false;
                 }
             }
-            switch (npcUnit.Info.ArmySetting.Unit)
+            switch ((Main_TableDefine.ArmyUnitAttackType)npcUnit.Info.ArmySetting.Unit)
             {
                 case Main_TableDefine.ArmyUnitAttackType.Normal:
                 case Main_TableDefine.ArmyUnitAttackType.Both:
@@ -744,7 +744,7 @@ namespace BRASANO.Game.Map
                 UISystem.NotifyUiStringMsg(11074, true);
                 return false;
             }
-            switch (info.ArmySetting.Unit)
+            switch ((Main_TableDefine.ArmyUnitAttackType)info.ArmySetting.Unit)
             {
                 case Main_TableDefine.ArmyUnitAttackType.Normal:
                 case Main_TableDefine.ArmyUnitAttackType.Both:
@@ -1125,7 +1125,7 @@ namespace BRASANO.Game.Map
             {
                 UISystem.LoadWnd("WndForm_PlayerProfile",
                                  true,
-                                 ModuleQueryAdapter.GenUIRequestCharacterSimpleData(troopUnit.Info.PlayerId));
+                                 ModuleQueryAdapter.GenUIRequestCharacterSimpleData((uint)troopUnit.Info.PlayerId));
             }
         }
         public void AddRallyMember(ulong serial)
@@ -1221,7 +1221,7 @@ namespace BRASANO.Game.Map
                 UISystem.CloseUI("WndForm_RealmMap");
             }
             UISystem.SendUIEvent("WndForm_Lobby", UIEventID.ChangeLobbyViewMode, curMode);
-            BRASANO.Game.Effect.EffectSystem.SetCurLobbyViewMode(curMode);
+            EffectSystem.SetCurLobbyViewMode(curMode);
             UISystem.SendRegisterUIEvent(UIEventID.OnChangeViewMode);
         }
         public void OnHLODScaleChange(float scaleFactor)

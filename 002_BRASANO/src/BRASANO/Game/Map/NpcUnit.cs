@@ -829,9 +829,9 @@ namespace BRASANO.Game.Map
 
         public virtual void OnKnockEnd(TroopSoldierType soliderType)
         {
-            // Partial knock endings keep the knocked flag; only the end for all soldiers clears
-            // it.
-            if (soliderType == TroopSoldierType.All)
+            // The troop avatar reports the knock end of its main soldiers only, and that end
+            // clears the knocked flag.
+            if (soliderType == TroopSoldierType.Main)
                 _isKnocked = false;
             RefreshEffect();
         }

@@ -894,9 +894,9 @@ namespace BRASANO.Game.Map
 
         public virtual void OnKnockEnd(TroopSoldierType soliderType)
         {
-            // Only the hero's knock end clears the knocked state, so attack effects resume once
-            // the hero lands.
-            if (soliderType == TroopSoldierType.TroopType_Hero)
+            // Only the main soldiers' knock end clears the knocked state, so attack effects resume
+            // once they land.
+            if (soliderType == TroopSoldierType.Main)
             {
                 this._isKnocked = false;
             }

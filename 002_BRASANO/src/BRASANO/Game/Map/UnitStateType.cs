@@ -26,5 +26,9 @@ namespace BRASANO.Game.Map
         Normal,
         ReadyToWork,
         Use,
+
+        // States the rally HUD icon and the scout effects switch on.
+        Appear,
+        StopAttack,
     }
 }

@@ -623,7 +623,7 @@ namespace BRASANO.Game.PVP
 			IUnit swarmTarget = UnitRoot.GetUnit(info.SwarmSerial);
 			if (swarmTarget != null)
 			{
-				relationType = swarmTarget.Relation == UnitRelationType.Enemy ? WorldTextType.EnemyHurt : WorldTextType.FriendHurt;
+				relationType = swarmTarget.Relation == UnitRelationType.Enemy ? WorldTextType.NegativeStateEffect : WorldTextType.PositiveStateEffect;
 			}
 
 			IUnit unit = UnitRoot.GetUnit(info.Serial);

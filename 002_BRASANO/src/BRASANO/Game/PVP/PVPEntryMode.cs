@@ -13,5 +13,7 @@ namespace BRASANO.Game.PVP
         CrossServerAttackEditing,   //跨服
         Replay,                     // 回放
         CrossServerReplay,          //跨服回放
+        InitTroop,
+        Testing,
     }
 }

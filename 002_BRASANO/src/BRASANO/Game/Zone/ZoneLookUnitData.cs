@@ -10,5 +10,16 @@ namespace BRASANO.Game.Zone
         public int Type;
         public int No;
         public Action Callback;
+
+        /// <summary>
+        /// What Type names: None looks at the player's own castle, User at the player's troop
+        /// numbered No, Npc at the zone NPC numbered No.
+        /// </summary>
+        public enum ZoneUnitType
+        {
+            None,
+            User,
+            Npc,
+        }
     }
 }

@@ -689,11 +689,11 @@ namespace BRASANO.Game.Zone
             {
                 if (unit.Relation == UnitRelationType.Enemy)
                 {
-                    textType = WorldTextType.Swarm_Debuff;
+                    textType = WorldTextType.NegativeStateEffect;
                 }
                 else
                 {
-                    textType = WorldTextType.Swarm_Buff;
+                    textType = WorldTextType.PositiveStateEffect;
                 }
             }
             IUnit receviedUnit = world.UnitRoot.GetUnit(info.Serial);

@@ -427,7 +427,7 @@ namespace BRASANO.Game.Zone
                             }
 
                         case UnitType.Resource:
-                            if (targetUnit.Relation == UnitRelationType.其他)
+                            if (targetUnit.Relation == UnitRelationType.Neutral)
                             {
                                 // Only the tapped troop follows, not the whole selection, unlike
                                 // the other branches.
@@ -609,7 +609,7 @@ namespace BRASANO.Game.Zone
                         }
                         case UnitType.Resource:
                         {
-                            if (targetUnit.Relation == UnitRelationType.其他)
+                            if (targetUnit.Relation == UnitRelationType.Neutral)
                             {
                                 touchToNetworkEvent.TroopFollow(troopUnitInRssNode, targetUnit);
                                 return;
@@ -889,7 +889,7 @@ namespace BRASANO.Game.Zone
                     {
                         // Only the left button confirms; any other choice drops the pending
                         // action.
-                        if (actionType == UISystemWindowsActionType.LEFT_ACTION)
+                        if (actionType == UISystemWindowsActionType.Confirm)
                         {
                             callback?.Invoke();
                         }

@@ -393,6 +393,7 @@ namespace Main.Game.Common
     {
       public enum RallyStatus
       {
+        None = -1,
         Recruit = 0,
         Wait = 1,
         Start = 2, 
