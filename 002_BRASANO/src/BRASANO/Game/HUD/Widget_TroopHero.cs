@@ -81,7 +81,8 @@ namespace BRASANO.Game.HUD
                 return;
             }
             GuildRoot.SetActive(true);
-            GuildName.text = FormSystem.GetFormatString(FormStringType.MAP_HERO_GUILD, guildName);
+            // Format string 2709, the guild label of the other troop widgets (name, info).
+            GuildName.text = FormSystem.GetFormatString(2709, guildName);
         }
 
         public void SetRelativeColor(Color color)

@@ -37,7 +37,7 @@ namespace BRASANO.Game.Map
             }
 
             var npcAreaId = BlockUtil.GetAreaId(Info.Position);
-            if (BlockUtil.IsAreaNearBy(areaId, npcAreaId, num:1))
+            if (BlockUtil.IsAreaNearBy(areaId, npcAreaId, extend:1))
             {
                 return true;
             }

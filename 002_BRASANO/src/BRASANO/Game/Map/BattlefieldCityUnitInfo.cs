@@ -577,7 +577,7 @@ public class BattlefieldCityUnitInfo : UnitInfoBase, IUnitGuildInfo, IUnitHolder
 	/// </summary>
 	public bool CanHold(uint soldierCount = 1U)
 	{
-		return (ulong)(this.HolderInfo.SoldierAmount + soldierCount) <= this.TableSetting.TroopMax && ((this.HolderInfo.HelderIDs != null) ? this.HolderInfo.HelderIDs.Count : 0) < this.TableSetting.GarrisonMax;
+		return (long)(this.HolderInfo.SoldierAmount + soldierCount) <= this.TableSetting.TroopMax && ((this.HolderInfo.HelderIDs != null) ? this.HolderInfo.HelderIDs.Count : 0) < this.TableSetting.GarrisonMax;
 	}
 
 	[IFix.Core.IDTag(0)]

@@ -234,7 +234,7 @@ namespace BRASANO.Game.Map
 				}
 				// The preview castle's circle uses the same table radius that GetCircleRadius
 				// gives other castles.
-				this._previewCastleCircle.transform.localScale = Vector3.one * FormSystem.Table.CommonSettingsTable.GetValue((uint)CommonSettingsTable.Id.castleTeleportCenterRadius);
+				this._previewCastleCircle.transform.localScale = Vector3.one * FormSystem.Table.CommonSettingsTable.GetValue((int)CommonSettingsTable.Id.castleTeleportCenterRadius);
 				this._previewCastleCircle.SetSelfCastle();
 				this._previewCastleCircle.ResetColor();
 				this.previewCastle.gameObject.SetActive(true);
@@ -260,7 +260,7 @@ namespace BRASANO.Game.Map
 			// starts at the guild leader's castle if its position is known; otherwise the given
 			// position is kept.
 			if (teleportType == Main_TableDefine.TeleportType.Territorial && 
-				FormSystem.Table.CommonSettingsTable.GetValue((uint)CommonSettingsTable.Id.ProxmityCityFirstFlag) == 1f &&
+				FormSystem.Table.CommonSettingsTable.GetValue((int)CommonSettingsTable.Id.ProxmityCityFirstFlag) == 1f &&
 				ModuleQueryAdapter.TryGetGuildLeaderCastlePosition(out castlePosition)) {
 				pos = castlePosition;
 			}

@@ -337,7 +337,7 @@ namespace BRASANO.Game.Map
                 RecycleBuildingElement();
             }
 
-            BuildingDisplayElement = RenderSystem.RenderSystem.GetDisplayElement(
+            BuildingDisplayElement = RenderSystem.GetDisplayElement(
                 FormSystem.GetCastleSkinPrefab(Info.SkinId, (int)Info.CastleLevel), MapObjectAssetType.PlayerCity);
 
             _renderedObject = BuildingDisplayElement.gameObject;
@@ -394,7 +394,7 @@ namespace BRASANO.Game.Map
 
         private void RecycleBuildingElement()
         {
-            RenderSystem.RenderSystem.RecycleBuildingDisplayElement(this.BuildingDisplayElement);
+            RenderSystem.RecycleBuildingDisplayElement(this.BuildingDisplayElement);
             this.BuildingDisplayElement = null;
             _renderedObject = null;
         }

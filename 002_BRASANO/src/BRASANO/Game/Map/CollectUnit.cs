@@ -2,6 +2,7 @@ using Game.Protobuf.Entity;
 using Main.Game.Common;
 using System.Diagnostics;
 using UnityEngine;
+using BRASANO.Game.HUD;
 using CollectType = Main.Game.Common.CommonDefine.CollectType;
 
 namespace BRASANO.Game.Map

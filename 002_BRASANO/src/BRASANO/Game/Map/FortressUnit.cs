@@ -48,7 +48,7 @@ namespace BRASANO.Game.Map
         {
           if (Target.Type == UnitType.Troop)
           {
-            if (Ref<TroopUnit>(Target).Info.PlayerId == Root.UserInfo.PlayerId)
+            if ((Target as TroopUnit).Info.PlayerId == Root.UserInfo.PlayerId)
             {
               relationType = UnitRelationType.Enemy;
             }
@@ -59,7 +59,7 @@ namespace BRASANO.Game.Map
           }
           else if (Target.Type == UnitType.Rally)
           {
-            RallyUnit rallyTarget = Ref<RallyUnit>(Target);
+            RallyUnit rallyTarget = Target as RallyUnit;
             if (rallyTarget.Relation == UnitRelationType.Self || rallyTarget.Relation == UnitRelationType.Guild)
             {
               relationType = UnitRelationType.Enemy;

@@ -41,7 +41,7 @@ namespace BRASANO.Game.Map
                 }
                 else
                 {
-                    _material.SetColor("_Color", GameConfig.BattleSetting.GetRelationUIColor(relation));
+                    _material.SetColor("_Color", GameConfig.BattleSetting.GetRelationUIColor((int)relation));
                 }
             }
         }

@@ -79,7 +79,7 @@ namespace BRASANO.Game.Map
 
                 // On the battlefield, side membership decides the relation, so a unit that is not
                 // on the same side is always an enemy there.
-                if (ClientSystem.UIFramework.UISystem.IsInBattlefieldScene)
+                if (UIFramework.UISystem.IsInBattlefieldScene)
                 {
                     if (ModuleQueryAdapter.IsSameSideInBattlefield((int)Info.GuildId))
                         return UnitRelationType.Guild;

@@ -8,6 +8,7 @@ using static Main_TableDefine;
 using System.Collections.Generic;
 using Game.MapServer.Block;
 using UnityEngine;
+using BRASANO.Game.HUD;
 
 namespace BRASANO.Game.Map
 {

@@ -28,7 +28,7 @@ namespace BRASANO.Game.Map
                 _material = _sign.material;
             }
 
-            _material.SetColor("_TroopColor", GameConfig.BattleSetting.GetRelationColor(relation));
+            _material.SetColor("_TroopColor", GameConfig.BattleSetting.GetRelationColor((int)relation));
 
             if(relation == UnitRelationType.Self)
             {

@@ -342,7 +342,7 @@ namespace BRASANO.Game.Map
             {
                 Relation = UnitRelationType.Enemy;
             }
-            else if (UISystem.IsInBattlefieldScene)
+            else if (UIFramework.UISystem.IsInBattlefieldScene)
             {
                 // In the battlefield scene, side membership decides the relation by guild id
                 // alone. The own-guild and country checks below are not reached.

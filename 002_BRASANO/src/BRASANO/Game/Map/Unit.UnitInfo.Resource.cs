@@ -120,8 +120,8 @@ namespace BRASANO.Game.Map
             Type = UnitType.Resource;
 
             Position = new Vector3(serverInfo.Position.X, 0.0f, serverInfo.Position.Y);
-            Radius = CommonSettingsTable.GetData(108).Value;
-            ResourceSetting = SpawnResTable.GetData(serverInfo.ResId);
+            Radius = FormSystem.Table.CommonSettingsTable.GetData(108).Value;
+            ResourceSetting = FormSystem.Table.SpawnResTable.GetData(serverInfo.ResId);
 
             PlayerId = serverInfo.PlayerId;
             PlayerName = serverInfo.PlayerName;

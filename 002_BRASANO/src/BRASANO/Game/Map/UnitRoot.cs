@@ -212,7 +212,7 @@ namespace BRASANO.Game.Map
         /// detached at the next Update. A second request for an id already queued is ignored, so
         /// the first isDestroy flag wins.
         /// </summary>
-        public bool Detach(ulong id, bool isDestroy, bool immediately = false)
+        public bool Detach(ulong id, bool isDestroy = false, bool immediately = false)
         {
             if (_idToUnitDic.TryGetValue(id, out var unitNode))
             {
@@ -236,7 +236,7 @@ namespace BRASANO.Game.Map
             return true;
         }
 
-        public bool DetachUnit(IUnit entity, bool isDestroy, bool immediately = false)
+        public bool DetachUnit(IUnit entity, bool isDestroy = false, bool immediately = false)
         {
             return Detach(entity.Id, isDestroy, immediately);
         }

@@ -130,7 +130,7 @@ namespace BRASANO.Game.Zone
         /// </summary>
         public TroopUnit CreateOrUpdateTroop(TroopUnitInfo info)
         {
-            UnitRoot.Detach(info.Id, deadDisappear: false, forceDetachView: true);
+            UnitRoot.Detach(info.Id, false, true);
             TroopUnit troop = UnitPool.CreateUnit(info.Type) as TroopUnit;
             troop.Transform.gameObject.name = info.Name;
             troop.Init(info);
@@ -144,7 +144,7 @@ namespace BRASANO.Game.Zone
 
         public NpcUnit CreateOrUpdateNpc(NpcUnitInfo info)
         {
-            UnitRoot.Detach(info.Id, deadDisappear: false, forceDetachView: true);
+            UnitRoot.Detach(info.Id, false, true);
             info.SetIsQuestStage(_IsQuestStage);
             // In a quest stage the NPC is rebuilt as a troop unit and null is returned, so callers
             // must handle a null NPC. It is also not added to _npcSerialOrderList.
@@ -166,7 +166,7 @@ namespace BRASANO.Game.Zone
 
         public CastleUnit CreateOrUpdateCastle(CastleUnitInfo info)
         {
-            UnitRoot.Detach(info.Id, deadDisappear: false, forceDetachView: true);
+            UnitRoot.Detach(info.Id, false, true);
             CastleUnit castle = UnitPool.CreateUnit(info.Type) as CastleUnit;
             castle.Transform.gameObject.name = info.Name;
             castle.Init(info);
