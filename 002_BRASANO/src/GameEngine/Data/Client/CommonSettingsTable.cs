@@ -28,6 +28,9 @@ namespace GameEngine.Data.Client
             CollectResTeleRadius = 137,
             CollectTreasureTeleRadius = 139,
             BunkerTeleRadius = 141,
+            // Read by CastleTeleportController (1 = start a territorial teleport at the guild leader's
+            // castle); its row id is not in the tree, so it takes the next number.
+            ProxmityCityFirstFlag,
         }
 
         /// <summary>
