@@ -13,33 +13,29 @@ public class Main_ErrorCodeHelper
 	/// </summary>
 	private static Dictionary<int, int> _errorCodeToServerTableIdDict = new Dictionary<int, int>
 	{
-		{ (int)ErrorCode.APP_VERSION_NOT_MATCH, 35 },
+		{ (int)ErrorCode.Account_LoginFailed_UnderMaintenance, 35 },
 	};
 
 	/// <summary>
-	/// Several codes can share one table id; FRIEND_INVITE_NEED_NEW_USER and
-	/// FRIEND_INVITE_NOT_NEW_USER both map to 2840.
+	/// Several codes can share one table id.
 	/// </summary>
 	private static Dictionary<int, int> _errorCodeToTableIdDict = new Dictionary<int, int>
 	{
-		{ (int)ErrorCode.EMAIL_NOT_FOUND, 6027 },
-		{ (int)ErrorCode.EMAIL_ALREADY_EXISTS, 6030 },
-		{ (int)ErrorCode.CODE_NOT_FOUND, 6028 },
-		{ (int)ErrorCode.CODE_IS_INVALID, 6029 },
-		{ (int)ErrorCode.CASTLE_NAME_IS_USED, 1116 },
-		{ (int)ErrorCode.INVALID_NAME_SIZE, 1115 },
-		{ (int)ErrorCode.INSUFFICIENT_GOLD, 1117 },
-		{ (int)ErrorCode.RENAME_CASTLE_COOLDOWN, 1118 },
-		{ (int)ErrorCode.INVALID_USER, 1119 },
-		{ (int)ErrorCode.CASTLE_HAS_NO_NAME, 1114 },
-		{ (int)ErrorCode.CASTLE_NO_EMBLEM, 516 },
-		{ (int)ErrorCode.RESOURCE_FULL, 515 },
-		{ (int)ErrorCode.RESOURCE_TOTALLY_FULL, 514 },
-		{ (int)ErrorCode.SOLDIER_IN_THE_GUARDED_RANGE, 5319 },
-		{ (int)ErrorCode.FRIEND_INVITE_FRIEND_IS_ALREADY_FRIEND, 397 },//已是好友，无法推荐
-		{ (int)ErrorCode.FRIEND_INVITE_NEED_NEW_USER, 2840 },
-		{ (int)ErrorCode.GUILD_NOT_FOUND, 350000 },
-		{ (int)ErrorCode.FRIEND_INVITE_NOT_NEW_USER, 2840 },
+		{ (int)ErrorCode.Character_ChangeNameLessBytes, 6027 },
+		{ (int)ErrorCode.Character_ChangeNameGreaterBytes, 6030 },
+		{ (int)ErrorCode.Character_ChangeNameWhiteSpace, 6028 },
+		{ (int)ErrorCode.Character_ChangeNameAlreadyUsed, 6029 },
+		{ (int)ErrorCode.Map_BuildingDataError, 1116 },
+		{ (int)ErrorCode.Map_BuildingLvMax, 1115 },
+		{ (int)ErrorCode.Map_BuildingUpgrade_FrontBuildingIncompatible, 1117 },
+		{ (int)ErrorCode.Map_BuildingUpgrade_ItemIncompatible, 1118 },
+		{ (int)ErrorCode.Map_BuildingUpgrade_BuildingAlreadyUpgrading, 1119 },
+		{ (int)ErrorCode.Map_BuildingHarvest_AmountNotEnough, 1114 },
+		{ (int)ErrorCode.Map_EquipDataError, 516 },
+		{ (int)ErrorCode.Map_EquipDataLvMax, 515 },
+		{ (int)ErrorCode.Map_EquipUpgrade_MoneyNotEnough, 514 },
+		{ (int)ErrorCode.Map_Store_SoldOut, 5319 },
+		{ (int)ErrorCode.Map_Mail_RewardItemExceed, 397 },
 		
 	};
 
@@ -73,8 +69,8 @@ public class Main_ErrorCodeHelper
 			}
 		}
 
-		// Table entry 117 is the title; callback gets the window's action type.
-		UISystem.OpenSystemWindow(message, title: FormSystem.GetString(117), // 错误
-			actionCallback: callback);
+		// Table entry 117 is the OK button text; callback gets the window's action type.
+		UISystem.OpenSystemWindow(message, ok: FormSystem.GetString(117),
+			callback: callback);
 	}
 }
