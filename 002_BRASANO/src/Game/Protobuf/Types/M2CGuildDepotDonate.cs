@@ -85,10 +85,10 @@ namespace Game.Protobuf.Types {
 
     /// <summary>Field number for the "useGold" field.</summary>
     public const int UseGoldFieldNumber = 3;
-    private int useGold_;
+    private bool useGold_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public int UseGold {
+    public bool UseGold {
       get { return useGold_; }
       set {
         useGold_ = value;
@@ -135,7 +135,7 @@ namespace Game.Protobuf.Types {
       int hash = 1;
       if (DonateResourceType != 0) hash ^= DonateResourceType.GetHashCode();
       if (AddAmount != 0L) hash ^= AddAmount.GetHashCode();
-      if (UseGold != 0) hash ^= UseGold.GetHashCode();
+      if (UseGold != false) hash ^= UseGold.GetHashCode();
       if (CanUseMultiCount != 0) hash ^= CanUseMultiCount.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
@@ -163,9 +163,9 @@ namespace Game.Protobuf.Types {
         output.WriteRawTag(16);
         output.WriteInt64(AddAmount);
       }
-      if (UseGold != 0) {
+      if (UseGold != false) {
         output.WriteRawTag(24);
-        output.WriteInt32(UseGold);
+        output.WriteBool(UseGold);
       }
       if (CanUseMultiCount != 0) {
         output.WriteRawTag(32);
@@ -189,9 +189,9 @@ namespace Game.Protobuf.Types {
         output.WriteRawTag(16);
         output.WriteInt64(AddAmount);
       }
-      if (UseGold != 0) {
+      if (UseGold != false) {
         output.WriteRawTag(24);
-        output.WriteInt32(UseGold);
+        output.WriteBool(UseGold);
       }
       if (CanUseMultiCount != 0) {
         output.WriteRawTag(32);
@@ -213,8 +213,8 @@ namespace Game.Protobuf.Types {
       if (AddAmount != 0L) {
         size += 1 + pb::CodedOutputStream.ComputeInt64Size(AddAmount);
       }
-      if (UseGold != 0) {
-        size += 1 + pb::CodedOutputStream.ComputeInt32Size(UseGold);
+      if (UseGold != false) {
+        size += 1 + 1;
       }
       if (CanUseMultiCount != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(CanUseMultiCount);
@@ -237,7 +237,7 @@ namespace Game.Protobuf.Types {
       if (other.AddAmount != 0L) {
         AddAmount = other.AddAmount;
       }
-      if (other.UseGold != 0) {
+      if (other.UseGold != false) {
         UseGold = other.UseGold;
       }
       if (other.CanUseMultiCount != 0) {
@@ -271,7 +271,7 @@ namespace Game.Protobuf.Types {
             break;
           }
           case 24: {
-            UseGold = input.ReadInt32();
+            UseGold = input.ReadBool();
             break;
           }
           case 32: {
@@ -306,7 +306,7 @@ namespace Game.Protobuf.Types {
             break;
           }
           case 24: {
-            UseGold = input.ReadInt32();
+            UseGold = input.ReadBool();
             break;
           }
           case 32: {

@@ -26,7 +26,7 @@ namespace Game.Protobuf.Types {
           string.Concat(
             "ChlNMkNHdWlsZERlcG90RG9uYXRlLnByb3RvIm8KE00yQ0d1aWxkRGVwb3RE",
             "b25hdGUSGgoSZG9uYXRlUmVzb3VyY2VUeXBlGAEgASgFEhEKCWFkZEFtb3Vu",
-            "dBgCIAEoAxIPCgd1c2VHb2xkGAMgASgFEhgKEGNhblVzZU11bHRpQ291bnQY",
+            "dBgCIAEoAxIPCgd1c2VHb2xkGAMgASgIEhgKEGNhblVzZU11bHRpQ291bnQY",
             "BCABKAVCFqoCE0dhbWUuUHJvdG9idWYuVHlwZXNiBnByb3RvMw=="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { },

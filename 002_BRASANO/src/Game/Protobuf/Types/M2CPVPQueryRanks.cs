@@ -71,10 +71,10 @@ namespace Game.Protobuf.Types {
 
     /// <summary>Field number for the "nowDateId" field.</summary>
     public const int NowDateIdFieldNumber = 2;
-    private uint nowDateId_;
+    private int nowDateId_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public uint NowDateId {
+    public int NowDateId {
       get { return nowDateId_; }
       set {
         nowDateId_ = value;
@@ -142,7 +142,7 @@ namespace Game.Protobuf.Types {
       rankData_.WriteTo(output, _repeated_rankData_codec);
       if (NowDateId != 0) {
         output.WriteRawTag(16);
-        output.WriteUInt32(NowDateId);
+        output.WriteInt32(NowDateId);
       }
       if (weeklyRefreshTime_ != null) {
         output.WriteRawTag(26);
@@ -161,7 +161,7 @@ namespace Game.Protobuf.Types {
       rankData_.WriteTo(ref output, _repeated_rankData_codec);
       if (NowDateId != 0) {
         output.WriteRawTag(16);
-        output.WriteUInt32(NowDateId);
+        output.WriteInt32(NowDateId);
       }
       if (weeklyRefreshTime_ != null) {
         output.WriteRawTag(26);
@@ -179,7 +179,7 @@ namespace Game.Protobuf.Types {
       int size = 0;
       size += rankData_.CalculateSize(_repeated_rankData_codec);
       if (NowDateId != 0) {
-        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(NowDateId);
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(NowDateId);
       }
       if (weeklyRefreshTime_ != null) {
         size += 1 + pb::CodedOutputStream.ComputeMessageSize(WeeklyRefreshTime);
@@ -230,7 +230,7 @@ namespace Game.Protobuf.Types {
             break;
           }
           case 16: {
-            NowDateId = input.ReadUInt32();
+            NowDateId = input.ReadInt32();
             break;
           }
           case 26: {
@@ -264,7 +264,7 @@ namespace Game.Protobuf.Types {
             break;
           }
           case 16: {
-            NowDateId = input.ReadUInt32();
+            NowDateId = input.ReadInt32();
             break;
           }
           case 26: {

@@ -27,7 +27,7 @@ namespace Game.Protobuf.Types {
             "ChZNMkNQVlBRdWVyeVJhbmtzLnByb3RvGhNQVlBTaW1wbGVEYXRhLnByb3Rv",
             "Gh9nb29nbGUvcHJvdG9idWYvdGltZXN0YW1wLnByb3RvIn4KEE0yQ1BWUFF1",
             "ZXJ5UmFua3MSIAoIcmFua0RhdGEYASADKAsyDi5QVlBTaW1wbGVSYW5rEhEK",
-            "CW5vd0RhdGVJZBgCIAEoDRI1ChF3ZWVrbHlSZWZyZXNoVGltZRgDIAEoCzIa",
+            "CW5vd0RhdGVJZBgCIAEoBRI1ChF3ZWVrbHlSZWZyZXNoVGltZRgDIAEoCzIa",
             "Lmdvb2dsZS5wcm90b2J1Zi5UaW1lc3RhbXBCFqoCE0dhbWUuUHJvdG9idWYu",
             "VHlwZXNiBnByb3RvMw=="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,

@@ -73,10 +73,10 @@ namespace Game.Protobuf.Types {
 
     /// <summary>Field number for the "kill" field.</summary>
     public const int KillFieldNumber = 2;
-    private uint kill_;
+    private int kill_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public uint Kill {
+    public int Kill {
       get { return kill_; }
       set {
         kill_ = value;
@@ -85,10 +85,10 @@ namespace Game.Protobuf.Types {
 
     /// <summary>Field number for the "heal" field.</summary>
     public const int HealFieldNumber = 3;
-    private uint heal_;
+    private int heal_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public uint Heal {
+    public int Heal {
       get { return heal_; }
       set {
         heal_ = value;
@@ -97,10 +97,10 @@ namespace Game.Protobuf.Types {
 
     /// <summary>Field number for the "remain" field.</summary>
     public const int RemainFieldNumber = 4;
-    private uint remain_;
+    private int remain_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public uint Remain {
+    public int Remain {
       get { return remain_; }
       set {
         remain_ = value;
@@ -161,15 +161,15 @@ namespace Game.Protobuf.Types {
       }
       if (Kill != 0) {
         output.WriteRawTag(16);
-        output.WriteUInt32(Kill);
+        output.WriteInt32(Kill);
       }
       if (Heal != 0) {
         output.WriteRawTag(24);
-        output.WriteUInt32(Heal);
+        output.WriteInt32(Heal);
       }
       if (Remain != 0) {
         output.WriteRawTag(32);
-        output.WriteUInt32(Remain);
+        output.WriteInt32(Remain);
       }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(output);
@@ -187,15 +187,15 @@ namespace Game.Protobuf.Types {
       }
       if (Kill != 0) {
         output.WriteRawTag(16);
-        output.WriteUInt32(Kill);
+        output.WriteInt32(Kill);
       }
       if (Heal != 0) {
         output.WriteRawTag(24);
-        output.WriteUInt32(Heal);
+        output.WriteInt32(Heal);
       }
       if (Remain != 0) {
         output.WriteRawTag(32);
-        output.WriteUInt32(Remain);
+        output.WriteInt32(Remain);
       }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(ref output);
@@ -211,13 +211,13 @@ namespace Game.Protobuf.Types {
         size += 1 + pb::CodedOutputStream.ComputeMessageSize(TroopData);
       }
       if (Kill != 0) {
-        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(Kill);
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(Kill);
       }
       if (Heal != 0) {
-        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(Heal);
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(Heal);
       }
       if (Remain != 0) {
-        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(Remain);
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(Remain);
       }
       if (_unknownFields != null) {
         size += _unknownFields.CalculateSize();
@@ -273,15 +273,15 @@ namespace Game.Protobuf.Types {
             break;
           }
           case 16: {
-            Kill = input.ReadUInt32();
+            Kill = input.ReadInt32();
             break;
           }
           case 24: {
-            Heal = input.ReadUInt32();
+            Heal = input.ReadInt32();
             break;
           }
           case 32: {
-            Remain = input.ReadUInt32();
+            Remain = input.ReadInt32();
             break;
           }
         }
@@ -311,15 +311,15 @@ namespace Game.Protobuf.Types {
             break;
           }
           case 16: {
-            Kill = input.ReadUInt32();
+            Kill = input.ReadInt32();
             break;
           }
           case 24: {
-            Heal = input.ReadUInt32();
+            Heal = input.ReadInt32();
             break;
           }
           case 32: {
-            Remain = input.ReadUInt32();
+            Remain = input.ReadInt32();
             break;
           }
         }
