@@ -72,7 +72,7 @@ public static class GameObjectExtetion
     /// <summary>
     /// 根据名字查找GameObject并获得Component , 没找到会给个Error
     /// </summary>
-    public static T FindComponentWithError<T>(this GameObject obj, string n) where T : Component
+    public static T FindComponentWithError<T>(this GameObject obj, string n = "") where T : Component
     {
         return obj.transform.FindComponentWithError<T>(n);
     }
