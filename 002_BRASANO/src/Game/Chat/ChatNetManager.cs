@@ -655,9 +655,8 @@ namespace Game.Chat
         /// </summary>
         public bool CheckRoomExist(int roomIndex)
         {
-            // This guards the empty list and indexes past Count. An index equal to Count passes
-            // the check.
-            if (_allRoomDatas.Count == 0 || _allRoomDatas.Count <roomIndex)
+            // This guards the empty list and indexes at or past Count.
+            if (_allRoomDatas.Count == 0 || _allRoomDatas.Count <=roomIndex)
             {
                 return false;
             }
@@ -3125,6 +3124,7 @@ namespace Game.Chat
             _privateRoomList.Clear();
             
             _groupRoomList.Clear();
+            _groupRoomDic.Clear();
             
             _playerDataList.Clear();
 
