@@ -42,8 +42,9 @@ public class ChatTests
         return page;
     }
 
-    // A chat-server reply as the connection hands it to the net event: [rpcId][errorCode][body]; the event reads
-    // the two ints and calls ChatNetManager with the packet at the body.
+    // A chat-server reply as the connection hands it to its net event (NetEvent.RecivePack): [rpcId][errorCode][body].
+    // The chat net events are in the script part (not in the tree); they read the two ints and call ChatNetManager
+    // with the packet at the body, or with the message read from it (the script reads ChatRoomList and ChatMessage).
     static Packet Reply(ChatServerToClientOpCode opCode, IMessage body)
     {
         var packet = new Packet((ushort)opCode);
@@ -91,6 +92,7 @@ public class ChatTests
         FormSystem.Table.CommonSettingsTable.Deserialization(settings.Serialization(), null);
         var config = systems.AddComponent<GameConfigImpl>();
         config.Init(null);
+        // InitGameConfig loads Assets/Res/Config/ServerConnectorSetting.asset (not in Assets yet): its defaults.
         typeof(GameConfigImpl).GetProperty("ServerSetting").SetValue(config, ScriptableObject.CreateInstance<ServerConnectorSetting>());
         var domain = new ILRuntime.Runtime.Enviorment.AppDomain();
         domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(ScriptModuleQuery));
@@ -126,7 +128,7 @@ public class ChatTests
     [Fact]
     public void RoomListUnreadListAndMessagesFromTheChatServerLandInTheirRooms() => Run(chat =>
     {
-        // RoomList reply: the net event reads a ChatRoomList and hands each room to UpdateRoomInfo.
+        // RoomList reply: each room of the ChatRoomList goes to UpdateRoomInfo (as a group Add of UpdaterRoomState does).
         foreach (var room in Reply(ChatServerToClientOpCode.RoomList, new ChatRoomList { Rooms = { Group(501, "Raid"), Group(502, "Trade") } }).ReadMessage<ChatRoomList>().Rooms)
             chat.UpdateRoomInfo(room);
         chat.UnreadPrivateListResponse(Reply(ChatServerToClientOpCode.UnreadPrivateList, new ChatPlayerList { Players = { Ann } }));
