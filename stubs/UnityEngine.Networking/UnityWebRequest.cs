@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Networking.UnityWebRequest (Unity engine): a real HTTP request through
 // System.Net.Http, run off the main thread; its state is read (and its download handler filled)
-// once the transfer has ended.
+// once the transfer has ended. A file:// URL is read from disk, as Unity does for local files.
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -210,6 +210,20 @@ namespace UnityEngine.Networking
             var outcome = new Outcome();
             try
             {
+                if (Uri.TryCreate(url, UriKind.Absolute, out Uri fileUri) && fileUri.IsFile)
+                {
+                    outcome.Headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                    if (!System.IO.File.Exists(fileUri.LocalPath))
+                    {
+                        outcome.Result = Result.ConnectionError;
+                        outcome.Error = "Cannot connect to destination host";
+                        return outcome;
+                    }
+                    outcome.Data = await System.IO.File.ReadAllBytesAsync(fileUri.LocalPath, _cancel.Token).ConfigureAwait(false);
+                    outcome.Result = Result.Success;
+                    return outcome;
+                }
+
                 using var handler = new HttpClientHandler();
                 CertificateHandler certificates = certificateHandler;
                 if (certificates != null)

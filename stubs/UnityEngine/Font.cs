@@ -1,9 +1,26 @@
 // Stand-in for UnityEngine.Font (Unity engine): a font asset; glyph metrics are a fixed advance per
-// character since no font file is rasterised.
+// character since no font file is rasterised. A font file (.ttf/.otf) under a Resources folder or in
+// an asset bundle loads as a Font named after the file.
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+
 namespace UnityEngine
 {
     public sealed class Font : Object
     {
+        static readonly string[] s_Extensions = { ".ttf", ".otf" };
+
+        [ModuleInitializer]
+        internal static void Register()
+        {
+            Resources.Loaders.Add((path, type) =>
+                type.IsAssignableFrom(typeof(Font)) && Resources.FindFile(path, s_Extensions) != null ? new Font(Path.GetFileName(path)) : null);
+            AssetBundle.Readers.Add((path, data, type) =>
+                type.IsAssignableFrom(typeof(Font)) && Array.Exists(s_Extensions, e => path.EndsWith(e, StringComparison.OrdinalIgnoreCase))
+                    ? new Font(Path.GetFileNameWithoutExtension(path)) : null);
+        }
+
         public Font() { }
 
         public Font(string name)
