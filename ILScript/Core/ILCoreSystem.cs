@@ -24,12 +24,13 @@ namespace ILScript.Core
         }
 
         /// <summary>
-        /// The switch is made on the first update after InitSceneSystem, once the scene system has
-        /// finished its init, so that the systems registered right after that step take part.
+        /// The switch is made on the first update after InitSceneSystem at which the scene system
+        /// has finished its init and no asset is loading any more (the scene system's own switch
+        /// setting among them), so that the systems registered right after that step take part.
         /// </summary>
         public override void DoUpdate(float deltaTime)
         {
-            if (!_switchToGameEntry || !SceneSystem.IsInitEnd)
+            if (!_switchToGameEntry || !SceneSystem.IsInitEnd || AssetLoadSystem.IsLoading)
             {
                 return;
             }

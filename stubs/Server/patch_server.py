@@ -2,13 +2,13 @@
 # Stand-in for the game's patch server (CDN) on 127.0.0.1, and for the editor's asset-bundle build
 # that feeds it. Not built by Stubs.csproj; run with python3 (standard library only).
 #
-# On start it packs the data under Assets/Res into asset bundles as the Unity stand-in reads them
+# On start it packs the data under Assets (less Resources and StreamingAssets) into asset bundles as the Unity stand-in reads them
 # (a bundle is a zip of asset files under their project paths, a group manifest a zip holding the
 # JSON entry "AssetBundleManifest"), in the layout the client's LoadProfiles asks for:
 #   Windows.mab/firstbundle.ab              the AssetBundleTable (asset path -> bundle, sizes, CRCs)
 #   Windows.mab/<group>.mab/<group>.mab     the group manifest (bundle hashes and dependencies)
-#   Windows.mab/<group>.mab/<bundle>.ab     the bundles: one per folder under Assets/Res, scene_0.ab
-#                                           for Assets/Res/Scene
+#   Windows.mab/<group>.mab/<bundle>.ab     the bundles: one per folder under Assets/Res, one per other
+#                                           folder under Assets, scene_0.ab for Assets/Res/Scene
 #   Windows.mab/Version.txt                 "reviewAppVer reviewServerIdx needUpdateAppVer"
 # The bundles are written to Assets/StreamingAssets/Windows.mab, where a player build ships its
 # in-app copies, and listed (name, CRC, hash) in Assets/Resources/Config/AssetBundleInApp.asset,
@@ -28,7 +28,8 @@ import zipfile
 import zlib
 
 ROOT = os.path.abspath(os.path.join(os.path.dirname(__file__), '..', '..'))
-RES = os.path.join(ROOT, 'Assets', 'Res')
+ASSETS = os.path.join(ROOT, 'Assets')
+NOT_BUNDLED = ('Resources', 'StreamingAssets')   # built into the app, not into bundles
 OUT = os.path.join(ROOT, 'Assets', 'StreamingAssets')
 PLATFORM_FOLDER = 'Windows.mab'        # LoadProfiles for RuntimePlatform.WindowsPlayer, app version x.0.x
 PLATFORM_NAME = 'WindowsPlayer'        # AssetBundleTable.TargetPath(platform)
@@ -52,8 +53,11 @@ def zip_bytes(entries):
 
 
 def bundle_name_of(rel):
-    """Assets/Res/<Folder>/... -> <folder>.ab; Assets/Res/Scene/... -> scene_0.ab."""
+    """Assets/Res/<Folder>/... -> <folder>.ab, Assets/Res/Scene/... -> scene_0.ab,
+    Assets/<Other>/... -> <other>.ab."""
     parts = rel.split('/')
+    if parts[1] != 'Res':
+        return parts[1].lower() + '.ab'
     if len(parts) < 4:
         return 'res.ab'
     if parts[2] == 'Scene':
@@ -69,7 +73,10 @@ def write(path, data):
 
 def build():
     bundles = {}
-    for folder, _, files in os.walk(RES):
+    for folder, dirs, files in os.walk(ASSETS):
+        if folder == ASSETS:
+            dirs[:] = [d for d in dirs if d not in NOT_BUNDLED]
+            continue
         for f in files:
             if f.endswith('.meta') or f.startswith('.'):
                 continue
@@ -78,6 +85,8 @@ def build():
             with open(full, 'rb') as fh:
                 bundles.setdefault(bundle_name_of(rel), []).append((rel, fh.read()))
 
+    # the app's built-in bundle cache folder (ClientSetting.GetStreamingAssetPath); nothing is cached in it
+    os.makedirs(os.path.join(OUT, 'Windows'), exist_ok=True)
     out = os.path.join(OUT, PLATFORM_FOLDER)
     group_dir = os.path.join(out, GROUP + '.mab')
     infos, manifest, in_app = [], [], []
