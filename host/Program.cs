@@ -20,6 +20,7 @@ static class Program
         RunInitializeMethods(game, load => load == RuntimeInitializeLoadType.BeforeSceneLoad);
         SceneManager.SetActiveScene(SceneManager.CreateScene("^GameInit"));
         new GameObject("BRASANOMain").AddComponent<BRASANOMain>();
+        Console.WriteLine($"Scene {SceneManager.GetActiveScene().name}: BRASANOMain");
         RunInitializeMethods(game, load => load != RuntimeInitializeLoadType.BeforeSceneLoad);
 
         StandInEngine.RunFrame();
@@ -29,7 +30,8 @@ static class Program
             return ClientSystemBase.NowSystemFlow >= ClientSystemFlow.AllInitDone;
         }, maxFrames);
         Console.WriteLine(done
-            ? $"Start-up reached {ClientSystemBase.NowSystemFlow} after {Time.frameCount} frames"
+            ? $"Start-up reached {ClientSystemBase.NowSystemFlow} after {Time.frameCount} frames" +
+              (UIFramework.UISystem.WndExist("WndForm_Authentication") ? ", WndForm_Authentication loaded" : ", WndForm_Authentication not loaded")
             : $"Start-up stopped at {ClientSystemBase.NowSystemFlow}: frame limit {maxFrames} reached");
         return done ? 0 : 1;
     }
