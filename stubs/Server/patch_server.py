@@ -2,9 +2,10 @@
 # Stand-in for the game's patch server (CDN) on 127.0.0.1, and for the editor's asset-bundle build
 # that feeds it. Not built by Stubs.csproj; run with python3 (standard library only).
 #
-# On start it packs the data under Assets (less Resources and StreamingAssets) into asset bundles as the Unity stand-in reads them
-# (a bundle is a zip of asset files under their project paths, a group manifest a zip holding the
-# JSON entry "AssetBundleManifest"), in the layout the client's LoadProfiles asks for:
+# On start it packs the data under Assets (less Resources and StreamingAssets) into asset bundles
+# as the Unity stand-in reads them (a bundle is a zip of asset files under their project paths, a
+# group manifest a zip holding the JSON entry "AssetBundleManifest"), in the layout the client's
+# LoadProfiles asks for:
 #   Windows.mab/firstbundle.ab              the AssetBundleTable (asset path -> bundle, sizes, CRCs)
 #   Windows.mab/<group>.mab/<group>.mab     the group manifest (bundle hashes and dependencies)
 #   Windows.mab/<group>.mab/<bundle>.ab     the bundles: one per folder under Assets/Res, one per other
@@ -13,7 +14,8 @@
 # The bundles are written to Assets/StreamingAssets/Windows.mab, where a player build ships its
 # in-app copies, and listed (name, CRC, hash) in Assets/Resources/Config/AssetBundleInApp.asset,
 # so a fresh client finds every bundle in the app and has nothing to download. The server then
-# answers GET /asset/<path> from that folder.
+# answers GET /asset/<path> from that folder. Build the game first (dotnet build host/Host.csproj),
+# which puts the script assembly at Assets/Res/Hotfix/ILScript.dll.bytes for its bundle.
 #
 #   python3 stubs/Server/patch_server.py [--port 8080] [--build-only]
 import argparse
