@@ -1014,9 +1014,6 @@ namespace AssetLoader
             }
             else if (request.LoadMethod == LoadAssetMethodType.BuiltInAsset)
             {
-                // Waits a frame: a load that ended inside StartCoroutine would free its slot before
-                // SetWorkTask filled it, and the slot would stay busy.
-                yield return null;
                 request.Obj = GetBuiltRes(request.Path);
             }
             else if (request.LoadMethod == LoadAssetMethodType.AssetBundle)
