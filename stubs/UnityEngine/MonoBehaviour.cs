@@ -21,7 +21,9 @@ namespace UnityEngine
         {
             if (routine == null) throw new NullReferenceException("routine is null");
             if (!CanRunCoroutines()) return null;
-            return StandInEngine.StartCoroutine(this, routine);
+            // As in Unity, a coroutine that ends before its first yield gives no Coroutine (null).
+            Coroutine c = StandInEngine.StartCoroutine(this, routine);
+            return c.m_Done ? null : c;
         }
 
         public Coroutine StartCoroutine(string methodName) => StartCoroutine(methodName, null);
@@ -36,7 +38,8 @@ namespace UnityEngine
             }
             var routine = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value });
             Coroutine c = StandInEngine.StartCoroutine(this, routine);
-            if (c != null) c.m_MethodName = methodName;
+            if (c.m_Done) return null;
+            c.m_MethodName = methodName;
             return c;
         }
 

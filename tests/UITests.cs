@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using System.Reflection;
+using AssetLoader;
+using UIFramework;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+public class UITests
+{
+    // The [RuntimeInitializeOnLoadMethod]s the engine runs first (asset profiles, the UI coroutine
+    // runner), then what ClientSystemBase.InitGameProcess does before the first window: the loader adapters the
+    // UI uses, then UISystem, whose DoSystemInit loads GUI_Root and the sorting layers; then it
+    // waits for IsReady. ReleaseClientSystem takes it all down again.
+    static void StartUISystem()
+    {
+        StandInEngine.Init();
+        typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        UIPerformanceManager.Init();
+        AssetRequests.DoInitBuiltin();
+        var system = new GameObject("ClientSystem").AddComponent<ClientSystemBase>();
+        typeof(ClientSystemBase).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, system);
+        system.AddSubSystem<PerformanceSystem>();
+        typeof(ClientSystemBase).GetMethod("InitLoaderAdapt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(system, null);
+        system.AddSubSystem<UISystem>();
+        Assert.True(StandInEngine.RunUntil(() => UISystem.IsReady, 100));
+    }
+
+    static T Wnd<T>() where T : UIWnd => GameObject.Find(typeof(T).Name)?.GetComponent<T>();
+
+    static void Click(Component button)
+    {
+        // UIButtonCustom drops clicks within ClickInterval (0.5 s) of the last one, counted from 0.
+        StandInEngine.RunUntil(() => Time.time > 1f, 100);
+        ExecuteEvents.Execute(button.gameObject, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
+        StandInEngine.RunFrames(2);
+    }
+
+    [Fact]
+    public void SystemWindowOpensWithTheMessageAndItsConfirmButtonReportsAndCloses()
+    {
+        StartUISystem();
+        try
+        {
+            var answers = new List<UISystemWindowsActionType>();
+            UISystem.OpenFullSystemWindow("Notice", "Server is busy", "OK", "Cancel", answers.Add);
+            Assert.True(StandInEngine.RunUntil(() => UISystem.IsWndVisible("WndForm_SystemWindows"), 100));
+
+            var wnd = Wnd<WndForm_SystemWindows>();
+            Assert.Same(GameObject.Find("GUI_Root").transform, wnd.transform.parent);
+            Assert.Equal("Server is busy", wnd.transform.Find("Load_Content").GetComponent<ClickableText>().text);
+            Assert.Equal("OK", wnd.transform.Find("Confirm/ConfirmTxt").GetComponent<Text>().text);
+            Assert.True(wnd.transform.Find("Cancel").gameObject.activeSelf);
+            Assert.Equal(new[] { "WndForm_SystemWindows" }, UISystem.GetOpenWnds());
+            Assert.False(UISystem.IsProcessingLoadWnd);
+
+            Click(wnd.transform.Find("Confirm").GetComponent<UIButtonCustom>());
+            Assert.Equal(new[] { UISystemWindowsActionType.Confirm }, answers);
+            Assert.False(UISystem.IsWndVisible("WndForm_SystemWindows"));
+            Assert.Empty(UISystem.GetOpenWnds());
+
+            UISystem.ReleaseWnd("WndForm_SystemWindows");
+            StandInEngine.RunFrame();
+            Assert.False(UISystem.WndExist("WndForm_SystemWindows"));
+            Assert.True(wnd == null);
+        }
+        finally
+        {
+            ClientSystemBase.ReleaseClientSystem();
+        }
+    }
+}
