@@ -70,4 +70,49 @@ public class UITests
             ClientSystemBase.ReleaseClientSystem();
         }
     }
+
+    [Fact]
+    public void ANewerOrReopenedWindowSortsOnTopTheBackKeyClosesTheTopOneAndClosingReturnsTheOrders()
+    {
+        StartUISystem();
+        try
+        {
+            var answers = new List<string>();
+            UISystem.OpenFullSystemWindow("Notice", "first", "OK", "Cancel", a => answers.Add("first " + a));
+            Assert.True(StandInEngine.RunUntil(() => UISystem.IsWndVisible("WndForm_SystemWindows"), 100));
+            var system = Wnd<WndForm_SystemWindows>();
+            int firstOrder = system.SortingOrder;
+
+            UISystem.LoadWnd("WndForm_LoadingShort", true, new LoadingShortUIData());
+            Assert.True(StandInEngine.RunUntil(() => UISystem.IsWndVisible("WndForm_LoadingShort"), 100));
+            var loading = Wnd<WndForm_LoadingShort>();
+            Assert.True(loading.SortingOrder > system.SortingOrder);
+
+            // A second request while the dialog is open reopens it on top, with the new message.
+            UISystem.OpenFullSystemWindow("Notice", "second", "OK", "Cancel", a => answers.Add("second " + a));
+            Assert.True(StandInEngine.RunUntil(() => system.SortingOrder > loading.SortingOrder, 100));
+            Assert.Equal(new[] { "WndForm_LoadingShort", "WndForm_SystemWindows" }, UISystem.GetOpenWnds());
+            Assert.Equal("second", system.transform.Find("Load_Content").GetComponent<ClickableText>().text);
+
+            // The back key goes to the newest window: Cancel for the second request.
+            UISystem.EnableBackButton(true);
+            Input.SetKey(KeyCode.Escape, true);
+            StandInEngine.RunFrame();
+            Input.SetKey(KeyCode.Escape, false);
+            Assert.Equal(new[] { "second Cancel" }, answers);
+            Assert.False(system.Visible);
+            Assert.Equal(new[] { "WndForm_LoadingShort" }, UISystem.GetOpenWnds());
+
+            // With every window closed, the next one takes the layer's first order again.
+            UISystem.CloseUI("WndForm_LoadingShort");
+            Assert.Empty(UISystem.GetOpenWnds());
+            UISystem.OpenFullSystemWindow("Notice", "third", "OK", "Cancel", null);
+            Assert.True(StandInEngine.RunUntil(() => system.Visible, 100));
+            Assert.Equal(firstOrder, system.SortingOrder);
+        }
+        finally
+        {
+            ClientSystemBase.ReleaseClientSystem();
+        }
+    }
 }

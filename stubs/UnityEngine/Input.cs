@@ -27,11 +27,13 @@ namespace UnityEngine
         public static bool GetMouseButtonUp(int button) => GetKeyUp(KeyCode.Mouse0 + button);
         public static float GetAxis(string axisName) => 0f;
 
-        /// <summary>Host side: presses or releases a key (or mouse button) in the current frame.</summary>
+        /// <summary>Host side: presses or releases a key (or mouse button) in the current frame, or,
+        /// fed between frames, in the next one (as Unity reads input at a frame's start).</summary>
         public static void SetKey(KeyCode key, bool down)
         {
-            if (down && s_Held.Add(key)) s_DownFrame[key] = Time.frameCount;
-            else if (!down && s_Held.Remove(key)) s_UpFrame[key] = Time.frameCount;
+            int frame = StandInEngine.InFrame ? Time.frameCount : Time.frameCount + 1;
+            if (down && s_Held.Add(key)) s_DownFrame[key] = frame;
+            else if (!down && s_Held.Remove(key)) s_UpFrame[key] = frame;
         }
 
         /// <summary>Host side: moves the mouse and sets its left button.</summary>
