@@ -17,7 +17,7 @@ public class UITests
     {
         StandInEngine.Init();
         typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-        UIPerformanceManager.Init();
+        if (GameObject.Find("UIPerformanceManager") == null) UIPerformanceManager.Init();
         AssetRequests.DoInitBuiltin();
         var system = new GameObject("ClientSystem").AddComponent<ClientSystemBase>();
         typeof(ClientSystemBase).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, system);
