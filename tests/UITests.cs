@@ -10,8 +10,8 @@ using Xunit;
 public class UITests
 {
     // The [RuntimeInitializeOnLoadMethod]s the engine runs first (asset profiles, the UI coroutine
-    // runner), then what ClientSystemBase.InitGameProcess does before the first window: the loader adapters the
-    // UI uses, then UISystem, whose DoSystemInit loads GUI_Root and the sorting layers; then it
+    // runner), then what ClientSystemBase.InitGameProcess does before the first window: the loader
+    // adapters, then UISystem, whose DoSystemInit loads GUI_Root and the sorting layers; then it
     // waits for IsReady. ReleaseClientSystem takes it all down again.
     static void StartUISystem()
     {
