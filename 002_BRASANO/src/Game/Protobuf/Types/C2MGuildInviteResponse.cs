@@ -46,8 +46,8 @@ namespace Game.Protobuf.Types {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public C2MGuildInviteResponse(C2MGuildInviteResponse other) : this() {
-      guildId_ = other.guildId_;
-      accept_ = other.accept_;
+      guildID_ = other.guildID_;
+      response_ = other.response_;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
@@ -57,27 +57,27 @@ namespace Game.Protobuf.Types {
       return new C2MGuildInviteResponse(this);
     }
 
-    /// <summary>Field number for the "guildId" field.</summary>
-    public const int GuildIdFieldNumber = 1;
-    private uint guildId_;
+    /// <summary>Field number for the "guildID" field.</summary>
+    public const int GuildIDFieldNumber = 1;
+    private uint guildID_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public uint GuildId {
-      get { return guildId_; }
+    public uint GuildID {
+      get { return guildID_; }
       set {
-        guildId_ = value;
+        guildID_ = value;
       }
     }
 
-    /// <summary>Field number for the "accept" field.</summary>
-    public const int AcceptFieldNumber = 2;
-    private bool accept_;
+    /// <summary>Field number for the "response" field.</summary>
+    public const int ResponseFieldNumber = 2;
+    private bool response_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public bool Accept {
-      get { return accept_; }
+    public bool Response {
+      get { return response_; }
       set {
-        accept_ = value;
+        response_ = value;
       }
     }
 
@@ -96,8 +96,8 @@ namespace Game.Protobuf.Types {
       if (ReferenceEquals(other, this)) {
         return true;
       }
-      if (GuildId != other.GuildId) return false;
-      if (Accept != other.Accept) return false;
+      if (GuildID != other.GuildID) return false;
+      if (Response != other.Response) return false;
       return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -105,8 +105,8 @@ namespace Game.Protobuf.Types {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override int GetHashCode() {
       int hash = 1;
-      if (GuildId != 0) hash ^= GuildId.GetHashCode();
-      if (Accept != false) hash ^= Accept.GetHashCode();
+      if (GuildID != 0) hash ^= GuildID.GetHashCode();
+      if (Response != false) hash ^= Response.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -125,13 +125,13 @@ namespace Game.Protobuf.Types {
     #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
       output.WriteRawMessage(this);
     #else
-      if (GuildId != 0) {
+      if (GuildID != 0) {
         output.WriteRawTag(8);
-        output.WriteUInt32(GuildId);
+        output.WriteUInt32(GuildID);
       }
-      if (Accept != false) {
+      if (Response != false) {
         output.WriteRawTag(16);
-        output.WriteBool(Accept);
+        output.WriteBool(Response);
       }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(output);
@@ -143,13 +143,13 @@ namespace Game.Protobuf.Types {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
-      if (GuildId != 0) {
+      if (GuildID != 0) {
         output.WriteRawTag(8);
-        output.WriteUInt32(GuildId);
+        output.WriteUInt32(GuildID);
       }
-      if (Accept != false) {
+      if (Response != false) {
         output.WriteRawTag(16);
-        output.WriteBool(Accept);
+        output.WriteBool(Response);
       }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(ref output);
@@ -161,10 +161,10 @@ namespace Game.Protobuf.Types {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public int CalculateSize() {
       int size = 0;
-      if (GuildId != 0) {
-        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(GuildId);
+      if (GuildID != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(GuildID);
       }
-      if (Accept != false) {
+      if (Response != false) {
         size += 1 + 1;
       }
       if (_unknownFields != null) {
@@ -179,11 +179,11 @@ namespace Game.Protobuf.Types {
       if (other == null) {
         return;
       }
-      if (other.GuildId != 0) {
-        GuildId = other.GuildId;
+      if (other.GuildID != 0) {
+        GuildID = other.GuildID;
       }
-      if (other.Accept != false) {
-        Accept = other.Accept;
+      if (other.Response != false) {
+        Response = other.Response;
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
@@ -205,11 +205,11 @@ namespace Game.Protobuf.Types {
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, input);
             break;
           case 8: {
-            GuildId = input.ReadUInt32();
+            GuildID = input.ReadUInt32();
             break;
           }
           case 16: {
-            Accept = input.ReadBool();
+            Response = input.ReadBool();
             break;
           }
         }
@@ -232,11 +232,11 @@ namespace Game.Protobuf.Types {
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
           case 8: {
-            GuildId = input.ReadUInt32();
+            GuildID = input.ReadUInt32();
             break;
           }
           case 16: {
-            Accept = input.ReadBool();
+            Response = input.ReadBool();
             break;
           }
         }

@@ -24,13 +24,13 @@ namespace Game.Protobuf.Types {
     static C2MGuildInviteResponseReflection() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "ChxDMk1HdWlsZEludml0ZVJlc3BvbnNlLnByb3RvIjkKFkMyTUd1aWxkSW52",
-            "aXRlUmVzcG9uc2USDwoHZ3VpbGRJZBgBIAEoDRIOCgZhY2NlcHQYAiABKAhC",
-            "FqoCE0dhbWUuUHJvdG9idWYuVHlwZXNiBnByb3RvMw=="));
+            "ChxDMk1HdWlsZEludml0ZVJlc3BvbnNlLnByb3RvIjsKFkMyTUd1aWxkSW52",
+            "aXRlUmVzcG9uc2USDwoHZ3VpbGRJRBgBIAEoDRIQCghyZXNwb25zZRgCIAEo",
+            "CEIWqgITR2FtZS5Qcm90b2J1Zi5UeXBlc2IGcHJvdG8z"));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { },
           new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {
-            new pbr::GeneratedClrTypeInfo(typeof(global::Game.Protobuf.Types.C2MGuildInviteResponse), global::Game.Protobuf.Types.C2MGuildInviteResponse.Parser, new[]{ "GuildId", "Accept" }, null, null, null, null)
+            new pbr::GeneratedClrTypeInfo(typeof(global::Game.Protobuf.Types.C2MGuildInviteResponse), global::Game.Protobuf.Types.C2MGuildInviteResponse.Parser, new[]{ "GuildID", "Response" }, null, null, null, null)
           }));
     }
     #endregion

@@ -26,7 +26,7 @@ namespace Game.Protobuf.Types {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::Game.Protobuf.Types.M2CEnterStageReflection.Descriptor.MessageTypes[1]; }
+      get { return global::Game.Protobuf.Types.M2CEnterStageReflection.Descriptor.MessageTypes[0]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -46,6 +46,11 @@ namespace Game.Protobuf.Types {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public M2CEnterStage(M2CEnterStage other) : this() {
+      stageId_ = other.stageId_;
+      zoneId_ = other.zoneId_;
+      stageMapId_ = other.stageMapId_;
+      locationMarkerList_ = other.locationMarkerList_.Clone();
+      isExtraTimes_ = other.isExtraTimes_;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
@@ -53,6 +58,65 @@ namespace Game.Protobuf.Types {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public M2CEnterStage Clone() {
       return new M2CEnterStage(this);
+    }
+
+    /// <summary>Field number for the "stageId" field.</summary>
+    public const int StageIdFieldNumber = 1;
+    private uint stageId_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public uint StageId {
+      get { return stageId_; }
+      set {
+        stageId_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "zoneId" field.</summary>
+    public const int ZoneIdFieldNumber = 2;
+    private ulong zoneId_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public ulong ZoneId {
+      get { return zoneId_; }
+      set {
+        zoneId_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "stageMapId" field.</summary>
+    public const int StageMapIdFieldNumber = 3;
+    private string stageMapId_ = "";
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public string StageMapId {
+      get { return stageMapId_; }
+      set {
+        stageMapId_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+      }
+    }
+
+    /// <summary>Field number for the "locationMarkerList" field.</summary>
+    public const int LocationMarkerListFieldNumber = 4;
+    private static readonly pb::FieldCodec<global::Game.Protobuf.Types.LocationMarkerPos> _repeated_locationMarkerList_codec
+        = pb::FieldCodec.ForMessage(34, global::Game.Protobuf.Types.LocationMarkerPos.Parser);
+    private readonly pbc::RepeatedField<global::Game.Protobuf.Types.LocationMarkerPos> locationMarkerList_ = new pbc::RepeatedField<global::Game.Protobuf.Types.LocationMarkerPos>();
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public pbc::RepeatedField<global::Game.Protobuf.Types.LocationMarkerPos> LocationMarkerList {
+      get { return locationMarkerList_; }
+    }
+
+    /// <summary>Field number for the "isExtraTimes" field.</summary>
+    public const int IsExtraTimesFieldNumber = 5;
+    private bool isExtraTimes_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public bool IsExtraTimes {
+      get { return isExtraTimes_; }
+      set {
+        isExtraTimes_ = value;
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -70,6 +134,11 @@ namespace Game.Protobuf.Types {
       if (ReferenceEquals(other, this)) {
         return true;
       }
+      if (StageId != other.StageId) return false;
+      if (ZoneId != other.ZoneId) return false;
+      if (StageMapId != other.StageMapId) return false;
+      if(!locationMarkerList_.Equals(other.locationMarkerList_)) return false;
+      if (IsExtraTimes != other.IsExtraTimes) return false;
       return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -77,6 +146,11 @@ namespace Game.Protobuf.Types {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override int GetHashCode() {
       int hash = 1;
+      if (StageId != 0) hash ^= StageId.GetHashCode();
+      if (ZoneId != 0UL) hash ^= ZoneId.GetHashCode();
+      if (StageMapId.Length != 0) hash ^= StageMapId.GetHashCode();
+      hash ^= locationMarkerList_.GetHashCode();
+      if (IsExtraTimes != false) hash ^= IsExtraTimes.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -95,6 +169,23 @@ namespace Game.Protobuf.Types {
     #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
       output.WriteRawMessage(this);
     #else
+      if (StageId != 0) {
+        output.WriteRawTag(8);
+        output.WriteUInt32(StageId);
+      }
+      if (ZoneId != 0UL) {
+        output.WriteRawTag(16);
+        output.WriteUInt64(ZoneId);
+      }
+      if (StageMapId.Length != 0) {
+        output.WriteRawTag(26);
+        output.WriteString(StageMapId);
+      }
+      locationMarkerList_.WriteTo(output, _repeated_locationMarkerList_codec);
+      if (IsExtraTimes != false) {
+        output.WriteRawTag(40);
+        output.WriteBool(IsExtraTimes);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(output);
       }
@@ -105,6 +196,23 @@ namespace Game.Protobuf.Types {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
+      if (StageId != 0) {
+        output.WriteRawTag(8);
+        output.WriteUInt32(StageId);
+      }
+      if (ZoneId != 0UL) {
+        output.WriteRawTag(16);
+        output.WriteUInt64(ZoneId);
+      }
+      if (StageMapId.Length != 0) {
+        output.WriteRawTag(26);
+        output.WriteString(StageMapId);
+      }
+      locationMarkerList_.WriteTo(ref output, _repeated_locationMarkerList_codec);
+      if (IsExtraTimes != false) {
+        output.WriteRawTag(40);
+        output.WriteBool(IsExtraTimes);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(ref output);
       }
@@ -115,6 +223,19 @@ namespace Game.Protobuf.Types {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public int CalculateSize() {
       int size = 0;
+      if (StageId != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(StageId);
+      }
+      if (ZoneId != 0UL) {
+        size += 1 + pb::CodedOutputStream.ComputeUInt64Size(ZoneId);
+      }
+      if (StageMapId.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(StageMapId);
+      }
+      size += locationMarkerList_.CalculateSize(_repeated_locationMarkerList_codec);
+      if (IsExtraTimes != false) {
+        size += 1 + 1;
+      }
       if (_unknownFields != null) {
         size += _unknownFields.CalculateSize();
       }
@@ -126,6 +247,19 @@ namespace Game.Protobuf.Types {
     public void MergeFrom(M2CEnterStage other) {
       if (other == null) {
         return;
+      }
+      if (other.StageId != 0) {
+        StageId = other.StageId;
+      }
+      if (other.ZoneId != 0UL) {
+        ZoneId = other.ZoneId;
+      }
+      if (other.StageMapId.Length != 0) {
+        StageMapId = other.StageMapId;
+      }
+      locationMarkerList_.Add(other.locationMarkerList_);
+      if (other.IsExtraTimes != false) {
+        IsExtraTimes = other.IsExtraTimes;
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
@@ -146,6 +280,26 @@ namespace Game.Protobuf.Types {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, input);
             break;
+          case 8: {
+            StageId = input.ReadUInt32();
+            break;
+          }
+          case 16: {
+            ZoneId = input.ReadUInt64();
+            break;
+          }
+          case 26: {
+            StageMapId = input.ReadString();
+            break;
+          }
+          case 34: {
+            locationMarkerList_.AddEntriesFrom(input, _repeated_locationMarkerList_codec);
+            break;
+          }
+          case 40: {
+            IsExtraTimes = input.ReadBool();
+            break;
+          }
         }
       }
     #endif
@@ -165,6 +319,26 @@ namespace Game.Protobuf.Types {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
+          case 8: {
+            StageId = input.ReadUInt32();
+            break;
+          }
+          case 16: {
+            ZoneId = input.ReadUInt64();
+            break;
+          }
+          case 26: {
+            StageMapId = input.ReadString();
+            break;
+          }
+          case 34: {
+            locationMarkerList_.AddEntriesFrom(ref input, _repeated_locationMarkerList_codec);
+            break;
+          }
+          case 40: {
+            IsExtraTimes = input.ReadBool();
+            break;
+          }
         }
       }
     }

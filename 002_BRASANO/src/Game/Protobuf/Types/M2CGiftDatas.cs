@@ -46,7 +46,8 @@ namespace Game.Protobuf.Types {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public M2CGiftDatas(M2CGiftDatas other) : this() {
-      giftDatas_ = other.giftDatas_.Clone();
+      giftData_ = other.giftData_.Clone();
+      isCollected_ = other.isCollected_;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
@@ -56,15 +57,27 @@ namespace Game.Protobuf.Types {
       return new M2CGiftDatas(this);
     }
 
-    /// <summary>Field number for the "giftDatas" field.</summary>
-    public const int GiftDatasFieldNumber = 1;
-    private static readonly pb::FieldCodec<global::Game.Protobuf.Types.M2CSingleGiftData> _repeated_giftDatas_codec
-        = pb::FieldCodec.ForMessage(10, global::Game.Protobuf.Types.M2CSingleGiftData.Parser);
-    private readonly pbc::RepeatedField<global::Game.Protobuf.Types.M2CSingleGiftData> giftDatas_ = new pbc::RepeatedField<global::Game.Protobuf.Types.M2CSingleGiftData>();
+    /// <summary>Field number for the "GiftData" field.</summary>
+    public const int GiftDataFieldNumber = 2;
+    private static readonly pb::FieldCodec<global::Game.Protobuf.Types.M2CSingleGiftData> _repeated_giftData_codec
+        = pb::FieldCodec.ForMessage(18, global::Game.Protobuf.Types.M2CSingleGiftData.Parser);
+    private readonly pbc::RepeatedField<global::Game.Protobuf.Types.M2CSingleGiftData> giftData_ = new pbc::RepeatedField<global::Game.Protobuf.Types.M2CSingleGiftData>();
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public pbc::RepeatedField<global::Game.Protobuf.Types.M2CSingleGiftData> GiftDatas {
-      get { return giftDatas_; }
+    public pbc::RepeatedField<global::Game.Protobuf.Types.M2CSingleGiftData> GiftData {
+      get { return giftData_; }
+    }
+
+    /// <summary>Field number for the "isCollected" field.</summary>
+    public const int IsCollectedFieldNumber = 3;
+    private bool isCollected_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public bool IsCollected {
+      get { return isCollected_; }
+      set {
+        isCollected_ = value;
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -82,7 +95,8 @@ namespace Game.Protobuf.Types {
       if (ReferenceEquals(other, this)) {
         return true;
       }
-      if(!giftDatas_.Equals(other.giftDatas_)) return false;
+      if(!giftData_.Equals(other.giftData_)) return false;
+      if (IsCollected != other.IsCollected) return false;
       return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -90,7 +104,8 @@ namespace Game.Protobuf.Types {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override int GetHashCode() {
       int hash = 1;
-      hash ^= giftDatas_.GetHashCode();
+      hash ^= giftData_.GetHashCode();
+      if (IsCollected != false) hash ^= IsCollected.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -109,7 +124,11 @@ namespace Game.Protobuf.Types {
     #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
       output.WriteRawMessage(this);
     #else
-      giftDatas_.WriteTo(output, _repeated_giftDatas_codec);
+      giftData_.WriteTo(output, _repeated_giftData_codec);
+      if (IsCollected != false) {
+        output.WriteRawTag(24);
+        output.WriteBool(IsCollected);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(output);
       }
@@ -120,7 +139,11 @@ namespace Game.Protobuf.Types {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
-      giftDatas_.WriteTo(ref output, _repeated_giftDatas_codec);
+      giftData_.WriteTo(ref output, _repeated_giftData_codec);
+      if (IsCollected != false) {
+        output.WriteRawTag(24);
+        output.WriteBool(IsCollected);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(ref output);
       }
@@ -131,7 +154,10 @@ namespace Game.Protobuf.Types {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public int CalculateSize() {
       int size = 0;
-      size += giftDatas_.CalculateSize(_repeated_giftDatas_codec);
+      size += giftData_.CalculateSize(_repeated_giftData_codec);
+      if (IsCollected != false) {
+        size += 1 + 1;
+      }
       if (_unknownFields != null) {
         size += _unknownFields.CalculateSize();
       }
@@ -144,7 +170,10 @@ namespace Game.Protobuf.Types {
       if (other == null) {
         return;
       }
-      giftDatas_.Add(other.giftDatas_);
+      giftData_.Add(other.giftData_);
+      if (other.IsCollected != false) {
+        IsCollected = other.IsCollected;
+      }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
@@ -164,8 +193,12 @@ namespace Game.Protobuf.Types {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, input);
             break;
-          case 10: {
-            giftDatas_.AddEntriesFrom(input, _repeated_giftDatas_codec);
+          case 18: {
+            giftData_.AddEntriesFrom(input, _repeated_giftData_codec);
+            break;
+          }
+          case 24: {
+            IsCollected = input.ReadBool();
             break;
           }
         }
@@ -187,8 +220,12 @@ namespace Game.Protobuf.Types {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
-          case 10: {
-            giftDatas_.AddEntriesFrom(ref input, _repeated_giftDatas_codec);
+          case 18: {
+            giftData_.AddEntriesFrom(ref input, _repeated_giftData_codec);
+            break;
+          }
+          case 24: {
+            IsCollected = input.ReadBool();
             break;
           }
         }

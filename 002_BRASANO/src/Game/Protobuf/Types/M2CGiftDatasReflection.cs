@@ -24,13 +24,14 @@ namespace Game.Protobuf.Types {
     static M2CGiftDatasReflection() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "ChJNMkNHaWZ0RGF0YXMucHJvdG8aEU0yQ01haWxEYXRhLnByb3RvIjUKDE0y",
-            "Q0dpZnREYXRhcxIlCglnaWZ0RGF0YXMYASADKAsyEi5NMkNTaW5nbGVHaWZ0",
-            "RGF0YUIWqgITR2FtZS5Qcm90b2J1Zi5UeXBlc2IGcHJvdG8z"));
+            "ChJNMkNHaWZ0RGF0YXMucHJvdG8aEU0yQ01haWxEYXRhLnByb3RvIkkKDE0y",
+            "Q0dpZnREYXRhcxIkCghHaWZ0RGF0YRgCIAMoCzISLk0yQ1NpbmdsZUdpZnRE",
+            "YXRhEhMKC2lzQ29sbGVjdGVkGAMgASgIQhaqAhNHYW1lLlByb3RvYnVmLlR5",
+            "cGVzYgZwcm90bzM="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { global::Game.Protobuf.Types.M2CMailDataReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {
-            new pbr::GeneratedClrTypeInfo(typeof(global::Game.Protobuf.Types.M2CGiftDatas), global::Game.Protobuf.Types.M2CGiftDatas.Parser, new[]{ "GiftDatas" }, null, null, null, null)
+            new pbr::GeneratedClrTypeInfo(typeof(global::Game.Protobuf.Types.M2CGiftDatas), global::Game.Protobuf.Types.M2CGiftDatas.Parser, new[]{ "GiftData", "IsCollected" }, null, null, null, null)
           }));
     }
     #endregion

@@ -47,9 +47,9 @@ namespace Game.Protobuf.Types {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public M2CGuildDepotDonate(M2CGuildDepotDonate other) : this() {
       donateResourceType_ = other.donateResourceType_;
-      addAmount_ = other.addAmount_;
       useGold_ = other.useGold_;
       canUseMultiCount_ = other.canUseMultiCount_;
+      addAmount_ = other.addAmount_;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
@@ -71,20 +71,8 @@ namespace Game.Protobuf.Types {
       }
     }
 
-    /// <summary>Field number for the "addAmount" field.</summary>
-    public const int AddAmountFieldNumber = 2;
-    private long addAmount_;
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public long AddAmount {
-      get { return addAmount_; }
-      set {
-        addAmount_ = value;
-      }
-    }
-
     /// <summary>Field number for the "useGold" field.</summary>
-    public const int UseGoldFieldNumber = 3;
+    public const int UseGoldFieldNumber = 2;
     private bool useGold_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
@@ -95,8 +83,8 @@ namespace Game.Protobuf.Types {
       }
     }
 
-    /// <summary>Field number for the "canUseMultiCount" field.</summary>
-    public const int CanUseMultiCountFieldNumber = 4;
+    /// <summary>Field number for the "can_use_multi_count" field.</summary>
+    public const int CanUseMultiCountFieldNumber = 3;
     private int canUseMultiCount_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
@@ -104,6 +92,18 @@ namespace Game.Protobuf.Types {
       get { return canUseMultiCount_; }
       set {
         canUseMultiCount_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "addAmount" field.</summary>
+    public const int AddAmountFieldNumber = 4;
+    private uint addAmount_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public uint AddAmount {
+      get { return addAmount_; }
+      set {
+        addAmount_ = value;
       }
     }
 
@@ -123,9 +123,9 @@ namespace Game.Protobuf.Types {
         return true;
       }
       if (DonateResourceType != other.DonateResourceType) return false;
-      if (AddAmount != other.AddAmount) return false;
       if (UseGold != other.UseGold) return false;
       if (CanUseMultiCount != other.CanUseMultiCount) return false;
+      if (AddAmount != other.AddAmount) return false;
       return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -134,9 +134,9 @@ namespace Game.Protobuf.Types {
     public override int GetHashCode() {
       int hash = 1;
       if (DonateResourceType != 0) hash ^= DonateResourceType.GetHashCode();
-      if (AddAmount != 0L) hash ^= AddAmount.GetHashCode();
       if (UseGold != false) hash ^= UseGold.GetHashCode();
       if (CanUseMultiCount != 0) hash ^= CanUseMultiCount.GetHashCode();
+      if (AddAmount != 0) hash ^= AddAmount.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -159,17 +159,17 @@ namespace Game.Protobuf.Types {
         output.WriteRawTag(8);
         output.WriteInt32(DonateResourceType);
       }
-      if (AddAmount != 0L) {
-        output.WriteRawTag(16);
-        output.WriteInt64(AddAmount);
-      }
       if (UseGold != false) {
-        output.WriteRawTag(24);
+        output.WriteRawTag(16);
         output.WriteBool(UseGold);
       }
       if (CanUseMultiCount != 0) {
-        output.WriteRawTag(32);
+        output.WriteRawTag(24);
         output.WriteInt32(CanUseMultiCount);
+      }
+      if (AddAmount != 0) {
+        output.WriteRawTag(32);
+        output.WriteUInt32(AddAmount);
       }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(output);
@@ -185,17 +185,17 @@ namespace Game.Protobuf.Types {
         output.WriteRawTag(8);
         output.WriteInt32(DonateResourceType);
       }
-      if (AddAmount != 0L) {
-        output.WriteRawTag(16);
-        output.WriteInt64(AddAmount);
-      }
       if (UseGold != false) {
-        output.WriteRawTag(24);
+        output.WriteRawTag(16);
         output.WriteBool(UseGold);
       }
       if (CanUseMultiCount != 0) {
-        output.WriteRawTag(32);
+        output.WriteRawTag(24);
         output.WriteInt32(CanUseMultiCount);
+      }
+      if (AddAmount != 0) {
+        output.WriteRawTag(32);
+        output.WriteUInt32(AddAmount);
       }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(ref output);
@@ -210,14 +210,14 @@ namespace Game.Protobuf.Types {
       if (DonateResourceType != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(DonateResourceType);
       }
-      if (AddAmount != 0L) {
-        size += 1 + pb::CodedOutputStream.ComputeInt64Size(AddAmount);
-      }
       if (UseGold != false) {
         size += 1 + 1;
       }
       if (CanUseMultiCount != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(CanUseMultiCount);
+      }
+      if (AddAmount != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(AddAmount);
       }
       if (_unknownFields != null) {
         size += _unknownFields.CalculateSize();
@@ -234,14 +234,14 @@ namespace Game.Protobuf.Types {
       if (other.DonateResourceType != 0) {
         DonateResourceType = other.DonateResourceType;
       }
-      if (other.AddAmount != 0L) {
-        AddAmount = other.AddAmount;
-      }
       if (other.UseGold != false) {
         UseGold = other.UseGold;
       }
       if (other.CanUseMultiCount != 0) {
         CanUseMultiCount = other.CanUseMultiCount;
+      }
+      if (other.AddAmount != 0) {
+        AddAmount = other.AddAmount;
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
@@ -267,15 +267,15 @@ namespace Game.Protobuf.Types {
             break;
           }
           case 16: {
-            AddAmount = input.ReadInt64();
-            break;
-          }
-          case 24: {
             UseGold = input.ReadBool();
             break;
           }
-          case 32: {
+          case 24: {
             CanUseMultiCount = input.ReadInt32();
+            break;
+          }
+          case 32: {
+            AddAmount = input.ReadUInt32();
             break;
           }
         }
@@ -302,15 +302,15 @@ namespace Game.Protobuf.Types {
             break;
           }
           case 16: {
-            AddAmount = input.ReadInt64();
-            break;
-          }
-          case 24: {
             UseGold = input.ReadBool();
             break;
           }
-          case 32: {
+          case 24: {
             CanUseMultiCount = input.ReadInt32();
+            break;
+          }
+          case 32: {
+            AddAmount = input.ReadUInt32();
             break;
           }
         }

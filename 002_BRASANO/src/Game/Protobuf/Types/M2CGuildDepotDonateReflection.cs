@@ -24,14 +24,14 @@ namespace Game.Protobuf.Types {
     static M2CGuildDepotDonateReflection() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "ChlNMkNHdWlsZERlcG90RG9uYXRlLnByb3RvIm8KE00yQ0d1aWxkRGVwb3RE",
-            "b25hdGUSGgoSZG9uYXRlUmVzb3VyY2VUeXBlGAEgASgFEhEKCWFkZEFtb3Vu",
-            "dBgCIAEoAxIPCgd1c2VHb2xkGAMgASgIEhgKEGNhblVzZU11bHRpQ291bnQY",
-            "BCABKAVCFqoCE0dhbWUuUHJvdG9idWYuVHlwZXNiBnByb3RvMw=="));
+            "ChlNMkNHdWlsZERlcG90RG9uYXRlLnByb3RvInIKE00yQ0d1aWxkRGVwb3RE",
+            "b25hdGUSGgoSZG9uYXRlUmVzb3VyY2VUeXBlGAEgASgFEg8KB3VzZUdvbGQY",
+            "AiABKAgSGwoTY2FuX3VzZV9tdWx0aV9jb3VudBgDIAEoBRIRCglhZGRBbW91",
+            "bnQYBCABKA1CFqoCE0dhbWUuUHJvdG9idWYuVHlwZXNiBnByb3RvMw=="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { },
           new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {
-            new pbr::GeneratedClrTypeInfo(typeof(global::Game.Protobuf.Types.M2CGuildDepotDonate), global::Game.Protobuf.Types.M2CGuildDepotDonate.Parser, new[]{ "DonateResourceType", "AddAmount", "UseGold", "CanUseMultiCount" }, null, null, null, null)
+            new pbr::GeneratedClrTypeInfo(typeof(global::Game.Protobuf.Types.M2CGuildDepotDonate), global::Game.Protobuf.Types.M2CGuildDepotDonate.Parser, new[]{ "DonateResourceType", "UseGold", "CanUseMultiCount", "AddAmount" }, null, null, null, null)
           }));
     }
     #endregion
