@@ -1,11 +1,24 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using ClientSystem;
+using Game.Module;
 using Game.Protobuf.Types;
+using Google.Protobuf.WellKnownTypes;
+using Main.Game.Shared.ErrorCode;
 using Main.Game.Shared.OpCode;
+using Selderen.CommandHandlerSystem;
 using Telveza.BaseServer.Net;
+using UnityEngine;
 using Xunit;
+using AppDomain = ILRuntime.Runtime.Enviorment.AppDomain;
 
-public class NetTests
+public class NetTests : IDisposable
 {
     [Fact]
     public void RequestAndReplyFramesAreReadBackByThePacketReader()
@@ -57,5 +70,180 @@ public class NetTests
         // Three bytes are too few to tell the size of the next frame.
         offset += count;
         Assert.Equal(-1, Packet.ParsePacketSize(received, offset, received.Length - offset));
+    }
+
+    // The map server's part: a listener on 127.0.0.1 that the program's own ServerConnector connects to.
+    readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+    readonly List<string> _log = new List<string>();
+    readonly List<ServerConnectorType> _connected = new List<ServerConnectorType>();
+    GameObject _root;
+    MapModule _map;
+    Socket _server;
+
+    // What the start has done when the map link comes up: GameConfigImpl holds the ServerConnectorSetting,
+    // NetSystem holds its NetSystemImp with the map connector (made as NetSystemImp.Connect makes it, less the
+    // loading window, which needs the UI system), NetSystem's Update pumps it each frame, and the built-in
+    // MapModule is attached (ModuleManager would also make the script part's modules, not loaded here).
+    void ConnectMapServer()
+    {
+        StandInEngine.Init();
+        Application.logMessageReceivedThreaded += OnLog;
+        EventNote.Add<ServerConnectorType>((int)NetworkEvents.ConeccteComplete, OnConnected);
+        _root = new GameObject("NetTests");
+        var config = _root.AddComponent<GameConfigImpl>();
+        config.Init(null);
+        typeof(GameConfigImpl).GetProperty("ServerSetting").SetValue(config, ScriptableObject.CreateInstance<ServerConnectorSetting>());
+        var net = new NetSystemImp();
+        SetStatic(typeof(NetSystem), "_instance", net);
+        _map = new MapModule(null, _root.AddComponent<NetSystem>());
+        var connector = new ServerConnector(ServerConnectorType.MapServer, 30000000L);
+        net._ServerList.Add(connector);
+        _map.Attach();
+
+        _listener.Start();
+        connector.DoConnect("127.0.0.1", ((IPEndPoint)_listener.LocalEndpoint).Port);
+        Accept();
+    }
+
+    void OnLog(string message, string stackTrace, LogType type) { lock (_log) _log.Add(message); }
+    void OnConnected(ServerConnectorType type) => _connected.Add(type);
+    bool Logged(string text) { lock (_log) return _log.Any(m => m.Contains(text)); }
+
+    void Accept()
+    {
+        // Frames run while waiting: an await on the test's thread (a pool thread holding the engine's
+        // context) goes on in the frame, as on the engine's main thread.
+        Assert.True(Pump(() => _listener.Pending()));
+        _server = _listener.AcceptSocket();
+        Assert.True(Pump(() => _connected.Count > 0), string.Join("\n", _log));
+        _connected.Clear();
+    }
+
+    static bool Pump(Func<bool> done)
+    {
+        for (var clock = Stopwatch.StartNew(); !done(); Thread.Sleep(2))
+        {
+            if (clock.ElapsedMilliseconds > 5000)
+                return false;
+            StandInEngine.RunFrame();
+        }
+        return true;
+    }
+
+    Packet ReadFrame()
+    {
+        var frame = new byte[2];
+        Assert.True(Pump(() => _server.Available >= 2), string.Join("\n", _log));
+        _server.Receive(frame);
+        Array.Resize(ref frame, 2 + BitConverter.ToUInt16(frame, 0));
+        Assert.True(Pump(() => _server.Available >= frame.Length - 2));
+        _server.Receive(frame, 2, frame.Length - 2, SocketFlags.None);
+        return new Packet(frame, 0, frame.Length);
+    }
+
+    void Send(ushort opcode, int id, int result, Google.Protobuf.IMessage message, int cut = int.MaxValue)
+    {
+        var packet = new Packet(opcode);
+        packet.Write(id);
+        packet.Write(result);
+        packet.Write(message);
+        var bytes = packet.ToArray();
+        _server.Send(bytes.Array, bytes.Offset, Math.Min(cut, bytes.Count), SocketFlags.None);
+    }
+
+    static void SetStatic(System.Type type, string name, object value)
+    {
+        type.GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, value);
+    }
+
+    // The script part's module query, as it answers once a character has logged in.
+    public static class LoggedInModuleQuery
+    {
+        public static ulong CharacterID() => 1001;
+    }
+
+    [Fact]
+    public void TypedGMCommandGoesToTheMapServerAsAGMInstructionRequestAndItsReplyIsLogged()
+    {
+        ConnectMapServer();
+        var domain = new AppDomain();
+        domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(LoggedInModuleQuery));
+        SetStatic(typeof(HotFixSystem), "appdomain", domain);
+        _root.AddComponent<GMInstruction>();
+
+        // As the console runs a typed line: the [CommandHandler] method of that name, its words converted.
+        CommandHandlers.HandleCommand("addresource 2 5 3000000000");
+
+        var request = ReadFrame();
+        Assert.Equal((ushort)MapServerOpCode.C2M_GMInstruction, request.Opcode);
+        int rpcId = request.ReadInt32();
+        var sent = request.ReadMessage<C2MGMInstruction>();
+        Assert.Equal("addresource", sent.MethodName);
+        Assert.Equal(new[] { "2", "5", "3000000000" }, sent.Parameters);
+
+        // The RPC reply, matched by its id: a refusal is logged with the method name and the code.
+        Send((ushort)MapServerToClientOpCode.M2C_GMInstruction, rpcId, 0, new M2CGMInstruction { MethodName = "addresource", ErrorCode = 7 });
+        Assert.True(Pump(() => Logged("addresource 7")));
+    }
+
+    [Fact]
+    public void MapLinkSendsFramedRequestsAndDispatchesRepliesByRpcIdAndByRegisteredOpcode()
+    {
+        ConnectMapServer();
+
+        // CityEntry's time sync: [u16 size][u16 opcode][i32 rpc id][u16 length][body], answered by rpc id.
+        NetSystem.C2MSyncServerTime();
+        var request = ReadFrame();
+        Assert.Equal((ushort)MapServerOpCode.C2M_SyncServerTime, request.Opcode);
+        int rpcId = request.ReadInt32();
+        Assert.True(rpcId >= 1);
+        var sent = request.ReadMessage<C2MSyncServerTime>();
+        var serverTime = Timestamp.FromDateTime(DateTime.UtcNow.AddHours(1));
+        Send((ushort)MapServerToClientOpCode.M2C_SyncServerTime, rpcId, 0, new M2CSyncServerTime { RequestTime = sent.RequestTime, ServerTime = serverTime });
+
+        // A reply on an opcode MapModule registered goes to its handler.
+        Send((ushort)MapServerToClientOpCode.M2C_BlockUpdate, 0, 0, new M2CBlockUpdateReply { AreaId = 42 });
+
+        Assert.True(Pump(() => _map.CurrentAreaId == 42));
+        Assert.InRange(TimeUtility.ServerDiffMSec, 3590000, 3600000);
+        TimeUtility.SetServerTimeDiff(DateTime.UtcNow);
+    }
+
+    [Fact]
+    public void ErrorRepliesUnknownOpcodesAndAFrameCutByAClosedConnectionReachNoHandler()
+    {
+        ConnectMapServer();
+        Send((ushort)MapServerToClientOpCode.M2C_BlockUpdate, 0, 0, new M2CBlockUpdateReply { AreaId = 6 });
+        // A nonzero result goes to the module's ProcessErrorCode, not to the handler.
+        Send((ushort)MapServerToClientOpCode.M2C_BlockUpdate, 0, (int)ErrorCode.Map_TroopHeroCountNotValid, new M2CBlockUpdateReply { AreaId = 5 });
+        // An opcode nobody registered is taken as an RPC reply; an id nobody waits for is logged.
+        Send(12345, 99, 0, new M2CBlockUpdateReply { AreaId = 4 });
+        Assert.True(Pump(() => Logged("RpcId的callback: 99")));
+        Assert.Equal(6, _map.CurrentAreaId);
+
+        // The server closes after half a frame: the connector connects again and reads the next frame whole.
+        Send((ushort)MapServerToClientOpCode.M2C_BlockUpdate, 0, 0, new M2CBlockUpdateReply { AreaId = 7 }, cut: 9);
+        _server.Close();
+        Accept();
+        Send((ushort)MapServerToClientOpCode.M2C_BlockUpdate, 0, 0, new M2CBlockUpdateReply { AreaId = 8 });
+        Assert.True(Pump(() => _map.CurrentAreaId == 8));
+    }
+
+    public void Dispose()
+    {
+        _server?.Dispose();
+        _listener.Stop();
+        if (_root == null)
+            return;
+        _map.Detach();
+        // NetSystem.OnDestroy drops the link; the connector's last call (OnDisconnect) runs before the next test.
+        UnityEngine.Object.DestroyImmediate(_root);
+        Pump(() => Logged("disconnected from server"));
+        StandInEngine.RunFrame();
+        EventNote.Remove<ServerConnectorType>((int)NetworkEvents.ConeccteComplete, OnConnected);
+        Application.logMessageReceivedThreaded -= OnLog;
+        SetStatic(typeof(NetSystem), "_instance", null);
+        SetStatic(typeof(GameConfig), "s_instance", null);
+        SetStatic(typeof(HotFixSystem), "appdomain", null);
     }
 }

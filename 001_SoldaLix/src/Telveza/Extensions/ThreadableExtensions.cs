@@ -84,11 +84,12 @@ namespace Telveza.Extensions
         // WaitOne()
         public static AsyncResultAwaitable<bool> WaitOneThreadable(this ManualResetEvent event_)
         {
-            // WaitOne blocks, so it runs on a worker thread through the delegate's BeginInvoke,
-            // and EndInvoke yields its bool.
+            // WaitOne blocks, so it runs on a worker thread as a task holding the awaiter as its
+            // state (.NET has no delegate BeginInvoke), and the task's Result yields its bool.
             var func = new Func<bool>(event_.WaitOne);
-            var awaiter = new AsyncResultAwaiter<bool>(func.EndInvoke);
-            var ar = func.BeginInvoke(AsyncResultAwaiter<bool>.OnCallback, awaiter);
+            var awaiter = new AsyncResultAwaiter<bool>(r => ((Task<bool>)r).Result);
+            IAsyncResult ar = Task.Factory.StartNew(state => func(), awaiter);
+            ((Task)ar).ContinueWith(AsyncResultAwaiter<bool>.OnCallback);
             // A synchronous completion is published here as well as by the callback. OnResult acts
             // only on the first call.
             if (ar != null && ar.CompletedSynchronously)
