@@ -216,8 +216,9 @@ public class NetTests : IDisposable
         Send((ushort)MapServerToClientOpCode.M2C_BlockUpdate, 0, 0, new M2CBlockUpdateReply { AreaId = 6 });
         // A nonzero result goes to the module's ProcessErrorCode, not to the handler.
         Send((ushort)MapServerToClientOpCode.M2C_BlockUpdate, 0, (int)ErrorCode.Map_TroopHeroCountNotValid, new M2CBlockUpdateReply { AreaId = 5 });
-        // An opcode nobody registered is taken as an RPC reply; an id nobody waits for is logged.
-        Send(12345, 99, 0, new M2CBlockUpdateReply { AreaId = 4 });
+        // An opcode nobody registered is taken as an RPC reply; an id nobody waits for is logged. This frame is
+        // longer than the receive block and than the short header allows ([u16 size | 0x8000][u16 size]...).
+        Send(12345, 99, 0, new M2CGMInstruction { MethodName = new string('x', 40000) });
         Assert.True(Pump(() => Logged("RpcId的callback: 99")));
         Assert.Equal(6, _map.CurrentAreaId);
 
@@ -231,7 +232,6 @@ public class NetTests : IDisposable
 
     public void Dispose()
     {
-        _server?.Dispose();
         _listener.Stop();
         if (_root == null)
             return;
@@ -240,6 +240,7 @@ public class NetTests : IDisposable
         UnityEngine.Object.DestroyImmediate(_root);
         Pump(() => Logged("disconnected from server"));
         StandInEngine.RunFrame();
+        _server.Dispose();
         EventNote.Remove<ServerConnectorType>((int)NetworkEvents.ConeccteComplete, OnConnected);
         Application.logMessageReceivedThreaded -= OnLog;
         SetStatic(typeof(NetSystem), "_instance", null);

@@ -102,9 +102,9 @@ namespace Telveza.BaseServer.Net
         public Packet(ushort opCode)
         {
             _position = 0;
-            // The first 4 bytes are reserved for a short header, and the opcode sits in the last 2
-            // of them. ToArray relies on this reserve.
-            _buffer = new ArraySegment<byte>(new byte[DefaultPacketSize], HeaderSizeConst.Short, DefaultPacketSize - HeaderSizeConst.Short);
+            // The first 6 bytes are reserved for a long header (a short one uses the last 4), and
+            // the opcode sits in the last 2 of them. ToArray relies on this reserve.
+            _buffer = new ArraySegment<byte>(new byte[DefaultPacketSize], HeaderSizeConst.Long, DefaultPacketSize - HeaderSizeConst.Long);
             Opcode = opCode;
         }
 
