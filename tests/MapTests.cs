@@ -1,5 +1,13 @@
 using System.Collections.Generic;
+using System.Reflection;
 using BRASANO.Game.Utility;
+using AssetLoader;
+using BRASANO.Game;
+using GameEngine.Data.Client;
+using BRASANO.Game.Avatar;
+using BRASANO.Game.Map;
+using Game.Protobuf.Entity;
+using Game.Protobuf.Types;
 using UnityEngine;
 using Xunit;
 
@@ -33,5 +41,153 @@ public class MapTests
         Assert.Equal(new[] { castle }, hidden);
         Assert.True(visibility.IsVisible(new Vector3(1560f, 0f, 1540f)));
         Assert.False(visibility.IsVisibleById(castle));
+    }
+
+    [Fact]
+    public void EntityAddMessagesPutACastleAndATroopOnTheMapAndARemoveTakesOneOff()
+    {
+        StandInEngine.Init();
+        var map = WorldMap.Open();
+        try
+        {
+            // One M2C_ENTITY_ADD with a castle, one with a troop, as the map server sends them.
+            var castleAdd = new M2CEntityAdd { AreaId = 7, Castle = new CastleDataToClient { Serial = 1001, PlayerId = 42, PlayerName = "Castle", Position = new MapPosition { X = 310, Y = 290 }, Soldier = new SoldierData(), LevelData = new M2CEntityLevelData { Level = 3 }, UnderAttackData = new UnderAttackData(), WallData = new WallData(), BuffState = new AllBuffStateData() } };
+            var troopAdd = new M2CEntityAdd { AreaId = 7, Troop = new TroopDataToClient { Serial = 2001, PlayerId = 42, PlayerName = "Troop", Position = new MapPosition { X = 320, Y = 280 }, Soldier = new SoldierData { SoldierId = 11, SoldierMax = 500 }, UnderAttackData = new UnderAttackData(), BuffState = new AllBuffStateData() } };
+            // EntityManagerModule.OnRecvEntityAdd turns each into its unit info and tells the map.
+            EventNote.Invoke(4159, UnitInfoFactory.GenerateCastleInfoByData(castleAdd.Castle));
+            EventNote.Invoke(4160, UnitInfoFactory.GenerateTroopInfoByData(troopAdd.Troop));
+
+            var castle = Assert.IsType<CastleUnit>(map.UnitRoot.GetUnit(1001));
+            var troop = Assert.IsType<TroopUnit>(map.UnitRoot.GetUnit(2001));
+            Assert.Equal(new Vector3(310f, 0f, 290f), castle.Transform.position);
+            Assert.Equal(new Vector3(320f, 0f, 280f), troop.Transform.position);
+
+            EventNote.Invoke(4156, 2001UL, EntityRemoveReason.Disappear);
+            StandInEngine.RunFrame();
+            Assert.Null(map.UnitRoot.GetUnit(2001));
+            Assert.Same(castle, map.UnitRoot.GetUnit(1001));
+        }
+        finally
+        {
+            map.Close();
+        }
+    }
+
+    // The world map scene as MapEntry holds it: the main camera, the unit pool with the unit templates
+    // its prefab carries, the unit root and the map message handler, each given the entry.
+    sealed class WorldMap : MapEntry
+    {
+        static FieldInfo Static(System.Type type, string name) => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
+        static readonly FieldInfo HotFixDomain = Static(typeof(HotFixSystem), "appdomain");
+
+        public static WorldMap Open()
+        {
+            // The script side's module query (ILModuleQuery, which NetSystem hands to ModuleQueryAdapter
+            // after login): the signed-in player 42, in no guild and no country.
+            var domain = new ILRuntime.Runtime.Enviorment.AppDomain();
+            domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(SignedInPlayer));
+            HotFixDomain.SetValue(null, domain);
+            new ModuleQueryAdapter(null).SetILModuleQuery(new SignedInPlayer());
+            // What ClientSystemBase.InitGameProcess has set up before the map: the asset profiles (the
+            // engine's [RuntimeInitializeOnLoadMethod]), the loader adapters, then the sub-systems the map
+            // units use, the form system holding the table rows they read.
+            typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            AssetRequests.DoInitBuiltin();
+            var system = new GameObject("ClientSystem").AddComponent<ClientSystemBase>();
+            Static(typeof(ClientSystemBase), "_instance").SetValue(null, system);
+            typeof(ClientSystemBase).GetMethod("InitLoaderAdapt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(system, null);
+            system.AddSubSystem<FormSystem>();
+            var settings = FormSystem.Table.CommonSettingsTable;
+            settings.Rows.Add(new CommonSettings { Id = 101, Value = 2f });
+            settings.Rows.Add(new CommonSettings { Id = 102, Value = 6f });
+            settings.InitMap();
+            FormSystem.Table.SoldierTable.Rows.Add(new Soldier { Id = 11, HumanModel = "soldier_11" });
+            FormSystem.Table.SoldierTable.InitMap();
+            FormSystem.Table.SoldierFormatTable.Rows.Add(new SoldierFormat { Id = 1, Name = "format_1" });
+            FormSystem.Table.SoldierFormatTable.InitMap();
+            system.AddSubSystem<UIFramework.UISystem>();
+            system.AddSubSystem<EffectSystem>();
+            system.AddSubSystem<AvatarUnitManager>();
+            system.AddSubSystem<AvatarObjectManager>();
+            var render = system.AddSubSystem<RenderSystem>();
+            var config = system.AddSubSystem<ClientSystem.GameConfigImpl>();
+            // WorldHUDManager, RenderSystem and the game config get their canvas template and settings
+            // once patching has made them loadable: here the manager has no canvas (nothing is drawn),
+            // the building display pool is empty and the battle setting holds its defaults.
+            var battle = ScriptableObject.CreateInstance<BattleSetting>();
+            battle.TroopBattleUnitSetting = new BattleSetting.BattleUnitSetting();
+            config.GetType().GetProperty("BattleSetting").SetValue(config, battle);
+            // The map data as GameConfigImpl reads it from its files, all zero: plain ground everywhere.
+            var zero = new Google.FlatBuffers.ByteBuffer(new byte[64]);
+            foreach (var (y, x) in Cells(ClientSystem.GameConfig.MapBlockDatas))
+                ClientSystem.GameConfig.MapBlockDatas[y, x].__init(0, zero);
+            foreach (var (y, x) in Cells(ClientSystem.GameConfig.MapAttributeDatas))
+                ClientSystem.GameConfig.MapAttributeDatas[y, x].__init(0, zero);
+            Static(typeof(WorldHUDManager), "_instance").SetValue(null, new GameObject("WorldHUDManager").AddComponent<WorldHUDManager>());
+            typeof(RenderSystem).GetField("_buildingDisplayManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(render, new BuildingDisplayManager(ScriptableObject.CreateInstance<BuildingDisplaySetting>()));
+
+            var map = new GameObject("MapEntry").AddComponent<WorldMap>();
+            map.entryComponentList = new List<IGameEntryComponent>();
+            var camera = new GameObject("MapSceneCamera").AddComponent<UnityEngine.Camera>();
+            camera.transform.SetPositionAndRotation(new Vector3(3000f, 100f, 3000f), Quaternion.Euler(90f, 0f, 0f));
+
+            var pool = new GameObject("UnitPool").AddComponent<UnitPool>();
+            pool.troopTemplate = Template<TroopUnit>(pool);
+            pool.castleTemplate = Template<CastleUnit>(pool);
+            pool.cityTemplate = Template<CityUnit>(pool);
+            pool.resourceNodeTemplate = Template<ResourceNodeUnit>(pool);
+            pool.rallyTemplate = Template<RallyUnit>(pool);
+            pool.npcTemplate = Template<NpcUnit>(pool);
+            pool.scoutTemplate = Template<ScoutUnit>(pool);
+            pool.collectTemplate = Template<CollectUnit>(pool);
+            pool.guildBuildingUnitTemplate = Template<GuildBuildingUnit>(pool);
+            map._unitPool = map.Hold(pool);
+            map._unitRoot = map.Hold(new GameObject("UnitRoot").AddComponent<UnitRoot>());
+            map._unitRoot.ResetCameraData(camera, 120, 120, 40, 40);
+            map.Hold(new GameObject("MapMessageHandler").AddComponent<MapMessageHandler>());
+            map.Hold(new GameObject("WorldUnitSelectionController").AddComponent<WorldUnitSelectionController>());
+            return map;
+        }
+
+        static IEnumerable<(int, int)> Cells(System.Array grid)
+        {
+            for (int y = 0; y < grid.GetLength(0); y++)
+                for (int x = 0; x < grid.GetLength(1); x++)
+                    yield return (y, x);
+        }
+
+        static T Template<T>(UnitPool pool) where T : Component
+        {
+            var template = new GameObject(typeof(T).Name).AddComponent<T>();
+            template.transform.SetParent(pool.transform);
+            return template;
+        }
+
+        T Hold<T>(T component) where T : MonoBehaviour, IGameEntryComponent
+        {
+            entryComponentList.Add(component);
+            component.transform.SetParent(transform);
+            component.InitByEntry(this);
+            return component;
+        }
+
+        public void Close()
+        {
+            foreach (var component in entryComponentList)
+                component.ReleaseWithCallback();
+            Destroy(gameObject);
+            HotFixDomain.SetValue(null, null);
+            Static(typeof(WorldHUDManager), "_instance").SetValue(null, null);
+            ClientSystemBase.ReleaseClientSystem();
+        }
+    }
+
+    public class SignedInPlayer
+    {
+        public ulong CharacterID() => 42;
+        public uint GuildId() => 0;
+        public uint CountryId() => 0;
+        public bool IsMine(ulong id) => id == 42;
+        public bool IsGuildLeaderId(ulong id) => false;
     }
 }
