@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using BRASANO.Game.Utility;
 using AssetLoader;
@@ -7,7 +8,10 @@ using GameEngine.Data.Client;
 using BRASANO.Game.Avatar;
 using BRASANO.Game.Map;
 using Game.Protobuf.Entity;
+using Game.Module;
 using Game.Protobuf.Types;
+using Main.Game.Shared.OpCode;
+using Telveza.BaseServer.Net;
 using UnityEngine;
 using Xunit;
 
@@ -50,19 +54,19 @@ public class MapTests
         var map = WorldMap.Open();
         try
         {
-            // One M2C_ENTITY_ADD with a castle, one with a troop, as the map server sends them.
-            var castleAdd = new M2CEntityAdd { AreaId = 7, Castle = new CastleDataToClient { Serial = 1001, PlayerId = 42, PlayerName = "Castle", Position = new MapPosition { X = 310, Y = 290 }, Soldier = new SoldierData(), LevelData = new M2CEntityLevelData { Level = 3 }, UnderAttackData = new UnderAttackData(), WallData = new WallData(), BuffState = new AllBuffStateData() } };
-            var troopAdd = new M2CEntityAdd { AreaId = 7, Troop = new TroopDataToClient { Serial = 2001, PlayerId = 42, PlayerName = "Troop", Position = new MapPosition { X = 320, Y = 280 }, Soldier = new SoldierData { SoldierId = 11, SoldierMax = 500 }, UnderAttackData = new UnderAttackData(), BuffState = new AllBuffStateData() } };
-            // EntityManagerModule.OnRecvEntityAdd turns each into its unit info and tells the map.
-            EventNote.Invoke(4159, UnitInfoFactory.GenerateCastleInfoByData(castleAdd.Castle));
-            EventNote.Invoke(4160, UnitInfoFactory.GenerateTroopInfoByData(troopAdd.Troop));
+            // One M2C_ENTITY_ADD with a castle, one with a troop, as the map server frames them.
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Castle = new CastleDataToClient { Serial = 1001, PlayerId = 42, PlayerName = "Castle", Position = new MapPosition { X = 310, Y = 290 }, Soldier = new SoldierData(), LevelData = new M2CEntityLevelData { Level = 3 }, UnderAttackData = new UnderAttackData(), WallData = new WallData(), BuffState = new AllBuffStateData() } });
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = new TroopDataToClient { Serial = 2001, PlayerId = 43, PlayerName = "Troop", Position = new MapPosition { X = 320, Y = 280 }, Soldier = new SoldierData { SoldierId = 11, SoldierMax = 500 }, UnderAttackData = new UnderAttackData(), BuffState = new AllBuffStateData() } });
 
             var castle = Assert.IsType<CastleUnit>(map.UnitRoot.GetUnit(1001));
             var troop = Assert.IsType<TroopUnit>(map.UnitRoot.GetUnit(2001));
             Assert.Equal(new Vector3(310f, 0f, 290f), castle.Transform.position);
             Assert.Equal(new Vector3(320f, 0f, 280f), troop.Transform.position);
+            // The castle of the signed-in player (42) is known as the player's own.
+            Assert.Equal(1001UL, map.UnitRoot.PlayerCastleId);
+            Assert.Equal(1001UL, map.Entities.MyCastleSerial);
 
-            EventNote.Invoke(4156, 2001UL, EntityRemoveReason.Disappear);
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_REMOVE, new M2CEntityRemove { Serial = 2001, PlayerId = 43, AreaId = 7, Reason = EntityRemoveReason.Disappear });
             StandInEngine.RunFrame();
             Assert.Null(map.UnitRoot.GetUnit(2001));
             Assert.Same(castle, map.UnitRoot.GetUnit(1001));
@@ -73,10 +77,22 @@ public class MapTests
         }
     }
 
+    // A map server message as the connector hands it on: [rpc id][error code 0][protobuf body].
+    static void Receive(EntityManagerModule module, MapServerToClientOpCode opCode, Google.Protobuf.IMessage message)
+    {
+        var packet = new Packet((ushort)opCode);
+        packet.Write(0);
+        packet.Write(0);
+        packet.Write(message);
+        var frame = packet.ToArray().ToArray();
+        module.RecivePack(ServerConnectorType.MapServer, (ushort)opCode, new Packet(frame, 0, frame.Length), NetPackType.MessagePack);
+    }
+
     // The world map scene as MapEntry holds it: the main camera, the unit pool with the unit templates
     // its prefab carries, the unit root and the map message handler, each given the entry.
     sealed class WorldMap : MapEntry
     {
+        public EntityManagerModule Entities;
         static FieldInfo Static(System.Type type, string name) => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
         static readonly FieldInfo HotFixDomain = Static(typeof(HotFixSystem), "appdomain");
 
@@ -126,7 +142,18 @@ public class MapTests
             Static(typeof(WorldHUDManager), "_instance").SetValue(null, new GameObject("WorldHUDManager").AddComponent<WorldHUDManager>());
             typeof(RenderSystem).GetField("_buildingDisplayManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(render, new BuildingDisplayManager(ScriptableObject.CreateInstance<BuildingDisplaySetting>()));
 
+            // NetSystem with its map server connector (not connected) and the entity module, attached as
+            // ModuleManager attaches it.
+            var net = (NetSystem)system.AddSubSystem<NetSystem>();
+            var connectors = new NetSystemImp();
+            connectors._ServerList.Add(new ServerConnector(ServerConnectorType.MapServer));
+            Static(typeof(NetSystem), "_instance").SetValue(null, connectors);
+            config.GetType().GetProperty("ServerSetting").SetValue(config, ScriptableObject.CreateInstance<ServerConnectorSetting>());
+            var entities = new EntityManagerModule(null, net);
+            entities.Attach();
+
             var map = new GameObject("MapEntry").AddComponent<WorldMap>();
+            map.Entities = entities;
             map.entryComponentList = new List<IGameEntryComponent>();
             var camera = new GameObject("MapSceneCamera").AddComponent<UnityEngine.Camera>();
             camera.transform.SetPositionAndRotation(new Vector3(3000f, 100f, 3000f), Quaternion.Euler(90f, 0f, 0f));
@@ -176,6 +203,8 @@ public class MapTests
             foreach (var component in entryComponentList)
                 component.ReleaseWithCallback();
             Destroy(gameObject);
+            Entities.Detach();
+            Static(typeof(NetSystem), "_instance").SetValue(null, null);
             HotFixDomain.SetValue(null, null);
             Static(typeof(WorldHUDManager), "_instance").SetValue(null, null);
             ClientSystemBase.ReleaseClientSystem();
