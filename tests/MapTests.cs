@@ -55,7 +55,7 @@ public class MapTests
         try
         {
             // One M2C_ENTITY_ADD with a castle, one with a troop, as the map server frames them.
-            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Castle = new CastleDataToClient { Serial = 1001, PlayerId = 42, PlayerName = "Castle", Position = new MapPosition { X = 310, Y = 290 }, Soldier = new SoldierData(), LevelData = new M2CEntityLevelData { Level = 3 }, UnderAttackData = new UnderAttackData(), WallData = new WallData(), BuffState = new AllBuffStateData() } });
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Castle = Castle(1001, 42, 310, 290) });
             Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = new TroopDataToClient { Serial = 2001, PlayerId = 43, PlayerName = "Troop", Position = new MapPosition { X = 320, Y = 280 }, Soldier = new SoldierData { SoldierId = 11, SoldierMax = 500 }, UnderAttackData = new UnderAttackData(), BuffState = new AllBuffStateData() } });
 
             var castle = Assert.IsType<CastleUnit>(map.UnitRoot.GetUnit(1001));
@@ -76,6 +76,45 @@ public class MapTests
             map.Close();
         }
     }
+
+    [Fact]
+    public void ASecondAddOfAnIdReplacesItsUnitAndRemovesOfAnUnknownIdOrOfThePlayersCastleChangeNothing()
+    {
+        StandInEngine.Init();
+        var map = WorldMap.Open();
+        try
+        {
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Castle = Castle(1001, 42, 310, 290) });
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Castle = Castle(1002, 43, 350, 250) });
+            StandInEngine.RunFrame();
+
+            // The server sends castle 1002 again (moved): one castle 1002 stays, at the new place.
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Castle = Castle(1002, 43, 370, 260) });
+            StandInEngine.RunFrame();
+            var castles = new List<IUnit>();
+            map.UnitRoot.GetUnitsByType(UnitType.Castle, castles);
+            Assert.Equal(2, castles.Count);
+            Assert.Equal(new Vector3(370f, 0f, 260f), map.UnitRoot.GetUnit(1002)?.Transform.position);
+
+            // A remove for an id the map never had, and one for the player's own castle.
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_REMOVE, new M2CEntityRemove { Serial = 9999, PlayerId = 43, AreaId = 7, Reason = EntityRemoveReason.Dead });
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_REMOVE, new M2CEntityRemove { Serial = 1001, PlayerId = 42, AreaId = 7, Reason = EntityRemoveReason.Dead });
+            StandInEngine.RunFrame();
+            map.UnitRoot.GetUnitsByType(UnitType.Castle, castles);
+            Assert.Equal(2, castles.Count);
+            Assert.NotNull(map.UnitRoot.GetUnit(1001));
+        }
+        finally
+        {
+            map.Close();
+        }
+    }
+
+    static CastleDataToClient Castle(ulong serial, uint player, int x, int y) => new CastleDataToClient
+    {
+        Serial = serial, PlayerId = player, PlayerName = "Castle" + serial, Position = new MapPosition { X = x, Y = y },
+        Soldier = new SoldierData(), LevelData = new M2CEntityLevelData { Level = 3 }, UnderAttackData = new UnderAttackData(), WallData = new WallData(), BuffState = new AllBuffStateData(),
+    };
 
     // A map server message as the connector hands it on: [rpc id][error code 0][protobuf body].
     static void Receive(EntityManagerModule module, MapServerToClientOpCode opCode, Google.Protobuf.IMessage message)

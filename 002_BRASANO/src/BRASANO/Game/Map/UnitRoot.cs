@@ -171,11 +171,13 @@ namespace BRASANO.Game.Map
         }
 
         /// <summary>
-        /// Returns false, and changes nothing, if the id is already registered. Attaching a unit
-        /// that is still queued for detach cancels the pending detach.
+        /// Returns false, and changes nothing, if the id is already registered. A unit of the same
+        /// id still queued for detach (the Create* handlers queue the old one) is detached first.
         /// </summary>
         public bool Attach(IUnit unit)
         {
+            if (_idToDetachingUnitDic.TryGetValue(unit.Id, out var detaching))
+                Detach(unit.Id, detaching.Value, true);
             if (_idToUnitDic.ContainsKey(unit.Id))
                 return false;
             var lln = _units.AddLast(unit);
