@@ -56,7 +56,7 @@ public class MapTests
         {
             // One M2C_ENTITY_ADD with a castle, one with a troop, as the map server frames them.
             Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Castle = Castle(1001, 42, 310, 290) });
-            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = new TroopDataToClient { Serial = 2001, PlayerId = 43, PlayerName = "Troop", Position = new MapPosition { X = 320, Y = 280 }, Soldier = new SoldierData { SoldierId = 11, SoldierMax = 500 }, UnderAttackData = new UnderAttackData(), BuffState = new AllBuffStateData() } });
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = Troop(2001, 43, 320, 280) });
 
             var castle = Assert.IsType<CastleUnit>(map.UnitRoot.GetUnit(1001));
             var troop = Assert.IsType<TroopUnit>(map.UnitRoot.GetUnit(2001));
@@ -114,6 +114,54 @@ public class MapTests
     {
         Serial = serial, PlayerId = player, PlayerName = "Castle" + serial, Position = new MapPosition { X = x, Y = y },
         Soldier = new SoldierData(), LevelData = new M2CEntityLevelData { Level = 3 }, UnderAttackData = new UnderAttackData(), WallData = new WallData(), BuffState = new AllBuffStateData(),
+    };
+
+    [Fact]
+    public void AMarchingTroopIsPlacedAlongItsPathByProgressAndTimeAndStopsWhereTheServerSays()
+    {
+        StandInEngine.Init();
+        var map = WorldMap.Open();
+        try
+        {
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = Troop(2001, 43, 100, 100) });
+            var troop = (TroopUnit)map.UnitRoot.GetUnit(2001);
+
+            // A path of two legs, 10 east then 20 north (30 long), with 15 of it marched: halfway up
+            // the first quarter of the second leg.
+            var march = new MovingStateData { Serial = 2001, Active = true, Speed = 0f, Progress = 15f, CurPos = new MapPosition { X = 100, Y = 100 } };
+            march.Paths.Add(new PathPosition { X = 100, Y = 100 });
+            march.Paths.Add(new PathPosition { X = 110, Y = 100 });
+            march.Paths.Add(new PathPosition { X = 110, Y = 120 });
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_MOVING_STATE, march);
+            Assert.Equal(new Vector3(110f, 0.1f, 105f), troop.Transform.position);
+            Assert.Equal(UnitStateType.Move, troop.Info.State);
+
+            // The progress at the end of the first leg, now marching 50 a second: the next frames
+            // move the troop on by the time since, along the second leg.
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_MOVING_PROGRESS, new MovingProgressData { Serial = 2001, Speed = 50f, Progress = 10f });
+            Assert.InRange(troop.Transform.position.z, 100f, 101f);
+            System.Threading.Thread.Sleep(100);
+            StandInEngine.RunFrame();
+            Assert.Equal(110f, troop.Transform.position.x);
+            Assert.InRange(troop.Transform.position.z, 104f, 120f);
+
+            // Progress past the end keeps it on the last point; a stop puts it where the server says.
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_MOVING_PROGRESS, new MovingProgressData { Serial = 2001, Speed = 0f, Progress = 45f });
+            Assert.Equal(new Vector3(110f, 0.1f, 120f), troop.Transform.position);
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_MOVING_STATE, new MovingStateData { Serial = 2001, Active = false, CurPos = new MapPosition { X = 108, Y = 117 } });
+            Assert.Equal(new Vector3(108f, 0.1f, 117f), troop.Transform.position);
+            Assert.NotEqual(UnitStateType.Move, troop.Info.State);
+        }
+        finally
+        {
+            map.Close();
+        }
+    }
+
+    static TroopDataToClient Troop(ulong serial, uint player, int x, int y) => new TroopDataToClient
+    {
+        Serial = serial, PlayerId = player, PlayerName = "Troop" + serial, Position = new MapPosition { X = x, Y = y },
+        Soldier = new SoldierData { SoldierId = 11, SoldierMax = 500 }, UnderAttackData = new UnderAttackData(), BuffState = new AllBuffStateData(),
     };
 
     // A map server message as the connector hands it on: [rpc id][error code 0][protobuf body].
