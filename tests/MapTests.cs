@@ -1,15 +1,15 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using BRASANO.Game.Utility;
 using AssetLoader;
 using BRASANO.Game;
-using GameEngine.Data.Client;
 using BRASANO.Game.Avatar;
 using BRASANO.Game.Map;
-using Game.Protobuf.Entity;
+using BRASANO.Game.Utility;
 using Game.Module;
+using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
+using GameEngine.Data.Client;
 using Main.Game.Shared.OpCode;
 using Telveza.BaseServer.Net;
 using UnityEngine;
@@ -78,7 +78,7 @@ public class MapTests
     }
 
     [Fact]
-    public void ASecondAddOfAnIdReplacesItsUnitAndRemovesOfAnUnknownIdOrOfThePlayersCastleChangeNothing()
+    public void ASecondAddReplacesTheUnitRemovesOfAnUnknownIdOrThePlayersCastleChangeNothingAndATroopMarchesAlongItsPath()
     {
         StandInEngine.Init();
         var map = WorldMap.Open();
@@ -103,26 +103,8 @@ public class MapTests
             map.UnitRoot.GetUnitsByType(UnitType.Castle, castles);
             Assert.Equal(2, castles.Count);
             Assert.NotNull(map.UnitRoot.GetUnit(1001));
-        }
-        finally
-        {
-            map.Close();
-        }
-    }
 
-    static CastleDataToClient Castle(ulong serial, uint player, int x, int y) => new CastleDataToClient
-    {
-        Serial = serial, PlayerId = player, PlayerName = "Castle" + serial, Position = new MapPosition { X = x, Y = y },
-        Soldier = new SoldierData(), LevelData = new M2CEntityLevelData { Level = 3 }, UnderAttackData = new UnderAttackData(), WallData = new WallData(), BuffState = new AllBuffStateData(),
-    };
-
-    [Fact]
-    public void AMarchingTroopIsPlacedAlongItsPathByProgressAndTimeAndStopsWhereTheServerSays()
-    {
-        StandInEngine.Init();
-        var map = WorldMap.Open();
-        try
-        {
+            // A troop marching along its path.
             Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = Troop(2001, 43, 100, 100) });
             var troop = (TroopUnit)map.UnitRoot.GetUnit(2001);
 
@@ -158,6 +140,12 @@ public class MapTests
         }
     }
 
+    static CastleDataToClient Castle(ulong serial, uint player, int x, int y) => new CastleDataToClient
+    {
+        Serial = serial, PlayerId = player, PlayerName = "Castle" + serial, Position = new MapPosition { X = x, Y = y },
+        Soldier = new SoldierData(), LevelData = new M2CEntityLevelData { Level = 3 }, UnderAttackData = new UnderAttackData(), WallData = new WallData(), BuffState = new AllBuffStateData(),
+    };
+
     static TroopDataToClient Troop(ulong serial, uint player, int x, int y) => new TroopDataToClient
     {
         Serial = serial, PlayerId = player, PlayerName = "Troop" + serial, Position = new MapPosition { X = x, Y = y },
@@ -175,11 +163,14 @@ public class MapTests
         module.RecivePack(ServerConnectorType.MapServer, (ushort)opCode, new Packet(frame, 0, frame.Length), NetPackType.MessagePack);
     }
 
-    // The world map scene as MapEntry holds it: the main camera, the unit pool with the unit templates
-    // its prefab carries, the unit root and the map message handler, each given the entry.
+    // The client systems the map rests on, the entity module on the map server connection, and the
+    // world map scene as MapEntry holds it: the main camera, the unit pool with the unit templates its
+    // prefab carries, the unit root, the message handler and the selection controller, each given the
+    // entry (the asset loader that MapEntry.LoadEntryElement goes through is not run here).
     sealed class WorldMap : MapEntry
     {
         public EntityManagerModule Entities;
+        UnityEngine.Camera _camera;
         static FieldInfo Static(System.Type type, string name) => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
         static readonly FieldInfo HotFixDomain = Static(typeof(HotFixSystem), "appdomain");
 
@@ -242,7 +233,8 @@ public class MapTests
             var map = new GameObject("MapEntry").AddComponent<WorldMap>();
             map.Entities = entities;
             map.entryComponentList = new List<IGameEntryComponent>();
-            var camera = new GameObject("MapSceneCamera").AddComponent<UnityEngine.Camera>();
+            // The camera looks down far from the units: none is in view, so no model or HUD is loaded.
+            var camera = map._camera = new GameObject("MapSceneCamera").AddComponent<UnityEngine.Camera>();
             camera.transform.SetPositionAndRotation(new Vector3(3000f, 100f, 3000f), Quaternion.Euler(90f, 0f, 0f));
 
             var pool = new GameObject("UnitPool").AddComponent<UnitPool>();
@@ -262,6 +254,8 @@ public class MapTests
             map.Hold(new GameObject("WorldUnitSelectionController").AddComponent<WorldUnitSelectionController>());
             return map;
         }
+
+        static GameObject WorldHUDManagerObject() => ((WorldHUDManager)Static(typeof(WorldHUDManager), "_instance").GetValue(null)).gameObject;
 
         static IEnumerable<(int, int)> Cells(System.Array grid)
         {
@@ -289,11 +283,13 @@ public class MapTests
         {
             foreach (var component in entryComponentList)
                 component.ReleaseWithCallback();
-            Destroy(gameObject);
             Entities.Detach();
+            DestroyImmediate(_camera.gameObject);
+            DestroyImmediate(WorldHUDManagerObject());
+            DestroyImmediate(gameObject);
             Static(typeof(NetSystem), "_instance").SetValue(null, null);
-            HotFixDomain.SetValue(null, null);
             Static(typeof(WorldHUDManager), "_instance").SetValue(null, null);
+            HotFixDomain.SetValue(null, null);
             ClientSystemBase.ReleaseClientSystem();
         }
     }
