@@ -1,5 +1,17 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using AssetLoader;
+using BRASANO.Game;
+using BRASANO.Game.Avatar;
+using BRASANO.Game.Map;
 using BRASANO.Game.Utility;
+using Game.Module;
+using Game.Protobuf.Entity;
+using Game.Protobuf.Types;
+using GameEngine.Data.Client;
+using Main.Game.Shared.OpCode;
+using Telveza.BaseServer.Net;
 using UnityEngine;
 using Xunit;
 
@@ -33,5 +45,261 @@ public class MapTests
         Assert.Equal(new[] { castle }, hidden);
         Assert.True(visibility.IsVisible(new Vector3(1560f, 0f, 1540f)));
         Assert.False(visibility.IsVisibleById(castle));
+    }
+
+    [Fact]
+    public void EntityAddMessagesPutACastleAndATroopOnTheMapAndARemoveTakesOneOff()
+    {
+        StandInEngine.Init();
+        var map = WorldMap.Open();
+        try
+        {
+            // One M2C_ENTITY_ADD with a castle, one with a troop, as the map server frames them.
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Castle = Castle(1001, 42, 310, 290) });
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = Troop(2001, 43, 320, 280) });
+
+            var castle = Assert.IsType<CastleUnit>(map.UnitRoot.GetUnit(1001));
+            var troop = Assert.IsType<TroopUnit>(map.UnitRoot.GetUnit(2001));
+            Assert.Equal(new Vector3(310f, 0f, 290f), castle.Transform.position);
+            Assert.Equal(new Vector3(320f, 0f, 280f), troop.Transform.position);
+            // The castle of the signed-in player (42) is known as the player's own.
+            Assert.Equal(1001UL, map.UnitRoot.PlayerCastleId);
+            Assert.Equal(1001UL, map.Entities.MyCastleSerial);
+
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_REMOVE, new M2CEntityRemove { Serial = 2001, PlayerId = 43, AreaId = 7, Reason = EntityRemoveReason.Disappear });
+            StandInEngine.RunFrame();
+            Assert.Null(map.UnitRoot.GetUnit(2001));
+            Assert.Same(castle, map.UnitRoot.GetUnit(1001));
+        }
+        finally
+        {
+            map.Close();
+        }
+    }
+
+    [Fact]
+    public void ASecondAddReplacesTheUnitRemovesOfAnUnknownIdOrThePlayersCastleChangeNothingAndATroopMarchesAlongItsPath()
+    {
+        StandInEngine.Init();
+        var map = WorldMap.Open();
+        try
+        {
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Castle = Castle(1001, 42, 310, 290) });
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Castle = Castle(1002, 43, 350, 250) });
+            StandInEngine.RunFrame();
+
+            // The server sends castle 1002 again (moved): one castle 1002 stays, at the new place.
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Castle = Castle(1002, 43, 370, 260) });
+            StandInEngine.RunFrame();
+            var castles = new List<IUnit>();
+            map.UnitRoot.GetUnitsByType(UnitType.Castle, castles);
+            Assert.Equal(2, castles.Count);
+            Assert.Equal(new Vector3(370f, 0f, 260f), map.UnitRoot.GetUnit(1002)?.Transform.position);
+
+            // A remove for an id the map never had, and one for the player's own castle.
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_REMOVE, new M2CEntityRemove { Serial = 9999, PlayerId = 43, AreaId = 7, Reason = EntityRemoveReason.Dead });
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_REMOVE, new M2CEntityRemove { Serial = 1001, PlayerId = 42, AreaId = 7, Reason = EntityRemoveReason.Dead });
+            StandInEngine.RunFrame();
+            map.UnitRoot.GetUnitsByType(UnitType.Castle, castles);
+            Assert.Equal(2, castles.Count);
+            Assert.NotNull(map.UnitRoot.GetUnit(1001));
+
+            // A troop marching along its path.
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = Troop(2001, 43, 100, 100) });
+            var troop = (TroopUnit)map.UnitRoot.GetUnit(2001);
+
+            // A path of two legs, 10 east then 20 north (30 long), with 15 of it marched: halfway up
+            // the first quarter of the second leg.
+            var march = new MovingStateData { Serial = 2001, Active = true, Speed = 0f, Progress = 15f, CurPos = new MapPosition { X = 100, Y = 100 } };
+            march.Paths.Add(new PathPosition { X = 100, Y = 100 });
+            march.Paths.Add(new PathPosition { X = 110, Y = 100 });
+            march.Paths.Add(new PathPosition { X = 110, Y = 120 });
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_MOVING_STATE, march);
+            Assert.Equal(new Vector3(110f, 0.1f, 105f), troop.Transform.position);
+            Assert.Equal(UnitStateType.Move, troop.Info.State);
+
+            // The progress at the end of the first leg, now marching 50 a second: the next frames
+            // move the troop on by the time since, along the second leg.
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_MOVING_PROGRESS, new MovingProgressData { Serial = 2001, Speed = 50f, Progress = 10f });
+            Assert.InRange(troop.Transform.position.z, 100f, 101f);
+            System.Threading.Thread.Sleep(100);
+            StandInEngine.RunFrame();
+            Assert.Equal(110f, troop.Transform.position.x);
+            Assert.InRange(troop.Transform.position.z, 104f, 120f);
+
+            // Progress past the end keeps it on the last point; a stop puts it where the server says.
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_MOVING_PROGRESS, new MovingProgressData { Serial = 2001, Speed = 0f, Progress = 45f });
+            Assert.Equal(new Vector3(110f, 0.1f, 120f), troop.Transform.position);
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_MOVING_STATE, new MovingStateData { Serial = 2001, Active = false, CurPos = new MapPosition { X = 108, Y = 117 } });
+            Assert.Equal(new Vector3(108f, 0.1f, 117f), troop.Transform.position);
+            Assert.NotEqual(UnitStateType.Move, troop.Info.State);
+        }
+        finally
+        {
+            map.Close();
+        }
+    }
+
+    static CastleDataToClient Castle(ulong serial, uint player, int x, int y) => new CastleDataToClient
+    {
+        Serial = serial, PlayerId = player, PlayerName = "Castle" + serial, Position = new MapPosition { X = x, Y = y },
+        Soldier = new SoldierData(), LevelData = new M2CEntityLevelData { Level = 3 }, UnderAttackData = new UnderAttackData(), WallData = new WallData(), BuffState = new AllBuffStateData(),
+    };
+
+    static TroopDataToClient Troop(ulong serial, uint player, int x, int y) => new TroopDataToClient
+    {
+        Serial = serial, PlayerId = player, PlayerName = "Troop" + serial, Position = new MapPosition { X = x, Y = y },
+        Soldier = new SoldierData { SoldierId = 11, SoldierMax = 500 }, UnderAttackData = new UnderAttackData(), BuffState = new AllBuffStateData(),
+    };
+
+    // A map server message as the connector hands it on: [rpc id][error code 0][protobuf body].
+    static void Receive(EntityManagerModule module, MapServerToClientOpCode opCode, Google.Protobuf.IMessage message)
+    {
+        var packet = new Packet((ushort)opCode);
+        packet.Write(0);
+        packet.Write(0);
+        packet.Write(message);
+        var frame = packet.ToArray().ToArray();
+        module.RecivePack(ServerConnectorType.MapServer, (ushort)opCode, new Packet(frame, 0, frame.Length), NetPackType.MessagePack);
+    }
+
+    // The client systems the map rests on, the entity module on the map server connection, and the
+    // world map scene as MapEntry holds it: the main camera, the unit pool with the unit templates its
+    // prefab carries, the unit root, the message handler and the selection controller, each given the
+    // entry (the asset loader that MapEntry.LoadEntryElement goes through is not run here).
+    sealed class WorldMap : MapEntry
+    {
+        public EntityManagerModule Entities;
+        UnityEngine.Camera _camera;
+        static FieldInfo Static(System.Type type, string name) => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
+        static readonly FieldInfo HotFixDomain = Static(typeof(HotFixSystem), "appdomain");
+
+        public static WorldMap Open()
+        {
+            // The script side's module query (ILModuleQuery, which NetSystem hands to ModuleQueryAdapter
+            // after login): the signed-in player 42, in no guild and no country.
+            var domain = new ILRuntime.Runtime.Enviorment.AppDomain();
+            domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(SignedInPlayer));
+            HotFixDomain.SetValue(null, domain);
+            new ModuleQueryAdapter(null).SetILModuleQuery(new SignedInPlayer());
+            // What ClientSystemBase.InitGameProcess has set up before the map: the asset profiles (the
+            // engine's [RuntimeInitializeOnLoadMethod]), the loader adapters, then the sub-systems the map
+            // units use, the form system holding the table rows they read.
+            typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            AssetRequests.DoInitBuiltin();
+            var system = new GameObject("ClientSystem").AddComponent<ClientSystemBase>();
+            Static(typeof(ClientSystemBase), "_instance").SetValue(null, system);
+            typeof(ClientSystemBase).GetMethod("InitLoaderAdapt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(system, null);
+            system.AddSubSystem<FormSystem>();
+            var settings = FormSystem.Table.CommonSettingsTable;
+            settings.Rows.Add(new CommonSettings { Id = 101, Value = 2f });
+            settings.Rows.Add(new CommonSettings { Id = 102, Value = 6f });
+            settings.InitMap();
+            FormSystem.Table.SoldierTable.Rows.Add(new Soldier { Id = 11, HumanModel = "soldier_11" });
+            FormSystem.Table.SoldierTable.InitMap();
+            FormSystem.Table.SoldierFormatTable.Rows.Add(new SoldierFormat { Id = 1, Name = "format_1" });
+            FormSystem.Table.SoldierFormatTable.InitMap();
+            system.AddSubSystem<UIFramework.UISystem>();
+            system.AddSubSystem<EffectSystem>();
+            system.AddSubSystem<AvatarUnitManager>();
+            system.AddSubSystem<AvatarObjectManager>();
+            var render = system.AddSubSystem<RenderSystem>();
+            var config = system.AddSubSystem<ClientSystem.GameConfigImpl>();
+            // WorldHUDManager, RenderSystem and the game config get their canvas template and settings
+            // once patching has made them loadable: here the manager has no canvas (nothing is drawn),
+            // the building display pool is empty and the battle setting holds its defaults.
+            var battle = ScriptableObject.CreateInstance<BattleSetting>();
+            battle.TroopBattleUnitSetting = new BattleSetting.BattleUnitSetting();
+            config.GetType().GetProperty("BattleSetting").SetValue(config, battle);
+            // The map data as GameConfigImpl reads it from its files, all zero: plain ground everywhere.
+            var zero = new Google.FlatBuffers.ByteBuffer(new byte[64]);
+            foreach (var (y, x) in Cells(ClientSystem.GameConfig.MapBlockDatas))
+                ClientSystem.GameConfig.MapBlockDatas[y, x].__init(0, zero);
+            foreach (var (y, x) in Cells(ClientSystem.GameConfig.MapAttributeDatas))
+                ClientSystem.GameConfig.MapAttributeDatas[y, x].__init(0, zero);
+            Static(typeof(WorldHUDManager), "_instance").SetValue(null, new GameObject("WorldHUDManager").AddComponent<WorldHUDManager>());
+            typeof(RenderSystem).GetField("_buildingDisplayManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(render, new BuildingDisplayManager(ScriptableObject.CreateInstance<BuildingDisplaySetting>()));
+
+            // NetSystem with its map server connector (not connected) and the entity module, attached as
+            // ModuleManager attaches it.
+            var net = (NetSystem)system.AddSubSystem<NetSystem>();
+            var connectors = new NetSystemImp();
+            connectors._ServerList.Add(new ServerConnector(ServerConnectorType.MapServer));
+            Static(typeof(NetSystem), "_instance").SetValue(null, connectors);
+            config.GetType().GetProperty("ServerSetting").SetValue(config, ScriptableObject.CreateInstance<ServerConnectorSetting>());
+            var entities = new EntityManagerModule(null, net);
+            entities.Attach();
+
+            var map = new GameObject("MapEntry").AddComponent<WorldMap>();
+            map.Entities = entities;
+            map.entryComponentList = new List<IGameEntryComponent>();
+            // The camera looks down far from the units: none is in view, so no model or HUD is loaded.
+            var camera = map._camera = new GameObject("MapSceneCamera").AddComponent<UnityEngine.Camera>();
+            camera.transform.SetPositionAndRotation(new Vector3(3000f, 100f, 3000f), Quaternion.Euler(90f, 0f, 0f));
+
+            var pool = new GameObject("UnitPool").AddComponent<UnitPool>();
+            pool.troopTemplate = Template<TroopUnit>(pool);
+            pool.castleTemplate = Template<CastleUnit>(pool);
+            pool.cityTemplate = Template<CityUnit>(pool);
+            pool.resourceNodeTemplate = Template<ResourceNodeUnit>(pool);
+            pool.rallyTemplate = Template<RallyUnit>(pool);
+            pool.npcTemplate = Template<NpcUnit>(pool);
+            pool.scoutTemplate = Template<ScoutUnit>(pool);
+            pool.collectTemplate = Template<CollectUnit>(pool);
+            pool.guildBuildingUnitTemplate = Template<GuildBuildingUnit>(pool);
+            map._unitPool = map.Hold(pool);
+            map._unitRoot = map.Hold(new GameObject("UnitRoot").AddComponent<UnitRoot>());
+            map._unitRoot.ResetCameraData(camera, 120, 120, 40, 40);
+            map.Hold(new GameObject("MapMessageHandler").AddComponent<MapMessageHandler>());
+            map.Hold(new GameObject("WorldUnitSelectionController").AddComponent<WorldUnitSelectionController>());
+            return map;
+        }
+
+        static GameObject WorldHUDManagerObject() => ((WorldHUDManager)Static(typeof(WorldHUDManager), "_instance").GetValue(null)).gameObject;
+
+        static IEnumerable<(int, int)> Cells(System.Array grid)
+        {
+            for (int y = 0; y < grid.GetLength(0); y++)
+                for (int x = 0; x < grid.GetLength(1); x++)
+                    yield return (y, x);
+        }
+
+        static T Template<T>(UnitPool pool) where T : Component
+        {
+            var template = new GameObject(typeof(T).Name).AddComponent<T>();
+            template.transform.SetParent(pool.transform);
+            return template;
+        }
+
+        T Hold<T>(T component) where T : MonoBehaviour, IGameEntryComponent
+        {
+            entryComponentList.Add(component);
+            component.transform.SetParent(transform);
+            component.InitByEntry(this);
+            return component;
+        }
+
+        public void Close()
+        {
+            foreach (var component in entryComponentList)
+                component.ReleaseWithCallback();
+            Entities.Detach();
+            DestroyImmediate(_camera.gameObject);
+            DestroyImmediate(WorldHUDManagerObject());
+            DestroyImmediate(gameObject);
+            Static(typeof(NetSystem), "_instance").SetValue(null, null);
+            Static(typeof(WorldHUDManager), "_instance").SetValue(null, null);
+            HotFixDomain.SetValue(null, null);
+            ClientSystemBase.ReleaseClientSystem();
+        }
+    }
+
+    public class SignedInPlayer
+    {
+        public ulong CharacterID() => 42;
+        public uint GuildId() => 0;
+        public uint CountryId() => 0;
+        public bool IsMine(ulong id) => id == 42;
+        public bool IsGuildLeaderId(ulong id) => false;
     }
 }
