@@ -119,7 +119,7 @@ public class NetTests : IDisposable
         _connected.Clear();
     }
 
-    static bool Pump(Func<bool> done)
+    internal static bool Pump(Func<bool> done)
     {
         for (var clock = Stopwatch.StartNew(); !done(); Thread.Sleep(2))
         {
@@ -130,14 +130,16 @@ public class NetTests : IDisposable
         return true;
     }
 
-    Packet ReadFrame()
+    Packet ReadFrame() => ReadFrame(_server);
+
+    internal static Packet ReadFrame(Socket server)
     {
         var frame = new byte[2];
-        Assert.True(Pump(() => _server.Available >= 2), string.Join("\n", _log));
-        _server.Receive(frame);
+        Assert.True(Pump(() => server.Available >= 2));
+        server.Receive(frame);
         Array.Resize(ref frame, 2 + BitConverter.ToUInt16(frame, 0));
-        Assert.True(Pump(() => _server.Available >= frame.Length - 2));
-        _server.Receive(frame, 2, frame.Length - 2, SocketFlags.None);
+        Assert.True(Pump(() => server.Available >= frame.Length - 2));
+        server.Receive(frame, 2, frame.Length - 2, SocketFlags.None);
         return new Packet(frame, 0, frame.Length);
     }
 

@@ -275,6 +275,7 @@ namespace UIFramework
                     }
                     break;
                 case SystemEventID.RequestServerListSuccess:
+                case SystemEventID.RequestCharacterInfoSuccess:
                     RefreshServerInfo();
                     break;
             }
