@@ -272,6 +272,30 @@ public class LoginTests : IDisposable
         Assert.True(UISystem.IsWndVisible("WndForm_LoadingShort"));
     }
 
+    [Fact]
+    public void TheLoginKindGoesTokenFirstThenCharacterIdThenGuestOrSession()
+    {
+        EnterGame(4);
+        void Again(Action login, string kind)
+        {
+            _server.Close();
+            ScriptNetSystem.Calls.Clear();
+            login();
+            Accept();
+            Assert.Equal(new[] { kind }, ScriptNetSystem.Calls);
+        }
+        // No saved token: a guest login. The platform's session token (MarsLogin) drops the link and logs in with it.
+        Assert.Equal(new[] { "guest 4" }, ScriptNetSystem.Calls);
+        Again(() => LoginSystem.MarsLogin("session-1"), "session 4 0 session-1");
+        // The tokens of a login reply win over the session on the next connect.
+        LoginSystem.UpdateToken("token-2", "again-2");
+        Again(() => NetSystem.Reconnect(ServerConnectorType.MapServer), "token 4 0 token-2 again-2");
+        // A staff login by character id, once the tokens are cleared.
+        LoginSystem.ClearToken();
+        NetSystem.DisconnectAll();
+        Again(() => LoginSystem.CharacterIdLogin(77), "character 4 77");
+    }
+
     static Transform SystemWindow() => GameObject.Find("WndForm_SystemWindows").transform;
 
     [Fact]
