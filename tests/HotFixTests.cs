@@ -38,14 +38,16 @@ public class HotFixTests
 
     // The dll reaches the game as an asset at HotFixSystem.DLL_PATH; here a bundle holding it (a zip, as the
     // stand-in reads bundles) gives the TextAsset, and the engine's built-in asset list carries it to the loader.
-    static TextAsset DllAsset()
+    static TextAsset DllAsset() => BundledAsset(HotFixSystem.DLL_PATH, BuildScriptAssembly());
+
+    internal static TextAsset BundledAsset(string path, byte[] bytes)
     {
         var zip = new MemoryStream();
         using (var archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
-        using (var entry = archive.CreateEntry(HotFixSystem.DLL_PATH).Open())
-            entry.Write(BuildScriptAssembly());
+        using (var entry = archive.CreateEntry(path).Open())
+            entry.Write(bytes);
         var bundle = AssetBundle.LoadFromMemory(zip.ToArray());
-        var asset = bundle.LoadAsset<TextAsset>(HotFixSystem.DLL_PATH);
+        var asset = bundle.LoadAsset<TextAsset>(path);
         bundle.Unload(false);
         return asset;
     }

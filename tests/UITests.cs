@@ -13,7 +13,7 @@ public class UITests
     // runner), then what ClientSystemBase.InitGameProcess does before the first window: the loader
     // adapters, then UISystem, whose DoSystemInit loads GUI_Root and the sorting layers; then it
     // waits for IsReady. ReleaseClientSystem takes it all down again.
-    static void StartUISystem()
+    internal static ClientSystemBase StartUISystem()
     {
         StandInEngine.Init();
         typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
@@ -25,6 +25,7 @@ public class UITests
         typeof(ClientSystemBase).GetMethod("InitLoaderAdapt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(system, null);
         system.AddSubSystem<UISystem>();
         Assert.True(StandInEngine.RunUntil(() => UISystem.IsReady, 100));
+        return system;
     }
 
     static T Wnd<T>() where T : UIWnd => GameObject.Find(typeof(T).Name)?.GetComponent<T>();

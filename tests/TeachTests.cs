@@ -1,0 +1,272 @@
+using System.Collections.Generic;
+using System.Reflection;
+using GuidingSystem;
+using Reddot;
+using TeachingSystem;
+using UIFramework;
+using UnityEngine;
+using Xunit;
+
+public class TeachTests
+{
+    static FieldInfo Static(System.Type type, string name) => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
+
+    // The script side's net calls (ILNetSystem, to which NetSystem hands every C2M request): what the map server is told.
+    public class ScriptNetSystem
+    {
+        public static readonly List<string> Sent = new List<string>();
+        public static void C2MTeachingStep(string step, bool start) => Sent.Add(step + (start ? " start" : " end"));
+        public static void C2MFinishGroup(int groupId, bool skip) => Sent.Add("finish " + groupId + (skip ? " skip" : ""));
+        public static void C2MGetGroupReward(int groupId) => Sent.Add("reward " + groupId);
+    }
+
+    // The teach window (a script window in the game): it keeps the steps it is opened with and the teaching calls it gets.
+    sealed class TeachWindow : UIWnd, ITeachingUI
+    {
+        public readonly List<TeachingGroupStep> Shown = new List<TeachingGroupStep>();
+        public readonly List<string> Calls = new List<string>();
+        protected override void DoOpen(IUIData uiData) { if (uiData is TeachingStepUIData data) Shown.Add(data.SourceStep); }
+        protected override void DoDestroy() { }
+        protected override void AutoInitComponentMembers() { }
+        protected override void AutoInitUIEvent() { }
+        protected override void InitUIWnd(IUIData data) { }
+        public override void ModuleNotify(int ev, IModuleNotifyData data = null) { }
+        public override void NotifyUIEvent(int ev, object data = null) { }
+        public override string GetWndID() => UINameConst.WndForm_Teach;
+        public void TriggerEnterScene(string sceneName) { }
+        public void TriggerClipEnd(string clipName) { }
+        public void TriggerWndInFinish(string wndFormName) { }
+        public void TriggerLockActionEndEvent(TeachLockActionEndEvent ev) { }
+        public void TriggerFreeActionEndEvent(TeachFreeActionEndEvent ev) { }
+        public void TriggerCloseEvent(TeachingCloseEvent ev, ITeachingCloseEventArg arg = null) { }
+        public void OnTriggerSuccessWaitExecuteGroup() => Calls.Add("triggered");
+        public void OnWaitExecuteGroupEmptyEndTeach() => Calls.Add("end");
+        public void OnCancelTeaching() => Calls.Add("cancel");
+        public void LockOperation() => Calls.Add("lock");
+        public void OnFinishNowTeachingGroup() => Calls.Add("group finished");
+        public void OnFinishAllForceTeachingGroup() => Calls.Add("all forced finished");
+        public void OnExecuteGroupFirstStep() => Calls.Add("first step");
+    }
+
+    // The teaching groups as TeachingSetting.asset holds them: 11 (the last forced one) starts on entering the city;
+    // 12 starts there too once 11 is finished, its first step finishing the group; 13 is hidden.
+    const string Setting = """
+        { "LastForceTeachingGroup": 11, "_groups": [
+          { "_teachID": 11, "Trigger": { "TriggerType": "EnterScene", "Name": "GameCity" }, "Steps": [ { "StepType": "Talk" }, { "StepType": "Arrow" } ] },
+          { "_teachID": 12, "NeedPreGroup": true, "PreGroupID": 11, "Trigger": { "TriggerType": "EnterScene", "Name": "GameCity" },
+            "Steps": [ { "StepType": "Talk", "FinishGroup": true }, { "StepType": "FreeAction" } ] },
+          { "_teachID": 13, "HideGroup": true, "Trigger": { "TriggerType": "EnterScene", "Name": "GameCity" }, "Steps": [ { "StepType": "Talk" } ] } ] }
+        """;
+
+    // What the game has up when a tutorial can start: the client systems with the UI, the script side, the map server
+    // connection (teaching lowers its retries), the teaching and guide systems, which load their settings at PatchDone,
+    // and the teach window, loaded hidden and handed to both as ClientSystemBase does once the city is entered.
+    static TeachWindow StartTeaching(List<BuiltInAsset> assets)
+    {
+        var system = UITests.StartUISystem();
+        var domain = new ILRuntime.Runtime.Enviorment.AppDomain();
+        domain.LoadedTypes["ILNetSystem"] = domain.GetType(typeof(ScriptNetSystem));
+        Static(typeof(HotFixSystem), "appdomain").SetValue(null, domain);
+        ScriptNetSystem.Sent.Clear();
+        var connectors = new NetSystemImp();
+        connectors._ServerList.Add(new ServerConnector(ServerConnectorType.MapServer));
+        Static(typeof(NetSystem), "_instance").SetValue(null, connectors);
+
+        var setting = ScriptableObject.CreateInstance<TeachingSetting>();
+        Resources.PopulateFromJson(setting, Setting);
+        var window = StandInEngine.CreateAssetObject(UINameConst.WndForm_Teach);
+        window.AddComponent<Canvas>();
+        window.AddComponent<TeachWindow>();
+        assets.Add(new BuiltInAsset { AssetPath = "Assets/Res/Setting/TeachingSetting.asset", obj = setting });
+        assets.Add(new BuiltInAsset { AssetPath = "Assets/Res/Setting/GuidingSetting.asset", obj = ScriptableObject.CreateInstance<GuidingSetting>() });
+        assets.Add(new BuiltInAsset { AssetPath = "Assets/Resources/UI/WndForm_Teach.prefab", obj = window });
+        Builtins.AddRange(assets);
+
+        system.AddSubSystem<TeachSystem>().EnterFlow(ClientSystemFlow.PatchDone);
+        system.AddSubSystem<GuideSystem>().EnterFlow(ClientSystemFlow.PatchDone);
+        TeachWindow teach = null;
+        UISystem.LoadWnd(UINameConst.WndForm_Teach, false, null, wnd =>
+        {
+            TeachSystem.OnTeachUILoaded(wnd);
+            GuideSystem.OnGuideUILoaded(wnd);
+            teach = (TeachWindow)wnd;
+        });
+        Assert.True(StandInEngine.RunUntil(() => teach != null, 100));
+        return teach;
+    }
+
+    static List<BuiltInAsset> Builtins => Resources.Load<BuiltinInfo>("Config/EssentialBuiltinInfo").BuiltinAssets;
+
+    static void StopTeaching(List<BuiltInAsset> assets)
+    {
+        ClientSystemBase.ReleaseClientSystem();
+        foreach (var asset in assets)
+            Builtins.Remove(asset);
+        Static(typeof(GuideSystem), "_instance").SetValue(null, null);
+        Static(typeof(NetSystem), "_instance").SetValue(null, null);
+        Static(typeof(HotFixSystem), "appdomain").SetValue(null, null);
+        PlayerPrefs.DeleteKey("PassTutorial");
+    }
+
+    // ClientSystemBase, once a scene is loaded, tells the guide and teaching systems and triggers the groups bound to it.
+    static void EnterCity() => typeof(ClientSystemBase).GetMethod("TriggerTeachToEnterScene", BindingFlags.NonPublic | BindingFlags.Instance)
+        .Invoke(Static(typeof(ClientSystemBase), "_instance").GetValue(null), new object[] { LoadSceneType.GameCity });
+
+    [Fact]
+    public void EnteringTheSceneATutorialGroupIsBoundToShowsItsStepsOneByOneTellsTheServerAndEndsTheGroup()
+    {
+        var assets = new List<BuiltInAsset>();
+        var window = StartTeaching(assets);
+        try
+        {
+            EnterCity();
+            Assert.True(StandInEngine.RunUntil(() => window.Shown.Count == 1, 100));
+            Assert.Equal(TeachingGroupStepType.Talk, window.Shown[0].StepType);
+            Assert.True(window.Visible);
+            Assert.True(TeachSystem.IsTeaching());
+            Assert.Equal(new[] { "11_1 start" }, ScriptNetSystem.Sent);
+
+            // The player goes through the step: the window reports it done, and the next frame shows the next one.
+            TeachSystem.FinishNowTeachingStep();
+            Assert.True(StandInEngine.RunUntil(() => window.Shown.Count == 2, 100));
+            Assert.Equal(TeachingGroupStepType.Arrow, window.Shown[1].StepType);
+
+            // After the last step the group is reported finished and the window closes.
+            TeachSystem.FinishNowTeachingStep();
+            Assert.True(StandInEngine.RunUntil(() => !TeachSystem.IsTeaching(), 100));
+            Assert.Equal(new[] { "11_1 start", "11_1 end", "11_2 start", "11_2 end", "finish 11" }, ScriptNetSystem.Sent);
+            Assert.Equal(new[] { "triggered", "first step", "end", "all forced finished" }, window.Calls);
+            Assert.True(TeachSystem.IsTeachGroupFinished(11));
+            Assert.True(TeachSystem.IsLastForceTeachingFinished);
+            Assert.False(window.Visible);
+        }
+        finally
+        {
+            StopTeaching(assets);
+        }
+    }
+
+    [Fact]
+    public void AGroupWaitsForItsPredecessorAndForTheServerToConfirmAFinishAConfirmedGroupIsNotReportedAgainAndSkippingReportsAll()
+    {
+        var assets = new List<BuiltInAsset>();
+        var window = StartTeaching(assets);
+        try
+        {
+            // Before the server's record arrives, 12 waits for 11: entering the city starts 11.
+            EnterCity();
+            Assert.True(StandInEngine.RunUntil(() => window.Shown.Count == 1, 100));
+            Assert.Equal(new[] { "11_1 start" }, ScriptNetSystem.Sent);
+            TeachSystem.CancelTeaching();
+            Assert.False(TeachSystem.IsTeaching());
+
+            // The server's record says 11 is done: entering the city again starts 12 (13 is hidden).
+            TeachSystem.SyncServerFinishTeaching(new HashSet<int> { 11 });
+            EnterCity();
+            Assert.True(StandInEngine.RunUntil(() => window.Shown.Count == 2, 100));
+            Assert.Equal(new[] { "11_1 start", "12_1 start" }, ScriptNetSystem.Sent.GetRange(0, 2));
+
+            // Its first step finishes the group: the finish is sent at once and the teaching holds until the server confirms it.
+            TeachSystem.FinishNowTeachingStep();
+            StandInEngine.RunFrames(5);
+            Assert.Equal(2, window.Shown.Count);
+            Assert.Equal(new[] { "12_1 end", "finish 12" }, ScriptNetSystem.Sent.GetRange(2, 2));
+            TeachSystem.SyncServerFinishTeaching(new HashSet<int> { 11, 12 });
+            Assert.True(StandInEngine.RunUntil(() => window.Shown.Count == 3, 100));
+            Assert.Equal(TeachingGroupStepType.FreeAction, window.Shown[2].StepType);
+
+            // The group ends after its last step; the server has it already, so it is not reported again.
+            TeachSystem.FinishNowTeachingStep();
+            Assert.True(StandInEngine.RunUntil(() => !TeachSystem.IsTeaching(), 100));
+            Assert.Equal(new[] { "12_2 start", "12_2 end" }, ScriptNetSystem.Sent.GetRange(4, 2));
+            Assert.Equal(6, ScriptNetSystem.Sent.Count);
+
+            // Skipping the tutorial reports every group as skipped.
+            TeachSystem.SkipTeach();
+            Assert.Equal(new[] { "finish 11 skip", "finish 12 skip", "finish 13 skip" }, ScriptNetSystem.Sent.GetRange(6, 3));
+            Assert.True(TeachSystem.IsTeachGroupFinished(13));
+        }
+        finally
+        {
+            StopTeaching(assets);
+        }
+    }
+
+    static ReddotSystem StartReddots()
+    {
+        StandInEngine.Init();
+        var reddot = new GameObject("ReddotSystem").AddComponent<ReddotSystem>();
+        reddot.Init(null);
+        return reddot;
+    }
+
+    static void StopReddots(ReddotSystem reddot)
+    {
+        Object.DestroyImmediate(reddot.gameObject);
+        Static(typeof(ReddotSystem), "_instance").SetValue(null, null);
+        ReddotMananger.Instance.RemoveAllTreeNode();
+    }
+
+    [Fact]
+    public void ARedDotSetUnderAWindowShowsOnEveryParentOnTheNextFrameAndClearingItClearsThem()
+    {
+        var reddot = StartReddots();
+        try
+        {
+            var lobby = new List<int>();
+            var mail = new List<int>();
+            ReddotSystem.AttachChangeEvent("Lobby", lobby.Add);
+            ReddotSystem.AttachChangeEvent("Lobby/Mail", mail.Add);
+            ReddotSystem.SetNodeValue("Lobby/Mail/System", 2);
+            ReddotSystem.SetNodeValue("Lobby/Quest", 1);
+            Assert.Empty(lobby);
+            StandInEngine.RunFrame();
+            Assert.Equal(new[] { 3 }, lobby);
+            Assert.Equal(new[] { 2 }, mail);
+
+            ReddotSystem.SetNodeValue("Lobby/Mail/System", 0);
+            StandInEngine.RunFrame();
+            Assert.Equal(new[] { 3, 1 }, lobby);
+            Assert.Equal(new[] { 2, 0 }, mail);
+            Assert.Equal(1, ReddotSystem.GetNodeValue("Lobby"));
+        }
+        finally
+        {
+            StopReddots(reddot);
+        }
+    }
+
+    [Fact]
+    public void RedDotAddsCountUpAndDownARemovedNodeLeavesItsParentsADetachedListenerHearsNothingAndARestartClearsAll()
+    {
+        var reddot = StartReddots();
+        try
+        {
+            ReddotSystem.AddNodeValue("Lobby/Mail", 2);
+            ReddotSystem.AddNodeValue("Lobby/Mail", 3);
+            ReddotSystem.AddNodeValue("Lobby/Mail", -1);
+            ReddotSystem.SetNodeValue("Lobby/Quest", 1);
+            Assert.Equal(5, ReddotSystem.GetNodeValue("Lobby"));
+
+            // Only the value at the end of the frame is told, once.
+            var lobby = new List<int>();
+            ReddotSystem.AttachChangeEvent("Lobby", lobby.Add);
+            ReddotSystem.RemoveNode("Lobby/Mail");
+            StandInEngine.RunFrame();
+            Assert.Equal(new[] { 1 }, lobby);
+
+            ReddotSystem.DetachChangeEvent("Lobby", lobby.Add);
+            ReddotSystem.SetNodeValue("Lobby/Quest", 0);
+            StandInEngine.RunFrame();
+            Assert.Equal(new[] { 1 }, lobby);
+
+            ReddotSystem.SetNodeValue("Lobby/Quest", 4);
+            reddot.Init(null);
+            Assert.Equal(0, ReddotSystem.GetNodeValue("Lobby"));
+        }
+        finally
+        {
+            StopReddots(reddot);
+        }
+    }
+}
