@@ -70,6 +70,8 @@ public class SystemsTests
         var hotFixDomain = typeof(HotFixSystem).GetField("appdomain", BindingFlags.NonPublic | BindingFlags.Static);
         hotFixDomain.SetValue(null, domain);
         var form = StartFormSystem();
+        var settings = new GameObject("SettingLoaderAdapt").AddComponent<SettingLoaderAdapt>();
+        settings.Init(null);
         var builtins = Resources.Load<BuiltinInfo>("Config/EssentialBuiltinInfo").BuiltinAssets;
         builtins.AddRange(assets);
         try
@@ -95,6 +97,7 @@ public class SystemsTests
             FormSystem.SetLanguageType(LanguageType.EnUs);
             if (saved.HasValue) PlayerPrefs.SetInt("LANGUAGE", saved.Value); else PlayerPrefs.DeleteKey("LANGUAGE");
             Object.DestroyImmediate(form.gameObject);
+            Object.DestroyImmediate(settings.gameObject);
         }
     }
 }
