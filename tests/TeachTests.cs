@@ -20,12 +20,28 @@ public class TeachTests
         public static void C2MGetGroupReward(int groupId) => Sent.Add("reward " + groupId);
     }
 
+    // The script side of the guide system (ILScript.ILCore.ILGuideSystem): it opens the window a step names (all but a
+    // locked one) and is told of the building steps.
+    public class ScriptGuideSystem
+    {
+        public static readonly List<string> Calls = new List<string>();
+        public ScriptGuideSystem(GuideSystem guide) { }
+        public void Init(GuideSystem guide) { }
+        public void ClearStepData() => Calls.Add("clear");
+        public void ExecuteStepTypeBuildingSelect(GuidingStep step) => Calls.Add("select");
+        public bool ExecuteStepTypeOpenUI(string wnd, List<int> args)
+        {
+            Calls.Add("open " + wnd + " " + string.Join(",", args));
+            return wnd != "WndForm_Locked";
+        }
+    }
+
     // The teach window (a script window in the game): it keeps the steps it is opened with and the teaching calls it gets.
     sealed class TeachWindow : UIWnd, ITeachingUI
     {
-        public readonly List<TeachingGroupStep> Shown = new List<TeachingGroupStep>();
+        public readonly List<TeachingStepUIData> Shown = new List<TeachingStepUIData>();
         public readonly List<string> Calls = new List<string>();
-        protected override void DoOpen(IUIData uiData) { if (uiData is TeachingStepUIData data) Shown.Add(data.SourceStep); }
+        protected override void DoOpen(IUIData uiData) { if (uiData is TeachingStepUIData data) Shown.Add(data); }
         protected override void DoDestroy() { }
         protected override void AutoInitComponentMembers() { }
         protected override void AutoInitUIEvent() { }
@@ -58,6 +74,15 @@ public class TeachTests
           { "_teachID": 13, "HideGroup": true, "Trigger": { "TriggerType": "EnterScene", "Name": "GameCity" }, "Steps": [ { "StepType": "Talk" } ] } ] }
         """;
 
+    // The task guides as GuidingSetting.asset holds them: 5 takes one parameter, 6 opens a window the script side
+    // cannot open, 7 is hidden.
+    const string Guides = """
+        { "_guidingGroups": [
+          { "_groupId": 5, "ParamCount": 1, "Steps": [ { "StepType": "OpenUI", "OpenUIName": "WndForm_Bag" }, { "StepType": "BuildingSelect" } ] },
+          { "_groupId": 6, "Steps": [ { "StepType": "OpenUI", "OpenUIName": "WndForm_Locked" }, { "StepType": "BuildingSelect" } ] },
+          { "_groupId": 7, "HideGroup": true, "Steps": [ { "StepType": "BuildingSelect" } ] } ] }
+        """;
+
     // What the game has up when a tutorial can start: the client systems with the UI, the script side, the map server
     // connection (teaching lowers its retries), the teaching and guide systems, which load their settings at PatchDone,
     // and the teach window, loaded hidden and handed to both as ClientSystemBase does once the city is entered.
@@ -66,8 +91,10 @@ public class TeachTests
         var system = UITests.StartUISystem();
         var domain = new ILRuntime.Runtime.Enviorment.AppDomain();
         domain.LoadedTypes["ILNetSystem"] = domain.GetType(typeof(ScriptNetSystem));
+        domain.LoadedTypes["ILScript.ILCore.ILGuideSystem"] = domain.GetType(typeof(ScriptGuideSystem));
         Static(typeof(HotFixSystem), "appdomain").SetValue(null, domain);
         ScriptNetSystem.Sent.Clear();
+        ScriptGuideSystem.Calls.Clear();
         var connectors = new NetSystemImp();
         connectors._ServerList.Add(new ServerConnector(ServerConnectorType.MapServer));
         Static(typeof(NetSystem), "_instance").SetValue(null, connectors);
@@ -78,12 +105,16 @@ public class TeachTests
         window.AddComponent<Canvas>();
         window.AddComponent<TeachWindow>();
         assets.Add(new BuiltInAsset { AssetPath = "Assets/Res/Setting/TeachingSetting.asset", obj = setting });
-        assets.Add(new BuiltInAsset { AssetPath = "Assets/Res/Setting/GuidingSetting.asset", obj = ScriptableObject.CreateInstance<GuidingSetting>() });
+        var guides = ScriptableObject.CreateInstance<GuidingSetting>();
+        Resources.PopulateFromJson(guides, Guides);
+        assets.Add(new BuiltInAsset { AssetPath = "Assets/Res/Setting/GuidingSetting.asset", obj = guides });
         assets.Add(new BuiltInAsset { AssetPath = "Assets/Resources/UI/WndForm_Teach.prefab", obj = window });
         Builtins.AddRange(assets);
 
         system.AddSubSystem<TeachSystem>().EnterFlow(ClientSystemFlow.PatchDone);
-        system.AddSubSystem<GuideSystem>().EnterFlow(ClientSystemFlow.PatchDone);
+        var guide = system.AddSubSystem<GuideSystem>();
+        guide.EnterFlow(ClientSystemFlow.PatchDone);
+        guide.EnterFlow(ClientSystemFlow.HotFixSystemDone);
         TeachWindow teach = null;
         UISystem.LoadWnd(UINameConst.WndForm_Teach, false, null, wnd =>
         {
@@ -185,6 +216,42 @@ public class TeachTests
             TeachSystem.SkipTeach();
             Assert.Equal(new[] { "finish 11 skip", "finish 12 skip", "finish 13 skip" }, ScriptNetSystem.Sent.GetRange(6, 3));
             Assert.True(TeachSystem.IsTeachGroupFinished(13));
+        }
+        finally
+        {
+            StopTeaching(assets);
+        }
+    }
+
+    [Fact]
+    public void ATaskGuideShowsEachStepHasTheScriptSideActAndEndsAndOneWithWrongParametersHiddenOrRefusedByTheScriptDoesNotRun()
+    {
+        var assets = new List<BuiltInAsset>();
+        var window = StartTeaching(assets);
+        try
+        {
+            Assert.True(GuideSystem.TriggerGuiding(5, new List<int> { 1001 }));
+            Assert.True(StandInEngine.RunUntil(() => window.Shown.Count == 1, 100));
+            Assert.Equal(GuidingGroupStepType.OpenUI, window.Shown[0].GuidingStepType);
+            Assert.Equal(new[] { "clear", "open WndForm_Bag 1001" }, ScriptGuideSystem.Calls);
+
+            // Each finished step starts the next on the next frame; after the last one the guide ends.
+            GuideSystem.FinishGuidingStep();
+            Assert.True(StandInEngine.RunUntil(() => ScriptGuideSystem.Calls.Count == 3, 100));
+            Assert.Equal("select", ScriptGuideSystem.Calls[2]);
+            GuideSystem.FinishGuidingStep();
+            Assert.True(StandInEngine.RunUntil(() => !GuideSystem.IsGuiding(), 100));
+            Assert.False(window.Visible);
+
+            Assert.False(GuideSystem.TriggerGuiding(5, new List<int>()));
+            Assert.False(GuideSystem.TriggerGuiding(7, new List<int>()));
+            Assert.False(GuideSystem.TriggerGuiding(8, new List<int>()));
+            // A window the script side cannot open ends the guide.
+            Assert.True(GuideSystem.TriggerGuiding(6, new List<int>()));
+            Assert.True(StandInEngine.RunUntil(() => ScriptGuideSystem.Calls.Contains("open WndForm_Locked "), 100));
+            Assert.False(GuideSystem.IsGuiding());
+            Assert.Equal(2, window.Shown.Count);
+            Assert.False(window.Visible);
         }
         finally
         {
