@@ -167,7 +167,7 @@ public class MapTests
     // world map scene as MapEntry holds it: the main camera, the unit pool with the unit templates its
     // prefab carries, the unit root, the message handler and the selection controller, each given the
     // entry (the asset loader that MapEntry.LoadEntryElement goes through is not run here).
-    sealed class WorldMap : MapEntry
+    internal sealed class WorldMap : MapEntry
     {
         public EntityManagerModule Entities;
         UnityEngine.Camera _camera;
@@ -271,7 +271,7 @@ public class MapTests
             return template;
         }
 
-        T Hold<T>(T component) where T : MonoBehaviour, IGameEntryComponent
+        internal T Hold<T>(T component) where T : MonoBehaviour, IGameEntryComponent
         {
             entryComponentList.Add(component);
             component.transform.SetParent(transform);
@@ -297,6 +297,8 @@ public class MapTests
     public class SignedInPlayer
     {
         public ulong CharacterID() => 42;
+        public uint GetCastleLookSkinId() => 1;
+        public uint GetMainHallLv() => 5;
         public uint GuildId() => 0;
         public uint CountryId() => 0;
         public bool IsMine(ulong id) => id == 42;

@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
+using BRASANO.Game.Map;
+using GameEngine.Data.Client;
 using System.Reflection;
 using GuidingSystem;
 using Reddot;
@@ -36,19 +39,36 @@ public class TeachTests
         }
     }
 
-    // The teach window (a script window in the game): it keeps the steps it is opened with and the teaching calls it gets.
-    sealed class TeachWindow : UIWnd, ITeachingUI
+    // A window the game has as a script window (or as art): it keeps the data it is opened with.
+    class RecordingWindow : UIWnd
     {
-        public readonly List<TeachingStepUIData> Shown = new List<TeachingStepUIData>();
-        public readonly List<string> Calls = new List<string>();
-        protected override void DoOpen(IUIData uiData) { if (uiData is TeachingStepUIData data) Shown.Add(data); }
+        public readonly List<IUIData> Opened = new List<IUIData>();
+        public override string GetWndID() => name.Replace("(Clone)", "");
+        protected override void DoOpen(IUIData uiData) => Opened.Add(uiData);
         protected override void DoDestroy() { }
         protected override void AutoInitComponentMembers() { }
         protected override void AutoInitUIEvent() { }
         protected override void InitUIWnd(IUIData data) { }
         public override void ModuleNotify(int ev, IModuleNotifyData data = null) { }
         public override void NotifyUIEvent(int ev, object data = null) { }
-        public override string GetWndID() => UINameConst.WndForm_Teach;
+    }
+
+    // The window as an asset the UI system finds under its name.
+    static BuiltInAsset Window<T>(string name) where T : RecordingWindow
+    {
+        var window = StandInEngine.CreateAssetObject(name);
+        window.AddComponent<Canvas>();
+        window.AddComponent<T>();
+        return new BuiltInAsset { AssetPath = "Assets/Resources/UI/" + name + ".prefab", obj = window };
+    }
+
+    static T Wnd<T>(string name) where T : RecordingWindow => GameObject.Find(name)?.GetComponent<T>();
+
+    // The teach window: the steps it is opened with and the teaching calls it gets.
+    sealed class TeachWindow : RecordingWindow, ITeachingUI
+    {
+        public List<TeachingStepUIData> Shown => Opened.OfType<TeachingStepUIData>().ToList();
+        public readonly List<string> Calls = new List<string>();
         public void TriggerEnterScene(string sceneName) { }
         public void TriggerClipEnd(string clipName) { }
         public void TriggerWndInFinish(string wndFormName) { }
@@ -101,14 +121,11 @@ public class TeachTests
 
         var setting = ScriptableObject.CreateInstance<TeachingSetting>();
         Resources.PopulateFromJson(setting, Setting);
-        var window = StandInEngine.CreateAssetObject(UINameConst.WndForm_Teach);
-        window.AddComponent<Canvas>();
-        window.AddComponent<TeachWindow>();
         assets.Add(new BuiltInAsset { AssetPath = "Assets/Res/Setting/TeachingSetting.asset", obj = setting });
         var guides = ScriptableObject.CreateInstance<GuidingSetting>();
         Resources.PopulateFromJson(guides, Guides);
         assets.Add(new BuiltInAsset { AssetPath = "Assets/Res/Setting/GuidingSetting.asset", obj = guides });
-        assets.Add(new BuiltInAsset { AssetPath = "Assets/Resources/UI/WndForm_Teach.prefab", obj = window });
+        assets.Add(Window<TeachWindow>(UINameConst.WndForm_Teach));
         Builtins.AddRange(assets);
 
         system.AddSubSystem<TeachSystem>().EnterFlow(ClientSystemFlow.PatchDone);
@@ -256,6 +273,86 @@ public class TeachTests
         finally
         {
             StopTeaching(assets);
+        }
+    }
+
+    // The map's camera controller without the parts that draw (MapCameraController also sets up the HUD and world text cameras).
+    sealed class MapCameraRig : BRASANO.Framework.Camera.CameraControllerBase { }
+
+    [Fact]
+    public void ARelocationItemBringsTheCameraToTheTargetPlacesThePreviewCastleThereAndTheCellIsValidUntilItsCircleMeetsAnother()
+    {
+        StandInEngine.Init();
+        var map = MapTests.WorldMap.Open();
+        // The castle model of the player's skin (1), as the patch bundles carry it.
+        var model = StandInEngine.CreateAssetObject("castle_1");
+        model.AddComponent<BuildingDisplayElement>();
+        var modelPath = AssetUtility.GetMapObjPath("castle_1", MapObjectAssetType.PlayerCity);
+        var assets = new List<BuiltInAsset> { Window<RecordingWindow>(WndNames.WndForm_MapObjectInfo), Window<RecordingWindow>("WndForm_SystemWindows_Notice"), new BuiltInAsset { AssetPath = modelPath, obj = model } };
+        Builtins.AddRange(assets);
+        try
+        {
+            Assert.True(StandInEngine.RunUntil(() => UISystem.IsReady, 100));
+            ((ClientSystemBase)Static(typeof(ClientSystemBase), "_instance").GetValue(null)).AddSubSystem<PerformanceSystem>();
+            // The item (type 17, a targeted relocation), the player's castle skin and the warning string, as the tables hold them.
+            FormSystem.Table.ItemTable.Rows.Add(new ItemSource { Id = 5001, ItemType = 17, ItemDynamic1 = (int)Main_TableDefine.TeleportType.Targeted });
+            FormSystem.Table.ItemTable.InitMap();
+            FormSystem.Table.CitySkinTable.Rows.Add(new CitySkinRow { Id = 1, SkinPhase = { "castle_1" } });
+            FormSystem.Table.CitySkinTable.InitMap();
+            FormSystem.Table.LanguageStringTable.Rows.Add(new LanguageString { Id = 141, Text = "Too close to another castle" });
+            FormSystem.Table.LanguageStringTable.InitMap();
+            // RenderSystem's building display manager, made from its setting (holding no display data), preloads the skin models.
+            var display = ScriptableObject.CreateInstance<BuildingDisplaySetting>();
+            Resources.PopulateFromJson(display, "{ \"displayDataList\": [] }");
+            typeof(RenderSystem).GetField("_buildingDisplayManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Object.FindObjectOfType<RenderSystem>(), new BuildingDisplayManager(display));
+
+            // The map's camera, looking down, and the relocation controller with its preview castle and circles.
+            var rig = new GameObject("MapCamera");
+            var camera = new GameObject("MainCamera").AddComponent<UnityEngine.Camera>();
+            camera.transform.SetParent(rig.transform, false);
+            camera.transform.SetPositionAndRotation(new Vector3(350f, 155f, 350f), Quaternion.Euler(90f, 0f, 0f));
+            map.Hold(rig.AddComponent<MapCameraRig>());
+            var circle = StandInEngine.CreateAssetObject("Circle");
+            circle.AddComponent<SpriteRenderer>();
+            circle.AddComponent<SphereCollider>();
+            circle.AddComponent<CastleTeleportCircle>();
+            var teleport = new GameObject("CastleTeleportController").AddComponent<CastleTeleportController>();
+            teleport.previewCastle = new GameObject("PreviewCastle").transform;
+            teleport.circleRoot = new GameObject("CircleRoot").transform;
+            teleport.circleTemplate = circle.transform;
+            teleport.disableArea = new GameObject("DisableArea");
+            map.Hold(teleport);
+
+            // The item used from the bag with a target cell: the camera comes over it, then the preview castle stands there.
+            var target = new Vector3(300f, 0f, 300f);
+            EventNote.Invoke<int, Vector3>((int)ClientEvents.TeleportWithQuickUse, 5001, target);
+            Assert.True(StandInEngine.RunUntil(() => teleport.IsActive, 100));
+            Assert.Equal(target, teleport.previewCastle.position);
+            Assert.True(teleport.previewCastle.gameObject.activeSelf);
+            Assert.True(StandInEngine.RunUntil(() => UISystem.IsWndVisible(WndNames.WndForm_MapObjectInfo), 100));
+            var data = Assert.IsType<UITeleportData>(Wnd<RecordingWindow>(WndNames.WndForm_MapObjectInfo).Opened.Last());
+            Assert.Equal(target, data.WorldPos);
+            Assert.True(data.CanTeleport);
+
+            // The engine reports the preview's circle meeting another castle's: the cell is refused, with the reason.
+            var other = new GameObject("OtherCircle").AddComponent<SphereCollider>();
+            other.gameObject.AddComponent<CastleTeleportCircle>();
+            teleport.previewCastle.GetComponentInChildren<CastleTeleportCircle>().SendMessage("OnTriggerEnter", other);
+            Assert.False(data.CanTeleport);
+            Assert.True(StandInEngine.RunUntil(() => Wnd<RecordingWindow>("WndForm_SystemWindows_Notice") != null, 100));
+            var notice = Assert.IsType<UINotifyWindowsData>(Wnd<RecordingWindow>("WndForm_SystemWindows_Notice").Opened.Last());
+            Assert.Equal(new[] { "Too close to another castle" }, notice.Messages);
+
+            EventNote.Invoke((int)ClientEvents.CancelCastleTeleport);
+            Assert.False(teleport.IsActive);
+            Assert.False(teleport.previewCastle.gameObject.activeSelf);
+            Assert.False(UISystem.IsWndVisible(WndNames.WndForm_MapObjectInfo));
+        }
+        finally
+        {
+            foreach (var asset in assets)
+                Builtins.Remove(asset);
+            map.Close();
         }
     }
 
