@@ -279,69 +279,94 @@ public class TeachTests
     // The map's camera controller without the parts that draw (MapCameraController also sets up the HUD and world text cameras).
     sealed class MapCameraRig : BRASANO.Framework.Camera.CameraControllerBase { }
 
+    // Castle relocation on MapTests' world map: the items (a targeted and a territorial relocation, a random one, and an
+    // item of another kind), the player's castle skin, whose model the patch bundles carry, and the warnings, as the tables
+    // hold them; the object info and notice windows; RenderSystem's building display manager, made from its setting (no
+    // display data), which preloads the skin models; the map's camera looking down; and the relocation controller with
+    // its preview castle and circles.
+    static CastleTeleportController OpenRelocation(List<BuiltInAsset> assets)
+    {
+        var model = StandInEngine.CreateAssetObject("castle_1");
+        model.AddComponent<BuildingDisplayElement>();
+        assets.Add(new BuiltInAsset { AssetPath = AssetUtility.GetMapObjPath("castle_1", MapObjectAssetType.PlayerCity), obj = model });
+        assets.Add(Window<RecordingWindow>(WndNames.WndForm_MapObjectInfo));
+        assets.Add(Window<RecordingWindow>("WndForm_SystemWindows_Notice"));
+        Builtins.AddRange(assets);
+        Assert.True(StandInEngine.RunUntil(() => UISystem.IsReady, 100));
+        ((ClientSystemBase)Static(typeof(ClientSystemBase), "_instance").GetValue(null)).AddSubSystem<PerformanceSystem>();
+
+        var tables = FormSystem.Table;
+        tables.ItemTable.Rows.Add(new ItemSource { Id = 5001, ItemType = 17, ItemDynamic1 = (int)Main_TableDefine.TeleportType.Targeted });
+        tables.ItemTable.Rows.Add(new ItemSource { Id = 5002, ItemType = 17, ItemDynamic1 = (int)Main_TableDefine.TeleportType.Territorial });
+        tables.ItemTable.Rows.Add(new ItemSource { Id = 5003, ItemType = 17, ItemDynamic1 = (int)Main_TableDefine.TeleportType.Random });
+        tables.ItemTable.Rows.Add(new ItemSource { Id = 5004, ItemType = 3, ItemDynamic1 = (int)Main_TableDefine.TeleportType.Targeted });
+        tables.ItemTable.InitMap();
+        tables.CitySkinTable.Rows.Add(new CitySkinRow { Id = 1, SkinPhase = { "castle_1" } });
+        tables.CitySkinTable.InitMap();
+        tables.LanguageStringTable.Rows.Add(new LanguageString { Id = 141, Text = "Too close to another castle" });
+        tables.LanguageStringTable.Rows.Add(new LanguageString { Id = 186, Text = "Join a guild first" });
+        tables.LanguageStringTable.InitMap();
+        var display = ScriptableObject.CreateInstance<BuildingDisplaySetting>();
+        Resources.PopulateFromJson(display, "{ \"displayDataList\": [] }");
+        typeof(RenderSystem).GetField("_buildingDisplayManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Object.FindObjectOfType<RenderSystem>(), new BuildingDisplayManager(display));
+
+        var map = Object.FindObjectOfType<MapTests.WorldMap>();
+        var rig = new GameObject("MapCamera");
+        var camera = new GameObject("MainCamera").AddComponent<UnityEngine.Camera>();
+        camera.transform.SetParent(rig.transform, false);
+        camera.transform.SetPositionAndRotation(new Vector3(350f, 155f, 350f), Quaternion.Euler(90f, 0f, 0f));
+        map.Hold(rig.AddComponent<MapCameraRig>());
+        var circle = StandInEngine.CreateAssetObject("Circle");
+        circle.AddComponent<SpriteRenderer>();
+        circle.AddComponent<SphereCollider>();
+        circle.AddComponent<CastleTeleportCircle>();
+        var teleport = new GameObject("CastleTeleportController").AddComponent<CastleTeleportController>();
+        Transform Part(string name) { var part = new GameObject(name).transform; part.SetParent(teleport.transform); return part; }
+        teleport.previewCastle = Part("PreviewCastle");
+        teleport.circleRoot = Part("CircleRoot");
+        teleport.disableArea = Part("DisableArea").gameObject;
+        teleport.circleTemplate = circle.transform;
+        return map.Hold(teleport);
+    }
+
+    static T Opened<T>(string window) => Assert.IsType<T>(Wnd<RecordingWindow>(window).Opened.Last());
+
+    static void UseRelocationItem(int itemId, Vector3 target) => EventNote.Invoke<int, Vector3>((int)ClientEvents.TeleportWithQuickUse, itemId, target);
+
+    static void CloseRelocation(List<BuiltInAsset> assets, MapTests.WorldMap map)
+    {
+        foreach (var asset in assets)
+            Builtins.Remove(asset);
+        map.Close();
+    }
+
     [Fact]
     public void ARelocationItemBringsTheCameraToTheTargetPlacesThePreviewCastleThereAndTheCellIsValidUntilItsCircleMeetsAnother()
     {
         StandInEngine.Init();
         var map = MapTests.WorldMap.Open();
-        // The castle model of the player's skin (1), as the patch bundles carry it.
-        var model = StandInEngine.CreateAssetObject("castle_1");
-        model.AddComponent<BuildingDisplayElement>();
-        var modelPath = AssetUtility.GetMapObjPath("castle_1", MapObjectAssetType.PlayerCity);
-        var assets = new List<BuiltInAsset> { Window<RecordingWindow>(WndNames.WndForm_MapObjectInfo), Window<RecordingWindow>("WndForm_SystemWindows_Notice"), new BuiltInAsset { AssetPath = modelPath, obj = model } };
-        Builtins.AddRange(assets);
+        var assets = new List<BuiltInAsset>();
         try
         {
-            Assert.True(StandInEngine.RunUntil(() => UISystem.IsReady, 100));
-            ((ClientSystemBase)Static(typeof(ClientSystemBase), "_instance").GetValue(null)).AddSubSystem<PerformanceSystem>();
-            // The item (type 17, a targeted relocation), the player's castle skin and the warning string, as the tables hold them.
-            FormSystem.Table.ItemTable.Rows.Add(new ItemSource { Id = 5001, ItemType = 17, ItemDynamic1 = (int)Main_TableDefine.TeleportType.Targeted });
-            FormSystem.Table.ItemTable.InitMap();
-            FormSystem.Table.CitySkinTable.Rows.Add(new CitySkinRow { Id = 1, SkinPhase = { "castle_1" } });
-            FormSystem.Table.CitySkinTable.InitMap();
-            FormSystem.Table.LanguageStringTable.Rows.Add(new LanguageString { Id = 141, Text = "Too close to another castle" });
-            FormSystem.Table.LanguageStringTable.InitMap();
-            // RenderSystem's building display manager, made from its setting (holding no display data), preloads the skin models.
-            var display = ScriptableObject.CreateInstance<BuildingDisplaySetting>();
-            Resources.PopulateFromJson(display, "{ \"displayDataList\": [] }");
-            typeof(RenderSystem).GetField("_buildingDisplayManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Object.FindObjectOfType<RenderSystem>(), new BuildingDisplayManager(display));
-
-            // The map's camera, looking down, and the relocation controller with its preview castle and circles.
-            var rig = new GameObject("MapCamera");
-            var camera = new GameObject("MainCamera").AddComponent<UnityEngine.Camera>();
-            camera.transform.SetParent(rig.transform, false);
-            camera.transform.SetPositionAndRotation(new Vector3(350f, 155f, 350f), Quaternion.Euler(90f, 0f, 0f));
-            map.Hold(rig.AddComponent<MapCameraRig>());
-            var circle = StandInEngine.CreateAssetObject("Circle");
-            circle.AddComponent<SpriteRenderer>();
-            circle.AddComponent<SphereCollider>();
-            circle.AddComponent<CastleTeleportCircle>();
-            var teleport = new GameObject("CastleTeleportController").AddComponent<CastleTeleportController>();
-            teleport.previewCastle = new GameObject("PreviewCastle").transform;
-            teleport.circleRoot = new GameObject("CircleRoot").transform;
-            teleport.circleTemplate = circle.transform;
-            teleport.disableArea = new GameObject("DisableArea");
-            map.Hold(teleport);
-
+            var teleport = OpenRelocation(assets);
             // The item used from the bag with a target cell: the camera comes over it, then the preview castle stands there.
             var target = new Vector3(300f, 0f, 300f);
-            EventNote.Invoke<int, Vector3>((int)ClientEvents.TeleportWithQuickUse, 5001, target);
+            UseRelocationItem(5001, target);
             Assert.True(StandInEngine.RunUntil(() => teleport.IsActive, 100));
             Assert.Equal(target, teleport.previewCastle.position);
             Assert.True(teleport.previewCastle.gameObject.activeSelf);
             Assert.True(StandInEngine.RunUntil(() => UISystem.IsWndVisible(WndNames.WndForm_MapObjectInfo), 100));
-            var data = Assert.IsType<UITeleportData>(Wnd<RecordingWindow>(WndNames.WndForm_MapObjectInfo).Opened.Last());
+            var data = Opened<UITeleportData>(WndNames.WndForm_MapObjectInfo);
             Assert.Equal(target, data.WorldPos);
             Assert.True(data.CanTeleport);
 
             // The engine reports the preview's circle meeting another castle's: the cell is refused, with the reason.
-            var other = new GameObject("OtherCircle").AddComponent<SphereCollider>();
+            var other = teleport.circleRoot.gameObject.AddComponent<SphereCollider>();
             other.gameObject.AddComponent<CastleTeleportCircle>();
             teleport.previewCastle.GetComponentInChildren<CastleTeleportCircle>().SendMessage("OnTriggerEnter", other);
             Assert.False(data.CanTeleport);
             Assert.True(StandInEngine.RunUntil(() => Wnd<RecordingWindow>("WndForm_SystemWindows_Notice") != null, 100));
-            var notice = Assert.IsType<UINotifyWindowsData>(Wnd<RecordingWindow>("WndForm_SystemWindows_Notice").Opened.Last());
-            Assert.Equal(new[] { "Too close to another castle" }, notice.Messages);
+            Assert.Equal(new[] { "Too close to another castle" }, Opened<UINotifyWindowsData>("WndForm_SystemWindows_Notice").Messages);
 
             EventNote.Invoke((int)ClientEvents.CancelCastleTeleport);
             Assert.False(teleport.IsActive);
@@ -350,9 +375,39 @@ public class TeachTests
         }
         finally
         {
-            foreach (var asset in assets)
-                Builtins.Remove(asset);
-            map.Close();
+            CloseRelocation(assets, map);
+        }
+    }
+
+    [Fact]
+    public void OnlyTargetedOrTerritorialRelocationItemsOpenThePreviewASecondUseWhileItIsOpenIsIgnoredAndATerritorialMoveNeedsAGuild()
+    {
+        StandInEngine.Init();
+        var map = MapTests.WorldMap.Open();
+        var assets = new List<BuiltInAsset>();
+        try
+        {
+            var teleport = OpenRelocation(assets);
+            var target = new Vector3(300f, 0f, 300f);
+            UseRelocationItem(5003, target);
+            UseRelocationItem(5004, target);
+            StandInEngine.RunFrames(30);
+            Assert.False(teleport.IsActive);
+
+            // The player (42) is in no guild: the territorial preview opens, but its cell is refused, with the reason.
+            UseRelocationItem(5002, target);
+            Assert.True(StandInEngine.RunUntil(() => teleport.IsActive, 100));
+            UseRelocationItem(5001, target + new Vector3(40f, 0f, 0f));
+            StandInEngine.RunFrames(30);
+            Assert.Equal(target, teleport.previewCastle.position);
+            var data = Opened<UITeleportData>(WndNames.WndForm_MapObjectInfo);
+            Assert.Equal(Main_TableDefine.TeleportType.Territorial, data.TeleportType);
+            Assert.False(data.CanTeleport);
+            Assert.Equal(new[] { "Join a guild first" }, Opened<UINotifyWindowsData>("WndForm_SystemWindows_Notice").Messages);
+        }
+        finally
+        {
+            CloseRelocation(assets, map);
         }
     }
 
