@@ -286,6 +286,8 @@ public class TeachTests
     // its preview castle and circles.
     static CastleTeleportController OpenRelocation(List<BuiltInAsset> assets)
     {
+        StandInEngine.Init();
+        var map = MapTests.WorldMap.Open();
         var model = StandInEngine.CreateAssetObject("castle_1");
         model.AddComponent<BuildingDisplayElement>();
         assets.Add(new BuiltInAsset { AssetPath = AssetUtility.GetMapObjPath("castle_1", MapObjectAssetType.PlayerCity), obj = model });
@@ -310,7 +312,6 @@ public class TeachTests
         Resources.PopulateFromJson(display, "{ \"displayDataList\": [] }");
         typeof(RenderSystem).GetField("_buildingDisplayManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Object.FindObjectOfType<RenderSystem>(), new BuildingDisplayManager(display));
 
-        var map = Object.FindObjectOfType<MapTests.WorldMap>();
         var rig = new GameObject("MapCamera");
         var camera = new GameObject("MainCamera").AddComponent<UnityEngine.Camera>();
         camera.transform.SetParent(rig.transform, false);
@@ -333,22 +334,20 @@ public class TeachTests
 
     static void UseRelocationItem(int itemId, Vector3 target) => EventNote.Invoke<int, Vector3>((int)ClientEvents.TeleportWithQuickUse, itemId, target);
 
-    static void CloseRelocation(List<BuiltInAsset> assets, MapTests.WorldMap map)
+    static void CloseRelocation(List<BuiltInAsset> assets)
     {
         foreach (var asset in assets)
             Builtins.Remove(asset);
-        map.Close();
+        Object.FindObjectOfType<MapTests.WorldMap>().Close();
     }
 
     [Fact]
     public void ARelocationItemBringsTheCameraToTheTargetPlacesThePreviewCastleThereAndTheCellIsValidUntilItsCircleMeetsAnother()
     {
-        StandInEngine.Init();
-        var map = MapTests.WorldMap.Open();
         var assets = new List<BuiltInAsset>();
+        var teleport = OpenRelocation(assets);
         try
         {
-            var teleport = OpenRelocation(assets);
             // The item used from the bag with a target cell: the camera comes over it, then the preview castle stands there.
             var target = new Vector3(300f, 0f, 300f);
             UseRelocationItem(5001, target);
@@ -375,19 +374,17 @@ public class TeachTests
         }
         finally
         {
-            CloseRelocation(assets, map);
+            CloseRelocation(assets);
         }
     }
 
     [Fact]
     public void OnlyTargetedOrTerritorialRelocationItemsOpenThePreviewASecondUseWhileItIsOpenIsIgnoredAndATerritorialMoveNeedsAGuild()
     {
-        StandInEngine.Init();
-        var map = MapTests.WorldMap.Open();
         var assets = new List<BuiltInAsset>();
+        var teleport = OpenRelocation(assets);
         try
         {
-            var teleport = OpenRelocation(assets);
             var target = new Vector3(300f, 0f, 300f);
             UseRelocationItem(5003, target);
             UseRelocationItem(5004, target);
@@ -407,7 +404,7 @@ public class TeachTests
         }
         finally
         {
-            CloseRelocation(assets, map);
+            CloseRelocation(assets);
         }
     }
 
