@@ -46,6 +46,7 @@ public class SystemsTests
     [Fact]
     public void AChosenLanguageIsKeptAndAtTheNextStartItsStringTableIsTheOneLoaded()
     {
+        var language = FormSystem.Type;
         int? saved = PlayerPrefs.HasKey("LANGUAGE") ? PlayerPrefs.GetInt("LANGUAGE") : null;
         PlayerPrefs.DeleteKey("LANGUAGE");
         int changes = 0;
@@ -94,7 +95,7 @@ public class SystemsTests
                 builtins.Remove(asset);
             hotFixDomain.SetValue(null, null);
             EventNote.Remove((int)Main_TableDefine.GameEvent.COMMON_LANGUAGE_CHANGE, onChange);
-            FormSystem.SetLanguageType(LanguageType.EnUs);
+            FormSystem.SetLanguageType(language);
             if (saved.HasValue) PlayerPrefs.SetInt("LANGUAGE", saved.Value); else PlayerPrefs.DeleteKey("LANGUAGE");
             Object.DestroyImmediate(form.gameObject);
             Object.DestroyImmediate(settings.gameObject);
