@@ -146,14 +146,14 @@ public class MapTests
         Soldier = new SoldierData(), LevelData = new M2CEntityLevelData { Level = 3 }, UnderAttackData = new UnderAttackData(), WallData = new WallData(), BuffState = new AllBuffStateData(),
     };
 
-    static TroopDataToClient Troop(ulong serial, uint player, int x, int y) => new TroopDataToClient
+    internal static TroopDataToClient Troop(ulong serial, uint player, int x, int y) => new TroopDataToClient
     {
         Serial = serial, PlayerId = player, PlayerName = "Troop" + serial, Position = new MapPosition { X = x, Y = y },
         Soldier = new SoldierData { SoldierId = 11, SoldierMax = 500 }, UnderAttackData = new UnderAttackData(), BuffState = new AllBuffStateData(),
     };
 
     // A map server message as the connector hands it on: [rpc id][error code 0][protobuf body].
-    static void Receive(EntityManagerModule module, MapServerToClientOpCode opCode, Google.Protobuf.IMessage message)
+    internal static void Receive(NetworkModule.NetworkModuleBase module, MapServerToClientOpCode opCode, Google.Protobuf.IMessage message)
     {
         var packet = new Packet((ushort)opCode);
         packet.Write(0);
@@ -163,70 +163,130 @@ public class MapTests
         module.RecivePack(ServerConnectorType.MapServer, (ushort)opCode, new Packet(frame, 0, frame.Length), NetPackType.MessagePack);
     }
 
-    // The client systems the map rests on, the entity module on the map server connection, and the
-    // world map scene as MapEntry holds it: the main camera, the unit pool with the unit templates its
-    // prefab carries, the unit root, the message handler and the selection controller, each given the
-    // entry (the asset loader that MapEntry.LoadEntryElement goes through is not run here).
+    // The client systems the map and the battle scenes rest on: the script side's module query,
+    // then what ClientSystemBase.InitGameProcess has set up before a scene, and NetSystem with its
+    // map server connector (not connected), on which the scene's network modules are attached.
+    internal static NetSystem StartClientSystems(object signedInPlayer)
+    {
+        // The script side's module query (ILModuleQuery, which NetSystem hands to ModuleQueryAdapter
+        // after login).
+        var domain = new ILRuntime.Runtime.Enviorment.AppDomain();
+        domain.LoadedTypes["ILModuleQuery"] = domain.GetType(signedInPlayer.GetType());
+        HotFixDomain.SetValue(null, domain);
+        new ModuleQueryAdapter(null).SetILModuleQuery(signedInPlayer);
+        // What ClientSystemBase.InitGameProcess has set up before the map: the asset profiles (the
+        // engine's [RuntimeInitializeOnLoadMethod]), the loader adapters, then the sub-systems the map
+        // units use, the form system holding the table rows they read.
+        typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        AssetRequests.DoInitBuiltin();
+        var system = new GameObject("ClientSystem").AddComponent<ClientSystemBase>();
+        Static(typeof(ClientSystemBase), "_instance").SetValue(null, system);
+        typeof(ClientSystemBase).GetMethod("InitLoaderAdapt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(system, null);
+        system.AddSubSystem<FormSystem>();
+        var settings = FormSystem.Table.CommonSettingsTable;
+        settings.Rows.Add(new CommonSettings { Id = 101, Value = 2f });
+        settings.Rows.Add(new CommonSettings { Id = 102, Value = 6f });
+        settings.InitMap();
+        FormSystem.Table.SoldierTable.Rows.Add(new Soldier { Id = 11, HumanModel = "soldier_11" });
+        FormSystem.Table.SoldierTable.InitMap();
+        FormSystem.Table.SoldierFormatTable.Rows.Add(new SoldierFormat { Id = 1, Name = "format_1" });
+        FormSystem.Table.SoldierFormatTable.InitMap();
+        system.AddSubSystem<UIFramework.UISystem>();
+        system.AddSubSystem<EffectSystem>();
+        system.AddSubSystem<AvatarUnitManager>();
+        system.AddSubSystem<AvatarObjectManager>();
+        var render = system.AddSubSystem<RenderSystem>();
+        var config = system.AddSubSystem<ClientSystem.GameConfigImpl>();
+        // WorldHUDManager, RenderSystem and the game config get their canvas template and settings
+        // once patching has made them loadable: here the manager has no canvas (nothing is drawn),
+        // the building display pool is empty and the battle setting holds its defaults.
+        var battle = ScriptableObject.CreateInstance<BattleSetting>();
+        battle.TroopBattleUnitSetting = new BattleSetting.BattleUnitSetting();
+        config.GetType().GetProperty("BattleSetting").SetValue(config, battle);
+        // The map data as GameConfigImpl reads it from its files, all zero: plain ground everywhere.
+        var zero = new Google.FlatBuffers.ByteBuffer(new byte[64]);
+        foreach (var (y, x) in Cells(ClientSystem.GameConfig.MapBlockDatas))
+            ClientSystem.GameConfig.MapBlockDatas[y, x].__init(0, zero);
+        foreach (var (y, x) in Cells(ClientSystem.GameConfig.MapAttributeDatas))
+            ClientSystem.GameConfig.MapAttributeDatas[y, x].__init(0, zero);
+        Static(typeof(WorldHUDManager), "_instance").SetValue(null, new GameObject("WorldHUDManager").AddComponent<WorldHUDManager>());
+        typeof(RenderSystem).GetField("_buildingDisplayManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(render, new BuildingDisplayManager(ScriptableObject.CreateInstance<BuildingDisplaySetting>()));
+
+        var net = (NetSystem)system.AddSubSystem<NetSystem>();
+        var connectors = new NetSystemImp();
+        connectors._ServerList.Add(new ServerConnector(ServerConnectorType.MapServer));
+        Static(typeof(NetSystem), "_instance").SetValue(null, connectors);
+        config.GetType().GetProperty("ServerSetting").SetValue(config, ScriptableObject.CreateInstance<ServerConnectorSetting>());
+        return net;
+    }
+
+    static IEnumerable<(int, int)> Cells(System.Array grid)
+    {
+        for (int y = 0; y < grid.GetLength(0); y++)
+            for (int x = 0; x < grid.GetLength(1); x++)
+                yield return (y, x);
+    }
+
+    internal static void StopClientSystems()
+    {
+        Object.DestroyImmediate(((WorldHUDManager)Static(typeof(WorldHUDManager), "_instance").GetValue(null)).gameObject);
+        Static(typeof(NetSystem), "_instance").SetValue(null, null);
+        Static(typeof(WorldHUDManager), "_instance").SetValue(null, null);
+        HotFixDomain.SetValue(null, null);
+        ClientSystemBase.ReleaseClientSystem();
+    }
+
+    static FieldInfo Static(System.Type type, string name) => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
+    static readonly FieldInfo HotFixDomain = Static(typeof(HotFixSystem), "appdomain");
+
+    // The unit pool with the unit templates a scene's prefab carries.
+    internal static UnitPool NewUnitPool()
+    {
+        var pool = new GameObject("UnitPool").AddComponent<UnitPool>();
+        pool.troopTemplate = Template<TroopUnit>(pool);
+        pool.castleTemplate = Template<CastleUnit>(pool);
+        pool.cityTemplate = Template<CityUnit>(pool);
+        pool.resourceNodeTemplate = Template<ResourceNodeUnit>(pool);
+        pool.rallyTemplate = Template<RallyUnit>(pool);
+        pool.npcTemplate = Template<NpcUnit>(pool);
+        pool.scoutTemplate = Template<ScoutUnit>(pool);
+        pool.collectTemplate = Template<CollectUnit>(pool);
+        pool.guildBuildingUnitTemplate = Template<GuildBuildingUnit>(pool);
+        pool.battlefieldCityTemplate = Template<BattlefieldCityUnit>(pool);
+        pool.battlefieldHQTemplate = Template<BattlefieldHQUnit>(pool);
+        return pool;
+    }
+
+    static T Template<T>(UnitPool pool) where T : Component
+    {
+        var template = new GameObject(typeof(T).Name).AddComponent<T>();
+        template.transform.SetParent(pool.transform);
+        return template;
+    }
+
+    // A component of a scene entry, listed and given the entry as the entry's loader does.
+    internal static T Hold<T>(GameBaseEntry entry, List<IGameEntryComponent> components, T component) where T : MonoBehaviour, IGameEntryComponent
+    {
+        components.Add(component);
+        component.transform.SetParent(entry.transform);
+        component.InitByEntry(entry);
+        return component;
+    }
+
+    // The entity module on the map server connection and the world map scene as MapEntry holds it:
+    // the main camera, the unit pool, the unit root, the message handler and the selection
+    // controller, each given the entry (the asset loader that MapEntry.LoadEntryElement goes
+    // through is not run here).
     sealed class WorldMap : MapEntry
     {
         public EntityManagerModule Entities;
         UnityEngine.Camera _camera;
-        static FieldInfo Static(System.Type type, string name) => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
-        static readonly FieldInfo HotFixDomain = Static(typeof(HotFixSystem), "appdomain");
 
         public static WorldMap Open()
         {
-            // The script side's module query (ILModuleQuery, which NetSystem hands to ModuleQueryAdapter
-            // after login): the signed-in player 42, in no guild and no country.
-            var domain = new ILRuntime.Runtime.Enviorment.AppDomain();
-            domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(SignedInPlayer));
-            HotFixDomain.SetValue(null, domain);
-            new ModuleQueryAdapter(null).SetILModuleQuery(new SignedInPlayer());
-            // What ClientSystemBase.InitGameProcess has set up before the map: the asset profiles (the
-            // engine's [RuntimeInitializeOnLoadMethod]), the loader adapters, then the sub-systems the map
-            // units use, the form system holding the table rows they read.
-            typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            AssetRequests.DoInitBuiltin();
-            var system = new GameObject("ClientSystem").AddComponent<ClientSystemBase>();
-            Static(typeof(ClientSystemBase), "_instance").SetValue(null, system);
-            typeof(ClientSystemBase).GetMethod("InitLoaderAdapt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(system, null);
-            system.AddSubSystem<FormSystem>();
-            var settings = FormSystem.Table.CommonSettingsTable;
-            settings.Rows.Add(new CommonSettings { Id = 101, Value = 2f });
-            settings.Rows.Add(new CommonSettings { Id = 102, Value = 6f });
-            settings.InitMap();
-            FormSystem.Table.SoldierTable.Rows.Add(new Soldier { Id = 11, HumanModel = "soldier_11" });
-            FormSystem.Table.SoldierTable.InitMap();
-            FormSystem.Table.SoldierFormatTable.Rows.Add(new SoldierFormat { Id = 1, Name = "format_1" });
-            FormSystem.Table.SoldierFormatTable.InitMap();
-            system.AddSubSystem<UIFramework.UISystem>();
-            system.AddSubSystem<EffectSystem>();
-            system.AddSubSystem<AvatarUnitManager>();
-            system.AddSubSystem<AvatarObjectManager>();
-            var render = system.AddSubSystem<RenderSystem>();
-            var config = system.AddSubSystem<ClientSystem.GameConfigImpl>();
-            // WorldHUDManager, RenderSystem and the game config get their canvas template and settings
-            // once patching has made them loadable: here the manager has no canvas (nothing is drawn),
-            // the building display pool is empty and the battle setting holds its defaults.
-            var battle = ScriptableObject.CreateInstance<BattleSetting>();
-            battle.TroopBattleUnitSetting = new BattleSetting.BattleUnitSetting();
-            config.GetType().GetProperty("BattleSetting").SetValue(config, battle);
-            // The map data as GameConfigImpl reads it from its files, all zero: plain ground everywhere.
-            var zero = new Google.FlatBuffers.ByteBuffer(new byte[64]);
-            foreach (var (y, x) in Cells(ClientSystem.GameConfig.MapBlockDatas))
-                ClientSystem.GameConfig.MapBlockDatas[y, x].__init(0, zero);
-            foreach (var (y, x) in Cells(ClientSystem.GameConfig.MapAttributeDatas))
-                ClientSystem.GameConfig.MapAttributeDatas[y, x].__init(0, zero);
-            Static(typeof(WorldHUDManager), "_instance").SetValue(null, new GameObject("WorldHUDManager").AddComponent<WorldHUDManager>());
-            typeof(RenderSystem).GetField("_buildingDisplayManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(render, new BuildingDisplayManager(ScriptableObject.CreateInstance<BuildingDisplaySetting>()));
-
-            // NetSystem with its map server connector (not connected) and the entity module, attached as
-            // ModuleManager attaches it.
-            var net = (NetSystem)system.AddSubSystem<NetSystem>();
-            var connectors = new NetSystemImp();
-            connectors._ServerList.Add(new ServerConnector(ServerConnectorType.MapServer));
-            Static(typeof(NetSystem), "_instance").SetValue(null, connectors);
-            config.GetType().GetProperty("ServerSetting").SetValue(config, ScriptableObject.CreateInstance<ServerConnectorSetting>());
+            // The signed-in player 42, in no guild and no country.
+            var net = StartClientSystems(new SignedInPlayer());
+            // The entity module, attached as ModuleManager attaches it.
             var entities = new EntityManagerModule(null, net);
             entities.Attach();
 
@@ -237,17 +297,7 @@ public class MapTests
             var camera = map._camera = new GameObject("MapSceneCamera").AddComponent<UnityEngine.Camera>();
             camera.transform.SetPositionAndRotation(new Vector3(3000f, 100f, 3000f), Quaternion.Euler(90f, 0f, 0f));
 
-            var pool = new GameObject("UnitPool").AddComponent<UnitPool>();
-            pool.troopTemplate = Template<TroopUnit>(pool);
-            pool.castleTemplate = Template<CastleUnit>(pool);
-            pool.cityTemplate = Template<CityUnit>(pool);
-            pool.resourceNodeTemplate = Template<ResourceNodeUnit>(pool);
-            pool.rallyTemplate = Template<RallyUnit>(pool);
-            pool.npcTemplate = Template<NpcUnit>(pool);
-            pool.scoutTemplate = Template<ScoutUnit>(pool);
-            pool.collectTemplate = Template<CollectUnit>(pool);
-            pool.guildBuildingUnitTemplate = Template<GuildBuildingUnit>(pool);
-            map._unitPool = map.Hold(pool);
+            map._unitPool = map.Hold(NewUnitPool());
             map._unitRoot = map.Hold(new GameObject("UnitRoot").AddComponent<UnitRoot>());
             map._unitRoot.ResetCameraData(camera, 120, 120, 40, 40);
             map.Hold(new GameObject("MapMessageHandler").AddComponent<MapMessageHandler>());
@@ -255,29 +305,7 @@ public class MapTests
             return map;
         }
 
-        static GameObject WorldHUDManagerObject() => ((WorldHUDManager)Static(typeof(WorldHUDManager), "_instance").GetValue(null)).gameObject;
-
-        static IEnumerable<(int, int)> Cells(System.Array grid)
-        {
-            for (int y = 0; y < grid.GetLength(0); y++)
-                for (int x = 0; x < grid.GetLength(1); x++)
-                    yield return (y, x);
-        }
-
-        static T Template<T>(UnitPool pool) where T : Component
-        {
-            var template = new GameObject(typeof(T).Name).AddComponent<T>();
-            template.transform.SetParent(pool.transform);
-            return template;
-        }
-
-        T Hold<T>(T component) where T : MonoBehaviour, IGameEntryComponent
-        {
-            entryComponentList.Add(component);
-            component.transform.SetParent(transform);
-            component.InitByEntry(this);
-            return component;
-        }
+        T Hold<T>(T component) where T : MonoBehaviour, IGameEntryComponent => MapTests.Hold(this, entryComponentList, component);
 
         public void Close()
         {
@@ -285,12 +313,8 @@ public class MapTests
                 component.ReleaseWithCallback();
             Entities.Detach();
             DestroyImmediate(_camera.gameObject);
-            DestroyImmediate(WorldHUDManagerObject());
             DestroyImmediate(gameObject);
-            Static(typeof(NetSystem), "_instance").SetValue(null, null);
-            Static(typeof(WorldHUDManager), "_instance").SetValue(null, null);
-            HotFixDomain.SetValue(null, null);
-            ClientSystemBase.ReleaseClientSystem();
+            StopClientSystems();
         }
     }
 
