@@ -2,7 +2,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using BRASANO.Game;
+using BRASANO.Game.Battlefield;
 using BRASANO.Game.Map;
+using BRASANO.Game.PVP;
 using BRASANO.Game.Zone;
 using Game.Module;
 using Game.Protobuf.Entity;
@@ -19,7 +21,7 @@ public class BattleTests
     public void ZoneServerMessagesPutTroopAndNpcOnTheFieldHurtTheTroopAndTakeTheDeadNpcOff()
     {
         // A quest stage of a campaign chapter, as ClientSystemBase enters it from the world map.
-        var (zone, module) = Open<Zone, BattleZoneModule>((m, net) => new BattleZoneModule(m, net), LoadSceneType.GameZone, ScenTransitOperation.ToZoneCloseUIAndQuestStage);
+        var (zone, module) = Open<Zone, BattleZoneModule>(ModuleType.BattleZoneModule, (m, net) => new BattleZoneModule(m, net), LoadSceneType.GameZone, ScenTransitOperation.ToZoneCloseUIAndQuestStage);
         try
         {
             Assert.True(zone.IsQuestStage);
@@ -54,6 +56,85 @@ public class BattleTests
         }
     }
 
+    [Fact]
+    public void AnArenaReplayPlacesTheTroopsPlaysTheRecordedTicksAndReachesItsEnd()
+    {
+        var (arena, _) = Open<Arena, NetworkModule.NetworkModuleBase>(default, null, LoadSceneType.GamePVP, ScenTransitOperation.ToPVPCloseUIAndInit);
+        try
+        {
+            // The scene data ClientSystemBase hands on after loading the arena: a replay of the
+            // player's own fight, the player's two troops on slots 1 and 2.
+            var editing = new PVPTroopEditingData { MaxNumOfTroops = 5, Troops = new[] { HeroTroop(101, 42, 120, 130), HeroTroop(102, 42, 120, 110) } };
+            editing.SimpleTroopDatas = new[] { new PVPSimpleTroopData { Location = 1 }, new PVPSimpleTroopData { Location = 2 } };
+            EventNote.Invoke<object>(EventNoteDefine.EVENT_PVP_SCENE_INIT, new PVPSceneData { EntryMode = PVPEntryMode.Replay, TroopEditingData = editing });
+            Assert.Equal(new Vector3(120f, 0f, 110f), arena.UnitRoot.GetUnit(102)?.Transform.position);
+
+            // The recorded fight at 10 ticks a second: troop 101 against the enemy's troop 201,
+            // which is hurt at tick 2 and dies at tick 4.
+            var replay = new M2CLoadPVPData { PlayerId = 42, TickRate = 10, Troops = { HeroTroop(101, 42, 120, 130), HeroTroop(201, 43, 180, 130) } };
+            replay.TickData.Add(new PVPTickData { Tick = 0, TargetState = { new TargetStateData { Serial = 101, Active = true, TargetId = 201, IsAttacking = true } } });
+            replay.TickData.Add(new PVPTickData { Tick = 2, Soldier = { new SoldierData { Serial = 201, SoldierId = 11, SoldierMax = 500, DeadCount = 200 } } });
+            replay.TickData.Add(new PVPTickData { Tick = 4, EntityRemove = { new M2CEntityRemove { Serial = 201, Reason = EntityRemoveReason.Dead } } });
+            EventNote.Invoke(EventNoteDefine.EVENT_PVP_PLAY, new PVPPlayData { ReplayData = replay });
+
+            // The recorded troops take the field where the record puts them.
+            var enemy = Assert.IsType<TroopUnit>(arena.UnitRoot.GetUnit(201));
+            Assert.Equal(new Vector3(180f, 0f, 130f), enemy.Transform.position);
+            var troop = Assert.IsType<TroopUnit>(arena.UnitRoot.GetUnit(101));
+            Assert.True(StandInEngine.RunUntil(() => troop.Info.IsAttackingTarget, 100));
+            Assert.Null(arena.UnitRoot.GetUnit(102));
+            Assert.True(StandInEngine.RunUntil(() => enemy.Info.Troop.AliveCount == 300, 100));
+            Assert.True(StandInEngine.RunUntil(() => Commander.ReplayEnds == 1, 100));
+            Assert.Null(arena.UnitRoot.GetUnit(201));
+            // At the end the troops still fighting are stopped.
+            Assert.Same(troop, arena.UnitRoot.GetUnit(101));
+            Assert.False(troop.Info.IsAttackingTarget);
+        }
+        finally
+        {
+            Close(arena, null, LoadSceneType.GamePVP);
+        }
+    }
+
+    [Fact]
+    public void BattlefieldEntryPutsTroopsCityAndHeadquartersOnTheFieldAndCityScoreAndRunReachThem()
+    {
+        var (field, module) = Open<Field, BattlefieldZoneModule>(ModuleType.BattlefieldZoneModule, (m, net) => new BattlefieldZoneModule(m, net), LoadSceneType.GameBattlefield, ScenTransitOperation.ToBattlefieldCloseUIAndInit);
+        try
+        {
+            // The player (side 1) enters battlefield 9: the player's troop and a rival's, a city and
+            // the side's headquarters.
+            var enter = new BF2CEnterZone { ZoneId = 9, MySide = 1, Troops = { HeroTroop(3001, 42, 40, 60), HeroTroop(3002, 43, 90, 60) } };
+            enter.Citys.Add(new BattlefieldCityDataToClient { Serial = 8001, CityId = 1, IsCity = true, Position = new MapPosition { X = 200, Y = 200 }, Soldier = new SoldierData(), SyncGuildData = new SyncGuildData { Serial = 8001 } });
+            enter.Hqs.Add(new HQDataToClient { Serial = 8101, HqId = 1, GuildId = 1, Position = new MapPosition { X = 20, Y = 20 } });
+            Receive(module, MapServerToClientOpCode.BF2C_EnterZone, enter);
+
+            Assert.IsType<TroopUnit>(field.UnitRoot.GetUnit(3002));
+            Assert.Equal(new Vector3(40f, 0f, 60f), field.UnitRoot.GetUnit(3001)?.Transform.position);
+            var city = Assert.IsType<BattlefieldCityUnit>(field.UnitRoot.GetUnit(8001));
+            Assert.Equal(new Vector3(200f, 0f, 200f), city.Transform.position);
+            Assert.IsType<BattlefieldHQUnit>(field.UnitRoot.GetUnit(8101));
+            Assert.Equal(1, module.MyTroopCount);
+            Assert.True(module.ZoneData.TryGetSelfHQInfo(out var headquarters) && headquarters.Id == 8101);
+            Assert.False(field.IsRunning);
+
+            // The fight starts; the city's score is sent; the rival's troop falls.
+            Receive(module, MapServerToClientOpCode.BF2C_RunZone, new BZ2CRunZone { ZoneId = 9, IsRun = true });
+            Assert.True(field.IsRunning);
+            Assert.True(city.Info.IsRunning);
+            Receive(module, MapServerToClientOpCode.BF2C_EntitySyncCityScoreSend, new SyncCityScoreSended { Serial = 8001, ScoreSended = true });
+            Assert.True(city.Info.ScoreHasSent);
+            Receive(module, MapServerToClientOpCode.BF2C_ZoneEntityRemove, new BZ2CZoneEntityRemove { ZoneId = 9, EntitRemove = new M2CEntityRemove { Serial = 3002, Reason = EntityRemoveReason.Dead } });
+            StandInEngine.RunFrame();
+            Assert.Null(field.UnitRoot.GetUnit(3002));
+            Assert.NotNull(field.UnitRoot.GetUnit(3001));
+        }
+        finally
+        {
+            Close(field, module, LoadSceneType.GameBattlefield);
+        }
+    }
+
     static TroopDataToClient HeroTroop(ulong serial, uint player, int x, int y)
     {
         var troop = Troop(serial, player, x, y);
@@ -71,21 +152,32 @@ public class BattleTests
     public class Commander : SignedInPlayer
     {
         public List<LocationMarkerPos> GetLocationMarkers() => new List<LocationMarkerPos>();
+        public static int ReplayEnds;
+        public static void OnPVPBattleReplayEnd() => ReplayEnds++;
     }
 
-    // The client systems with the rows the battle units read, a battle scene entry loaded with the
-    // parts of its LoadEntryElement the battle rests on (the asset loader is not run), and the
-    // scene's network module attached as ModuleManager attaches it.
-    static (TEntry, TModule) Open<TEntry, TModule>(System.Func<ModuleManager, NetSystem, TModule> newModule, LoadSceneType scene, ScenTransitOperation transit) where TEntry : GameBaseEntry where TModule : NetworkModule.NetworkModuleBase
+    // The client systems with the rows the battle units read, the scene's network module held and
+    // attached as ModuleManager does, and a battle scene entered with the parts of its
+    // LoadEntryElement the battle rests on (the asset loader is not run).
+    static (TEntry, TModule) Open<TEntry, TModule>(ModuleType type, System.Func<ModuleManager, NetSystem, TModule> newModule, LoadSceneType scene, ScenTransitOperation transit) where TEntry : GameBaseEntry where TModule : NetworkModule.NetworkModuleBase
     {
         StandInEngine.Init();
         var net = StartClientSystems(new Commander());
+        Commander.ReplayEnds = 0;
         FormSystem.Table.HeroTable.Rows.Add(new Hero { Id = 71, Energy = 100 });
         FormSystem.Table.HeroTable.InitMap();
         FormSystem.Table.ArmyTable.Rows.Add(new Army { Id = 900 });
         FormSystem.Table.ArmyTable.InitMap();
-        var module = newModule(null, net);
-        module.Attach();
+        FormSystem.Table.BattlefieldCityTable.Rows.Add(new BattlefieldCityRow { Id = 1 });
+        FormSystem.Table.BattlefieldCityTable.InitMap();
+        FormSystem.Table.BattlefieldHQTable.Rows.Add(new BattlefieldHQRow { Id = 1 });
+        FormSystem.Table.BattlefieldHQTable.InitMap();
+        FormSystem.Table.CommonSettingsTable.Rows.Add(new CommonSettings { Id = 104, Value = 8f });
+        FormSystem.Table.CommonSettingsTable.InitMap();
+        TModule module = null;
+        if (newModule != null)
+            new ModuleQueryAdapter(ChatTests.ManagerOf(type, m => newModule(m, net), out module));
+        module?.Attach();
         var entry = new GameObject(typeof(TEntry).Name).AddComponent<TEntry>();
         entry.UpdateTransitDataList(new List<SceneTransitData> { SceneTransitDataGenerator.GenerateSceneTransitDataWithOperation(transit) });
         var entering = entry.EnterScene(LoadSceneType.GameMap, scene);
@@ -97,7 +189,8 @@ public class BattleTests
     {
         var exiting = entry.ExitScene(scene, LoadSceneType.GameMap);
         Assert.True(StandInEngine.RunUntil(() => exiting.IsCompleted, 10));
-        module.Detach();
+        module?.Detach();
+        new ModuleQueryAdapter(null);
         Object.DestroyImmediate(entry.gameObject);
         StopClientSystems();
     }
@@ -131,5 +224,32 @@ public class BattleTests
         }
 
         void Keep(string field, object component) => typeof(ZoneEntry).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(this, component);
+    }
+
+    sealed class Field : BattlefieldEntry
+    {
+        protected override void LoadEntryElement()
+        {
+            _unitRoot = LoadUnits(this, entryComponentList, out _unitPool);
+            Hold(this, entryComponentList, new GameObject("BattlefieldMessageHandler").AddComponent<BattlefieldMessageHandler>());
+            HandleEntryComponentLoadEnd();
+        }
+    }
+
+    // The arena keeps its map blocks (here with no slots shown) in a field of its own.
+    sealed class Arena : PVPEntry
+    {
+        protected override void LoadEntryElement()
+        {
+            _unitRoot = LoadUnits(this, entryComponentList, out _unitPool);
+            Hold(this, entryComponentList, new GameObject("PVPMessageHandler").AddComponent<PVPMessageHandler>());
+            var blocks = new GameObject("PVPMapBlockController").AddComponent<PVPMapBlockController>();
+            (blocks.AllyRoot, blocks.EnemyRoot) = (new GameObject("AllyRoot"), new GameObject("EnemyRoot"));
+            blocks.AllyRoot.transform.SetParent(blocks.transform);
+            blocks.EnemyRoot.transform.SetParent(blocks.transform);
+            (blocks.AllyBlocks, blocks.EnemyBlocks) = (new List<PVPMapBlock>(), new List<PVPMapBlock>());
+            typeof(PVPEntry).GetField("_mapBlockController", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(this, Hold(this, entryComponentList, blocks));
+            HandleEntryComponentLoadEnd();
+        }
     }
 }

@@ -77,8 +77,18 @@ public class ChatTests
         return new Packet(packet.ToArray().ToArray());
     }
 
-    // FormSystem, GameConfig and the module query as the start leaves them; ModuleManager makes every module, most
-    // from the script assembly, so here it holds the chat room module only.
+    // ModuleManager makes every module, most from the script assembly, so here it holds one module only.
+    internal static ModuleManager ManagerOf<T>(ModuleType type, Func<ModuleManager, T> newModule, out T module) where T : IModuleBase
+    {
+        var manager = (ModuleManager)RuntimeHelpers.GetUninitializedObject(typeof(ModuleManager));
+        module = newModule(manager);
+        typeof(ModuleManager).GetField("_moduleDict", Hidden).SetValue(manager, new Dictionary<ModuleType, IModuleBase> { [type] = module });
+        typeof(ModuleManager).GetField("_moduleList", Hidden).SetValue(manager, new List<IModuleBase> { module });
+        return manager;
+    }
+
+    // FormSystem, GameConfig and the module query as the start leaves them, the manager holding the chat room
+    // module only.
     static void Run(Action<ChatNetManager> body)
     {
         StandInEngine.Init();
@@ -97,11 +107,7 @@ public class ChatTests
         var domain = new ILRuntime.Runtime.Enviorment.AppDomain();
         domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(ScriptModuleQuery));
         typeof(HotFixSystem).GetField("appdomain", Hidden).SetValue(null, domain);
-        var manager = (ModuleManager)RuntimeHelpers.GetUninitializedObject(typeof(ModuleManager));
-        var chatRooms = new ChatRoomModule(manager, null);
-        typeof(ModuleManager).GetField("_moduleDict", Hidden).SetValue(manager, new Dictionary<ModuleType, IModuleBase> { [ModuleType.ChatRoomModule] = chatRooms });
-        typeof(ModuleManager).GetField("_moduleList", Hidden).SetValue(manager, new List<IModuleBase> { chatRooms });
-        new ModuleQueryAdapter(manager);
+        new ModuleQueryAdapter(ManagerOf(ModuleType.ChatRoomModule, m => new ChatRoomModule(m, null), out var chatRooms));
         string chatFiles = Application.persistentDataPath + "/Chat";
         if (Directory.Exists(chatFiles))
             Directory.Delete(chatFiles, true);
