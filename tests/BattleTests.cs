@@ -135,6 +135,66 @@ public class BattleTests
         }
     }
 
+    [Fact]
+    public void UnknownUnitsAnotherZoneARunningQuestStagesDeadTroopAndAnotherPlayersOrSkippedReplay()
+    {
+        var (zone, module) = Open<Zone, BattleZoneModule>(ModuleType.BattleZoneModule, (m, net) => new BattleZoneModule(m, net), LoadSceneType.GameZone, ScenTransitOperation.ToZoneCloseUIAndQuestStage);
+        try
+        {
+            Receive(module, MapServerToClientOpCode.BZ2C_StartZone, new BZ2CStartZone { ZoneId = 7 });
+            Receive(module, MapServerToClientOpCode.BZ2C_ZoneEntityAddOrUpdate, new BZ2CZoneEntityAddOrUpdate { ZoneId = 7, EntityAdd = new M2CEntityAdd { Troop = HeroTroop(3001, 42, 40, 60) } });
+            // The troop sent again (moved): one troop, at the new place.
+            Receive(module, MapServerToClientOpCode.BZ2C_ZoneEntityAddOrUpdate, new BZ2CZoneEntityAddOrUpdate { ZoneId = 7, EntityAdd = new M2CEntityAdd { Troop = HeroTroop(3001, 42, 50, 60) } });
+            StandInEngine.RunFrame();
+            Assert.Single(module.MyTroopInfos);
+            Assert.Equal(new Vector3(50f, 0f, 60f), zone.UnitRoot.GetUnit(3001)?.Transform.position);
+
+            // An attack on, damage to and the death of units the zone never had change nothing.
+            Receive(module, MapServerToClientOpCode.BZ2C_ZoneEntitySyncTargetState, new ZoneTargetState { ZoneId = 7, TargetStateData = new TargetStateData { Serial = 9999, Active = true, TargetId = 3001, IsAttacking = true } });
+            Receive(module, MapServerToClientOpCode.BZ2C_ZoneBattleSkillDamage, new BZ2CZoneBattleSkillDamage { ZoneId = 7, SkillDamage = new M2CBattleSkillDamage { FromSerial = 3001, ToSerial = 9999, DamageValue = -80 } });
+            Receive(module, MapServerToClientOpCode.BZ2C_ZoneEntityRemove, new BZ2CZoneEntityRemove { ZoneId = 7, EntitRemove = new M2CEntityRemove { Serial = 9999, Reason = EntityRemoveReason.Dead } });
+            StandInEngine.RunFrame();
+            Assert.NotNull(zone.UnitRoot.GetUnit(3001));
+            Assert.Single(module.MyTroopInfos);
+
+            // A start for another zone leaves this one waiting.
+            Receive(module, MapServerToClientOpCode.BZ2C_RunZone, new BZ2CRunZone { ZoneId = 8, IsRun = true });
+            Assert.False(module.IsRunning);
+            Assert.False(zone.IsRunning);
+
+            // While a quest stage runs, the player's dead troop leaves the field but stays listed for
+            // the stage's result.
+            Receive(module, MapServerToClientOpCode.BZ2C_RunZone, new BZ2CRunZone { ZoneId = 7, IsRun = true });
+            Receive(module, MapServerToClientOpCode.BZ2C_ZoneEntityRemove, new BZ2CZoneEntityRemove { ZoneId = 7, EntitRemove = new M2CEntityRemove { Serial = 3001, Reason = EntityRemoveReason.Dead } });
+            StandInEngine.RunFrame();
+            Assert.Null(zone.UnitRoot.GetUnit(3001));
+            Assert.Equal(new ulong[] { 3001 }, module.MyTroopInfos.Select(t => t.Id));
+        }
+        finally
+        {
+            Close(zone, module, LoadSceneType.GameZone);
+        }
+
+        var (arena, _) = Open<Arena, NetworkModule.NetworkModuleBase>(default, null, LoadSceneType.GamePVP, ScenTransitOperation.ToPVPCloseUIAndInit);
+        try
+        {
+            // Another player's fight is seen from the other side: x mirrored about 150.
+            var replay = new M2CLoadPVPData { PlayerId = 43, TickRate = 10, Troops = { HeroTroop(201, 43, 120, 130) } };
+            replay.TickData.Add(new PVPTickData { Tick = 0, Soldier = { new SoldierData { Serial = 201, SoldierId = 11, SoldierMax = 500, DeadCount = 200 } } });
+            // Skipped: it ends at the next frame, its ticks unplayed, and is reported once.
+            EventNote.Invoke(EventNoteDefine.EVENT_PVP_PLAY, new PVPPlayData { ReplayData = replay, SkipBattle = true });
+            var troop = Assert.IsType<TroopUnit>(arena.UnitRoot.GetUnit(201));
+            Assert.Equal(new Vector3(180f, 0f, 130f), troop.Transform.position);
+            StandInEngine.RunFrames(5);
+            Assert.Equal(1, Commander.ReplayEnds);
+            Assert.Equal(500, troop.Info.Troop.AliveCount);
+        }
+        finally
+        {
+            Close(arena, null, LoadSceneType.GamePVP);
+        }
+    }
+
     static TroopDataToClient HeroTroop(ulong serial, uint player, int x, int y)
     {
         var troop = Troop(serial, player, x, y);
