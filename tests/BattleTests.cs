@@ -250,7 +250,6 @@ public class BattleTests
         var exiting = entry.ExitScene(scene, LoadSceneType.GameMap);
         Assert.True(StandInEngine.RunUntil(() => exiting.IsCompleted, 10));
         module?.Detach();
-        new ModuleQueryAdapter(null);
         Object.DestroyImmediate(entry.gameObject);
         StopClientSystems();
     }

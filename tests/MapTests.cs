@@ -233,6 +233,7 @@ public class MapTests
         Static(typeof(NetSystem), "_instance").SetValue(null, null);
         Static(typeof(WorldHUDManager), "_instance").SetValue(null, null);
         HotFixDomain.SetValue(null, null);
+        new ModuleQueryAdapter(null).SetILModuleQuery(null);
         ClientSystemBase.ReleaseClientSystem();
     }
 
