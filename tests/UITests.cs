@@ -29,7 +29,7 @@ public class UITests
 
     static T Wnd<T>() where T : UIWnd => GameObject.Find(typeof(T).Name)?.GetComponent<T>();
 
-    static void Click(Component button)
+    internal static void Click(Component button)
     {
         // UIButtonCustom drops clicks within ClickInterval (0.5 s) of the last one, counted from 0.
         StandInEngine.RunUntil(() => Time.time > 1f, 100);

@@ -87,8 +87,6 @@ def build():
             with open(full, 'rb') as fh:
                 bundles.setdefault(bundle_name_of(rel), []).append((rel, fh.read()))
 
-    # the app's built-in bundle cache folder (ClientSetting.GetStreamingAssetPath); nothing is cached in it
-    os.makedirs(os.path.join(OUT, 'Windows'), exist_ok=True)
     out = os.path.join(OUT, PLATFORM_FOLDER)
     group_dir = os.path.join(out, GROUP + '.mab')
     infos, manifest, in_app = [], [], []

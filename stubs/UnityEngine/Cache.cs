@@ -8,11 +8,13 @@ namespace UnityEngine
     {
         internal string m_Path;
 
+        internal bool m_ReadOnly;
+
         public bool valid => !string.IsNullOrEmpty(m_Path);
 
         public bool ready => valid;
 
-        public bool readOnly => false;
+        public bool readOnly => m_ReadOnly;
 
         public string path => m_Path;
 

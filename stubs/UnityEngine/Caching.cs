@@ -74,11 +74,13 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>The folder must exist; otherwise the cache returned is invalid.</summary>
+        /// <summary>A folder under Application.streamingAssetsPath is a read-only cache shipped inside the
+        /// player and need not exist as a folder; any other folder must exist, otherwise the cache returned is invalid.</summary>
         public static Cache AddCache(string cachePath)
         {
             EnsureDefault();
-            if (string.IsNullOrEmpty(cachePath) || !Directory.Exists(cachePath))
+            bool readOnly = cachePath != null && cachePath.Replace('\\', '/').StartsWith(Application.streamingAssetsPath, StringComparison.Ordinal);
+            if (string.IsNullOrEmpty(cachePath) || !readOnly && !Directory.Exists(cachePath))
             {
                 Debug.LogError("Cache path '" + cachePath + "' doesn't exist.");
                 return new Cache();
@@ -93,7 +95,7 @@ namespace UnityEngine
                 }
             }
 
-            var cache = new Cache { m_Path = full };
+            var cache = new Cache { m_Path = full, m_ReadOnly = readOnly };
             s_Caches.Add(cache);
             return cache;
         }
