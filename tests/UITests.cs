@@ -13,7 +13,7 @@ public class UITests
     // runner), then what ClientSystemBase.InitGameProcess does before the first window: the loader
     // adapters, then UISystem, whose DoSystemInit loads GUI_Root and the sorting layers; then it
     // waits for IsReady. ReleaseClientSystem takes it all down again.
-    static void StartUISystem()
+    internal static void StartUISystem()
     {
         StandInEngine.Init();
         typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);

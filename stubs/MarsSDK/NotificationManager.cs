@@ -1,6 +1,7 @@
 // Stand-in for the SDK's device notification manager. This device has no notification service:
-// notifications are not enabled, the permission is never asked, and the settings status reads
-// "not determined" ("2", as ZalroTro.Notification.NotificationStatusDefine names it).
+// notifications are not enabled unless the device's settings allow them (AllowedInDeviceSettings),
+// the permission is never asked, and the settings status reads "not determined" ("2", as
+// ZalroTro.Notification.NotificationStatusDefine names it).
 using System;
 
 namespace ZalroTro.Notification
@@ -22,9 +23,12 @@ namespace ZalroTro.Notification
             return _instance;
         }
 
+        /// <summary>The player's switch for this app's notifications in the device settings; off.</summary>
+        public static bool AllowedInDeviceSettings { get; set; }
+
         public bool NotificationAreEnable()
         {
-            return false;
+            return AllowedInDeviceSettings;
         }
 
         public void GetIOSNotificationSettingStatus()
