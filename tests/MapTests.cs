@@ -167,30 +167,53 @@ public class MapTests
     // world map scene as MapEntry holds it: the main camera, the unit pool with the unit templates its
     // prefab carries, the unit root, the message handler and the selection controller, each given the
     // entry (the asset loader that MapEntry.LoadEntryElement goes through is not run here).
-    sealed class WorldMap : MapEntry
+    internal sealed class WorldMap : MapEntry
     {
         public EntityManagerModule Entities;
         UnityEngine.Camera _camera;
         static FieldInfo Static(System.Type type, string name) => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
         static readonly FieldInfo HotFixDomain = Static(typeof(HotFixSystem), "appdomain");
 
-        public static WorldMap Open()
+        /// <summary>
+        /// The script side's module query (ILModuleQuery, which NetSystem hands to ModuleQueryAdapter
+        /// after login): the signed-in player 42, in no guild and no country; with it the script classes
+        /// given (full name, class). Then what ClientSystemBase.InitGameProcess has set up before a game
+        /// scene: the asset profiles (the engine's [RuntimeInitializeOnLoadMethod]), the loader adapters,
+        /// then the sub-systems the scene's units use. StopClientSystems takes it down.
+        /// </summary>
+        internal static ClientSystemBase StartClientSystems(params (string Name, System.Type Type)[] scripts)
         {
-            // The script side's module query (ILModuleQuery, which NetSystem hands to ModuleQueryAdapter
-            // after login): the signed-in player 42, in no guild and no country.
             var domain = new ILRuntime.Runtime.Enviorment.AppDomain();
             domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(SignedInPlayer));
+            foreach (var script in scripts)
+                domain.LoadedTypes[script.Name] = domain.GetType(script.Type);
             HotFixDomain.SetValue(null, domain);
             new ModuleQueryAdapter(null).SetILModuleQuery(new SignedInPlayer());
-            // What ClientSystemBase.InitGameProcess has set up before the map: the asset profiles (the
-            // engine's [RuntimeInitializeOnLoadMethod]), the loader adapters, then the sub-systems the map
-            // units use, the form system holding the table rows they read.
             typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             AssetRequests.DoInitBuiltin();
             var system = new GameObject("ClientSystem").AddComponent<ClientSystemBase>();
             Static(typeof(ClientSystemBase), "_instance").SetValue(null, system);
             typeof(ClientSystemBase).GetMethod("InitLoaderAdapt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(system, null);
             system.AddSubSystem<FormSystem>();
+            system.AddSubSystem<UIFramework.UISystem>();
+            system.AddSubSystem<EffectSystem>();
+            system.AddSubSystem<AvatarUnitManager>();
+            system.AddSubSystem<AvatarObjectManager>();
+            system.AddSubSystem<RenderSystem>();
+            system.AddSubSystem<ClientSystem.GameConfigImpl>();
+            return system;
+        }
+
+        internal static void StopClientSystems()
+        {
+            HotFixDomain.SetValue(null, null);
+            ClientSystemBase.ReleaseClientSystem();
+        }
+
+        public static WorldMap Open()
+        {
+            // The sub-systems the map units use, the form system holding the table rows they read.
+            var system = StartClientSystems();
             var settings = FormSystem.Table.CommonSettingsTable;
             settings.Rows.Add(new CommonSettings { Id = 101, Value = 2f });
             settings.Rows.Add(new CommonSettings { Id = 102, Value = 6f });
@@ -199,12 +222,8 @@ public class MapTests
             FormSystem.Table.SoldierTable.InitMap();
             FormSystem.Table.SoldierFormatTable.Rows.Add(new SoldierFormat { Id = 1, Name = "format_1" });
             FormSystem.Table.SoldierFormatTable.InitMap();
-            system.AddSubSystem<UIFramework.UISystem>();
-            system.AddSubSystem<EffectSystem>();
-            system.AddSubSystem<AvatarUnitManager>();
-            system.AddSubSystem<AvatarObjectManager>();
-            var render = system.AddSubSystem<RenderSystem>();
-            var config = system.AddSubSystem<ClientSystem.GameConfigImpl>();
+            var render = system.GetSubSystem<RenderSystem>();
+            var config = system.GetSubSystem<ClientSystem.GameConfigImpl>();
             // WorldHUDManager, RenderSystem and the game config get their canvas template and settings
             // once patching has made them loadable: here the manager has no canvas (nothing is drawn),
             // the building display pool is empty and the battle setting holds its defaults.
@@ -289,8 +308,7 @@ public class MapTests
             DestroyImmediate(gameObject);
             Static(typeof(NetSystem), "_instance").SetValue(null, null);
             Static(typeof(WorldHUDManager), "_instance").SetValue(null, null);
-            HotFixDomain.SetValue(null, null);
-            ClientSystemBase.ReleaseClientSystem();
+            StopClientSystems();
         }
     }
 
