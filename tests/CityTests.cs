@@ -6,6 +6,7 @@ using BRASANO.Game.Camera;
 using BRASANO.Game.City;
 using Lean.Touch;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class CityTests
@@ -25,7 +26,7 @@ public class CityTests
             // A tap on building 2 selects it; a tap on the bare ground clears the selection.
             city.Tap(new Vector3(30f, 0f, 0f));
             city.Tap(new Vector3(-40f, 0f, -40f));
-            Assert.Equal(new[] { "select 2", "clear selection" }, script.Calls.FindAll(c => !c.StartsWith("update")));
+            Assert.Equal(new[] { "select 2", "clear selection" }, script.Actions);
 
             // The script's timers run on: every 10 frames it is given the time since.
             script.Calls.Clear();
@@ -37,6 +38,44 @@ public class CityTests
             city.Leave();
         }
         Assert.Equal("clear", ScriptBuildingManager.Last.Calls[^1]);
+    }
+
+    [Fact]
+    public void ALongPressATwoFingerTouchOrATapOnAWindowSelectsNoBuilding()
+    {
+        var city = City.Enter(Slot(1, 0f), Slot(2, 30f));
+        var window = new GameObject("Window", typeof(Canvas), typeof(GraphicRaycaster));
+        try
+        {
+            var script = ScriptBuildingManager.Last;
+            // A press on building 1 held for half a second is no tap: nothing is selected or cleared.
+            city.Tap(new Vector3(0f, 0f, 0f), 0.5f);
+            Assert.Empty(script.Actions);
+            // Two fingers, one on building 2 and one on building 1, set down and lifted together: each
+            // lifted finger is a tap beside the buildings.
+            city.Tap(new Vector3(30f, 0f, 0f), 0f, new Vector3(0f, 0f, 0f));
+            Assert.Equal(new[] { "clear selection", "clear selection" }, script.Actions);
+
+            // A window over the whole screen (an overlay canvas, sized and placed as the engine does): a
+            // tap on building 2 behind it neither selects it nor clears the selection.
+            script.Calls.Clear();
+            var canvas = window.GetComponent<RectTransform>();
+            canvas.sizeDelta = new Vector2(Screen.width, Screen.height);
+            canvas.position = canvas.sizeDelta / 2;
+            var panel = new GameObject("Panel", typeof(RectTransform)).GetComponent<RectTransform>();
+            panel.SetParent(canvas, false);
+            panel.anchorMin = Vector2.zero;
+            panel.anchorMax = Vector2.one;
+            panel.sizeDelta = Vector2.zero;
+            panel.gameObject.AddComponent<Image>();
+            city.Tap(new Vector3(30f, 0f, 0f));
+            Assert.Empty(script.Actions);
+        }
+        finally
+        {
+            Object.DestroyImmediate(window);
+            city.Leave();
+        }
     }
 
     static BuildingSetupData Slot(uint id, float x) =>
@@ -90,16 +129,18 @@ public class CityTests
             _builtins.AddRange(_added);
         }
 
-        // One finger down over the point, up again two frames later, gone the frame after.
-        public void Tap(Vector3 point)
+        // A finger down over the point, held for the seconds given (one frame at least), up, and gone
+        // the frame after; other fingers set down and lifted with it over their points.
+        public void Tap(Vector3 point, float hold = 0f, params Vector3[] others)
         {
             var camera = Entry.GetEntryComponent<CityCameraController>().mainCamera;
-            var touch = new Touch { fingerId = 0, position = camera.WorldToScreenPoint(point), phase = TouchPhase.Began };
-            Input.SetTouches(touch);
+            var touches = new Touch[1 + others.Length];
+            for (int i = 0; i < touches.Length; i++)
+                touches[i] = new Touch { fingerId = i, position = camera.WorldToScreenPoint(i == 0 ? point : others[i - 1]), phase = TouchPhase.Began };
+            Input.SetTouches(touches);
+            float up = Time.time + hold;
             StandInEngine.RunFrame();
-            touch.phase = TouchPhase.Stationary;
-            Input.SetTouches(touch);
-            StandInEngine.RunFrame();
+            StandInEngine.RunUntil(() => Time.time >= up, 1000);
             Input.SetTouches();
             StandInEngine.RunFrames(2);
         }
@@ -109,7 +150,10 @@ public class CityTests
             var exit = Entry.ExitScene(LoadSceneType.GameCity, LoadSceneType.GameMap);
             StandInEngine.RunUntil(() => exit.IsCompleted, 100);
             foreach (var asset in _added)
+            {
                 _builtins.Remove(asset);
+                AssetLoader.AssetRequests.ReleaseAsset(asset.AssetPath);
+            }
             Object.DestroyImmediate(Entry.gameObject);
             Object.DestroyImmediate(_touch);
             MapTests.WorldMap.StopClientSystems();
@@ -125,6 +169,7 @@ public class CityTests
         public CityCameraController Camera;
         public CityBuildingSettingData Setting;
         public readonly List<string> Calls = new List<string>();
+        public List<string> Actions => Calls.FindAll(c => !c.StartsWith("update"));
         readonly GameObject _buildings = new GameObject("Buildings");
 
         public static ScriptBuildingManager NewObject(CityCameraController camera) => Last = new ScriptBuildingManager { Camera = camera };
