@@ -211,7 +211,7 @@ public class BattleTests
     // The signed-in player 42 as the script side's module query answers the battle scenes.
     public class Commander : SignedInPlayer
     {
-        public List<LocationMarkerPos> GetLocationMarkers() => new List<LocationMarkerPos>();
+        public static List<LocationMarkerPos> GetLocationMarkers() => new List<LocationMarkerPos>();
         public static int ReplayEnds;
         public static void OnPVPBattleReplayEnd() => ReplayEnds++;
     }
@@ -222,7 +222,7 @@ public class BattleTests
     static (TEntry, TModule) Open<TEntry, TModule>(ModuleType type, System.Func<ModuleManager, NetSystem, TModule> newModule, LoadSceneType scene, ScenTransitOperation transit) where TEntry : GameBaseEntry where TModule : NetworkModule.NetworkModuleBase
     {
         StandInEngine.Init();
-        var net = StartClientSystems(new Commander());
+        var net = WorldMap.StartMapSystems(("ILModuleQuery", typeof(Commander)));
         Commander.ReplayEnds = 0;
         FormSystem.Table.HeroTable.Rows.Add(new Hero { Id = 71, Energy = 100 });
         FormSystem.Table.HeroTable.InitMap();
@@ -251,7 +251,7 @@ public class BattleTests
         Assert.True(StandInEngine.RunUntil(() => exiting.IsCompleted, 10));
         module?.Detach();
         Object.DestroyImmediate(entry.gameObject);
-        StopClientSystems();
+        WorldMap.StopMapSystems();
     }
 
     // The unit pool, the unit root seen by a camera far from the units (none is in view, so no

@@ -163,83 +163,6 @@ public class MapTests
         module.RecivePack(ServerConnectorType.MapServer, (ushort)opCode, new Packet(frame, 0, frame.Length), NetPackType.MessagePack);
     }
 
-    // The client systems the map and the battle scenes rest on: the script side's module query,
-    // then what ClientSystemBase.InitGameProcess has set up before a scene, and NetSystem with its
-    // map server connector (not connected), on which the scene's network modules are attached.
-    internal static NetSystem StartClientSystems(object signedInPlayer)
-    {
-        // The script side's module query (ILModuleQuery, which NetSystem hands to ModuleQueryAdapter
-        // after login).
-        var domain = new ILRuntime.Runtime.Enviorment.AppDomain();
-        domain.LoadedTypes["ILModuleQuery"] = domain.GetType(signedInPlayer.GetType());
-        HotFixDomain.SetValue(null, domain);
-        new ModuleQueryAdapter(null).SetILModuleQuery(signedInPlayer);
-        // What ClientSystemBase.InitGameProcess has set up before the map: the asset profiles (the
-        // engine's [RuntimeInitializeOnLoadMethod]), the loader adapters, then the sub-systems the map
-        // units use, the form system holding the table rows they read.
-        typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-        AssetRequests.DoInitBuiltin();
-        var system = new GameObject("ClientSystem").AddComponent<ClientSystemBase>();
-        Static(typeof(ClientSystemBase), "_instance").SetValue(null, system);
-        typeof(ClientSystemBase).GetMethod("InitLoaderAdapt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(system, null);
-        system.AddSubSystem<FormSystem>();
-        var settings = FormSystem.Table.CommonSettingsTable;
-        settings.Rows.Add(new CommonSettings { Id = 101, Value = 2f });
-        settings.Rows.Add(new CommonSettings { Id = 102, Value = 6f });
-        settings.InitMap();
-        FormSystem.Table.SoldierTable.Rows.Add(new Soldier { Id = 11, HumanModel = "soldier_11" });
-        FormSystem.Table.SoldierTable.InitMap();
-        FormSystem.Table.SoldierFormatTable.Rows.Add(new SoldierFormat { Id = 1, Name = "format_1" });
-        FormSystem.Table.SoldierFormatTable.InitMap();
-        system.AddSubSystem<UIFramework.UISystem>();
-        system.AddSubSystem<EffectSystem>();
-        system.AddSubSystem<AvatarUnitManager>();
-        system.AddSubSystem<AvatarObjectManager>();
-        var render = system.AddSubSystem<RenderSystem>();
-        var config = system.AddSubSystem<ClientSystem.GameConfigImpl>();
-        // WorldHUDManager, RenderSystem and the game config get their canvas template and settings
-        // once patching has made them loadable: here the manager has no canvas (nothing is drawn),
-        // the building display pool is empty and the battle setting holds its defaults.
-        var battle = ScriptableObject.CreateInstance<BattleSetting>();
-        battle.TroopBattleUnitSetting = new BattleSetting.BattleUnitSetting();
-        config.GetType().GetProperty("BattleSetting").SetValue(config, battle);
-        // The map data as GameConfigImpl reads it from its files, all zero: plain ground everywhere.
-        var zero = new Google.FlatBuffers.ByteBuffer(new byte[64]);
-        foreach (var (y, x) in Cells(ClientSystem.GameConfig.MapBlockDatas))
-            ClientSystem.GameConfig.MapBlockDatas[y, x].__init(0, zero);
-        foreach (var (y, x) in Cells(ClientSystem.GameConfig.MapAttributeDatas))
-            ClientSystem.GameConfig.MapAttributeDatas[y, x].__init(0, zero);
-        Static(typeof(WorldHUDManager), "_instance").SetValue(null, new GameObject("WorldHUDManager").AddComponent<WorldHUDManager>());
-        typeof(RenderSystem).GetField("_buildingDisplayManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(render, new BuildingDisplayManager(ScriptableObject.CreateInstance<BuildingDisplaySetting>()));
-
-        var net = (NetSystem)system.AddSubSystem<NetSystem>();
-        var connectors = new NetSystemImp();
-        connectors._ServerList.Add(new ServerConnector(ServerConnectorType.MapServer));
-        Static(typeof(NetSystem), "_instance").SetValue(null, connectors);
-        config.GetType().GetProperty("ServerSetting").SetValue(config, ScriptableObject.CreateInstance<ServerConnectorSetting>());
-        return net;
-    }
-
-    static IEnumerable<(int, int)> Cells(System.Array grid)
-    {
-        for (int y = 0; y < grid.GetLength(0); y++)
-            for (int x = 0; x < grid.GetLength(1); x++)
-                yield return (y, x);
-    }
-
-    internal static void StopClientSystems()
-    {
-        Object.DestroyImmediate(((WorldHUDManager)Static(typeof(WorldHUDManager), "_instance").GetValue(null)).gameObject);
-        Static(typeof(NetSystem), "_instance").SetValue(null, null);
-        Static(typeof(WorldHUDManager), "_instance").SetValue(null, null);
-        HotFixDomain.SetValue(null, null);
-        new ModuleQueryAdapter(null).SetILModuleQuery(null);
-        ClientSystemBase.ReleaseClientSystem();
-    }
-
-    static FieldInfo Static(System.Type type, string name) => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
-    static readonly FieldInfo HotFixDomain = Static(typeof(HotFixSystem), "appdomain");
-
     // The unit pool with the unit templates a scene's prefab carries.
     internal static UnitPool NewUnitPool()
     {
@@ -274,20 +197,108 @@ public class MapTests
         return component;
     }
 
-    // The entity module on the map server connection and the world map scene as MapEntry holds it:
-    // the main camera, the unit pool, the unit root, the message handler and the selection
-    // controller, each given the entry (the asset loader that MapEntry.LoadEntryElement goes
-    // through is not run here).
-    sealed class WorldMap : MapEntry
+    // The client systems the map rests on, the entity module on the map server connection, and the
+    // world map scene as MapEntry holds it: the main camera, the unit pool with the unit templates its
+    // prefab carries, the unit root, the message handler and the selection controller, each given the
+    // entry (the asset loader that MapEntry.LoadEntryElement goes through is not run here).
+    internal sealed class WorldMap : MapEntry
     {
         public EntityManagerModule Entities;
         UnityEngine.Camera _camera;
+        static FieldInfo Static(System.Type type, string name) => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
+        static readonly FieldInfo HotFixDomain = Static(typeof(HotFixSystem), "appdomain");
+
+        /// <summary>
+        /// The script side's module query (ILModuleQuery, which NetSystem hands to ModuleQueryAdapter
+        /// after login): the signed-in player 42, in no guild and no country; with it the script classes
+        /// given (full name, class). Then what ClientSystemBase.InitGameProcess has set up before a game
+        /// scene: the asset profiles (the engine's [RuntimeInitializeOnLoadMethod]), the loader adapters,
+        /// then the sub-systems the scene's units use. StopClientSystems takes it down.
+        /// </summary>
+        internal static ClientSystemBase StartClientSystems(params (string Name, System.Type Type)[] scripts)
+        {
+            var domain = new ILRuntime.Runtime.Enviorment.AppDomain();
+            domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(SignedInPlayer));
+            foreach (var script in scripts)
+                domain.LoadedTypes[script.Name] = domain.GetType(script.Type);
+            HotFixDomain.SetValue(null, domain);
+            new ModuleQueryAdapter(null).SetILModuleQuery(new SignedInPlayer());
+            typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            AssetRequests.DoInitBuiltin();
+            var system = new GameObject("ClientSystem").AddComponent<ClientSystemBase>();
+            Static(typeof(ClientSystemBase), "_instance").SetValue(null, system);
+            typeof(ClientSystemBase).GetMethod("InitLoaderAdapt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(system, null);
+            system.AddSubSystem<FormSystem>();
+            system.AddSubSystem<UIFramework.UISystem>();
+            system.AddSubSystem<EffectSystem>();
+            system.AddSubSystem<AvatarUnitManager>();
+            system.AddSubSystem<AvatarObjectManager>();
+            system.AddSubSystem<RenderSystem>();
+            system.AddSubSystem<ClientSystem.GameConfigImpl>();
+            return system;
+        }
+
+        internal static void StopClientSystems()
+        {
+            HotFixDomain.SetValue(null, null);
+            new ModuleQueryAdapter(null).SetILModuleQuery(null);
+            ClientSystemBase.ReleaseClientSystem();
+        }
+
+        /// <summary>
+        /// The client systems with what the map and the battle scenes rest on: the form system holding
+        /// the table rows their units read, the game config and render system set up, and NetSystem with
+        /// its map server connector (not connected), returned for the scene's network modules.
+        /// StopMapSystems takes it down.
+        /// </summary>
+        internal static NetSystem StartMapSystems(params (string Name, System.Type Type)[] scripts)
+        {
+            var system = StartClientSystems(scripts);
+            var settings = FormSystem.Table.CommonSettingsTable;
+            settings.Rows.Add(new CommonSettings { Id = 101, Value = 2f });
+            settings.Rows.Add(new CommonSettings { Id = 102, Value = 6f });
+            settings.InitMap();
+            FormSystem.Table.SoldierTable.Rows.Add(new Soldier { Id = 11, HumanModel = "soldier_11" });
+            FormSystem.Table.SoldierTable.InitMap();
+            FormSystem.Table.SoldierFormatTable.Rows.Add(new SoldierFormat { Id = 1, Name = "format_1" });
+            FormSystem.Table.SoldierFormatTable.InitMap();
+            var render = system.GetSubSystem<RenderSystem>();
+            var config = system.GetSubSystem<ClientSystem.GameConfigImpl>();
+            // WorldHUDManager, RenderSystem and the game config get their canvas template and settings
+            // once patching has made them loadable: here the manager has no canvas (nothing is drawn),
+            // the building display pool is empty and the battle setting holds its defaults.
+            var battle = ScriptableObject.CreateInstance<BattleSetting>();
+            battle.TroopBattleUnitSetting = new BattleSetting.BattleUnitSetting();
+            config.GetType().GetProperty("BattleSetting").SetValue(config, battle);
+            // The map data as GameConfigImpl reads it from its files, all zero: plain ground everywhere.
+            var zero = new Google.FlatBuffers.ByteBuffer(new byte[64]);
+            foreach (var (y, x) in Cells(ClientSystem.GameConfig.MapBlockDatas))
+                ClientSystem.GameConfig.MapBlockDatas[y, x].__init(0, zero);
+            foreach (var (y, x) in Cells(ClientSystem.GameConfig.MapAttributeDatas))
+                ClientSystem.GameConfig.MapAttributeDatas[y, x].__init(0, zero);
+            Static(typeof(WorldHUDManager), "_instance").SetValue(null, new GameObject("WorldHUDManager").AddComponent<WorldHUDManager>());
+            typeof(RenderSystem).GetField("_buildingDisplayManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(render, new BuildingDisplayManager(ScriptableObject.CreateInstance<BuildingDisplaySetting>()));
+
+            var net = (NetSystem)system.AddSubSystem<NetSystem>();
+            var connectors = new NetSystemImp();
+            connectors._ServerList.Add(new ServerConnector(ServerConnectorType.MapServer));
+            Static(typeof(NetSystem), "_instance").SetValue(null, connectors);
+            config.GetType().GetProperty("ServerSetting").SetValue(config, ScriptableObject.CreateInstance<ServerConnectorSetting>());
+            return net;
+        }
+
+        internal static void StopMapSystems()
+        {
+            DestroyImmediate(((WorldHUDManager)Static(typeof(WorldHUDManager), "_instance").GetValue(null)).gameObject);
+            Static(typeof(NetSystem), "_instance").SetValue(null, null);
+            Static(typeof(WorldHUDManager), "_instance").SetValue(null, null);
+            StopClientSystems();
+        }
 
         public static WorldMap Open()
         {
-            // The signed-in player 42, in no guild and no country.
-            var net = StartClientSystems(new SignedInPlayer());
-            // The entity module, attached as ModuleManager attaches it.
+            // The entity module on the map server connection, attached as ModuleManager attaches it.
+            var net = StartMapSystems();
             var entities = new EntityManagerModule(null, net);
             entities.Attach();
 
@@ -306,6 +317,13 @@ public class MapTests
             return map;
         }
 
+        static IEnumerable<(int, int)> Cells(System.Array grid)
+        {
+            for (int y = 0; y < grid.GetLength(0); y++)
+                for (int x = 0; x < grid.GetLength(1); x++)
+                    yield return (y, x);
+        }
+
         T Hold<T>(T component) where T : MonoBehaviour, IGameEntryComponent => MapTests.Hold(this, entryComponentList, component);
 
         public void Close()
@@ -315,7 +333,7 @@ public class MapTests
             Entities.Detach();
             DestroyImmediate(_camera.gameObject);
             DestroyImmediate(gameObject);
-            StopClientSystems();
+            StopMapSystems();
         }
     }
 
