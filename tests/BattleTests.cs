@@ -20,9 +20,7 @@ public class BattleTests
     [Fact]
     public void ZoneServerMessagesPutTroopAndNpcOnTheFieldHurtTheTroopAndTakeTheDeadNpcOff()
     {
-        // A quest stage of a campaign chapter, as ClientSystemBase enters it from the world map.
-        var (zone, module) = Open<Zone, BattleZoneModule>(ModuleType.BattleZoneModule, (m, net) => new BattleZoneModule(m, net), LoadSceneType.GameZone, ScenTransitOperation.ToZoneCloseUIAndQuestStage);
-        try
+        InZone((zone, module) =>
         {
             Assert.True(zone.IsQuestStage);
             Receive(module, MapServerToClientOpCode.BZ2C_StartZone, new BZ2CStartZone { ZoneId = 7 });
@@ -49,18 +47,13 @@ public class BattleTests
             StandInEngine.RunFrame();
             Assert.Null(zone.UnitRoot.GetUnit(5001));
             Assert.Same(troop, zone.UnitRoot.GetUnit(3001));
-        }
-        finally
-        {
-            Close(zone, module, LoadSceneType.GameZone);
-        }
+        });
     }
 
     [Fact]
     public void AnArenaReplayPlacesTheTroopsPlaysTheRecordedTicksAndReachesItsEnd()
     {
-        var (arena, _) = Open<Arena, NetworkModule.NetworkModuleBase>(default, null, LoadSceneType.GamePVP, ScenTransitOperation.ToPVPCloseUIAndInit);
-        try
+        InArena(arena =>
         {
             // The scene data ClientSystemBase hands on after loading the arena: a replay of the
             // player's own fight, the player's two troops on slots 1 and 2.
@@ -89,18 +82,13 @@ public class BattleTests
             // At the end the troops still fighting are stopped.
             Assert.Same(troop, arena.UnitRoot.GetUnit(101));
             Assert.False(troop.Info.IsAttackingTarget);
-        }
-        finally
-        {
-            Close(arena, null, LoadSceneType.GamePVP);
-        }
+        });
     }
 
     [Fact]
     public void BattlefieldEntryPutsTroopsCityAndHeadquartersOnTheFieldAndCityScoreAndRunReachThem()
     {
-        var (field, module) = Open<Field, BattlefieldZoneModule>(ModuleType.BattlefieldZoneModule, (m, net) => new BattlefieldZoneModule(m, net), LoadSceneType.GameBattlefield, ScenTransitOperation.ToBattlefieldCloseUIAndInit);
-        try
+        InScene<Field, BattlefieldZoneModule>(ModuleType.BattlefieldZoneModule, (m, net) => new BattlefieldZoneModule(m, net), LoadSceneType.GameBattlefield, ScenTransitOperation.ToBattlefieldCloseUIAndInit, (field, module) =>
         {
             // The player (side 1) enters battlefield 9: the player's troop and a rival's, a city and
             // the side's headquarters.
@@ -128,18 +116,13 @@ public class BattleTests
             StandInEngine.RunFrame();
             Assert.Null(field.UnitRoot.GetUnit(3002));
             Assert.NotNull(field.UnitRoot.GetUnit(3001));
-        }
-        finally
-        {
-            Close(field, module, LoadSceneType.GameBattlefield);
-        }
+        });
     }
 
     [Fact]
     public void UnknownUnitsAnotherZoneARunningQuestStagesDeadTroopAndAnotherPlayersOrSkippedReplay()
     {
-        var (zone, module) = Open<Zone, BattleZoneModule>(ModuleType.BattleZoneModule, (m, net) => new BattleZoneModule(m, net), LoadSceneType.GameZone, ScenTransitOperation.ToZoneCloseUIAndQuestStage);
-        try
+        InZone((zone, module) =>
         {
             Receive(module, MapServerToClientOpCode.BZ2C_StartZone, new BZ2CStartZone { ZoneId = 7 });
             Receive(module, MapServerToClientOpCode.BZ2C_ZoneEntityAddOrUpdate, new BZ2CZoneEntityAddOrUpdate { ZoneId = 7, EntityAdd = new M2CEntityAdd { Troop = HeroTroop(3001, 42, 40, 60) } });
@@ -169,14 +152,9 @@ public class BattleTests
             StandInEngine.RunFrame();
             Assert.Null(zone.UnitRoot.GetUnit(3001));
             Assert.Equal(new ulong[] { 3001 }, module.MyTroopInfos.Select(t => t.Id));
-        }
-        finally
-        {
-            Close(zone, module, LoadSceneType.GameZone);
-        }
+        });
 
-        var (arena, _) = Open<Arena, NetworkModule.NetworkModuleBase>(default, null, LoadSceneType.GamePVP, ScenTransitOperation.ToPVPCloseUIAndInit);
-        try
+        InArena(arena =>
         {
             // Another player's fight is seen from the other side: x mirrored about 150.
             var replay = new M2CLoadPVPData { PlayerId = 43, TickRate = 10, Troops = { HeroTroop(201, 43, 120, 130) } };
@@ -188,11 +166,7 @@ public class BattleTests
             StandInEngine.RunFrames(5);
             Assert.Equal(1, Commander.ReplayEnds);
             Assert.Equal(500, troop.Info.Troop.AliveCount);
-        }
-        finally
-        {
-            Close(arena, null, LoadSceneType.GamePVP);
-        }
+        });
     }
 
     static TroopDataToClient HeroTroop(ulong serial, uint player, int x, int y)
@@ -219,7 +193,7 @@ public class BattleTests
     // The client systems with the rows the battle units read, the scene's network module held and
     // attached as ModuleManager does, and a battle scene entered with the parts of its
     // LoadEntryElement the battle rests on (the asset loader is not run).
-    static (TEntry, TModule) Open<TEntry, TModule>(ModuleType type, System.Func<ModuleManager, NetSystem, TModule> newModule, LoadSceneType scene, ScenTransitOperation transit) where TEntry : GameBaseEntry where TModule : NetworkModule.NetworkModuleBase
+    static void InScene<TEntry, TModule>(ModuleType type, System.Func<ModuleManager, NetSystem, TModule> newModule, LoadSceneType scene, ScenTransitOperation transit, System.Action<TEntry, TModule> body) where TEntry : GameBaseEntry where TModule : NetworkModule.NetworkModuleBase
     {
         StandInEngine.Init();
         var net = WorldMap.StartMapSystems(("ILModuleQuery", typeof(Commander)));
@@ -240,19 +214,29 @@ public class BattleTests
         module?.Attach();
         var entry = new GameObject(typeof(TEntry).Name).AddComponent<TEntry>();
         entry.UpdateTransitDataList(new List<SceneTransitData> { SceneTransitDataGenerator.GenerateSceneTransitDataWithOperation(transit) });
-        var entering = entry.EnterScene(LoadSceneType.GameMap, scene);
-        Assert.True(StandInEngine.RunUntil(() => entering.IsCompleted, 10));
-        return (entry, module);
+        try
+        {
+            var entering = entry.EnterScene(LoadSceneType.GameMap, scene);
+            Assert.True(StandInEngine.RunUntil(() => entering.IsCompleted, 10));
+            body(entry, module);
+        }
+        finally
+        {
+            var exiting = entry.ExitScene(scene, LoadSceneType.GameMap);
+            Assert.True(StandInEngine.RunUntil(() => exiting.IsCompleted, 10));
+            module?.Detach();
+            Object.DestroyImmediate(entry.gameObject);
+            WorldMap.StopMapSystems();
+        }
     }
 
-    static void Close(GameBaseEntry entry, NetworkModule.NetworkModuleBase module, LoadSceneType scene)
-    {
-        var exiting = entry.ExitScene(scene, LoadSceneType.GameMap);
-        Assert.True(StandInEngine.RunUntil(() => exiting.IsCompleted, 10));
-        module?.Detach();
-        Object.DestroyImmediate(entry.gameObject);
-        WorldMap.StopMapSystems();
-    }
+    // A quest stage of a campaign chapter, as ClientSystemBase enters it from the world map.
+    static void InZone(System.Action<Zone, BattleZoneModule> body) =>
+        InScene(ModuleType.BattleZoneModule, (m, net) => new BattleZoneModule(m, net), LoadSceneType.GameZone, ScenTransitOperation.ToZoneCloseUIAndQuestStage, body);
+
+    // The arena: its messages come from the script side's windows, no network module of its own.
+    static void InArena(System.Action<Arena> body) =>
+        InScene<Arena, NetworkModule.NetworkModuleBase>(default, null, LoadSceneType.GamePVP, ScenTransitOperation.ToPVPCloseUIAndInit, (arena, _) => body(arena));
 
     // The unit pool, the unit root seen by a camera far from the units (none is in view, so no
     // model or HUD is loaded) and the unit selection.
