@@ -146,14 +146,14 @@ public class MapTests
         Soldier = new SoldierData(), LevelData = new M2CEntityLevelData { Level = 3 }, UnderAttackData = new UnderAttackData(), WallData = new WallData(), BuffState = new AllBuffStateData(),
     };
 
-    static TroopDataToClient Troop(ulong serial, uint player, int x, int y) => new TroopDataToClient
+    internal static TroopDataToClient Troop(ulong serial, uint player, int x, int y) => new TroopDataToClient
     {
         Serial = serial, PlayerId = player, PlayerName = "Troop" + serial, Position = new MapPosition { X = x, Y = y },
         Soldier = new SoldierData { SoldierId = 11, SoldierMax = 500 }, UnderAttackData = new UnderAttackData(), BuffState = new AllBuffStateData(),
     };
 
     // A map server message as the connector hands it on: [rpc id][error code 0][protobuf body].
-    static void Receive(EntityManagerModule module, MapServerToClientOpCode opCode, Google.Protobuf.IMessage message)
+    internal static void Receive(NetworkModule.NetworkModuleBase module, MapServerToClientOpCode opCode, Google.Protobuf.IMessage message)
     {
         var packet = new Packet((ushort)opCode);
         packet.Write(0);
@@ -161,6 +161,40 @@ public class MapTests
         packet.Write(message);
         var frame = packet.ToArray().ToArray();
         module.RecivePack(ServerConnectorType.MapServer, (ushort)opCode, new Packet(frame, 0, frame.Length), NetPackType.MessagePack);
+    }
+
+    // The unit pool with the unit templates a scene's prefab carries.
+    internal static UnitPool NewUnitPool()
+    {
+        var pool = new GameObject("UnitPool").AddComponent<UnitPool>();
+        pool.troopTemplate = Template<TroopUnit>(pool);
+        pool.castleTemplate = Template<CastleUnit>(pool);
+        pool.cityTemplate = Template<CityUnit>(pool);
+        pool.resourceNodeTemplate = Template<ResourceNodeUnit>(pool);
+        pool.rallyTemplate = Template<RallyUnit>(pool);
+        pool.npcTemplate = Template<NpcUnit>(pool);
+        pool.scoutTemplate = Template<ScoutUnit>(pool);
+        pool.collectTemplate = Template<CollectUnit>(pool);
+        pool.guildBuildingUnitTemplate = Template<GuildBuildingUnit>(pool);
+        pool.battlefieldCityTemplate = Template<BattlefieldCityUnit>(pool);
+        pool.battlefieldHQTemplate = Template<BattlefieldHQUnit>(pool);
+        return pool;
+    }
+
+    static T Template<T>(UnitPool pool) where T : Component
+    {
+        var template = new GameObject(typeof(T).Name).AddComponent<T>();
+        template.transform.SetParent(pool.transform);
+        return template;
+    }
+
+    // A component of a scene entry, listed and given the entry as the entry's loader does.
+    internal static T Hold<T>(GameBaseEntry entry, List<IGameEntryComponent> components, T component) where T : MonoBehaviour, IGameEntryComponent
+    {
+        components.Add(component);
+        component.transform.SetParent(entry.transform);
+        component.InitByEntry(entry);
+        return component;
     }
 
     // The client systems the map rests on, the entity module on the map server connection, and the
@@ -174,23 +208,52 @@ public class MapTests
         static FieldInfo Static(System.Type type, string name) => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
         static readonly FieldInfo HotFixDomain = Static(typeof(HotFixSystem), "appdomain");
 
-        public static WorldMap Open()
+        /// <summary>
+        /// The script side's module query (ILModuleQuery, which NetSystem hands to ModuleQueryAdapter
+        /// after login): the signed-in player 42, in no guild and no country; with it the script classes
+        /// given (full name, class). Then what ClientSystemBase.InitGameProcess has set up before a game
+        /// scene: the asset profiles (the engine's [RuntimeInitializeOnLoadMethod]), the loader adapters,
+        /// then the sub-systems the scene's units use. StopClientSystems takes it down.
+        /// </summary>
+        internal static ClientSystemBase StartClientSystems(params (string Name, System.Type Type)[] scripts)
         {
-            // The script side's module query (ILModuleQuery, which NetSystem hands to ModuleQueryAdapter
-            // after login): the signed-in player 42, in no guild and no country.
             var domain = new ILRuntime.Runtime.Enviorment.AppDomain();
             domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(SignedInPlayer));
+            foreach (var script in scripts)
+                domain.LoadedTypes[script.Name] = domain.GetType(script.Type);
             HotFixDomain.SetValue(null, domain);
             new ModuleQueryAdapter(null).SetILModuleQuery(new SignedInPlayer());
-            // What ClientSystemBase.InitGameProcess has set up before the map: the asset profiles (the
-            // engine's [RuntimeInitializeOnLoadMethod]), the loader adapters, then the sub-systems the map
-            // units use, the form system holding the table rows they read.
             typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             AssetRequests.DoInitBuiltin();
             var system = new GameObject("ClientSystem").AddComponent<ClientSystemBase>();
             Static(typeof(ClientSystemBase), "_instance").SetValue(null, system);
             typeof(ClientSystemBase).GetMethod("InitLoaderAdapt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(system, null);
             system.AddSubSystem<FormSystem>();
+            system.AddSubSystem<UIFramework.UISystem>();
+            system.AddSubSystem<EffectSystem>();
+            system.AddSubSystem<AvatarUnitManager>();
+            system.AddSubSystem<AvatarObjectManager>();
+            system.AddSubSystem<RenderSystem>();
+            system.AddSubSystem<ClientSystem.GameConfigImpl>();
+            return system;
+        }
+
+        internal static void StopClientSystems()
+        {
+            HotFixDomain.SetValue(null, null);
+            new ModuleQueryAdapter(null).SetILModuleQuery(null);
+            ClientSystemBase.ReleaseClientSystem();
+        }
+
+        /// <summary>
+        /// The client systems with what the map and the battle scenes rest on: the form system holding
+        /// the table rows their units read, the game config and render system set up, and NetSystem with
+        /// its map server connector (not connected), returned for the scene's network modules.
+        /// StopMapSystems takes it down.
+        /// </summary>
+        internal static NetSystem StartMapSystems(params (string Name, System.Type Type)[] scripts)
+        {
+            var system = StartClientSystems(scripts);
             var settings = FormSystem.Table.CommonSettingsTable;
             settings.Rows.Add(new CommonSettings { Id = 101, Value = 2f });
             settings.Rows.Add(new CommonSettings { Id = 102, Value = 6f });
@@ -199,12 +262,8 @@ public class MapTests
             FormSystem.Table.SoldierTable.InitMap();
             FormSystem.Table.SoldierFormatTable.Rows.Add(new SoldierFormat { Id = 1, Name = "format_1" });
             FormSystem.Table.SoldierFormatTable.InitMap();
-            system.AddSubSystem<UIFramework.UISystem>();
-            system.AddSubSystem<EffectSystem>();
-            system.AddSubSystem<AvatarUnitManager>();
-            system.AddSubSystem<AvatarObjectManager>();
-            var render = system.AddSubSystem<RenderSystem>();
-            var config = system.AddSubSystem<ClientSystem.GameConfigImpl>();
+            var render = system.GetSubSystem<RenderSystem>();
+            var config = system.GetSubSystem<ClientSystem.GameConfigImpl>();
             // WorldHUDManager, RenderSystem and the game config get their canvas template and settings
             // once patching has made them loadable: here the manager has no canvas (nothing is drawn),
             // the building display pool is empty and the battle setting holds its defaults.
@@ -220,13 +279,26 @@ public class MapTests
             Static(typeof(WorldHUDManager), "_instance").SetValue(null, new GameObject("WorldHUDManager").AddComponent<WorldHUDManager>());
             typeof(RenderSystem).GetField("_buildingDisplayManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(render, new BuildingDisplayManager(ScriptableObject.CreateInstance<BuildingDisplaySetting>()));
 
-            // NetSystem with its map server connector (not connected) and the entity module, attached as
-            // ModuleManager attaches it.
             var net = (NetSystem)system.AddSubSystem<NetSystem>();
             var connectors = new NetSystemImp();
             connectors._ServerList.Add(new ServerConnector(ServerConnectorType.MapServer));
             Static(typeof(NetSystem), "_instance").SetValue(null, connectors);
             config.GetType().GetProperty("ServerSetting").SetValue(config, ScriptableObject.CreateInstance<ServerConnectorSetting>());
+            return net;
+        }
+
+        internal static void StopMapSystems()
+        {
+            DestroyImmediate(((WorldHUDManager)Static(typeof(WorldHUDManager), "_instance").GetValue(null)).gameObject);
+            Static(typeof(NetSystem), "_instance").SetValue(null, null);
+            Static(typeof(WorldHUDManager), "_instance").SetValue(null, null);
+            StopClientSystems();
+        }
+
+        public static WorldMap Open()
+        {
+            // The entity module on the map server connection, attached as ModuleManager attaches it.
+            var net = StartMapSystems();
             var entities = new EntityManagerModule(null, net);
             entities.Attach();
 
@@ -237,25 +309,13 @@ public class MapTests
             var camera = map._camera = new GameObject("MapSceneCamera").AddComponent<UnityEngine.Camera>();
             camera.transform.SetPositionAndRotation(new Vector3(3000f, 100f, 3000f), Quaternion.Euler(90f, 0f, 0f));
 
-            var pool = new GameObject("UnitPool").AddComponent<UnitPool>();
-            pool.troopTemplate = Template<TroopUnit>(pool);
-            pool.castleTemplate = Template<CastleUnit>(pool);
-            pool.cityTemplate = Template<CityUnit>(pool);
-            pool.resourceNodeTemplate = Template<ResourceNodeUnit>(pool);
-            pool.rallyTemplate = Template<RallyUnit>(pool);
-            pool.npcTemplate = Template<NpcUnit>(pool);
-            pool.scoutTemplate = Template<ScoutUnit>(pool);
-            pool.collectTemplate = Template<CollectUnit>(pool);
-            pool.guildBuildingUnitTemplate = Template<GuildBuildingUnit>(pool);
-            map._unitPool = map.Hold(pool);
+            map._unitPool = map.Hold(NewUnitPool());
             map._unitRoot = map.Hold(new GameObject("UnitRoot").AddComponent<UnitRoot>());
             map._unitRoot.ResetCameraData(camera, 120, 120, 40, 40);
             map.Hold(new GameObject("MapMessageHandler").AddComponent<MapMessageHandler>());
             map.Hold(new GameObject("WorldUnitSelectionController").AddComponent<WorldUnitSelectionController>());
             return map;
         }
-
-        static GameObject WorldHUDManagerObject() => ((WorldHUDManager)Static(typeof(WorldHUDManager), "_instance").GetValue(null)).gameObject;
 
         static IEnumerable<(int, int)> Cells(System.Array grid)
         {
@@ -264,20 +324,7 @@ public class MapTests
                     yield return (y, x);
         }
 
-        static T Template<T>(UnitPool pool) where T : Component
-        {
-            var template = new GameObject(typeof(T).Name).AddComponent<T>();
-            template.transform.SetParent(pool.transform);
-            return template;
-        }
-
-        internal T Hold<T>(T component) where T : MonoBehaviour, IGameEntryComponent
-        {
-            entryComponentList.Add(component);
-            component.transform.SetParent(transform);
-            component.InitByEntry(this);
-            return component;
-        }
+        internal T Hold<T>(T component) where T : MonoBehaviour, IGameEntryComponent => MapTests.Hold(this, entryComponentList, component);
 
         public void Close()
         {
@@ -285,12 +332,8 @@ public class MapTests
                 component.ReleaseWithCallback();
             Entities.Detach();
             DestroyImmediate(_camera.gameObject);
-            DestroyImmediate(WorldHUDManagerObject());
             DestroyImmediate(gameObject);
-            Static(typeof(NetSystem), "_instance").SetValue(null, null);
-            Static(typeof(WorldHUDManager), "_instance").SetValue(null, null);
-            HotFixDomain.SetValue(null, null);
-            ClientSystemBase.ReleaseClientSystem();
+            StopMapSystems();
         }
     }
 
