@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using BRASANO.Game.Map;
 using GameEngine.Data.Client;
-using System.Reflection;
 using GuidingSystem;
 using Reddot;
 using TeachingSystem;
@@ -20,7 +20,6 @@ public class TeachTests
         public static readonly List<string> Sent = new List<string>();
         public static void C2MTeachingStep(string step, bool start) => Sent.Add(step + (start ? " start" : " end"));
         public static void C2MFinishGroup(int groupId, bool skip) => Sent.Add("finish " + groupId + (skip ? " skip" : ""));
-        public static void C2MGetGroupReward(int groupId) => Sent.Add("reward " + groupId);
     }
 
     // The script side of the guide system (ILScript.ILCore.ILGuideSystem): it opens the window a step names (all but a
