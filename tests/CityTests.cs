@@ -85,11 +85,10 @@ public class CityTests
     // render system's HLOD manager made as its preload makes it, a LeanTouch in the scene, the city's
     // entry prefabs and settings from Assets/Res handed to the loader as built-in assets (the bundle
     // table of a patched game is not made here), the building setting with the given slots.
-    sealed class City
+    internal sealed class City
     {
         public CityEntry Entry;
         GameObject _touch;
-        List<BuiltInAsset> _builtins;
         readonly List<BuiltInAsset> _added = new List<BuiltInAsset>();
 
         public static City Enter(params BuildingSetupData[] slots)
@@ -100,7 +99,6 @@ public class CityTests
             typeof(RenderSystem).GetField("_hlodManager", BindingFlags.NonPublic | BindingFlags.Instance)
                 .SetValue(system.GetSubSystem<RenderSystem>(), new HLODManager(ScriptableObject.CreateInstance<HLODGroupSetting>()));
             var city = new City { _touch = new GameObject("LeanTouch", typeof(LeanTouch)) };
-            city._builtins = Resources.Load<BuiltinInfo>("Config/EssentialBuiltinInfo").BuiltinAssets;
             city.AddBuiltins("Assets/Res/Entry/CitySceneCamera.prefab", "Assets/Res/Entry/BuildingManager.prefab",
                 "Assets/Res/Entry/CityCitizenController.prefab", "Assets/Res/Entry/CityTouchController.prefab",
                 "Assets/Res/Entry/CityDisplayObjectController.prefab", CityPrefabData.PATH, WayPointSetting.PATH, CityBuildingSettingData.PATH);
@@ -114,8 +112,11 @@ public class CityTests
             return city;
         }
 
-        // The files zipped as a bundle (as the stand-in reads bundles), each asset put on the built-in list.
-        void AddBuiltins(params string[] paths)
+        void AddBuiltins(params string[] paths) => City.AddBuiltins(_added, paths);
+
+        // The files zipped as a bundle (as the stand-in reads bundles), each asset put on the built-in
+        // list and on the list given; RemoveBuiltins takes them off and releases them.
+        internal static void AddBuiltins(List<BuiltInAsset> added, params string[] paths)
         {
             var zip = new MemoryStream();
             using (var archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
@@ -124,9 +125,18 @@ public class CityTests
                         entry.Write(File.ReadAllBytes(Path.Combine(Application.dataPath, "..", path)));
             var bundle = AssetBundle.LoadFromMemory(zip.ToArray());
             foreach (var path in paths)
-                _added.Add(new BuiltInAsset { AssetPath = path, obj = bundle.LoadAsset(path) });
+                added.Add(new BuiltInAsset { AssetPath = path, obj = bundle.LoadAsset(path) });
             bundle.Unload(false);
-            _builtins.AddRange(_added);
+            Resources.Load<BuiltinInfo>("Config/EssentialBuiltinInfo").BuiltinAssets.AddRange(added);
+        }
+
+        internal static void RemoveBuiltins(List<BuiltInAsset> added)
+        {
+            foreach (var asset in added)
+            {
+                Resources.Load<BuiltinInfo>("Config/EssentialBuiltinInfo").BuiltinAssets.Remove(asset);
+                AssetLoader.AssetRequests.ReleaseAsset(asset.AssetPath);
+            }
         }
 
         // A finger down over the point, held for the seconds given (one frame at least), up, and gone
@@ -149,11 +159,7 @@ public class CityTests
         {
             var exit = Entry.ExitScene(LoadSceneType.GameCity, LoadSceneType.GameMap);
             StandInEngine.RunUntil(() => exit.IsCompleted, 100);
-            foreach (var asset in _added)
-            {
-                _builtins.Remove(asset);
-                AssetLoader.AssetRequests.ReleaseAsset(asset.AssetPath);
-            }
+            RemoveBuiltins(_added);
             Object.DestroyImmediate(Entry.gameObject);
             Object.DestroyImmediate(_touch);
             MapTests.WorldMap.StopClientSystems();
