@@ -140,7 +140,7 @@ public class MapTests
         }
     }
 
-    static CastleDataToClient Castle(ulong serial, uint player, int x, int y) => new CastleDataToClient
+    internal static CastleDataToClient Castle(ulong serial, uint player, int x, int y) => new CastleDataToClient
     {
         Serial = serial, PlayerId = player, PlayerName = "Castle" + serial, Position = new MapPosition { X = x, Y = y },
         Soldier = new SoldierData(), LevelData = new M2CEntityLevelData { Level = 3 }, UnderAttackData = new UnderAttackData(), WallData = new WallData(), BuffState = new AllBuffStateData(),
@@ -204,7 +204,7 @@ public class MapTests
     internal sealed class WorldMap : MapEntry
     {
         public EntityManagerModule Entities;
-        UnityEngine.Camera _camera;
+        internal UnityEngine.Camera _camera;
         static FieldInfo Static(System.Type type, string name) => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
         static readonly FieldInfo HotFixDomain = Static(typeof(HotFixSystem), "appdomain");
 
