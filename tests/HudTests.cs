@@ -6,8 +6,8 @@ using BRASANO.Game;
 using BRASANO.Game.HUD;
 using BRASANO.Game.Map;
 using Game.Protobuf.Entity;
-using GameEngine.Data.Client;
 using Game.Protobuf.Types;
+using GameEngine.Data.Client;
 using Main.Game.Shared.OpCode;
 using UnityEngine;
 using UnityEngine.UI;
@@ -17,31 +17,12 @@ using static MapTests;
 public class HudTests
 {
     [Fact]
-    public void AHitOnATroopInViewAtTheClosestZoomShowsItsHurtNumberOverTheTroop()
-    {
-        InWorldText(map =>
-        {
-            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = Troop(2001, 43, 320, 280) });
-            Receive(map.Entities, MapServerToClientOpCode.M2C_BattleRoundDamage, new M2CBattleRoundDamage { Serial = 2001, DamageValue = -120 });
-            StandInEngine.RunFrame();
-
-            var text = Assert.Single(Texts());
-            Assert.Equal("-120", text.text);
-            Assert.Equal(new Vector3(320f, 1f, 280f), text.transform.position);
-        });
-    }
-
-    [Fact]
-    public void TroopsInViewGetTheirHUDsWhichFollowTheMarchAndGoBackToThePoolWhenTheTroopLeaves()
+    public void TroopsInViewGetTheirHUDsWhichFollowTheMarchAHitShowsItsHurtNumberAndTheHUDGoesBackToThePoolWhenTheTroopLeaves()
     {
         InWorldHUD(map =>
         {
             Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = Troop(2001, 42, 310, 290) });
-            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = Troop(2002, 43, 320, 280) });
-            map._camera.transform.position = new Vector3(310f, 100f, 290f);
-            // The unit root looks at the camera's view every 100 ms.
-            System.Threading.Thread.Sleep(120);
-            Assert.True(StandInEngine.RunUntil(() => HUD(2002) != null, 50));
+            InView(map, Troop(2002, 43, 320, 280));
 
             // Each troop's HUD, named and counted from the troop's data, stands on the troop, the two
             // spread over the two canvases of the setting.
@@ -61,14 +42,80 @@ public class HudTests
             StandInEngine.RunFrames(2);
             Assert.Equal(new Vector3(325f, 0.1f, 280f), hud.transform.position);
 
+            // A round of the fight hurts the troop: at the closest zoom its hurt number shows over it.
+            Receive(map.Entities, MapServerToClientOpCode.M2C_BattleRoundDamage, new M2CBattleRoundDamage { Serial = 2002, DamageValue = -120 });
+            StandInEngine.RunFrame();
+            var text = Assert.Single(Texts());
+            Assert.Equal("-120", text.text);
+            Assert.Equal(new Vector3(325f, 1f, 280f), text.transform.position);
+
             // The troop leaves the map: its HUD goes back to the pool, hidden, and the other stays.
-            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_REMOVE, new M2CEntityRemove { Serial = 2002, PlayerId = 43, AreaId = 7, Reason = EntityRemoveReason.Disappear });
-            StandInEngine.RunFrames(2);
+            Leave(map, 2002);
             Assert.False(hud.gameObject.activeSelf);
             Assert.Equal("HUDPoolRoot", hud.transform.parent.name);
             Assert.Null(hud.GetData());
             Assert.NotNull(HUD(2001));
         });
+    }
+
+    [Fact]
+    public void APooledHUDServesTheNextTroopAHUDStillLoadingWhenItsTroopLeavesGoesToThePoolAndHurtNumbersFollowTheZoom()
+    {
+        InWorldHUD(map =>
+        {
+            InView(map, Troop(2001, 42, 310, 290));
+            var first = HUD(2001);
+            Leave(map, 2001);
+            // Its HUD and the name HUD shown with it go back to the pool.
+            Assert.Null(first.GetData());
+            Assert.Equal(0, HUDLoaderAdapt.HUDUsingCount);
+
+            // The next troop in view gets the pooled HUD back, shown with its own data on its place.
+            InView(map, Troop(2002, 43, 320, 280));
+            Assert.Same(first, HUD(2002));
+            Assert.True(first.gameObject.activeSelf);
+            Assert.Equal("TES_TroopHUD_Troop2002", first.name);
+            Assert.Equal(new Vector3(320f, 0f, 280f), first.transform.position);
+            Assert.Equal(2, HUDLoaderAdapt.HUDUsingCount);
+
+            // A troop that leaves while its HUD is still being made: the HUD goes to the pool unshown.
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = Troop(2003, 43, 300, 300) });
+            System.Threading.Thread.Sleep(120);
+            StandInEngine.RunFrame();
+            Leave(map, 2003);
+            Assert.Null(HUD(2003));
+            var pooled = Object.FindObjectsOfType<TroopHUD>(true).Single(h => h != first);
+            Assert.False(pooled.gameObject.activeSelf);
+            Assert.Equal(2, HUDLoaderAdapt.HUDUsingCount);
+
+            // Zoomed out no hurt number shows; back at the closest zoom a skill's heal shows with a plus.
+            RenderSystem.UpdateHLODHeight(150);
+            StandInEngine.RunFrames(4);
+            Receive(map.Entities, MapServerToClientOpCode.M2C_BattleRoundDamage, new M2CBattleRoundDamage { Serial = 2002, DamageValue = -50 });
+            StandInEngine.RunFrame();
+            Assert.Empty(Texts());
+            RenderSystem.UpdateHLODHeight(50);
+            StandInEngine.RunFrames(4);
+            Receive(map.Entities, MapServerToClientOpCode.M2C_BattleSkillDamage, new M2CBattleSkillDamage { FromSerial = 2001, ToSerial = 2002, DamageValue = 80 });
+            StandInEngine.RunFrame();
+            Assert.Equal("+80", Assert.Single(Texts()).text);
+        });
+    }
+
+    // A troop added in the camera's view, once the unit root has looked (every 100 ms) and its HUD and
+    // the HUDs it shows with it (its name) are made.
+    static void InView(WorldMap map, TroopDataToClient troop)
+    {
+        Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = troop });
+        System.Threading.Thread.Sleep(120);
+        Assert.True(StandInEngine.RunUntil(() => HUD(troop.Serial) != null, 50));
+        StandInEngine.RunFrames(3);
+    }
+
+    static void Leave(WorldMap map, ulong serial)
+    {
+        Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_REMOVE, new M2CEntityRemove { Serial = serial, PlayerId = 43, AreaId = 7, Reason = EntityRemoveReason.Disappear });
+        StandInEngine.RunFrames(2);
     }
 
     static TroopHUD HUD(ulong serial) =>
@@ -77,9 +124,12 @@ public class HudTests
     static IEnumerable<Text> Texts() =>
         WorldTextManager.Instance.GetComponentsInChildren<Text>(true).Where(t => t.gameObject.name != "TextTemplate");
 
-    // The world map (MapTests) with the world HUD manager set up as ClientSystemBase does (DoSystemInit,
-    // then the canvases at PatchDone from the HUD canvas setting, handed to the loader as a built-in
-    // asset) and, as after patching, an asset table (empty here: no HUD art, the widgets stay unloaded).
+    // The world map (MapTests) as the client has it after patching: the world HUD manager set up as
+    // ClientSystemBase does (DoSystemInit, then the canvases at PatchDone from the HUD canvas setting),
+    // the world text manager made from its prefab as the singletons' preload makes it (both handed to
+    // the loader as built-in assets; the asset table is empty: no HUD art, the widgets stay unloaded),
+    // the render system's HLOD manager with the troop levels (closest zoom below 100) and the camera
+    // at 50, and the unit infos told the signed-in player by the script side.
     static void InWorldHUD(System.Action<WorldMap> body)
     {
         StandInEngine.Init();
@@ -87,50 +137,37 @@ public class HudTests
         var added = new List<BuiltInAsset>();
         var requests = typeof(AssetRequests).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         var table = typeof(AssetRequests).GetField("_runtimeAssetTable", BindingFlags.NonPublic | BindingFlags.Instance);
+        const string text = "Assets/Res/MapObject/WorldText/WorldTextManager.prefab";
         try
         {
-            CityTests.City.AddBuiltins(added, "Assets/Res/Setting/HUD/HUDCanvasSetting.asset");
+            CityTests.City.AddBuiltins(added, "Assets/Res/Setting/HUD/HUDCanvasSetting.asset", text);
             table.SetValue(requests, new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
             var system = Object.FindObjectOfType<ClientSystemBase>();
+            var levels = ScriptableObject.CreateInstance<HLODGroupSetting>();
+            var troop = levels.AddHLODGroup(HLODGroupType.Troop);
+            troop.AddLodSetting(0, 200);
+            troop.AddLodSetting(0, 200);
+            typeof(RenderSystem).GetField("_hlodManager", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(system.GetSubSystem<RenderSystem>(), new HLODManager(levels));
+            RenderSystem.UpdateHLODHeight(50);
+            map._camera.transform.position = new Vector3(310f, 100f, 290f);
             var manager = Object.FindObjectOfType<WorldHUDManager>();
             manager.Init(system, null);
             manager.EnterFlow(ClientSystemFlow.PatchDone);
-            // The unit infos, told the signed-in player by the script side after login.
+            bool loaded = false;
+            PrefabLoaderAdapt.LoadObj(text, _ => loaded = true);
+            Assert.True(StandInEngine.RunUntil(() => loaded, 20));
+            Assert.NotNull(WorldTextManager.Instance);
             system.AddSubSystem<UnitInfoSystem>();
+            UnitInfoSystem.SetPlayerInfo(42);
             FormSystem.Table.SoldierShowTable.Rows.Add(new SoldierShowRule { TroopsMin = 0, TroopsMax = 100000, SoldierShow = 10 });
             FormSystem.Table.SoldierShowTable.InitMap();
-            UnitInfoSystem.SetPlayerInfo(42);
-            body(map);
-        }
-        finally
-        {
-            table.SetValue(requests, null);
-            map.Close();
-            CityTests.City.RemoveBuiltins(added);
-        }
-    }
-
-    // The world map (MapTests) with the world text manager made from its prefab as the singletons'
-    // preload makes it (the prefab handed to the loader as a built-in asset), the camera at the
-    // closest zoom as the HLOD system tells the manager.
-    static void InWorldText(System.Action<WorldMap> body)
-    {
-        StandInEngine.Init();
-        var map = WorldMap.Open();
-        var added = new List<BuiltInAsset>();
-        const string path = "Assets/Res/MapObject/WorldText/WorldTextManager.prefab";
-        try
-        {
-            CityTests.City.AddBuiltins(added, path);
-            bool loaded = false;
-            PrefabLoaderAdapt.LoadObj(path, _ => loaded = true);
-            Assert.True(StandInEngine.RunUntil(() => loaded, 20));
-            WorldTextManager.Instance.OnHLODLevelChange(HLODGroupType.Troop, HLODLevel.LOD0);
+            StandInEngine.RunFrames(4);
             body(map);
         }
         finally
         {
             Object.DestroyImmediate(WorldTextManager.Instance.gameObject);
+            table.SetValue(requests, null);
             map.Close();
             CityTests.City.RemoveBuiltins(added);
         }
