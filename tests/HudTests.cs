@@ -9,9 +9,11 @@ using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using GameEngine.Data.Client;
 using Main.Game.Shared.OpCode;
+using UIFramework;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Main_TableDefine;
 using static MapTests;
 
 public class HudTests
@@ -116,6 +118,83 @@ public class HudTests
     {
         Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_REMOVE, new M2CEntityRemove { Serial = serial, PlayerId = 43, AreaId = 7, Reason = EntityRemoveReason.Disappear });
         StandInEngine.RunFrames(2);
+    }
+
+    [Fact]
+    public void TheResourceBarShowsWhatTheTopWindowNamesPassingOverIgnoredWindowsOrWhatTheScriptSideForcesUntilRestored()
+    {
+        InResourceBar(shown =>
+        {
+            // The system window opens over the bar: the bar shows the resources its row names.
+            UISystem.OpenFullSystemWindow("Notice", "Server is busy", "OK", "Cancel", _ => { });
+            Assert.True(StandInEngine.RunUntil(() => UISystem.IsWndVisible("WndForm_SystemWindows"), 100));
+            Assert.Equal(new[] { ResourceId.Food, ResourceId.Wood }, shown[^1]);
+
+            // The short loading window over it does not decide the bar: the system window's row stays.
+            UISystem.LoadWnd("WndForm_LoadingShort", true, new LoadingShortUIData());
+            Assert.True(StandInEngine.RunUntil(() => UISystem.IsWndVisible("WndForm_LoadingShort"), 100));
+            Assert.Equal(new[] { ResourceId.Food, ResourceId.Wood }, shown[^1]);
+
+            // The script side forces gold and stone: it holds over a window change notice until restored.
+            UIResourceListSystem.SetResourceList(new List<ResourceId> { ResourceId.Gold, ResourceId.Stone });
+            Assert.Equal(new[] { ResourceId.Stone, ResourceId.ResourceStart }, shown[^1]);
+            UISystem.ForceNotifyNowOpenWndList();
+            Assert.Equal(new[] { ResourceId.Stone, ResourceId.ResourceStart }, shown[^1]);
+            UIResourceListSystem.Restore();
+            Assert.Equal(new[] { ResourceId.Food, ResourceId.Wood }, shown[^1]);
+        });
+    }
+
+    // The resource bar's window as the script side has it: it keeps each list of resources it is told to show.
+    public class ResourceBar : ILScript.UI.ILUIWndImp
+    {
+        public static readonly List<ResourceId[]> Shown = new List<ResourceId[]>();
+        ResourceBar(ILUIWnd wnd, UIWndRefObjDataBase refDB) : base(wnd, refDB) { }
+        public static ResourceBar NewObject(ILUIWnd wnd, UIWndRefObjDataBase refDB) => new ResourceBar(wnd, refDB);
+        protected override void InitUIWnd(IUIData data) { }
+        protected override void DoDestroy() { }
+        public override void ModuleNotify(int ev, IModuleNotifyData data = null) { }
+        public override void NotifyUIEvent(int ev, object data = null)
+        {
+            if (ev == (int)MainScript.UIFramework.UIEventID.SetResourceActive)
+                Shown.Add(((UIResourceListSystemSettingData)data).GenResouceIdList().ToArray());
+        }
+    }
+
+    // The client systems with the UI system ready (MapTests, UITests), the resource list system added
+    // and registered as ClientSystemBase does, its setting loaded at PatchDone (rows for the system
+    // window, food and wood, and for the short loading window, metal) and the resource bar's window
+    // loaded as the client does after entering the game.
+    static void InResourceBar(System.Action<List<ResourceId[]>> body)
+    {
+        StandInEngine.Init();
+        var system = WorldMap.StartClientSystems(("ILScript.UI.WndForm_Resource", typeof(ResourceBar)));
+        var added = new List<BuiltInAsset>();
+        try
+        {
+            if (GameObject.Find("UIPerformanceManager") == null) UIPerformanceManager.Init();
+            system.AddSubSystem<PerformanceSystem>();
+            Assert.True(StandInEngine.RunUntil(() => UISystem.IsReady, 100));
+            CityTests.City.AddBuiltins(added, "Assets/Res/Setting/UIResourceListSetting.asset", "Assets/Res/UI/WndForm/WndForm_Resource.prefab");
+            typeof(UIResourceListSetting).GetField("_settingList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(added[0].obj, new List<UIResourceListSettingData>
+            {
+                new UIResourceListSettingData { WndFormName = "WndForm_SystemWindows", Stone = false, Metal = false, Money = false, Gold = false, GoldPlus = false },
+                new UIResourceListSettingData { WndFormName = "WndForm_LoadingShort", Food = false, Stone = false, Wood = false, Money = false, Gold = false, GoldPlus = false },
+            });
+            var resources = (UIResourceListSystem)system.AddSubSystem<UIResourceListSystem>();
+            UISystem.Register(resources);
+            resources.EnterFlow(ClientSystemFlow.PatchDone);
+            ResourceBar.Shown.Clear();
+            UISystem.LoadWnd("WndForm_Resource", true);
+            Assert.True(StandInEngine.RunUntil(() => UISystem.WndExist("WndForm_Resource"), 100));
+            body(ResourceBar.Shown);
+        }
+        finally
+        {
+            ResourceBar.Shown.Clear();
+            WorldMap.StopClientSystems();
+            CityTests.City.RemoveBuiltins(added);
+        }
     }
 
     static TroopHUD HUD(ulong serial) =>
