@@ -45,7 +45,7 @@ namespace BRASANO.Framework.Camera
     /// under cameraTranslateTransform, which is what gets moved: one finger drags the ground under
     /// it, two fingers pinch the height, a released drag slides on and slows down, look-at requests
     /// bring a ground position to the screen centre at once or smoothly. Subclasses hear of moves
-    /// past notifyOverDistanceThreshold (OnOverNotifyThreshold), of whole-unit height changes
+    /// past notifyOverDistanceThreshold and of the end of a smooth move (OnOverNotifyThreshold), of whole-unit height changes
     /// (OnCameraHeightChange) and of finger moves while user input is ignored
     /// (OnFingerSetIgnoreUseInput).
     /// </summary>
@@ -282,6 +282,11 @@ namespace BRASANO.Framework.Camera
             {
                 done.Next.From = cameraTranslateTransform.position;
                 _move = done.Next;
+            }
+            else
+            {
+                // Arrived: subclasses hear of it as of a jump, so the map asks for the area it is now over.
+                OnOverNotifyThreshold(CameraNotifyType.Immediate);
             }
             done.Callback?.Invoke();
         }
