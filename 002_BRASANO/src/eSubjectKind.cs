@@ -8,7 +8,7 @@ public enum eSubjectKind
     // The account SDK's subject kinds: its subjects notify CyroRo.Net.Shared_eSubjectKind values,
     // which reach observers converted to these.
     login = (int)CyroRo.Net.Shared_eSubjectKind.OnLoginReply,
-    RequestLoginReplyNotify = (int)CyroRo.Net.Shared_eSubjectKind.OnLoginReply,
+    RequestLoginReplyNotify = (int)CyroRo.Net.Shared_eSubjectKind.SimulateToken_gotLoginToken,
     serv_err = (int)CyroRo.Net.Shared_eSubjectKind.ServiceError_code,
     RequestHashAccountIdReplyNotify = (int)CyroRo.Net.Shared_eSubjectKind.RequestHashedAccountIdReply,
     RequestError = (int)CyroRo.Net.Shared_eSubjectKind.RequestHashedAccountIdErrorReply,

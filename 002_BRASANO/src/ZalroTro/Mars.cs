@@ -8,12 +8,14 @@ namespace ZalroTro
     /// <summary>
     /// The SDK's main behaviour on the "MarsObject": it points the SDK's network agent at the Mars
     /// service and asks the service for its settings; the settings reply reports the SDK ready
-    /// (MarsPlatform.MsgProcessInitMSDKCompleted).
+    /// (MarsPlatform.MsgProcessInitMSDKCompleted). Waking, it loads the SDK's UI strings
+    /// (MarsUIStrings), which its replies show.
     /// </summary>
     public class Mars : CyroRo.Main
     {
         protected override void V_Awake()
         {
+            MarsUIStrings.Instance().Load();
         }
 
         protected override void V_ServerMaintainShow()
