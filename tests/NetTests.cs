@@ -119,7 +119,7 @@ public class NetTests : IDisposable
         _connected.Clear();
     }
 
-    static bool Pump(Func<bool> done)
+    internal static bool Pump(Func<bool> done)
     {
         for (var clock = Stopwatch.StartNew(); !done(); Thread.Sleep(2))
         {

@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using CyroRo.Config;
+using CyroRo.Login;
+using CyroRo.Net;
+using LitJson;
+using UnityEngine;
+using Xunit;
+using ZalroTro;
+using ZalroTro.Platform;
+using ZalroTro.Utils;
+
+public class PlatformTests : IDisposable
+{
+    // The account service's part: an HttpListener on 127.0.0.1 that reads the form NetMgr posts ("p": the command
+    // JSON under the request key, "e": "<r>,<666-r>,<protocol>") and answers {"SVRCB":[row]} under the reply key,
+    // or the HTTP status it is given. Rows are picked by the request's "cmd".
+    readonly HttpListener _service = new HttpListener();
+    readonly List<JsonData> _requests = new List<JsonData>();
+    readonly List<string> _protocols = new List<string>();
+    readonly Dictionary<int, string> _rows = new Dictionary<int, string> { [11] = "{\"reply\":12,\"setting\":{}}" };
+    int _failWith;
+    Thread _serviceThread;
+    Mars _mars;
+
+    // What the SDK hands the game (MarsSystem registers these delegates).
+    readonly List<string[]> _successes = new List<string[]>(), _errors = new List<string[]>(), _netErrors = new List<string[]>();
+    readonly MarsPlatform.dMsgProcess[] _gameCallbacks =
+        { MarsPlatform.doMsgProcessDelegateSuccess, MarsPlatform.doMsgProcessDelegateError, MarsPlatform.doMsgProcessDelegateNetError };
+    readonly object _prefs = typeof(PlayerPrefs).GetField("s_Store", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+    readonly object _env = Static(typeof(MarsConfig), "_env");
+    readonly NetReplyCollect.aReplySubjectMakerCb _maker = NetReplyCollect.ReplySubjectMakerCb;
+
+    static FieldInfo Field(Type type, string name) => type.GetField(name, BindingFlags.Static | BindingFlags.NonPublic);
+    static object Static(Type type, string name) => Field(type, name).GetValue(null);
+    static string Key(string name) => (string)Static(typeof(NetMgr), name);
+
+    // The SDK as MISANOR_Main.InitMSDKWithOS(url, 3) starts it (less the local web-page listener): the Mars behaviour
+    // wakes with its NetMgr, gets the service URL, and asks the service for its settings.
+    void StartSdk()
+    {
+        StandInEngine.Init();
+        var store = Field(typeof(PlayerPrefs), "s_Store");
+        store.SetValue(null, Activator.CreateInstance(store.FieldType, true));
+        MarsPlatform.doMsgProcessDelegateSuccess = args => _successes.Add(args);
+        MarsPlatform.doMsgProcessDelegateError = args => _errors.Add(args);
+        MarsPlatform.doMsgProcessDelegateNetError = args => _netErrors.Add(args);
+
+        var port = new TcpListener(IPAddress.Loopback, 0);
+        port.Start();
+        string url = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
+        port.Stop();
+        _service.Prefixes.Add(url);
+        _service.Start();
+        _serviceThread = new Thread(Serve) { IsBackground = true };
+        _serviceThread.Start();
+
+        _mars = new GameObject("MarsObject").AddComponent<Mars>();
+        _mars.InitUnityPluginWithOS(url + "MarsService/service.php", 3);
+        Assert.True(NetTests.Pump(() => _mars.IkCount == 0));
+        Assert.Equal(11, (int)Requests().Single()["cmd"]);
+    }
+
+    void Serve()
+    {
+        while (_service.IsListening)
+        {
+            HttpListenerContext context;
+            try { context = _service.GetContext(); } catch (Exception) { return; }
+            var form = new StreamReader(context.Request.InputStream).ReadToEnd().Split('&')
+                .Select(pair => pair.Split('=')).ToDictionary(pair => pair[0], pair => Uri.UnescapeDataString(pair[1]));
+            var request = JsonMapper.ToObject(QuHash.decrypt(form["p"], Key("_en_js_q_key")));
+            lock (_requests)
+            {
+                _requests.Add(request);
+                _protocols.Add(XXTEA.decrypt(form["e"], Key("_en_en_key")));
+            }
+            context.Response.StatusCode = _failWith > 0 ? _failWith : 200;
+            var body = Encoding.UTF8.GetBytes(_failWith > 0 ? "" : QuHash.encrypt("{\"SVRCB\":[" + _rows[(int)request["cmd"]] + "]}", Key("_en_reply_q_key")));
+            context.Response.OutputStream.Write(body, 0, body.Length);
+            context.Response.Close();
+        }
+    }
+
+    List<JsonData> Requests() { lock (_requests) return _requests.ToList(); }
+
+    [Fact]
+    public void OneClickLoginGetsAnAccountFromTheServiceLogsInWithItAndHandsTheTokenToTheGame()
+    {
+        StartSdk();
+        _rows[69] = "{\"reply\":42,\"status\":0,\"0\":\"acc-7\",\"1\":\"10001\",\"2\":1}";
+        _rows[44] = "{\"reply\":47,\"0\":\"sim-token\",\"1\":\"sess-9\",\"2\":4242}";
+
+        // The login window's one-click button (MarsSystem.LoginByOneClickV2): a new device asks for an account (69),
+        // then logs in with it (44); the login token of the reply goes to the game's success callback.
+        LoginManager.LoginByOneClickV2();
+        Assert.True(NetTests.Pump(() => _successes.Count > 0));
+
+        Assert.Equal(new[] { "sim-token" }, _successes.Single());
+        var requests = Requests();
+        Assert.Equal(new[] { 11, 69, 44 }, requests.Select(r => (int)r["cmd"]));
+        string device = LoginManager.GetDeviceId();
+        Assert.Equal(device, (string)requests[1]["session"]);
+        Assert.Equal(3, (int)requests[1]["os"]);
+        Assert.Equal((device, "acc-7", "10001"), ((string)requests[2]["session"], (string)requests[2]["0"], (string)requests[2]["1"]));
+        // Every request names the protocol it is framed in: QuHash (3), with a random pair that adds up to 666.
+        Assert.All(_protocols, e => Assert.Equal(new[] { 666, 3 }, new[] { int.Parse(e.Split(',')[0]) + int.Parse(e.Split(',')[1]), int.Parse(e.Split(',')[2]) }));
+
+        // The state the SDK keeps: the account and player ids (for the next start), the session and passkey.
+        Assert.Equal(("acc-7", "10001", true), (LoginManager.GetAccountId(), LoginManager.GetPlayerId(), LoginManager.IsNewAccount));
+        Assert.Equal(("sess-9", "4242"), (LoginManager.GetConnSession(), LoginManager.GetConnPasskey()));
+    }
+
+    [Fact]
+    public void AnErrorStatusOrAFailedHttpReplyGoesToTheErrorCallbacksSavesNoAccountAndTheNextTapStillLogsIn()
+    {
+        StartSdk();
+
+        // The service refuses the account: status and platform code go to the error callback; nothing is saved
+        // and no login follows.
+        _rows[69] = "{\"reply\":42,\"status\":40001,\"platformId\":0,\"platformErrorCode\":7,\"platformErrorMessage\":\"refused\",\"platformMgrCode\":1}";
+        LoginManager.LoginByOneClickV2();
+        Assert.True(NetTests.Pump(() => _errors.Count > 0));
+        Assert.Equal(new[] { "40001", "7" }, _errors.Single());
+
+        // The service fails (HTTP 500): the transfer error goes to the net-error callback.
+        _failWith = 500;
+        LoginManager.LoginByOneClickV2();
+        Assert.True(NetTests.Pump(() => _netErrors.Count > 0));
+        Assert.Contains("500", _netErrors.Single()[0]);
+        Assert.False(LoginManager.HasInfoForLogin());
+        Assert.Equal(new[] { 11, 69, 69 }, Requests().Select(r => (int)r["cmd"]));
+        Assert.Empty(_successes);
+
+        // The player taps again once the service is back: the failures left nothing in the way.
+        _failWith = 0;
+        _rows[69] = "{\"reply\":42,\"status\":0,\"0\":\"acc-8\",\"1\":\"10002\",\"2\":0}";
+        _rows[44] = "{\"reply\":47,\"0\":\"sim-token-2\",\"1\":\"sess-2\",\"2\":77}";
+        LoginManager.LoginByOneClickV2();
+        Assert.True(NetTests.Pump(() => _successes.Count > 0));
+        Assert.Equal("sim-token-2", _successes.Single()[0]);
+    }
+
+    public void Dispose()
+    {
+        _service.Close();
+        _serviceThread?.Join();
+        if (_mars != null)
+        {
+            ((LoginManagerNetworkAgent)LoginManager.network_agent).ReleaseObserver();
+            typeof(CyroRo.Main).GetMethod("ObserverLinker_Destroy", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_mars, null);
+            UnityEngine.Object.DestroyImmediate(_mars.gameObject);
+            StandInEngine.RunFrame();
+        }
+        LoginManager.network_agent = null;
+        LoginManager.SetIsNewAccount(0);
+        NetCmdProxy.ncp_netMgr = null;
+        NetReplyCollect.ReplySubjectMakerCb = _maker;
+        Field(typeof(CyroRo.Main), "_inner_static_instance").SetValue(null, null);
+        Field(typeof(MarsConfig), "_env").SetValue(null, _env);
+        Field(typeof(PlayerPrefs), "s_Store").SetValue(null, _prefs);
+        MarsPlatform.doMsgProcessDelegateSuccess = _gameCallbacks[0];
+        MarsPlatform.doMsgProcessDelegateError = _gameCallbacks[1];
+        MarsPlatform.doMsgProcessDelegateNetError = _gameCallbacks[2];
+    }
+}
