@@ -31,10 +31,11 @@ public class PlatformTests : IDisposable
     Mars _mars;
 
     // What the SDK hands the game (MarsSystem registers these delegates).
-    readonly List<string[]> _successes = new List<string[]>(), _errors = new List<string[]>(), _netErrors = new List<string[]>();
+    readonly List<string[]> _successes = new List<string[]>(), _errors = new List<string[]>(), _netErrors = new List<string[]>(), _mailErrors = new List<string[]>();
     readonly MarsPlatform.dMsgProcess[] _gameCallbacks =
         { MarsPlatform.doMsgProcessDelegateSuccess, MarsPlatform.doMsgProcessDelegateError, MarsPlatform.doMsgProcessDelegateNetError };
-    readonly object _prefs = typeof(PlayerPrefs).GetField("s_Store", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+    readonly MobileMailPlatform.dMsgProcess _mailCallback = MobileMailPlatform.doMsgProcessError;
+    readonly object _prefs = Static(typeof(PlayerPrefs), "s_Store");
     readonly object _env = Static(typeof(MarsConfig), "_env");
     readonly NetReplyCollect.aReplySubjectMakerCb _maker = NetReplyCollect.ReplySubjectMakerCb;
 
@@ -52,6 +53,7 @@ public class PlatformTests : IDisposable
         MarsPlatform.doMsgProcessDelegateSuccess = args => _successes.Add(args);
         MarsPlatform.doMsgProcessDelegateError = args => _errors.Add(args);
         MarsPlatform.doMsgProcessDelegateNetError = args => _netErrors.Add(args);
+        MobileMailPlatform.doMsgProcessError = args => _mailErrors.Add(args);
 
         var port = new TcpListener(IPAddress.Loopback, 0);
         port.Start();
@@ -119,7 +121,7 @@ public class PlatformTests : IDisposable
     }
 
     [Fact]
-    public void AnErrorStatusOrAFailedHttpReplyGoesToTheErrorCallbacksSavesNoAccountAndTheNextTapStillLogsIn()
+    public void RefusalsAndFailedRepliesGoToTheErrorCallbacksSaveNoAccountAndTheMailServiceCodePicksTheMailLoginPath()
     {
         StartSdk();
 
@@ -136,16 +138,26 @@ public class PlatformTests : IDisposable
         Assert.True(NetTests.Pump(() => _netErrors.Count > 0));
         Assert.Contains("500", _netErrors.Single()[0]);
         Assert.False(LoginManager.HasInfoForLogin());
-        Assert.Equal(new[] { 11, 69, 69 }, Requests().Select(r => (int)r["cmd"]));
-        Assert.Empty(_successes);
 
-        // The player taps again once the service is back: the failures left nothing in the way.
+        // The mail account (82): a wrong password ("-9") goes to the mail error callback and stops there; "1" goes
+        // on to the platform login (72) with "<account id>,<address>" as its token, and then as above.
         _failWith = 0;
-        _rows[69] = "{\"reply\":42,\"status\":0,\"0\":\"acc-8\",\"1\":\"10002\",\"2\":0}";
+        _rows[82] = "{\"reply\":821,\"code\":\"-9\"}";
+        LoginManager.LoginByMobileMailAccount("Player@Mail.example", "wrong");
+        Assert.True(NetTests.Pump(() => _mailErrors.Count > 0));
+        Assert.Equal(new[] { "Login", "-9" }, _mailErrors.Single().Take(2));
+        _rows[82] = "{\"reply\":821,\"code\":\"1\",\"gameaccount\":\"m-5\"}";
+        _rows[72] = "{\"reply\":42,\"status\":0,\"0\":\"acc-8\",\"1\":\"10002\",\"2\":0}";
         _rows[44] = "{\"reply\":47,\"0\":\"sim-token-2\",\"1\":\"sess-2\",\"2\":77}";
-        LoginManager.LoginByOneClickV2();
+        LoginManager.LoginByMobileMailAccount("Player@Mail.example", "right");
         Assert.True(NetTests.Pump(() => _successes.Count > 0));
+
         Assert.Equal("sim-token-2", _successes.Single()[0]);
+        var requests = Requests();
+        Assert.Equal(new[] { 11, 69, 69, 82, 82, 72, 44 }, requests.Select(r => (int)r["cmd"]));
+        Assert.Equal("player@mail.example", (string)requests[4]["mobilemailaccount"]);
+        Assert.Equal(LoginManager.GetDeviceId() + ",19,3,NOREGID,m-5,Player@Mail.example", (string)requests[5]["session"]);
+        Assert.Equal(("acc-8", "10002", "Player@Mail.example"), (LoginManager.GetAccountId(), LoginManager.GetPlayerId(), LoginManager.GetMobileMailAccount()));
     }
 
     public void Dispose()
@@ -161,6 +173,7 @@ public class PlatformTests : IDisposable
         }
         LoginManager.network_agent = null;
         LoginManager.SetIsNewAccount(0);
+        LoginManager.Input_mailaccount = string.Empty;
         NetCmdProxy.ncp_netMgr = null;
         NetReplyCollect.ReplySubjectMakerCb = _maker;
         Field(typeof(CyroRo.Main), "_inner_static_instance").SetValue(null, null);
@@ -169,5 +182,6 @@ public class PlatformTests : IDisposable
         MarsPlatform.doMsgProcessDelegateSuccess = _gameCallbacks[0];
         MarsPlatform.doMsgProcessDelegateError = _gameCallbacks[1];
         MarsPlatform.doMsgProcessDelegateNetError = _gameCallbacks[2];
+        MobileMailPlatform.doMsgProcessError = _mailCallback;
     }
 }

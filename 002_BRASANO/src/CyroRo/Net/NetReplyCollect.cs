@@ -90,6 +90,7 @@ namespace CyroRo.Net
             {(int)eNetCmd.ModifyPlayerIdPassword, new ModifyPlayerIdPasswordReply()},
             
             {(int)eNetCmd.Request_SetNickname, new RequestSetNicknameReply()},
+            {(int)eNetCmd_Shared.RequestExistedHashedAccountIdBySns_reply, new ZalroTro.Command.Reply.RequestExistedHashedAccountIdBySns()},
         };
     }
 }
