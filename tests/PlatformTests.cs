@@ -31,9 +31,9 @@ public class PlatformTests : IDisposable
     Mars _mars;
 
     // What the SDK hands the game (MarsSystem registers these delegates).
-    readonly List<string[]> _successes = new List<string[]>(), _errors = new List<string[]>(), _netErrors = new List<string[]>(), _mailErrors = new List<string[]>();
+    readonly List<string[]> _successes = new List<string[]>(), _errors = new List<string[]>(), _netErrors = new List<string[]>(), _mailErrors = new List<string[]>(), _binds = new List<string[]>();
     readonly MarsPlatform.dMsgProcess[] _gameCallbacks =
-        { MarsPlatform.doMsgProcessDelegateSuccess, MarsPlatform.doMsgProcessDelegateError, MarsPlatform.doMsgProcessDelegateNetError };
+        { MarsPlatform.doMsgProcessDelegateSuccess, MarsPlatform.doMsgProcessDelegateError, MarsPlatform.doMsgProcessDelegateNetError, MarsPlatform.doMsgProcessDelegateBindSuccess };
     readonly MobileMailPlatform.dMsgProcess _mailCallback = MobileMailPlatform.doMsgProcessError;
     readonly object _prefs = Static(typeof(PlayerPrefs), "s_Store");
     readonly object _env = Static(typeof(MarsConfig), "_env");
@@ -54,6 +54,7 @@ public class PlatformTests : IDisposable
         MarsPlatform.doMsgProcessDelegateError = args => _errors.Add(args);
         MarsPlatform.doMsgProcessDelegateNetError = args => _netErrors.Add(args);
         MobileMailPlatform.doMsgProcessError = args => _mailErrors.Add(args);
+        MarsPlatform.doMsgProcessDelegateBindSuccess = args => _binds.Add(args);
 
         var port = new TcpListener(IPAddress.Loopback, 0);
         port.Start();
@@ -94,7 +95,7 @@ public class PlatformTests : IDisposable
     List<JsonData> Requests() { lock (_requests) return _requests.ToList(); }
 
     [Fact]
-    public void OneClickLoginGetsAnAccountFromTheServiceLogsInWithItAndHandsTheTokenToTheGame()
+    public void OneClickLoginGetsAnAccountLogsInWithItHandsTheTokenToTheGameAndAMailAccountIsBoundToIt()
     {
         StartSdk();
         _rows[69] = "{\"reply\":42,\"status\":0,\"0\":\"acc-7\",\"1\":\"10001\",\"2\":1}";
@@ -118,10 +119,24 @@ public class PlatformTests : IDisposable
         // The state the SDK keeps: the account and player ids (for the next start), the session and passkey.
         Assert.Equal(("acc-7", "10001", true), (LoginManager.GetAccountId(), LoginManager.GetPlayerId(), LoginManager.IsNewAccount));
         Assert.Equal(("sess-9", "4242"), (LoginManager.GetConnSession(), LoginManager.GetConnPasskey()));
+
+        // Then the player binds a mail account to it: the mail service's "1" (82) sends the bind (36) in a batch (50)
+        // under the session and passkey; the reply renews the passkey and reports the binding to the game.
+        _rows[82] = "{\"reply\":821,\"code\":\"1\",\"gameaccount\":\"m-5\"}";
+        _rows[50] = "{\"reply\":50,\"keys\":4243},{\"reply\":37,\"status\":0,\"0\":\"acc-7\",\"1\":\"10001\",\"2\":19,\"3\":0,\"5\":{\"_UJ_MM_\":1}}";
+        LoginManager.BindByMobileMailAccount("Player@Mail.example", "pw");
+        Assert.True(NetTests.Pump(() => _binds.Count > 0));
+
+        Assert.Equal(new[] { "10001", "19" }, _binds.Single());
+        var batch = Requests().Last();
+        Assert.Equal(("sess-9", 4242, 36), ((string)batch["session"], (int)batch["keys"][0], (int)batch["cmds"][0]["cmd"]));
+        Assert.Equal(device + ",19,0,m-5,Player@Mail.example", (string)batch["cmds"][0]["data"]);
+        Assert.Equal(("4243", "Player@Mail.example"), (LoginManager.GetConnPasskey(), LoginManager.GetMobileMailAccount()));
+        Assert.True(LoginManager.GetBindPlatformList().Contains(PlatformNameDefine.MAIL_UJ_PLATFORM_NAME));
     }
 
     [Fact]
-    public void RefusalsAndFailedRepliesGoToTheErrorCallbacksSaveNoAccountAndTheMailServiceCodePicksTheMailLoginPath()
+    public void RefusalsAndFailedRepliesGoToTheErrorCallbacksAndLeaveNothingStuckAndTheMailServiceCodePicksTheMailLoginPath()
     {
         StartSdk();
 
@@ -158,6 +173,19 @@ public class PlatformTests : IDisposable
         Assert.Equal("player@mail.example", (string)requests[4]["mobilemailaccount"]);
         Assert.Equal(LoginManager.GetDeviceId() + ",19,3,NOREGID,m-5,Player@Mail.example", (string)requests[5]["session"]);
         Assert.Equal(("acc-8", "10002", "Player@Mail.example"), (LoginManager.GetAccountId(), LoginManager.GetPlayerId(), LoginManager.GetMobileMailAccount()));
+
+        // A batch whose HTTP reply fails leaves no wait for a new passkey: the bind sent again goes out under the same
+        // key, and its refusal (36003, already bound) goes to the error callback.
+        _failWith = 500;
+        LoginManager.RequestBindPlatform(PlatformDefinition.MobileMail, "m-5,Player@Mail.example", LoginManager.BindOption.NO_REPLACE);
+        Assert.True(NetTests.Pump(() => _netErrors.Count == 2));
+        _failWith = 0;
+        _rows[50] = "{\"reply\":50,\"keys\":78},{\"reply\":37,\"status\":36003}";
+        LoginManager.RequestBindPlatform(PlatformDefinition.MobileMail, "m-5,Player@Mail.example", LoginManager.BindOption.NO_REPLACE);
+        Assert.True(NetTests.Pump(() => _errors.Count == 2));
+        Assert.Equal(new[] { "36003" }, _errors.Last());
+        Assert.Equal(new[] { 77, 77 }, Requests().Skip(7).Select(r => (int)r["keys"][0]));
+        Assert.Empty(_binds);
     }
 
     public void Dispose()
@@ -182,6 +210,7 @@ public class PlatformTests : IDisposable
         MarsPlatform.doMsgProcessDelegateSuccess = _gameCallbacks[0];
         MarsPlatform.doMsgProcessDelegateError = _gameCallbacks[1];
         MarsPlatform.doMsgProcessDelegateNetError = _gameCallbacks[2];
+        MarsPlatform.doMsgProcessDelegateBindSuccess = _gameCallbacks[3];
         MobileMailPlatform.doMsgProcessError = _mailCallback;
     }
 }

@@ -693,8 +693,6 @@ namespace CyroRo.Login
         #region mobile mail account
         public static void LoginByMobileMailAccount(string mail_account, string password)
         {
-            // The reply (LoginByMobileMailAccountReply) reads the address back from Input_mailaccount.
-            Input_mailaccount = mail_account;
             LoginBySNS(PlatformDefinition.MobileMail, true, new object[] { mail_account, password });
         }
 

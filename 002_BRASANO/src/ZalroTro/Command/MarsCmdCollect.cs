@@ -191,6 +191,8 @@ namespace ZalroTro.Command
             dic["session"] = LoginManager.GetDeviceId();
             dic["mobilemailaccount"] = mailAccont.ToLower();
             dic["mobilemailpassword"] = password;
+            // Its reply (LoginByMobileMailAccountReply) reads the address back from Input_mailaccount.
+            LoginManager.Input_mailaccount = mailAccont;
             MarsCmdManager.Instance().SendCmd(eNetCmd_Extended.LoginByMobileMailAccount, dic);
         }
 
