@@ -26,7 +26,7 @@ public class PlatformTests : IDisposable
     readonly List<JsonData> _requests = new List<JsonData>();
     readonly List<string> _protocols = new List<string>();
     readonly Dictionary<int, string> _rows = new Dictionary<int, string> { [11] = "{\"reply\":12,\"setting\":{}}" };
-    int _failWith;
+    volatile int _failWith;
     Thread _serviceThread;
     Mars _mars;
 
@@ -77,19 +77,26 @@ public class PlatformTests : IDisposable
         {
             HttpListenerContext context;
             try { context = _service.GetContext(); } catch (Exception) { return; }
-            var form = new StreamReader(context.Request.InputStream).ReadToEnd().Split('&')
-                .Select(pair => pair.Split('=')).ToDictionary(pair => pair[0], pair => Uri.UnescapeDataString(pair[1]));
-            var request = JsonMapper.ToObject(QuHash.decrypt(form["p"], Key("_en_js_q_key")));
-            lock (_requests)
-            {
-                _requests.Add(request);
-                _protocols.Add(XXTEA.decrypt(form["e"], Key("_en_en_key")));
-            }
-            context.Response.StatusCode = _failWith > 0 ? _failWith : 200;
-            var body = Encoding.UTF8.GetBytes(_failWith > 0 ? "" : QuHash.encrypt("{\"SVRCB\":[" + _rows[(int)request["cmd"]] + "]}", Key("_en_reply_q_key")));
-            context.Response.OutputStream.Write(body, 0, body.Length);
+            // A request it cannot read is answered 400 (the test then sees no reply), not thrown on this thread.
+            try { Answer(context); } catch (Exception) { context.Response.StatusCode = 400; }
             context.Response.Close();
         }
+    }
+
+    void Answer(HttpListenerContext context)
+    {
+        var form = new StreamReader(context.Request.InputStream).ReadToEnd().Split('&')
+            .Select(pair => pair.Split('=')).ToDictionary(pair => pair[0], pair => Uri.UnescapeDataString(pair[1]));
+        var request = JsonMapper.ToObject(QuHash.decrypt(form["p"], Key("_en_js_q_key")));
+        lock (_requests)
+        {
+            _requests.Add(request);
+            _protocols.Add(XXTEA.decrypt(form["e"], Key("_en_en_key")));
+        }
+        context.Response.StatusCode = _failWith > 0 ? _failWith : 200;
+        string rows = _rows.GetValueOrDefault((int)request["cmd"], "");
+        var body = Encoding.UTF8.GetBytes(_failWith > 0 ? "" : QuHash.encrypt("{\"SVRCB\":[" + rows + "]}", Key("_en_reply_q_key")));
+        context.Response.OutputStream.Write(body, 0, body.Length);
     }
 
     List<JsonData> Requests() { lock (_requests) return _requests.ToList(); }
