@@ -35,7 +35,7 @@ public class PlatformTests : IDisposable
     readonly MarsPlatform.dMsgProcess[] _gameCallbacks =
         { MarsPlatform.doMsgProcessDelegateSuccess, MarsPlatform.doMsgProcessDelegateError, MarsPlatform.doMsgProcessDelegateNetError, MarsPlatform.doMsgProcessDelegateBindSuccess };
     readonly MobileMailPlatform.dMsgProcess _mailCallback = MobileMailPlatform.doMsgProcessError;
-    readonly object _prefs = Static(typeof(PlayerPrefs), "s_Store");
+    object _prefs;
     readonly object _env = Static(typeof(MarsConfig), "_env");
     readonly NetReplyCollect.aReplySubjectMakerCb _maker = NetReplyCollect.ReplySubjectMakerCb;
 
@@ -48,7 +48,10 @@ public class PlatformTests : IDisposable
     void StartSdk()
     {
         StandInEngine.Init();
+        // The SDK keeps its ids in PlayerPrefs: the test has its own, and the loaded ones come back after it.
+        PlayerPrefs.HasKey(string.Empty);
         var store = Field(typeof(PlayerPrefs), "s_Store");
+        _prefs = store.GetValue(null);
         store.SetValue(null, Activator.CreateInstance(store.FieldType, true));
         MarsPlatform.doMsgProcessDelegateSuccess = args => _successes.Add(args);
         MarsPlatform.doMsgProcessDelegateError = args => _errors.Add(args);
@@ -213,7 +216,8 @@ public class PlatformTests : IDisposable
         NetReplyCollect.ReplySubjectMakerCb = _maker;
         Field(typeof(CyroRo.Main), "_inner_static_instance").SetValue(null, null);
         Field(typeof(MarsConfig), "_env").SetValue(null, _env);
-        Field(typeof(PlayerPrefs), "s_Store").SetValue(null, _prefs);
+        if (_prefs != null)
+            Field(typeof(PlayerPrefs), "s_Store").SetValue(null, _prefs);
         MarsPlatform.doMsgProcessDelegateSuccess = _gameCallbacks[0];
         MarsPlatform.doMsgProcessDelegateError = _gameCallbacks[1];
         MarsPlatform.doMsgProcessDelegateNetError = _gameCallbacks[2];
