@@ -61,7 +61,7 @@ public class LoginTests : IDisposable
         System.Threading.Tasks.Task.Run(Serve);
         _mapServer.Start();
 
-        UITests.StartUISystem();
+        var system = UITests.StartUISystem();
         Application.logMessageReceivedThreaded += OnLog;
         _builtins = Resources.Load<BuiltinInfo>("Config/EssentialBuiltinInfo").BuiltinAssets;
         _builtins.Add(_wnd);
@@ -73,7 +73,6 @@ public class LoginTests : IDisposable
         domain.LoadedTypes["ILNetSystem"] = domain.GetType(typeof(ScriptNetSystem));
         typeof(HotFixSystem).GetField("appdomain", Hidden).SetValue(null, domain);
 
-        var system = GameObject.Find("ClientSystem").GetComponent<ClientSystemBase>();
         system.AddSubSystem<FormSystem>();
         // The rows of language_string that the login screen formats: server name, reconnect and kick dialogs.
         var strings = new GameEngine.Data.Client.LanguageStringTable();
