@@ -175,7 +175,7 @@ public class LoginTests : IDisposable
         var wnd = OpenLoginWindow();
 
         var info = GameConfig.ServerInfo;
-        Assert.True(Pump(() => Asked().Contains("mars/characterinfo") && info.NowSelectMapId == 5), string.Join(",", Asked()) + " " + info.NowSelectMapId + " " + info.NowSelectCharacterId + "\n" + string.Join("\n", _log));
+        Assert.True(Pump(() => Asked().Contains("mars/characterinfo") && info.NowSelectMapId == 5), string.Join("\n", _log));
         lock (_asked)
         {
             Assert.Equal(880001, ServerListRequest.Parser.ParseFrom(_asked.First(a => a.path == "mars/serverlist").body).PlayerId);
