@@ -187,7 +187,7 @@ public class LoginTests : IDisposable
         var now = info.GetNowServerInfo();
         Assert.Equal((5, "127.0.0.1", 7005, 1), (now.MapId, now.IP, now.Port, now.Load));
         Assert.Equal(("Ann", 12000L), (now.CharacterInfoList.Single().CharacterName, now.CharacterInfoList[0].Power));
-        Assert.True(Pump(() => Text(wnd, "Load_Server") == "S5 East"));
+        Assert.True(Pump(() => Text(wnd, "Load_Server") == "S5 East"), Text(wnd, "Load_Server"));
     }
 
     [Fact]
@@ -337,13 +337,15 @@ public class LoginTests : IDisposable
     public void Dispose()
     {
         ClientSystemBase.ReleaseClientSystem();
-        StandInEngine.RunFrame();
+        // Requests still on their way end (the service is gone) before the next test: their callbacks fill static tables.
+        _http.Close();
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (clock.ElapsedMilliseconds < 300) StandInEngine.RunFrame();
         _builtins?.Remove(_wnd);
         AssetTable(null);
         Application.logMessageReceivedThreaded -= OnLog;
         _server?.Dispose();
         _mapServer.Stop();
-        _http.Close();
         ScriptNetSystem.Calls.Clear();
         LoginSystem.ClearToken();
         new ModuleQueryAdapter(null);

@@ -243,6 +243,7 @@ public class MapTests
             HotFixDomain.SetValue(null, null);
             new ModuleQueryAdapter(null).SetILModuleQuery(null);
             ClientSystemBase.ReleaseClientSystem();
+            Static(typeof(ClientSystem.GameConfig), "s_instance").SetValue(null, null);
         }
 
         /// <summary>

@@ -145,6 +145,8 @@ public class PlatformTests : IDisposable
         Assert.True(LoginManager.GetBindPlatformList().Contains(PlatformNameDefine.MAIL_UJ_PLATFORM_NAME));
     }
 
+    int HttpErrors() => _netErrors.Count(e => e[0].Contains("500"));
+
     [Fact]
     public void RefusalsAndFailedRepliesGoToTheErrorCallbacksAndLeaveNothingStuckAndTheMailServiceCodePicksTheMailLoginPath()
     {
@@ -160,8 +162,8 @@ public class PlatformTests : IDisposable
         // The service fails (HTTP 500): the transfer error goes to the net-error callback.
         _failWith = 500;
         LoginManager.LoginByOneClickV2();
-        Assert.True(NetTests.Pump(() => _netErrors.Count > 0));
-        Assert.Contains("500", _netErrors.Single()[0]);
+        // (Other requests of the process that fail without a service URL also reach this callback.)
+        Assert.True(NetTests.Pump(() => HttpErrors() == 1));
         Assert.False(LoginManager.HasInfoForLogin());
 
         // The mail account (82): a wrong password ("-9") goes to the mail error callback and stops there; "1" goes
@@ -188,7 +190,7 @@ public class PlatformTests : IDisposable
         // key, and its refusal (36003, already bound) goes to the error callback.
         _failWith = 500;
         LoginManager.RequestBindPlatform(PlatformDefinition.MobileMail, "m-5,Player@Mail.example", LoginManager.BindOption.NO_REPLACE);
-        Assert.True(NetTests.Pump(() => _netErrors.Count == 2));
+        Assert.True(NetTests.Pump(() => HttpErrors() == 2));
         _failWith = 0;
         _rows[50] = "{\"reply\":50,\"keys\":78},{\"reply\":37,\"status\":36003}";
         LoginManager.RequestBindPlatform(PlatformDefinition.MobileMail, "m-5,Player@Mail.example", LoginManager.BindOption.NO_REPLACE);
