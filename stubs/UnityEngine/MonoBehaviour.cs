@@ -37,9 +37,8 @@ namespace UnityEngine
                 return null;
             }
             var routine = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value });
-            Coroutine c = StandInEngine.StartCoroutine(this, routine);
-            if (c.m_Done) return null;
-            c.m_MethodName = methodName;
+            Coroutine c = StartCoroutine(routine);
+            if (c != null) c.m_MethodName = methodName;
             return c;
         }
 
