@@ -89,14 +89,13 @@ namespace ClientSystem
         public IReadOnlyDictionary<string, FormatProfileGroup> FormatProfiles => _formatProfiles;
 
         /// <summary>
-        /// The getter reads the default index from ServerSetting, while the setter writes
-        /// PlayerPrefs; a value set here is not read back through this getter.
+        /// The index saved in PlayerPrefs by the setter, else the default index from ServerSetting.
         /// </summary>
         public int NowServerIndex
         {
             get
             {
-                return ServerSetting.DeafultServerIndex;
+                return PlayerPrefs.GetInt(SELECT_SERVER_PREFS_KEY, ServerSetting.DeafultServerIndex);
             }
             set
             {
