@@ -1,80 +1,119 @@
+using System;
 using System.Collections.Generic;
+using SoldaLix.Data;
 using SoldaLix.Data.Keys;
 using SoldaLix.Data.TimelineDatas;
 using SoldaLix.Playback;
 using UnityEngine;
 using Xunit;
+using DC = SoldaLix.DataComponent;
 
 public class SoldaLixTests
 {
-    [Fact]
-    public void PlayerRunsATransformTimelineAndAnEventKeyToCompletion()
+    static readonly long TargetId = Identify.GetUniqueID("target");
+    static readonly long HitId = Identify.GetUniqueID("hit");
+
+    // An effect asset holding only its start node (id 1).
+    internal static GameObject NewAsset(string name)
     {
-        long targetId = Identify.GetUniqueID("target");
-        long hitId = Identify.GetUniqueID("hit");
+        var asset = StandInEngine.CreateAssetObject(name);
+        asset.AddComponent<DC.SoldaLixDataComponent>();
+        AddNode<DC.NodeStart>(asset, 1);
+        return asset;
+    }
 
-        // The effect asset: start node -> timelines node holding a transform timeline (x from 0
-        // to 10 over 1000 ms, linear) and an event timeline with one key at 500 ms.
-        var asset = StandInEngine.CreateAssetObject("Effect");
-        var data = asset.AddComponent<SoldaLix.DataComponent.SoldaLixDataComponent>();
-        var start = new GameObject("Start", typeof(SoldaLix.DataComponent.NodeStart));
-        start.transform.SetParent(asset.transform, false);
-        var timelines = new GameObject("Timelines", typeof(SoldaLix.DataComponent.NodeTimelines));
-        timelines.transform.SetParent(asset.transform, false);
-        var startNode = start.GetComponent<SoldaLix.DataComponent.NodeStart>();
-        var timelinesNode = timelines.GetComponent<SoldaLix.DataComponent.NodeTimelines>();
-        startNode.data.id = 1;
-        startNode.data.nextNodes.connectedNodes.Add(2);
-        timelinesNode.data.id = 2;
-        timelinesNode.connectedOrIgnoreConnectState = true;
+    // An effect asset: start node (id 1) -> timelines node (id 2), which holds what AddTimeline adds.
+    internal static GameObject NewTimelinesAsset(string name)
+    {
+        var asset = NewAsset(name);
+        AddNode<DC.NodeTimelines>(asset, 2);
+        asset.GetComponentInChildren<DC.NodeStart>(true).data.nextNodes.connectedNodes.Add(2);
+        return asset;
+    }
 
-        var move = timelines.AddComponent<SoldaLix.DataComponent.TimelineTransform>();
-        move.data.id = 1;
-        move.data.time = 0;
-        move.data.duration = 1000;
-        move.data.refer = SoldaLix.Data.eTransformRefer.BindingTransforms;
-        move.data.binderId = targetId;
-        move.data.resetPosition = false;
-        move.data.Position = new XYZTimelineData
+    internal static T AddNode<T>(GameObject asset, int id) where T : DC.NodeComponent
+    {
+        var nodeObject = new GameObject(typeof(T).Name, typeof(T));
+        nodeObject.transform.SetParent(asset.transform, false);
+        var node = nodeObject.GetComponent<T>();
+        node.Data.id = id;
+        node.connectedOrIgnoreConnectState = true;
+        var data = asset.GetComponent<DC.SoldaLixDataComponent>();
+        data.nodes = Append(data.nodes, node);
+        return node;
+    }
+
+    internal static T AddTimeline<T>(GameObject asset, int id, int time, int duration) where T : DC.TimelineComponent
+    {
+        var node = asset.GetComponentInChildren<DC.NodeTimelines>(true);
+        var timeline = node.gameObject.AddComponent<T>();
+        timeline.Data.id = id;
+        timeline.Data.time = time;
+        timeline.Data.duration = duration;
+        node.data.timelineComponents = Append(node.data.timelineComponents, timeline);
+        var data = asset.GetComponent<DC.SoldaLixDataComponent>();
+        data.timelines = Append(data.timelines, timeline);
+        return timeline;
+    }
+
+    static T[] Append<T>(T[] array, T item)
+    {
+        Array.Resize(ref array, array.Length + 1);
+        array[array.Length - 1] = item;
+        return array;
+    }
+
+    // Moves the transforms bound under "target" along x, linearly from `from` to `to` over `ms`.
+    static void MoveBoundTargetX(SoldaLix.Data.Timelines.TimelineTransform move, float from, float to, int ms)
+    {
+        move.refer = eTransformRefer.BindingTransforms;
+        move.binderId = TargetId;
+        move.Position = new XYZTimelineData
         {
             x = new[]
             {
-                new FloatKey { time = 0, value = 0f, tangentMode = FloatKey.TangentMode.Linear },
-                new FloatKey { time = 1000, value = 10f, tangentMode = FloatKey.TangentMode.Linear },
+                new FloatKey { time = 0, value = from, tangentMode = FloatKey.TangentMode.Linear },
+                new FloatKey { time = ms, value = to, tangentMode = FloatKey.TangentMode.Linear },
             },
         };
+    }
 
-        var hit = timelines.AddComponent<SoldaLix.DataComponent.TimelineEvent>();
-        hit.data.id = 2;
-        hit.data.time = 0;
-        hit.data.duration = 1000;
-        hit.data.parameters = new[]
-        {
-            new EventTimelineData
-            {
-                parameter = new SoldaLix.Data.EventParameter { binderId = hitId, sendType = eEventSendType.None },
-                x = new[] { new TriggerKey { time = 500, value = 1 } },
-            },
-        };
+    // Keys that raise the "hit" event with no payload.
+    static EventTimelineData HitKeys(params int[] times)
+    {
+        var keys = Array.ConvertAll(times, t => new TriggerKey { time = t, value = 1 });
+        return new EventTimelineData { parameter = new EventParameter { binderId = HitId, sendType = eEventSendType.None }, x = keys };
+    }
 
-        timelinesNode.data.timelineComponents = new SoldaLix.DataComponent.TimelineComponent[] { move, hit };
-        data.nodes = new SoldaLix.DataComponent.NodeComponent[] { startNode, timelinesNode };
-        data.timelines = new SoldaLix.DataComponent.TimelineComponent[] { move, hit };
-
-        // The player, and the transform it moves.
-        var target = new GameObject("Target").transform;
+    // A player for the asset that does not play on enable; its stops are collected in order.
+    internal static SoldaLixPlayer NewPlayer(GameObject asset, List<GrapeStopEventArgs> stops)
+    {
         var playerObject = new GameObject("Player");
         playerObject.SetActive(false);
         var player = playerObject.AddComponent<SoldaLixPlayer>();
         player.playOnAwake = false;
         playerObject.SetActive(true);
         player.SetGrapeData(asset);
-        player.BindTransform(targetId, target);
+        player.OnStop += (sender, e) => stops.Add(e);
+        return player;
+    }
 
+    [Fact]
+    public void PlayerRunsATransformTimelineAndAnEventKeyToCompletion()
+    {
+        // Transform timeline: x from 0 to 10 over 1000 ms; event timeline: one key at 500 ms.
+        var asset = NewTimelinesAsset("Effect");
+        var move = AddTimeline<DC.TimelineTransform>(asset, 1, 0, 1000);
+        MoveBoundTargetX(move.data, 0f, 10f, 1000);
+        move.data.resetPosition = false;
+        AddTimeline<DC.TimelineEvent>(asset, 2, 0, 1000).data.parameters = new[] { HitKeys(500) };
+
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(asset, stops);
+        var target = new GameObject("Target").transform;
+        player.BindTransform(TargetId, target);
         var hitTimes = new List<float>();
-        player.BindEvent(hitId, (sender, e) => hitTimes.Add(player.CurrentSeconds));
-        GrapeStopEventArgs? stopped = null;
-        player.OnStop += (sender, e) => stopped = e;
+        player.BindEvent(HitId, (sender, e) => hitTimes.Add(player.CurrentSeconds));
 
         float startTime = Time.time;
         player.Play();
@@ -84,12 +123,225 @@ public class SoldaLixTests
         StandInEngine.RunUntil(() => Time.time - startTime >= 0.5f, 100);
         Assert.InRange(target.position.x, 3.5f, 6.5f);
 
-        Assert.True(StandInEngine.RunUntil(() => stopped.HasValue, 200));
+        Assert.True(StandInEngine.RunUntil(() => stops.Count > 0, 200));
         Assert.Single(hitTimes);
         Assert.InRange(hitTimes[0], 0.45f, 0.7f);
         Assert.Equal(10f, target.position.x, 3);
-        Assert.True(stopped.Value.completed);
-        Assert.InRange(stopped.Value.playSeconds, 1.0, 1.3);
+        Assert.Single(stops);
+        Assert.True(stops[0].completed);
+        Assert.InRange(stops[0].playSeconds, 1.0, 1.3);
         Assert.False(player.IsPlaying);
+    }
+
+    [Fact]
+    public void APlayerReferencePlacesTheMovedTargetFromThePlayersTransform()
+    {
+        // The target is moved to 2 along x in the player's local space (reference Player, read
+        // live), held for 300 ms and left there.
+        var asset = NewTimelinesAsset("PlayerReference");
+        var move = AddTimeline<DC.TimelineTransform>(asset, 1, 0, 300);
+        MoveBoundTargetX(move.data, 2f, 2f, 300);
+        move.data.resetPosition = false;
+        var fromPlayer = new ReferenceCollection();
+        fromPlayer.EditReferences[0] = new Reference { type = (byte)eReferenceTarget.Player, updateMode = ReferenceAgent.UpdateMode.Continuous };
+        move.data.PositionReference = new ReferenceTimelineData { x = new[] { new ReferenceKey { time = 0, value = fromPlayer } } };
+
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(asset, stops);
+        player.transform.SetPositionAndRotation(new Vector3(5f, 0f, 0f), Quaternion.Euler(0f, 90f, 0f));
+        var target = new GameObject("Target").transform;
+        player.BindTransform(TargetId, target);
+
+        player.Play();
+        Assert.True(StandInEngine.RunUntil(() => stops.Count > 0, 100));
+        Assert.True(stops[0].completed);
+        // The player's x axis points along world -z, so 2 along it from (5, 0, 0) is (5, 0, -2).
+        Assert.Equal(5f, target.position.x, 3);
+        Assert.Equal(-2f, target.position.z, 3);
+    }
+
+    [Fact]
+    public void ANodeWhoseStartFailsOnAMissingLinkSkipsItsUpdateAndThePlaybackStillEnds()
+    {
+        // The timelines node reads its other position from node 99, which the asset lacks, and
+        // raises "tick" (node 3) on each of its updates.
+        long tickId = Identify.GetUniqueID("tick");
+        var asset = NewTimelinesAsset("MissingLink");
+        AddTimeline<DC.TimelineEvent>(asset, 1, 0, 200);
+        var timelines = asset.GetComponentInChildren<DC.NodeTimelines>(true);
+        timelines.data.anotherPositionNode.connectedNodes.Add(99);
+        timelines.data.updateEvents.connectedNodes.Add(3);
+        AddNode<DC.NodeBindingEvents>(asset, 3).data.binderId = tickId;
+
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(asset, stops);
+        int ticks = 0;
+        player.BindEvent(tickId, (sender, e) => ticks++);
+        var errors = new List<string>();
+        Application.LogCallback onLog = (message, stack, type) => { if (type == LogType.Error) errors.Add(message); };
+        Application.logMessageReceived += onLog;
+        try
+        {
+            player.Play();
+            Assert.True(StandInEngine.RunUntil(() => stops.Count > 0, 100));
+        }
+        finally
+        {
+            Application.logMessageReceived -= onLog;
+        }
+        Assert.True(stops[0].completed);
+        Assert.Contains(errors, m => m.Contains("Start 時遇到錯誤"));
+        Assert.Equal(0, ticks);
+
+        // With the link gone, the same node updates every frame of its 200 ms.
+        timelines.data.anotherPositionNode.connectedNodes.Clear();
+        player.Play(true);
+        Assert.True(StandInEngine.RunUntil(() => stops.Count > 1, 100));
+        Assert.True(stops[1].completed);
+        Assert.InRange(ticks, 5, 9);
+    }
+
+    [Fact]
+    public void ALoopingPlayerRestartsAfterEachPassUntilStoppedFromOutside()
+    {
+        // x from 0 to 10 over 300 ms, the start pose restored at the end; a hit at 100 ms.
+        var asset = NewTimelinesAsset("Loop");
+        MoveBoundTargetX(AddTimeline<DC.TimelineTransform>(asset, 1, 0, 300).data, 0f, 10f, 300);
+        AddTimeline<DC.TimelineEvent>(asset, 2, 0, 300).data.parameters = new[] { HitKeys(100) };
+
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(asset, stops);
+        var target = new GameObject("Target").transform;
+        player.BindTransform(TargetId, target);
+        int hits = 0;
+        player.BindEvent(HitId, (sender, e) => hits++);
+
+        player.Loop = true;
+        player.Play();
+        Assert.True(StandInEngine.RunUntil(() => stops.Count == 1, 100));
+        Assert.True(stops[0].completed);
+        Assert.Equal(0f, target.position.x, 3);
+
+        // The next pass starts by itself and raises the hit again.
+        Assert.True(StandInEngine.RunUntil(() => hits == 2, 30));
+        Assert.True(player.IsPlaying);
+        Assert.InRange(target.position.x, 0.1f, 9.9f);
+
+        // Stopped half way: one stop, not completed, the pose restored, and no restart after it.
+        player.Stop();
+        Assert.Equal(2, stops.Count);
+        Assert.False(stops[1].completed);
+        Assert.False(player.IsPlaying);
+        Assert.Equal(0f, target.position.x, 3);
+        StandInEngine.RunFrames(20);
+        player.Stop();
+        Assert.False(player.IsPlaying);
+        Assert.Equal(2, stops.Count);
+        Assert.Equal(2, hits);
+    }
+
+    [Fact]
+    public void SpeedScalesThePlaybackClockAndZeroHoldsIt()
+    {
+        var asset = NewTimelinesAsset("Speed");
+        MoveBoundTargetX(AddTimeline<DC.TimelineTransform>(asset, 1, 0, 600).data, 0f, 6f, 600);
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(asset, stops);
+        var target = new GameObject("Target").transform;
+        player.BindTransform(TargetId, target);
+
+        int FramesToEnd()
+        {
+            int count = stops.Count, frames = 0;
+            player.Play();
+            while (stops.Count == count && frames < 200)
+            {
+                StandInEngine.RunFrame();
+                frames++;
+            }
+            return frames;
+        }
+
+        int atOne = FramesToEnd();
+        player.Speed = 2f;
+        int atTwo = FramesToEnd();
+        Assert.InRange(atOne, 18, 22);
+        Assert.InRange(atTwo, atOne / 2 - 1, atOne / 2 + 2);
+        // The stop reports seconds on the playback's own clock, so both runs took 0.6 s and more.
+        Assert.InRange(stops[0].playSeconds, 0.6, 0.75);
+        Assert.InRange(stops[1].playSeconds, 0.6, 0.85);
+
+        // At speed 0 the effect holds where it is; back at 1 it goes on to the end.
+        player.Speed = 1f;
+        player.Play();
+        StandInEngine.RunFrames(8);
+        player.Speed = 0f;
+        float held = target.position.x;
+        Assert.InRange(held, 0.5f, 5.5f);
+        StandInEngine.RunFrames(30);
+        Assert.Equal(held, target.position.x);
+        Assert.Equal(2, stops.Count);
+        player.Speed = 1f;
+        Assert.True(StandInEngine.RunUntil(() => stops.Count == 3, 40));
+        Assert.True(stops[2].completed);
+    }
+
+    [Fact]
+    public void EventKeysFireOnceEachCountedFromTheirTimelineStart()
+    {
+        // The event timeline starts at 200 ms and lasts 400 ms; keys at 0, 101 and 120 (one
+        // frame), 400 (its end) and 500 (after it).
+        var asset = NewTimelinesAsset("Keys");
+        AddTimeline<DC.TimelineEvent>(asset, 1, 200, 400).data.parameters = new[] { HitKeys(0, 101, 120, 400, 500) };
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(asset, stops);
+        var hitTimes = new List<float>();
+        player.BindEvent(HitId, (sender, e) => hitTimes.Add(player.CurrentSeconds));
+
+        for (int pass = 1; pass <= 2; pass++)
+        {
+            hitTimes.Clear();
+            player.Play();
+            Assert.True(StandInEngine.RunUntil(() => stops.Count == pass, 100));
+            Assert.Equal(4, hitTimes.Count);
+            Assert.InRange(hitTimes[0], 0.2f, 0.28f);
+            Assert.InRange(hitTimes[1], 0.32f, 0.39f);
+            Assert.Equal(hitTimes[1], hitTimes[2]);
+            Assert.InRange(hitTimes[3], 0.6f, 0.68f);
+        }
+    }
+
+    [Fact]
+    public void ASubGraphRunsInsideItsNodeUntilItEndsOrReachesMaxDuration()
+    {
+        // The child raises a hit at 100 ms and at 900 ms of a 1000 ms timeline.
+        var child = NewTimelinesAsset("Child");
+        AddTimeline<DC.TimelineEvent>(child, 1, 0, 1000).data.parameters = new[] { HitKeys(100, 900) };
+        var parent = NewAsset("Parent");
+        var sub = AddNode<DC.NodeSubPlayer>(parent, 2);
+        parent.GetComponentInChildren<DC.NodeStart>(true).data.nextNodes.connectedNodes.Add(2);
+        sub.data.asset = child.GetComponent<DC.SoldaLixDataComponent>();
+        sub.data.maxDuration = 500;
+
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(parent, stops);
+        var hitTimes = new List<float>();
+        player.BindEvent(HitId, (sender, e) => hitTimes.Add(player.CurrentSeconds));
+
+        // Cut at 500 ms: the child's second hit never comes.
+        player.Play();
+        Assert.True(StandInEngine.RunUntil(() => stops.Count == 1, 100));
+        Assert.True(stops[0].completed);
+        Assert.InRange(stops[0].playSeconds, 0.5, 0.65);
+        Assert.Single(hitTimes);
+        Assert.InRange(hitTimes[0], 0.1f, 0.2f);
+
+        // With room for the child, the node ends soon after the child's own end.
+        sub.data.maxDuration = 3000;
+        player.Play(true);
+        Assert.True(StandInEngine.RunUntil(() => stops.Count == 2, 200));
+        Assert.True(stops[1].completed);
+        Assert.InRange(stops[1].playSeconds, 1.0, 1.4);
+        Assert.Equal(3, hitTimes.Count);
     }
 }

@@ -98,6 +98,12 @@ namespace SoldaLix.Data
             {
                 referenceAgentCamera.Set(playback.CameraPlayer);
             }
+
+            // References to the Player read the playing object's transform.
+            if (referenceAgentPlayer == null)
+                referenceAgentPlayer = new ReferenceAgent(playback.CachedTransform);
+            else
+                referenceAgentPlayer.Set(playback.CachedTransform);
         }
 
         public void Reset()

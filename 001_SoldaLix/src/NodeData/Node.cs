@@ -689,6 +689,7 @@ namespace SoldaLix.NodeData
             {
                 var debugInfo = GrapePlayback.GetDebugInformation(this.Playback);
                 Debug.LogError("SoldaLix 節點在執行 Start 時遇到錯誤，Update階段將被忽略，詳細錯誤資訊如下：\n" + $" @ {Time.renderedFrameCount}" + "\n\n" + debugInfo + "\n\n" + e);
+                ignoreUpdate = true;
             }
             // DelayTime nodes wait on the playback clock and never call Update().
             // UpdateEveryFrames nodes call UpdateIntenal() each step until IsDone. None skips
