@@ -238,6 +238,15 @@ public class SoldaLixTests
         Assert.False(player.IsPlaying);
         Assert.Equal(2, stops.Count);
         Assert.Equal(2, hits);
+
+        // A stop between a finished pass and its restart cancels the restart.
+        player.Play();
+        Assert.True(StandInEngine.RunUntil(() => stops.Count == 3, 100));
+        player.Stop();
+        StandInEngine.RunFrames(20);
+        Assert.False(player.IsPlaying);
+        Assert.Equal(3, hits);
+        Assert.Equal(3, stops.Count);
     }
 
     [Fact]

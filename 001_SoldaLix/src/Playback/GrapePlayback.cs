@@ -323,6 +323,9 @@ namespace SoldaLix.Playback
         //Stop playback, you can customize the stop mode
         public void Stop(eGrapeStopBehavior stopBehavior)
         {
+            // A looping pass that has just ended waits for its restart while not playing, which
+            // StopInternal leaves alone, so the restart is cancelled here.
+            CancelRestart();
             StopInternal(true, stopBehavior);
         }
 
