@@ -353,4 +353,46 @@ public class SoldaLixTests
         Assert.InRange(stops[1].playSeconds, 1.0, 1.4);
         Assert.Equal(3, hitTimes.Count);
     }
+
+    [Fact]
+    public void SpawnedObjectsStandOffThePlayerWhilePlayingAndGoBackToThePoolAtTheEnd()
+    {
+        // Start -> spawn a prefab 1 up from the player (turned to face world x) -> wait 200 ms.
+        var prefab = StandInEngine.CreateAssetObject("Spark");
+        var asset = NewAsset("Spawn");
+        var spawn = AddNode<DC.NodeSpawnObject>(asset, 2);
+        spawn.data.prefabInfo = new PrefabInfo(prefab) { assetPath = "Effects/Spark.prefab" };
+        spawn.data.positionOffset = new Vector3(0f, 1f, 2f);
+        var wait = AddNode<DC.NodeDelayTime>(asset, 3);
+        wait.data.delayTime = 200;
+        asset.GetComponentInChildren<DC.NodeStart>(true).data.nextNodes.connectedNodes.Add(2);
+        spawn.data.nextNodes.connectedNodes.Add(3);
+
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(asset, stops);
+        player.transform.SetPositionAndRotation(new Vector3(3f, 0f, 0f), Quaternion.Euler(0f, 90f, 0f));
+
+        player.Play();
+        StandInEngine.RunFrames(2);
+        var spawned = player.Playback.spawnedObjects[0];
+        Assert.True(spawned.gameObject.activeSelf);
+        Assert.Equal("Spark", spawned.GetChild(0).name.Replace("(Clone)", ""));
+        Assert.Equal(5f, spawned.position.x, 3);
+        Assert.Equal(1f, spawned.position.y, 3);
+        Assert.Equal(90f, spawned.eulerAngles.y, 2);
+
+        Assert.True(StandInEngine.RunUntil(() => stops.Count == 1, 100));
+        Assert.True(stops[0].completed);
+        Assert.InRange(stops[0].playSeconds, 0.2, 0.35);
+        Assert.False(spawned.gameObject.activeSelf);
+        Assert.Same(SoldaLixObjectPool.InstanceTransform, spawned.parent);
+
+        // The next play takes the same object back out of the pool; a stop returns it at once.
+        player.Play();
+        StandInEngine.RunFrames(2);
+        Assert.Same(spawned, player.Playback.spawnedObjects[0]);
+        Assert.True(spawned.gameObject.activeSelf);
+        player.Stop();
+        Assert.False(spawned.gameObject.activeSelf);
+    }
 }
