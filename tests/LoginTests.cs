@@ -240,6 +240,36 @@ public class LoginTests : IDisposable
         Assert.DoesNotContain("mars/characterinfo", Asked());
     }
 
+    [Fact]
+    public void TheServerGroupChosenInTheLoginWindowsListGivesTheAnnounceLoginAndMapServersUsedAfterwards()
+    {
+        // A second group of servers (its own patch and login server) beside the first.
+        string root = _config.ServerSetting.ConnectSettings[0].PatchServerURL.Replace("asset/", "");
+        _config.ServerSetting.ConnectSettings.Add(new ServerConnectList { ServerName = "second", LoginServerURL = root + "mars2/", PatchServerURL = root + "asset2/" });
+        Answer("mars2/serverlist", new ServerListReply { Servers = { Server(6, MapPort, 0) } });
+        Answer("asset2/announce/EnUs_Update.txt", "2.0");
+        var wnd = OpenLoginWindow();
+
+        // The window's list of groups (InitServerList; nothing in the tree shows it), then the player picks the second.
+        typeof(WndForm_Authentication).GetMethod("InitServerList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wnd, null);
+        var list = wnd.transform.Find("ServerList").GetComponent<Dropdown>();
+        Assert.Equal(new[] { "local", "second" }, list.options.Select(o => o.text));
+        Assert.Equal(0, list.value);
+        list.value = 1;
+
+        // The bulletin comes from the second group's patch server, the next server list from its login server, and the
+        // login button enters the map server that list names.
+        UITests.Click(wnd.transform.Find("Btn_Bulletin"));
+        Assert.True(Pump(() => Logged("OnServerListResult result")));
+        MarsSystem.RequestServerList();
+        Assert.True(Pump(() => GameConfig.ServerInfo.LoginInfoList.Contains(6)), string.Join("\n", _log));
+        Assert.Contains("asset2/announce/EnUs_Update.txt", Asked());
+        wnd.EnterFlow(ClientSystemFlow.AllInitDone);
+        UITests.Click(wnd.transform.Find("Btn_Login"));
+        Accept();
+        Assert.Equal(new[] { "guest 6" }, ScriptNetSystem.Calls);
+    }
+
     // The player presses Login on the login window with the chosen server at this test's map listener.
     WndForm_Authentication EnterGame(int mapId)
     {

@@ -14,6 +14,7 @@ using LitJson;
 using UnityEngine;
 using Xunit;
 using ZalroTro;
+using ZalroTro.Command;
 using ZalroTro.Platform;
 using ZalroTro.Utils;
 
@@ -198,6 +199,25 @@ public class PlatformTests : IDisposable
         Assert.Equal(new[] { "36003" }, _errors.Last());
         Assert.Equal(new[] { 77, 77 }, Requests().Skip(7).Select(r => (int)r["keys"][0]));
         Assert.Empty(_binds);
+    }
+
+    [Fact]
+    public void ANewMailAccountIsKeptOnlyWhenTheServiceCreatesIt()
+    {
+        StartSdk();
+
+        // The sign-up (80, as the script part's mail window sends it): a refusal goes to the mail error callback and
+        // keeps no address; "1" keeps the address the player typed.
+        _rows[80] = "{\"reply\":801,\"code\":\"-9\"}";
+        MarsCmdCollect.CreateMobileMailAccount("Taken@Mail.example", "pw");
+        Assert.True(NetTests.Pump(() => _mailErrors.Count > 0));
+        Assert.Equal(new[] { "CreateAccount", "-9" }, _mailErrors.Single().Take(2));
+        Assert.Equal("", LoginManager.GetMobileMailAccount());
+
+        _rows[80] = "{\"reply\":801,\"code\":\"1\"}";
+        MarsCmdCollect.CreateMobileMailAccount("New@Mail.example", "pw");
+        Assert.True(NetTests.Pump(() => LoginManager.GetMobileMailAccount() != ""));
+        Assert.Equal("New@Mail.example", LoginManager.GetMobileMailAccount());
     }
 
     public void Dispose()

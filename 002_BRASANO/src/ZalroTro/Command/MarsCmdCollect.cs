@@ -205,6 +205,8 @@ namespace ZalroTro.Command
             dic["session"] = LoginManager.GetDeviceId();
             dic["mobilemailaccount"] = mailAccont.ToLower();
             dic["mobilemailpassword"] = password;
+            // Its reply (RequestMobileMailAccountReply) stores the address from Input_mailaccount.
+            LoginManager.Input_mailaccount = mailAccont;
             MarsCmdManager.Instance().SendCmd(eNetCmd_Extended.RequestMobileMailAccount, dic);
         }
 
