@@ -84,7 +84,7 @@ public class NetTests : IDisposable
     // NetSystem holds its NetSystemImp with the map connector (made as NetSystemImp.Connect makes it, less the
     // loading window, which needs the UI system), NetSystem's Update pumps it each frame, and the built-in
     // MapModule is attached (ModuleManager would also make the script part's modules, not loaded here).
-    void ConnectMapServer()
+    void ConnectMapServer(long idleTicks = 30000000L)
     {
         StandInEngine.Init();
         Application.logMessageReceivedThreaded += OnLog;
@@ -96,7 +96,7 @@ public class NetTests : IDisposable
         var net = new NetSystemImp();
         SetStatic(typeof(NetSystem), "_instance", net);
         _map = new MapModule(null, _root.AddComponent<NetSystem>());
-        var connector = new ServerConnector(ServerConnectorType.MapServer, 30000000L);
+        var connector = new ServerConnector(ServerConnectorType.MapServer, idleTicks);
         net._ServerList.Add(connector);
         _map.Attach();
 
@@ -230,6 +230,111 @@ public class NetTests : IDisposable
         Accept();
         Send((ushort)MapServerToClientOpCode.M2C_BlockUpdate, 0, 0, new M2CBlockUpdateReply { AreaId = 8 });
         Assert.True(Pump(() => _map.CurrentAreaId == 8));
+    }
+
+    [Fact]
+    public void FramesPastTheShortLimitTakeTheLongHeaderAndOversizedSizesAndFieldsAreRefused()
+    {
+        // Size (opcode + body) 32767 still has the 2-byte size; 32768 takes the 4-byte one, which needs 6 bytes to read.
+        foreach (var (field, header) in new[] { (32763, 2), (32764, 4) })
+        {
+            var packet = new Packet(5);
+            packet.Write(new byte[field]);
+            var frame = packet.ToArray().ToArray();
+            Assert.Equal(field + 4 + header, frame.Length);
+            Assert.Equal(header == 2 ? frame.Length : -1, Packet.ParsePacketSize(frame, 0, 5));
+            Assert.Equal(frame.Length, Packet.ParsePacketSize(frame, 0, 6));
+            var read = new Packet(frame, 0, frame.Length);
+            Assert.Equal((5, field), (read.Opcode, read.ReadBytes().Length));
+        }
+
+        // A long size past the limit (128 MB) cannot be read; a string or byte field over 65534 bytes cannot be written.
+        Assert.Throws<PacketException>(() => Packet.ParsePacketSize(new byte[] { 0, 0x88, 0, 0, 5, 0 }, 0, 6));
+        Assert.Equal(0x08000000, Packet.ParsePacketSize(new byte[] { 0xFF, 0x87, 0xFC, 0xFF, 5, 0 }, 0, 6));
+        Assert.Throws<PacketException>(() => new Packet(5).Write(new string('x', 65535)));
+        Assert.Throws<PacketException>(() => new Packet(5).Write(new byte[65535]));
+    }
+
+    [Fact]
+    public void RpcRepliesReachTheirOwnCallbackOnceInAnyOrderAndIdsBelowOneReachNone()
+    {
+        ConnectMapServer();
+        var replies = new List<string>();
+        foreach (var name in new[] { "first", "second" })
+            NetSystem.SendRequest<M2CGMInstruction>(MapServerOpCode.C2M_GMInstruction, new C2MGMInstruction { MethodName = name }, r => replies.Add(name + ":" + r.MethodName));
+        int first = ReadFrame().ReadInt32(), second = ReadFrame().ReadInt32();
+        Assert.Equal(first + 1, second);
+
+        var reply = (ushort)MapServerToClientOpCode.M2C_GMInstruction;
+        Send(reply, second, 0, new M2CGMInstruction { MethodName = "b" });
+        Send(reply, first, 0, new M2CGMInstruction { MethodName = "a" });
+        // A second reply to an answered id, and ids 0 and -1 (no reply wanted) and -5.
+        Send(reply, second, 0, new M2CGMInstruction { MethodName = "c" });
+        foreach (var id in new[] { 0, -1, -5 })
+            Send(reply, id, 0, new M2CGMInstruction());
+        Assert.True(Pump(() => Logged("RpcId:-5")));
+
+        Assert.Equal(new[] { "second:b", "first:a" }, replies);
+        Assert.True(Logged("RpcId的callback: " + second));
+        Assert.False(Logged("RpcId:0") || Logged("RpcId:-1"));
+    }
+
+    // The next frame the client sends, less heartbeats.
+    Packet ReadRequest()
+    {
+        for (var packet = ReadFrame(); ; packet = ReadFrame())
+            if (packet.Opcode != (ushort)MapServerOpCode.C2M_HeartBeat)
+                return packet;
+    }
+
+    [Fact]
+    public void WithFloodControlARepeatInOneFrameWaitsForAnotherOpcodeOrTheNextFrameAndFiveHeldKeepOnlyTheLast()
+    {
+        ConnectMapServer();
+        ClientSystem.GameConfig.ServerSetting.ControlFloodPack = true;
+        void Gm(params string[] names)
+        {
+            foreach (var name in names)
+                NetSystem.Send(MapServerOpCode.C2M_GMInstruction, new C2MGMInstruction { MethodName = name });
+        }
+
+        // One frame: a repeat is held until another opcode goes out, and sent before it.
+        Gm("a1", "a2");
+        NetSystem.Send(MapServerOpCode.C2M_SyncServerTime, new C2MSyncServerTime());
+        StandInEngine.RunFrame();
+        // Five repeats held in one frame: the next frame sends only the last. Fewer: all of them.
+        Gm("b1", "b2", "b3", "b4", "b5", "b6");
+        StandInEngine.RunFrame();
+        Gm("c1", "c2");
+        StandInEngine.RunFrame();
+
+        var sent = Enumerable.Range(0, 7).Select(_ => ReadRequest()).Select(p => p.Opcode == (ushort)MapServerOpCode.C2M_GMInstruction ? SkipId(p).ReadMessage<C2MGMInstruction>().MethodName : "sync");
+        Assert.Equal(new[] { "a1", "a2", "sync", "b1", "b6", "c1", "c2" }, sent);
+        Assert.True(Logged("過多次"));
+    }
+
+    static Packet SkipId(Packet packet) { packet.ReadInt32(); return packet; }
+
+    [Fact]
+    public void AnIdleLinkSendsHeartbeatsAndIsConnectedAgainOnlyWhenTheServerLeavesOneUnansweredForThreeSeconds()
+    {
+        ConnectMapServer(TimeSpan.TicksPerSecond / 5);
+        var heartbeat = new Packet((ushort)MapServerToClientOpCode.M2C_HeartBeat).ToArray().ToArray();
+        // Answered heartbeats (0.2 s of silence each) keep the link for longer than the timeout.
+        for (var clock = Stopwatch.StartNew(); clock.ElapsedMilliseconds < 3500;)
+        {
+            Assert.Equal((ushort)MapServerOpCode.C2M_HeartBeat, ReadFrame().Opcode);
+            _server.Send(heartbeat);
+        }
+        Assert.False(_listener.Pending());
+        Assert.False(Logged("heartbeat timeout"));
+
+        // Unanswered, the link is dropped after 3 s and the connector connects again.
+        Assert.Equal((ushort)MapServerOpCode.C2M_HeartBeat, ReadFrame().Opcode);
+        var old = _server;
+        Accept();
+        old.Dispose();
+        Assert.True(Logged("MapServer heartbeat timeout"));
     }
 
     public void Dispose()
