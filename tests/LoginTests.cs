@@ -325,6 +325,43 @@ public class LoginTests : IDisposable
         Again(() => LoginSystem.CharacterIdLogin(77), "character 4 77");
     }
 
+    [Fact]
+    public void TheSdksLoginIsCheckedByTheLoginServerWhoseSessionTokenLogsInToTheMapServerAndAFailedCheckConnectsNothing()
+    {
+        // The SDK's callbacks as MarsSystem registers them (those before the test come back after it).
+        var hooks = new[] { typeof(ZalroTro.Platform.MarsPlatform), typeof(ZalroTro.Platform.FacebookPlatform), typeof(ZalroTro.Platform.ApplePlatform), typeof(ZalroTro.Platform.TelvezaPlatform), typeof(CyroRo.PageManager.MISANORLocalWebPageManager) }
+            .SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.Static)).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)).Select(f => (f, f.GetValue(null))).ToList();
+        try
+        {
+            Answer("mars/serverlist", new ServerListReply { Servers = { Server(4, MapPort, 0) } });
+            // The start has made the net system before the login window opens.
+            NetSystem.InitNetSystem();
+            OpenLoginWindow();
+            bool Idle() => typeof(MarsSystem).GetField("_request", Hidden).GetValue(null) == null;
+            Assert.True(Pump(() => GameConfig.ServerInfo.LoginInfoList.Contains(4) && Idle()));
+            new GameObject("MarsSystem").AddComponent<MarsSystem>().RegistCallbacks();
+
+            // The login server refuses (404): no session, no connect.
+            ZalroTro.Platform.MarsPlatform.doMsgProcessDelegateSuccess(new[] { "sdk-1" });
+            Assert.True(Pump(() => Asked().Contains("mars/login") && Idle()));
+            StandInEngine.RunFrames(5);
+            Assert.False(_mapServer.Pending());
+
+            // It answers: its session token goes to the map server's login.
+            Answer("mars/login", new MarsLoginReply { SessionToken = "session-7" });
+            ZalroTro.Platform.MarsPlatform.doMsgProcessDelegateSuccess(new[] { "sdk-2" });
+            Accept();
+            Assert.Equal(new[] { "session 4 0 session-7" }, ScriptNetSystem.Calls);
+            lock (_asked)
+                Assert.Equal(new[] { "sdk-1", "sdk-2" }, _asked.Where(a => a.path == "mars/login").Select(a => MarsLoginRequest.Parser.ParseFrom(a.body).SessionId));
+        }
+        finally
+        {
+            foreach (var (field, value) in hooks)
+                field.SetValue(null, value);
+        }
+    }
+
     static Transform SystemWindow() => GameObject.Find("WndForm_SystemWindows").transform;
 
     [Fact]

@@ -337,6 +337,59 @@ public class NetTests : IDisposable
         Assert.True(Logged("MapServer heartbeat timeout"));
     }
 
+    // A module pack as the map server sends the chat room rows: [first sync][removed ids][main data: none][rows].
+    void SendRooms(bool firstSync, uint[] removed, params (uint row, ulong lastRead)[] rows)
+    {
+        var packet = new Packet((ushort)MapServerToClientOpCode.M2C_Data_ChatRoom);
+        packet.Write((byte)(firstSync ? 1 : 0));
+        packet.Write((ushort)removed.Length);
+        foreach (var id in removed)
+            packet.Write(id);
+        packet.Write((byte)0);
+        packet.Write((ushort)rows.Length);
+        foreach (var (row, lastRead) in rows)
+        {
+            packet.Write(row);
+            packet.Write(1u);
+            packet.Write(500u + row);
+            packet.Write((byte)1);
+            packet.Write(lastRead);
+            packet.Write((byte)0);
+        }
+        var bytes = packet.ToArray();
+        _server.Send(bytes.Array, bytes.Offset, bytes.Count, SocketFlags.None);
+    }
+
+    [Fact]
+    public void ModulePacksRemoveTheListedItemsUpdateTheRestAndAFirstSyncStartsFromNothing()
+    {
+        ConnectMapServer();
+        var rooms = new ChatRoomModule(null, _root.GetComponent<NetSystem>());
+        rooms.Attach();
+        try
+        {
+            SendRooms(true, new uint[0], (1, 10), (2, 20));
+            Assert.True(Pump(() => rooms.IsFirstSyncCompleted));
+            Assert.Equal(20UL, rooms.GetChatRoomSubData(2).lastMsgId);
+
+            // A later pack: room 1 removed, room 2 changed, room 3 added.
+            SendRooms(false, new uint[] { 1 }, (2, 25), (3, 30));
+            Assert.True(Pump(() => rooms.GetChatRoomSubData(3) != null));
+            Assert.Null(rooms.GetChatRoomSubData(1));
+            Assert.Equal(25UL, rooms.GetChatRoomSubData(2).lastMsgId);
+
+            // A first sync again holds only what it lists.
+            SendRooms(true, new uint[0], (4, 40));
+            Assert.True(Pump(() => rooms.GetChatRoomSubData(4) != null));
+            Assert.Equal(new ChatRoomSubData[] { null, null }, new[] { rooms.GetChatRoomSubData(2), rooms.GetChatRoomSubData(3) });
+            Assert.True(rooms.IsFirstSyncCompleted);
+        }
+        finally
+        {
+            rooms.Detach();
+        }
+    }
+
     public void Dispose()
     {
         _listener.Stop();
