@@ -390,6 +390,39 @@ public class NetTests : IDisposable
         }
     }
 
+    [Fact]
+    public void CipherStreamsWriteAFileScrambledByPositionAndReadItBackFromAnyPositionWithTheSameKeyOnly()
+    {
+        string path = System.IO.Path.GetTempFileName();
+        var plain = Enumerable.Range(0, 100).Select(i => (byte)i).ToArray();
+        try
+        {
+            foreach (var mode in new[] { CipherStream.CipherStreamMode.XOR, CipherStream.CipherStreamMode.AES })
+            {
+                // Written in two parts, the second starting inside a block.
+                using (var stream = CipherStream.CipherStreamHelper.CreateCipherStream(mode, path, System.IO.FileMode.Create, "key-1"))
+                {
+                    stream.Write(plain.Take(37).ToArray(), 0, 37);
+                    stream.Write(plain.Skip(37).ToArray(), 0, 63);
+                }
+                Assert.NotEqual(plain, System.IO.File.ReadAllBytes(path));
+
+                foreach (var (key, same) in new[] { ("key-1", true), ("key-2", false) })
+                    using (var stream = CipherStream.CipherStreamHelper.CreateCipherStream(mode, path, System.IO.FileMode.Open, key))
+                    {
+                        stream.Position = 21;
+                        var part = new byte[50];
+                        Assert.Equal(50, stream.Read(part, 0, 50));
+                        Assert.Equal(same, plain.Skip(21).Take(50).SequenceEqual(part));
+                    }
+            }
+        }
+        finally
+        {
+            System.IO.File.Delete(path);
+        }
+    }
+
     public void Dispose()
     {
         _listener.Stop();
