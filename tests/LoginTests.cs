@@ -240,6 +240,36 @@ public class LoginTests : IDisposable
         Assert.DoesNotContain("mars/characterinfo", Asked());
     }
 
+    [Fact]
+    public void TheServerGroupChosenInTheLoginWindowsListGivesTheAnnounceLoginAndMapServersUsedAfterwards()
+    {
+        // A second group of servers (its own patch and login server) beside the first.
+        string root = _config.ServerSetting.ConnectSettings[0].PatchServerURL.Replace("asset/", "");
+        _config.ServerSetting.ConnectSettings.Add(new ServerConnectList { ServerName = "second", LoginServerURL = root + "mars2/", PatchServerURL = root + "asset2/" });
+        Answer("mars2/serverlist", new ServerListReply { Servers = { Server(6, MapPort, 0) } });
+        Answer("asset2/announce/EnUs_Update.txt", "2.0");
+        var wnd = OpenLoginWindow();
+
+        // The window's list of groups (InitServerList; nothing in the tree shows it), then the player picks the second.
+        typeof(WndForm_Authentication).GetMethod("InitServerList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wnd, null);
+        var list = wnd.transform.Find("ServerList").GetComponent<Dropdown>();
+        Assert.Equal(new[] { "local", "second" }, list.options.Select(o => o.text));
+        Assert.Equal(0, list.value);
+        list.value = 1;
+
+        // The bulletin comes from the second group's patch server, the next server list from its login server, and the
+        // login button enters the map server that list names.
+        UITests.Click(wnd.transform.Find("Btn_Bulletin"));
+        Assert.True(Pump(() => Logged("OnServerListResult result")));
+        MarsSystem.RequestServerList();
+        Assert.True(Pump(() => GameConfig.ServerInfo.LoginInfoList.Contains(6)), string.Join("\n", _log));
+        Assert.Contains("asset2/announce/EnUs_Update.txt", Asked());
+        wnd.EnterFlow(ClientSystemFlow.AllInitDone);
+        UITests.Click(wnd.transform.Find("Btn_Login"));
+        Accept();
+        Assert.Equal(new[] { "guest 6" }, ScriptNetSystem.Calls);
+    }
+
     // The player presses Login on the login window with the chosen server at this test's map listener.
     WndForm_Authentication EnterGame(int mapId)
     {
@@ -293,6 +323,43 @@ public class LoginTests : IDisposable
         LoginSystem.ClearToken();
         NetSystem.DisconnectAll();
         Again(() => LoginSystem.CharacterIdLogin(77), "character 4 77");
+    }
+
+    [Fact]
+    public void TheSdksLoginIsCheckedByTheLoginServerWhoseSessionTokenLogsInToTheMapServerAndAFailedCheckConnectsNothing()
+    {
+        // The SDK's callbacks as MarsSystem registers them (those before the test come back after it).
+        var hooks = new[] { typeof(ZalroTro.Platform.MarsPlatform), typeof(ZalroTro.Platform.FacebookPlatform), typeof(ZalroTro.Platform.ApplePlatform), typeof(ZalroTro.Platform.TelvezaPlatform), typeof(CyroRo.PageManager.MISANORLocalWebPageManager) }
+            .SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.Static)).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)).Select(f => (f, f.GetValue(null))).ToList();
+        try
+        {
+            Answer("mars/serverlist", new ServerListReply { Servers = { Server(4, MapPort, 0) } });
+            // The start has made the net system before the login window opens.
+            NetSystem.InitNetSystem();
+            OpenLoginWindow();
+            bool Idle() => typeof(MarsSystem).GetField("_request", Hidden).GetValue(null) == null;
+            Assert.True(Pump(() => GameConfig.ServerInfo.LoginInfoList.Contains(4) && Idle()));
+            new GameObject("MarsSystem").AddComponent<MarsSystem>().RegistCallbacks();
+
+            // The login server refuses (404): no session, no connect.
+            ZalroTro.Platform.MarsPlatform.doMsgProcessDelegateSuccess(new[] { "sdk-1" });
+            Assert.True(Pump(() => Asked().Contains("mars/login") && Idle()));
+            StandInEngine.RunFrames(5);
+            Assert.False(_mapServer.Pending());
+
+            // It answers: its session token goes to the map server's login.
+            Answer("mars/login", new MarsLoginReply { SessionToken = "session-7" });
+            ZalroTro.Platform.MarsPlatform.doMsgProcessDelegateSuccess(new[] { "sdk-2" });
+            Accept();
+            Assert.Equal(new[] { "session 4 0 session-7" }, ScriptNetSystem.Calls);
+            lock (_asked)
+                Assert.Equal(new[] { "sdk-1", "sdk-2" }, _asked.Where(a => a.path == "mars/login").Select(a => MarsLoginRequest.Parser.ParseFrom(a.body).SessionId));
+        }
+        finally
+        {
+            foreach (var (field, value) in hooks)
+                field.SetValue(null, value);
+        }
     }
 
     static Transform SystemWindow() => GameObject.Find("WndForm_SystemWindows").transform;
