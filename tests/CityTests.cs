@@ -78,6 +78,43 @@ public class CityTests
         }
     }
 
+    [Fact]
+    public void TheCityShowsItsGroundAndBuildingModelsUnderOneTurnedRootAndTakesThemAwayOnLeaving()
+    {
+        // The city's display setting: one ground model and one building model, shared by every quality.
+        var models = new List<BuiltInAsset> { new BuiltInAsset { AssetPath = "Assets/Res/City/Ground.prefab", obj = new GameObject("Ground") }, new BuiltInAsset { AssetPath = "Assets/Res/City/Hall.prefab", obj = new GameObject("Hall") } };
+        Resources.Load<BuiltinInfo>("Config/EssentialBuiltinInfo").BuiltinAssets.AddRange(models);
+        var city = City.Enter(prefabs =>
+        {
+            prefabs.groundPrefabData.AddGeneral(new Utility.PrefabObjectField { Path = models[0].AssetPath });
+            prefabs.buildingPrefabData.AddGeneral(new Utility.PrefabObjectField { Path = models[1].AssetPath });
+        }, Slot(1, 0f));
+        GameObject root;
+        try
+        {
+            var display = city.Entry.GetEntryComponent<CityDisplayObjectController>();
+            Assert.True(StandInEngine.RunUntil(() => GameObject.Find("CityDisplay")?.transform.childCount == 2, 100));
+            root = GameObject.Find("CityDisplay");
+            Assert.Equal(-45f, root.transform.eulerAngles.y - 360f, 3);
+            // Each model is kept on its own list: the grounds, and the buildings.
+            List<GameObject> Kept(string field) => (List<GameObject>)typeof(CityDisplayObjectController).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
+            Assert.Equal(new[] { "Ground(Clone)" }, Kept("_groundObjList").ConvertAll(o => o.name));
+            Assert.Equal(new[] { "Hall(Clone)" }, Kept("_buildingObjList").ConvertAll(o => o.name));
+        }
+        finally
+        {
+            city.Leave();
+            foreach (var model in models)
+            {
+                Resources.Load<BuiltinInfo>("Config/EssentialBuiltinInfo").BuiltinAssets.Remove(model);
+                AssetLoader.AssetRequests.ReleaseAsset(model.AssetPath);
+                Object.DestroyImmediate(model.obj);
+            }
+        }
+        StandInEngine.RunFrame();
+        Assert.True(root == null);
+    }
+
     static BuildingSetupData Slot(uint id, float x) =>
         new BuildingSetupData(id, "building_" + id, Color.white, new Vector3(x, 0f, 0f), new Vector3(10f, 10f, 10f), Vector2.zero, Vector2.zero, 0);
 
@@ -91,7 +128,10 @@ public class CityTests
         GameObject _touch;
         readonly List<BuiltInAsset> _added = new List<BuiltInAsset>();
 
-        public static City Enter(params BuildingSetupData[] slots)
+        public static City Enter(params BuildingSetupData[] slots) => Enter(null, slots);
+
+        // As above, the city's display setting first set up by the action given.
+        public static City Enter(System.Action<CityPrefabData> display, params BuildingSetupData[] slots)
         {
             StandInEngine.Init();
             var system = MapTests.WorldMap.StartClientSystems(("ILScript.Game.City.ILBuildingManager", typeof(ScriptBuildingManager)));
@@ -102,6 +142,7 @@ public class CityTests
             city.AddBuiltins("Assets/Res/Entry/CitySceneCamera.prefab", "Assets/Res/Entry/BuildingManager.prefab",
                 "Assets/Res/Entry/CityCitizenController.prefab", "Assets/Res/Entry/CityTouchController.prefab",
                 "Assets/Res/Entry/CityDisplayObjectController.prefab", CityPrefabData.PATH, WayPointSetting.PATH, CityBuildingSettingData.PATH);
+            display?.Invoke((CityPrefabData)city._added[^3].obj);
             var setting = (CityBuildingSettingData)city._added[^1].obj;
             setting.SetupDatas = new List<BuildingSetupData>(slots);
 

@@ -25,14 +25,12 @@ public class CityDisplayObjectController : MonoBehaviour, BRASANO.Game.IGameEntr
             if (ConfigSystem.SuggestionQuality <= 1)
             {
                 this.CreateCityGrounds(cityPrefabData.groundPrefabData.GetObjListByQuility(2));
-                // Buildings also go through CreateCityGrounds, and that call replaces
-                // _groundObjList, so the list only tracks objects loaded after it.
-                this.CreateCityGrounds(cityPrefabData.buildingPrefabData.GetObjListByQuility(2));
+                this.CreateCityBuildingObject(cityPrefabData.buildingPrefabData.GetObjListByQuility(2));
             }
             else
             {
                 this.CreateCityGrounds(cityPrefabData.groundPrefabData.GetObjListByQuility(0));
-                this.CreateCityGrounds(cityPrefabData.buildingPrefabData.GetObjListByQuility(0));
+                this.CreateCityBuildingObject(cityPrefabData.buildingPrefabData.GetObjListByQuility(0));
             }
         });
     }
