@@ -10,6 +10,7 @@ using Game.Protobuf.Types;
 using Lean.Touch;
 using Main.Game.Shared.OpCode;
 using Telveza.BaseServer.Net;
+using UIFramework;
 using UnityEngine;
 using Xunit;
 using static MapTests;
@@ -75,6 +76,37 @@ public class MarchTests
         map.NothingSent();
     }
 
+    [Fact]
+    public void APinchZoomsAboutTheViewCentreUpToItsLimitsSpringsBackIntoTheHeightRangeAndTheLobbyViewFollowsTheHeight()
+    {
+        using var map = new Map();
+        var camera = map.Camera.transform;
+
+        // Fingers pinched together to a quarter of their distance: the camera would go to 400 up,
+        // it stops at 220 while the fingers are down, over the same ground point.
+        map.Pinch(400f, 100f);
+        Assert.Equal(220f, camera.position.y, 2);
+        Assert.Equal((300f, 300f), (MathF.Round(camera.position.x), MathF.Round(camera.position.z)));
+        // Lifted: back to the top of the height range, 200, at the top level: the lobby shows the
+        // middle distance view.
+        Input.SetTouches();
+        Assert.True(StandInEngine.RunUntil(() => camera.position.y == 200f, 300));
+        StandInEngine.RunFrames(3);
+        Assert.Equal(200, RenderSystem.NowHLODHeight);
+        Assert.Equal(LobbyViewMode.MiddleDistance_2, EffectSystem.CurLobbyViewMode);
+
+        // Spread apart to forty times their distance: down to 8 at most, then back up to 10; the
+        // lobby is back at the normal view.
+        map.Pinch(10f, 400f);
+        Assert.Equal(8f, camera.position.y, 2);
+        Input.SetTouches();
+        Assert.True(StandInEngine.RunUntil(() => camera.position.y == 10f, 300));
+        StandInEngine.RunFrames(3);
+        Assert.Equal(10, RenderSystem.NowHLODHeight);
+        Assert.Equal(LobbyViewMode.Normal, EffectSystem.CurLobbyViewMode);
+        Assert.Equal((300f, 300f), (MathF.Round(camera.position.x), MathF.Round(camera.position.z)));
+    }
+
     // The world map of MapTests with the parts a player's finger goes through, as MapEntry loads them:
     // the map camera rig (its main camera looking down on (300, 300) from 100 up, the world UI camera),
     // the UI controller, the touch hints (their rings and icons as plain objects), the touch controller
@@ -95,7 +127,13 @@ public class MarchTests
             UnityEngine.Object.FindObjectOfType<ClientSystem.GameConfigImpl>().GameSetting = ScriptableObject.CreateInstance<GameSetting>();
             UnityEngine.Object.FindObjectOfType<WorldHUDManager>().Init(null);
             var render = UnityEngine.Object.FindObjectOfType<RenderSystem>();
-            typeof(RenderSystem).GetField("_hlodManager", Hidden).SetValue(render, new HLODManager(ScriptableObject.CreateInstance<HLODGroupSetting>()));
+            // The UI group's levels over the heights 0 to 200: below 100, to 150, above (the far view
+            // LOD3, which opens the realm map window, is left out: the window is not in the tree).
+            var levels = ScriptableObject.CreateInstance<HLODGroupSetting>();
+            var ui = levels.AddHLODGroup(HLODGroupType.UI);
+            for (int i = 0; i < 3; i++)
+                ui.AddLodSetting(0, 200);
+            typeof(RenderSystem).GetField("_hlodManager", Hidden).SetValue(render, new HLODManager(levels));
             var net = UnityEngine.Object.FindObjectOfType<NetSystem>();
             typeof(NetSystem).GetField("_moduleManager", Hidden).SetValue(null, ChatTests.ManagerOf(ModuleType.MapModule, m => new MapModule(m, net), out Module));
             Module.Attach();
@@ -114,7 +152,15 @@ public class MarchTests
             cameraController.worldUICamera.transform.SetParent(rig.transform);
             typeof(BRASANO.Game.GameBaseEntry).GetField("_cameraController", Hidden).SetValue(World, World.Hold(cameraController));
             World.UnitRoot.ResetCameraData(Camera, 120, 120, 40, 40);
-            World.Hold(new GameObject("MapUIController").AddComponent<MapUIController>());
+            // The UI controller's object carries the HLOD element of the UI group that tells it the level.
+            var uiObject = new GameObject("MapUIController");
+            uiObject.SetActive(false);
+            var uiController = uiObject.AddComponent<MapUIController>();
+            var element = uiObject.AddComponent<HLODElement>();
+            element.HLODElementDatas.Add(new HLODElementData(HLODGroupType.UI));
+            element.InitCacheAndGroup(false);
+            uiObject.SetActive(true);
+            World.Hold(uiController);
             var hints = new GameObject("WorldTouchUnitHintController").AddComponent<WorldTouchUnitHintController>();
             foreach (var field in typeof(WorldTouchUnitHintController).GetFields().Where(f => f.FieldType == typeof(Transform)))
                 field.SetValue(hints, new GameObject(field.Name).transform);
@@ -142,6 +188,20 @@ public class MarchTests
             }
             Input.SetTouches();
             StandInEngine.RunFrames(3);
+        }
+
+        // Two fingers set down on either side of the screen centre the first distance apart, moved
+        // over the next frames to the second distance apart, and lifted.
+        public void Pinch(float from, float to)
+        {
+            var centre = new Vector2(Screen.width / 2f, Screen.height / 2f);
+            for (int i = 0; i <= 8; i++)
+            {
+                float half = Mathf.Lerp(from, to, i / 8f) / 2f;
+                var phase = i == 0 ? TouchPhase.Began : TouchPhase.Moved;
+                Input.SetTouches(new Touch { fingerId = 0, position = centre - new Vector2(half, 0f), phase = phase }, new Touch { fingerId = 1, position = centre + new Vector2(half, 0f), phase = phase });
+                StandInEngine.RunFrame();
+            }
         }
 
         // The requests the map server link has queued since the last look, read as the server reads them;
