@@ -104,6 +104,52 @@ public class HudTests
         });
     }
 
+    [Fact]
+    public void ACastleInViewGetsItsHUDWhichTakesTheLevelAndNameSentAndFollowsATeleport()
+    {
+        InWorldHUD(map =>
+        {
+            // The castle's model as the building display pool holds it once made (on grass land, the plain
+            // ground of the map, with no decoration, its HLOD element holding no levels): skin 5 shows it at every level.
+            FormSystem.Table.CitySkinTable.Rows.Add(new CitySkinRow { Id = 5, SkinPhase = { "castle_5" } });
+            FormSystem.Table.CitySkinTable.InitMap();
+            var model = new GameObject("castle_5", typeof(HLODElement)).AddComponent<BuildingDisplayElement>();
+            var look = new BuildingDisplayData("castle_5");
+            look.climateDecorateList.Add(new ClimateDecorateData(Main.Game.Common.CommonDefine.MapEditDef.ClimateType.GrassLand));
+            model.SetBuildingDisplayData(look);
+            RenderSystem.RecycleBuildingDisplayElement(model);
+            var castle = Castle(1002, 43, 320, 280);
+            castle.SkinId = 5;
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Castle = castle });
+            System.Threading.Thread.Sleep(120);
+            Assert.True(StandInEngine.RunUntil(() => CastleHUDOf(1002) != null, 50));
+            StandInEngine.RunFrames(3);
+            var hud = CastleHUDOf(1002);
+            var data = (CastleHUDData)hud.GetData();
+            Assert.Equal("TES_CastleHUD_Castle1002", hud.name);
+            Assert.Equal(3u, data.CastleLevel);
+            Assert.Equal(UnitRelationType.Neutral, data.RelationType);
+            Assert.Equal(new Vector3(320f, 0f, 280f), hud.transform.position);
+
+            // The castle goes up a level and is renamed: its HUD shows both.
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_LEVEL_DATA, new M2CEntityLevelData { Serial = 1002, Level = 4 });
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_CHANGE_NAME, new M2CEntityChangeName { Serial = 1002, Name = "Keep" });
+            StandInEngine.RunFrames(2);
+            Assert.Equal(4u, data.CastleLevel);
+            Assert.Equal("TES_CastleHUD_Keep", hud.name);
+
+            // The castle teleports: after its start effect it stands at the new place, its HUD with it.
+            castle.Position = new MapPosition { X = 330, Y = 300 };
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_CASTLE_TELEPORT, castle);
+            Assert.True(StandInEngine.RunUntil(() => map.UnitRoot.GetUnit(1002).Transform.position == new Vector3(330f, 0f, 300f), 100));
+            StandInEngine.RunFrames(2);
+            Assert.Equal(new Vector3(330f, 0f, 300f), hud.transform.position);
+        });
+    }
+
+    static CastleHUD CastleHUDOf(ulong serial) =>
+        Object.FindObjectsOfType<CastleHUD>(true).FirstOrDefault(h => h.GetData()?.Id == serial);
+
     // A troop added in the camera's view, once the unit root has looked (every 100 ms) and its HUD and
     // the HUDs it shows with it (its name) are made.
     static void InView(WorldMap map, TroopDataToClient troop)

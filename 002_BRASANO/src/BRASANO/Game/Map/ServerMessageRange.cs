@@ -22,7 +22,7 @@ namespace BRASANO.Game.Map
         MapInfoResource = EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_RESOURCE,
         MapInfoScout = EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_SCOUT,
         MapInfoCollect = EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_COLLECT,
-        M2cCastleTeleport = EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CASTLE_REBORN,
+        M2cCastleTeleport = EventNoteDefine.EVENT_CASTLE_TELEPORT_SUCCESS,
         M2CEntityResourceUpdate = EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_RESOURCE_UPDATE,
         MapInfoRally = EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_RALLY,
         M2CEntitySoldierUpdate = EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_SOLIDERUPDATE,
