@@ -45,93 +45,144 @@ public class PatchTests
 
     static bool Run(Func<bool> until) => StandInEngine.RunUntil(() => { Thread.Sleep(1); return until(); }, 3000);
 
-    static BRASANOMain Launch() => new GameObject("BRASANOMain").AddComponent<BRASANOMain>();
+    // What a patch test starts from: the bundles the patch server stand-in builds, a fresh AssetRequests as the
+    // engine makes it at start ([RuntimeInitializeOnLoadMethod]) reading the in-app list just built, an older
+    // in-app copy of form.ab than the server's, and the server; Dispose puts back the AssetRequests other tests share.
+    sealed class PatchRun : IDisposable
+    {
+        public readonly string Root = StandInEngine.ProjectRoot;
+        public readonly string Hash;
+        public BRASANOMain Main;
+        public Transform Wnd;
+        readonly FieldInfo _instance = typeof(AssetRequests).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static);
+        readonly object _shared;
+        readonly AssetBundleInApp.AssetBundleData _inApp;
+        readonly Cache _writing;
+        readonly HttpListener _server;
+
+        public PatchRun()
+        {
+            var build = Process.Start(new ProcessStartInfo("python3", "stubs/Server/patch_server.py --build-only") { WorkingDirectory = Root });
+            build.WaitForExit();
+            Assert.Equal(0, build.ExitCode);
+
+            _shared = _instance.GetValue(null);
+            _instance.SetValue(null, null);
+            Resources.UnloadAsset(Resources.Load<AssetBundleInApp>(AssetBundleInApp.ResourceLoadPath));
+            StandInEngine.Init();
+            typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            if (GameObject.Find("UIPerformanceManager") == null) UIPerformanceManager.Init();
+            _writing = Caching.currentCacheForWriting;
+
+            _inApp = Resources.Load<AssetBundleInApp>(AssetBundleInApp.ResourceLoadPath).GetData("form.ab");
+            Hash = _inApp.hash;
+            _inApp.hash = new Hash128(1, 2, 3, 4).ToString();
+            Caching.ClearAllCachedVersions("form.ab");
+            _server = Serve(Path.Combine(Root, "Assets/StreamingAssets"));
+        }
+
+        public void Launch()
+        {
+            if (Main != null) UnityEngine.Object.DestroyImmediate(Main.gameObject);
+            Main = new GameObject("BRASANOMain").AddComponent<BRASANOMain>();
+        }
+
+        public bool Shows(AssetRequestStatus state) => AssetRequests.PatchState == state && (Wnd = GameObject.Find("WndForm_Patch_Loading")?.transform) != null;
+
+        public string Content() => Wnd.Find("SystemContent").GetComponent<UnityEngine.UI.Text>().text;
+
+        public void Click(string button) => UITests.Click(Wnd.Find(button).GetComponent<UIButtonCustom>());
+
+        public void Dispose()
+        {
+            _server.Close();
+            answers.Clear();
+            asked.Clear();
+            if (Main != null) UnityEngine.Object.DestroyImmediate(Main.gameObject);
+            ClientSystemBase.ReleaseClientSystem();
+            _inApp.hash = Hash;
+            Caching.ClearAllCachedVersions("form.ab");
+            Caching.currentCacheForWriting = _writing;
+            LoadProfiles.UpdateVersionTxt("0 0 0");
+            UnityEngine.Object.DestroyImmediate(((Component)_instance.GetValue(null)).gameObject);
+            _instance.SetValue(null, _shared);
+        }
+    }
 
     [Fact]
     public void TooOldAppStopsBeforeTheManifestMissingFirstBundleFailsAfterItsRetriesAndAStaleInAppBundleIsDownloadedAndCached()
     {
-        var root = StandInEngine.ProjectRoot;
-        var build = Process.Start(new ProcessStartInfo("python3", "stubs/Server/patch_server.py --build-only") { WorkingDirectory = root });
-        build.WaitForExit();
-        Assert.Equal(0, build.ExitCode);
+        using var run = new PatchRun();
+        // The version file asks for app version 1 (this app is 0): the first bundle comes, then the
+        // patch stops before the manifests with the store prompt.
+        answers["Windows.mab/Version.txt"] = "1 0 1";
+        run.Launch();
+        Assert.True(Run(() => run.Shows(AssetRequestStatus.AppVersionLowNeedUpdate)));
+        StandInEngine.RunFrame();
+        Assert.Equal(FormSystem.GetString(1000509), run.Content());
+        Assert.False(run.Wnd.Find("Cancel").gameObject.activeSelf);
+        Assert.Equal(1, asked["Windows.mab/firstbundle.ab"]);
+        Assert.False(asked.ContainsKey("Windows.mab/res.mab/res.mab"));
 
-        // A fresh AssetRequests as the engine makes it at start ([RuntimeInitializeOnLoadMethod]), reading
-        // the in-app list just built; the one other tests share comes back at the end.
-        var instance = typeof(AssetRequests).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static);
-        var shared = instance.GetValue(null);
-        instance.SetValue(null, null);
-        Resources.UnloadAsset(Resources.Load<AssetBundleInApp>(AssetBundleInApp.ResourceLoadPath));
-        StandInEngine.Init();
-        typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-        if (GameObject.Find("UIPerformanceManager") == null) UIPerformanceManager.Init();
-        var writing = Caching.currentCacheForWriting;
+        // Started again with the app current, but the server lacks the first bundle: RetryCount (3)
+        // retries after the first try, then FirstBundleFailed and the retry prompt.
+        answers.Clear();
+        asked.Clear();
+        answers["Windows.mab/firstbundle.ab"] = null;
+        run.Launch();
+        Assert.True(Run(() => run.Shows(AssetRequestStatus.FirstBundleFailed)));
+        StandInEngine.RunFrame();
+        Assert.Equal(FormSystem.GetString(1000103), run.Content());
+        Assert.Equal(4, asked["Windows.mab/firstbundle.ab"]);
+        Assert.False(asked.ContainsKey("Windows.mab/res.mab/res.mab"));
 
-        // The app ships an older copy of form.ab than the server's.
-        var inApp = Resources.Load<AssetBundleInApp>(AssetBundleInApp.ResourceLoadPath).GetData("form.ab");
-        var hash = inApp.hash;
-        inApp.hash = new Hash128(1, 2, 3, 4).ToString();
-        Caching.ClearAllCachedVersions("form.ab");
+        // The server has it again and the player confirms: the manifest's form.ab differs from the
+        // in-app copy, so its size is asked for, then it is downloaded once, cached, and the patch ends.
+        answers.Clear();
+        asked.Clear();
+        run.Click("Confirm");
+        Assert.True(Run(() => run.Wnd.Find("Cancel").gameObject.activeSelf));
+        Assert.Equal((ulong)new FileInfo(Path.Combine(run.Root, "Assets/StreamingAssets/Windows.mab/res.mab/form.ab")).Length, AssetRequests.GetNeedDownloadSize());
+        Assert.False(asked.ContainsKey("Windows.mab/res.mab/form.ab"));
 
-        var server = Serve(Path.Combine(root, "Assets/StreamingAssets"));
-        var main = Launch();
-        Transform wnd = null;
-        bool Shows(AssetRequestStatus state) => AssetRequests.PatchState == state && (wnd = GameObject.Find("WndForm_Patch_Loading")?.transform) != null;
-        string Content() => wnd.Find("SystemContent").GetComponent<UnityEngine.UI.Text>().text;
-        try
-        {
-            // The version file asks for app version 1 (this app is 0): the first bundle comes, then the
-            // patch stops before the manifests with the store prompt.
-            answers["Windows.mab/Version.txt"] = "1 0 1";
-            Assert.True(Run(() => Shows(AssetRequestStatus.AppVersionLowNeedUpdate)));
-            StandInEngine.RunFrame();
-            Assert.Equal(FormSystem.GetString(1000509), Content());
-            Assert.False(wnd.Find("Cancel").gameObject.activeSelf);
-            Assert.Equal(1, asked["Windows.mab/firstbundle.ab"]);
-            Assert.False(asked.ContainsKey("Windows.mab/res.mab/res.mab"));
+        var patch = UnityEngine.Object.FindObjectOfType<PatchSystem>();
+        run.Click("Confirm");
+        Assert.True(Run(() => patch.NowPatchState.Result == PatchResult.SUCESS_FINAL));
+        Assert.Equal(1, asked["Windows.mab/res.mab/form.ab"]);
+        Assert.Single(asked, a => a.Key.EndsWith(".ab") && a.Key.Contains("res.mab/"));
+        Assert.True(Caching.IsVersionCached(new CachedAssetBundle("form.ab", Hash128.Parse(run.Hash))));
+        Assert.Equal(0ul, AssetRequests.GetNeedDownloadSize());
+    }
 
-            // Started again with the app current, but the server lacks the first bundle: RetryCount (3)
-            // retries after the first try, then FirstBundleFailed and the retry prompt.
-            answers.Clear();
-            asked.Clear();
-            answers["Windows.mab/firstbundle.ab"] = null;
-            UnityEngine.Object.DestroyImmediate(main.gameObject);
-            main = Launch();
-            Assert.True(Run(() => Shows(AssetRequestStatus.FirstBundleFailed)));
-            StandInEngine.RunFrame();
-            Assert.Equal(FormSystem.GetString(1000103), Content());
-            Assert.Equal(4, asked["Windows.mab/firstbundle.ab"]);
-            Assert.False(asked.ContainsKey("Windows.mab/res.mab/res.mab"));
+    [Fact]
+    public void AMissingVersionFileKeepsTheServerAFailingBundleIsRetriedAndAfterTenFailedRoundsConfirmResumes()
+    {
+        using var run = new PatchRun();
+        // No version file: RetryCount (3) tries, then the patch goes on with the server it has.
+        answers["Windows.mab/Version.txt"] = null;
+        run.Launch();
+        Assert.True(Run(() => run.Shows(AssetRequestStatus.Idle) && run.Wnd.Find("Cancel").gameObject.activeSelf));
+        Assert.Equal(3, asked["Windows.mab/Version.txt"]);
+        Assert.Equal(1, asked["Windows.mab/firstbundle.ab"]);
 
-            // The server has it again and the player confirms: the manifest's form.ab differs from the
-            // in-app copy, so its size is asked for, then it is downloaded once, cached, and the patch ends.
-            answers.Clear();
-            asked.Clear();
-            UITests.Click(wnd.Find("Confirm").GetComponent<UIButtonCustom>());
-            Assert.True(Run(() => wnd.Find("Cancel").gameObject.activeSelf));
-            Assert.Equal((ulong)new FileInfo(Path.Combine(root, "Assets/StreamingAssets/Windows.mab/res.mab/form.ab")).Length, AssetRequests.GetNeedDownloadSize());
-            Assert.False(asked.ContainsKey("Windows.mab/res.mab/form.ab"));
+        // The stale bundle can't be had: each round tries it LoadProfiles.RetryCount (5) times and fails the
+        // whole download; nine failed rounds start again at once, the tenth asks the player.
+        answers["Windows.mab/res.mab/form.ab"] = null;
+        var patch = UnityEngine.Object.FindObjectOfType<PatchSystem>();
+        StandInEngine.RunFrames(15);
+        run.Click("Confirm");
+        Assert.True(Run(() => AssetRequests.PatchState == AssetRequestStatus.PatchAllFailed && run.Content() == FormSystem.GetString(1000103)));
+        StandInEngine.RunFrames(30);
+        Assert.Equal(50, asked["Windows.mab/res.mab/form.ab"]);
+        Assert.False(run.Wnd.Find("Cancel").gameObject.activeSelf);
+        Assert.NotEqual(PatchResult.SUCESS_FINAL, patch.NowPatchState.Result);
 
-            var patch = UnityEngine.Object.FindObjectOfType<PatchSystem>();
-            UITests.Click(wnd.Find("Confirm").GetComponent<UIButtonCustom>());
-            Assert.True(Run(() => patch.NowPatchState.Result == PatchResult.SUCESS_FINAL));
-            Assert.Equal(1, asked["Windows.mab/res.mab/form.ab"]);
-            Assert.Single(asked, a => a.Key.EndsWith(".ab") && a.Key.Contains("res.mab/"));
-            Assert.True(Caching.IsVersionCached(new CachedAssetBundle("form.ab", Hash128.Parse(hash))));
-            Assert.Equal(0ul, AssetRequests.GetNeedDownloadSize());
-        }
-        finally
-        {
-            server.Close();
-            answers.Clear();
-            asked.Clear();
-            UnityEngine.Object.DestroyImmediate(main.gameObject);
-            ClientSystemBase.ReleaseClientSystem();
-            inApp.hash = hash;
-            Caching.ClearAllCachedVersions("form.ab");
-            Caching.currentCacheForWriting = writing;
-            LoadProfiles.UpdateVersionTxt("0 0 0");
-            UnityEngine.Object.DestroyImmediate(((Component)instance.GetValue(null)).gameObject);
-            instance.SetValue(null, shared);
-        }
+        // The server has it again and the player confirms: one more round downloads and caches it.
+        answers.Clear();
+        asked.Clear();
+        run.Click("Confirm");
+        Assert.True(Run(() => patch.NowPatchState.Result == PatchResult.SUCESS_FINAL));
+        Assert.Equal(1, asked["Windows.mab/res.mab/form.ab"]);
+        Assert.True(Caching.IsVersionCached(new CachedAssetBundle("form.ab", Hash128.Parse(run.Hash))));
     }
 }
