@@ -116,4 +116,56 @@ public class UITests
             ClientSystemBase.ReleaseClientSystem();
         }
     }
+
+    [Fact]
+    public void TheBackKeyIsIgnoredWhenOffPassesAWindowThatRefusesItRunsTheFallbackWhenNothingTakesItAndTheLoadingWindowSwallowsIt()
+    {
+        // The patch window shows the app version from the first table.
+        var form = StartUISystem().AddSubSystem<FormSystem>();
+        form.EnterFlow(ClientSystemFlow.InitFirstTable);
+        try
+        {
+            int fallbacks = 0;
+            var answers = new List<UISystemWindowsActionType>();
+            UISystem.SetNoInvokeBackButtonAction(() => fallbacks++);
+            void Back()
+            {
+                Input.SetKey(KeyCode.Escape, true);
+                StandInEngine.RunFrame();
+                Input.SetKey(KeyCode.Escape, false);
+                StandInEngine.RunFrame();
+            }
+
+            // Under the patch window (which refuses the key) a dialog: off, as ClientSystemBase starts, nothing happens.
+            UISystem.OpenFullSystemWindow("Notice", "Quit?", "OK", "Cancel", answers.Add);
+            Assert.True(StandInEngine.RunUntil(() => UISystem.IsWndVisible("WndForm_SystemWindows") && FormSystem.FirstReady, 100));
+            UISystem.LoadWnd("WndForm_Patch_Loading", true);
+            Assert.True(StandInEngine.RunUntil(() => UISystem.GetOpenWnds().Count == 2, 100));
+            UISystem.EnableBackButton(false);
+            Back();
+            Assert.Empty(answers);
+
+            // On: the patch window lets it pass and the dialog below takes it.
+            UISystem.EnableBackButton(true);
+            Back();
+            Assert.Equal(new[] { UISystemWindowsActionType.Cancel }, answers);
+            Assert.Equal(new[] { "WndForm_Patch_Loading" }, UISystem.GetOpenWnds());
+            Assert.Equal(0, fallbacks);
+
+            // Nothing left takes it: the fallback (the game's quit prompt).
+            Back();
+            Assert.Equal(1, fallbacks);
+
+            // The short loading window on top takes it and stays.
+            UISystem.LoadWnd("WndForm_LoadingShort", true, new LoadingShortUIData());
+            Assert.True(StandInEngine.RunUntil(() => UISystem.IsWndVisible("WndForm_LoadingShort"), 100));
+            Back();
+            Assert.Equal(1, fallbacks);
+            Assert.Equal(new[] { "WndForm_Patch_Loading", "WndForm_LoadingShort" }, UISystem.GetOpenWnds());
+        }
+        finally
+        {
+            ClientSystemBase.ReleaseClientSystem();
+        }
+    }
 }
