@@ -17,7 +17,7 @@ public class PatchTests
     // The patch server on 127.0.0.1:8080 (LoadProfiles' server): it serves the files the patch server
     // stand-in built under Assets/StreamingAssets, but a path set in `answers` gets that text (null: 404).
     static readonly ConcurrentDictionary<string, string> answers = new ConcurrentDictionary<string, string>();
-    static readonly ConcurrentDictionary<string, int> asked = new ConcurrentDictionary<string, int>();
+    internal static readonly ConcurrentDictionary<string, int> asked = new ConcurrentDictionary<string, int>();
 
     static HttpListener Serve(string folder)
     {
@@ -48,7 +48,7 @@ public class PatchTests
     // What a patch test starts from: the bundles the patch server stand-in builds, a fresh AssetRequests as the
     // engine makes it at start ([RuntimeInitializeOnLoadMethod]) reading the in-app list just built, an older
     // in-app copy of form.ab than the server's, and the server; Dispose puts back the AssetRequests other tests share.
-    sealed class PatchRun : IDisposable
+    internal sealed class PatchRun : IDisposable
     {
         public readonly string Root = StandInEngine.ProjectRoot;
         public readonly string Hash;

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -99,6 +100,60 @@ public class SystemsTests
             if (saved.HasValue) PlayerPrefs.SetInt("LANGUAGE", saved.Value); else PlayerPrefs.DeleteKey("LANGUAGE");
             Object.DestroyImmediate(form.gameObject);
             Object.DestroyImmediate(settings.gameObject);
+        }
+    }
+
+    // Told by AssetRequests when a bundle is unloaded.
+    sealed class UnloadListener : AssetRequestEventListener
+    {
+        public readonly List<string> Unloaded = new List<string>();
+        public void UnLoadBundle(string bundleName) => Unloaded.Add(bundleName);
+    }
+
+    [Fact]
+    public void AssetsFromOneBundleShareItsLoadTheBundleIsUnloadedWithTheLastOfThemAndComesBackFromTheCache()
+    {
+        // The catalog and manifests from the patch server, as UpdateCatelogs fetches them, and the loader for text assets.
+        using var run = new PatchTests.PatchRun();
+        bool catalog = false;
+        IEnumerator Catalog() { yield return AssetRequests.UpdateCatelogs(null); catalog = true; }
+        Object.FindObjectOfType<AssetRequests>().StartCoroutine(Catalog());
+        Assert.True(StandInEngine.RunUntil(() => { System.Threading.Thread.Sleep(1); return catalog; }, 3000));
+        var loader = new GameObject("CommLoaderAdapt").AddComponent<CommLoaderAdapt>();
+        loader.Init(null);
+        var listener = new UnloadListener();
+        AssetRequests.AddListener(listener);
+        try
+        {
+            // Two tables of form.ab, the first asked for twice while it loads: one download, every callback told once.
+            const string army = "Assets/Res/Form/army.bytes", avg = "Assets/Res/Form/avg.bytes";
+            var loaded = new List<Object>();
+            CommLoaderAdapt.LoadTextAsset(army, loaded.Add);
+            CommLoaderAdapt.LoadTextAsset(army, loaded.Add);
+            CommLoaderAdapt.LoadTextAsset(avg, loaded.Add);
+            Assert.True(StandInEngine.RunUntil(() => { System.Threading.Thread.Sleep(1); return loaded.Count == 3; }, 3000));
+            StandInEngine.RunFrames(5);
+            Assert.Equal(3, loaded.Count);
+            Assert.All(loaded, o => Assert.IsType<TextAsset>(o));
+            Assert.Equal(1, PatchTests.asked["Windows.mab/res.mab/form.ab"]);
+
+            // While one table is held the bundle stays; releasing the last one unloads it.
+            CommLoaderAdapt.ReleaseAsset(army);
+            Assert.Null(AssetRequests.GetCachedObj(army));
+            Assert.Empty(listener.Unloaded);
+            CommLoaderAdapt.ReleaseAsset(avg);
+            Assert.Equal(new[] { "form.ab" }, listener.Unloaded);
+
+            // Asked for again, the bundle is loaded from the cache it went into, not downloaded again.
+            Object again = null;
+            CommLoaderAdapt.LoadTextAsset(army, o => again = o);
+            Assert.True(StandInEngine.RunUntil(() => { System.Threading.Thread.Sleep(1); return again != null; }, 3000));
+            Assert.Equal(1, PatchTests.asked["Windows.mab/res.mab/form.ab"]);
+        }
+        finally
+        {
+            AssetRequests.RemoveListener(listener);
+            Object.DestroyImmediate(loader.gameObject);
         }
     }
 }
