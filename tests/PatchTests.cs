@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
@@ -15,7 +16,8 @@ using Xunit;
 public class PatchTests
 {
     // The patch server on 127.0.0.1:8080 (LoadProfiles' server): it serves the files the patch server
-    // stand-in built under Assets/StreamingAssets, but a path set in `answers` gets that text (null: 404).
+    // stand-in built under Assets/StreamingAssets, but a path set in `answers` gets that text (null: 404). Under
+    // /review/ it serves the same files as a second server (asked for as "review/<path>").
     static readonly ConcurrentDictionary<string, string> answers = new ConcurrentDictionary<string, string>();
     internal static readonly ConcurrentDictionary<string, int> asked = new ConcurrentDictionary<string, int>();
 
@@ -23,6 +25,7 @@ public class PatchTests
     {
         var listener = new HttpListener();
         listener.Prefixes.Add("http://127.0.0.1:8080/asset/");
+        listener.Prefixes.Add("http://127.0.0.1:8080/review/");
         listener.Start();
         Task.Run(async () =>
         {
@@ -30,9 +33,10 @@ public class PatchTests
             {
                 HttpListenerContext c;
                 try { c = await listener.GetContextAsync(); } catch (Exception) { return; }
-                var path = c.Request.Url.AbsolutePath.Substring("/asset/".Length);
+                var path = c.Request.Url.AbsolutePath.Substring(1);
+                path = path.Substring(path.StartsWith("asset/") ? "asset/".Length : 0);
                 asked.AddOrUpdate(path, 1, (_, n) => n + 1);
-                var file = Path.Combine(folder, path);
+                var file = Path.Combine(folder, path.Substring(path.StartsWith("review/") ? "review/".Length : 0));
                 var body = answers.TryGetValue(path, out var text) ? text == null ? null : Encoding.ASCII.GetBytes(text)
                     : File.Exists(file) ? File.ReadAllBytes(file) : null;
                 c.Response.StatusCode = body == null ? 404 : 200;
@@ -88,6 +92,9 @@ public class PatchTests
         }
 
         public bool Shows(AssetRequestStatus state) => AssetRequests.PatchState == state && (Wnd = GameObject.Find("WndForm_Patch_Loading")?.transform) != null;
+
+        // The download prompt is up: the patch has noted the size to download and waits for the player.
+        public bool AsksToDownload() => Shows(AssetRequestStatus.Idle) && UnityEngine.Object.FindObjectOfType<PatchSystem>()?.NowPatchState.Result == PatchResult.PATCH_SERVER_CANT_REACHABLE;
 
         public string Content() => Wnd.Find("SystemContent").GetComponent<UnityEngine.UI.Text>().text;
 
@@ -161,7 +168,7 @@ public class PatchTests
         // No version file: RetryCount (3) tries, then the patch goes on with the server it has.
         answers["Windows.mab/Version.txt"] = null;
         run.Launch();
-        Assert.True(Run(() => run.Shows(AssetRequestStatus.Idle) && run.Wnd.Find("Cancel").gameObject.activeSelf));
+        Assert.True(Run(() => run.AsksToDownload()));
         Assert.Equal(3, asked["Windows.mab/Version.txt"]);
         Assert.Equal(1, asked["Windows.mab/firstbundle.ab"]);
 
@@ -169,9 +176,8 @@ public class PatchTests
         // whole download; nine failed rounds start again at once, the tenth asks the player.
         answers["Windows.mab/res.mab/form.ab"] = null;
         var patch = UnityEngine.Object.FindObjectOfType<PatchSystem>();
-        StandInEngine.RunFrames(15);
         run.Click("Confirm");
-        Assert.True(Run(() => AssetRequests.PatchState == AssetRequestStatus.PatchAllFailed && run.Content() == FormSystem.GetString(1000103)));
+        Assert.True(Run(() => run.Shows(AssetRequestStatus.PatchAllFailed) && run.Content() == FormSystem.GetString(1000103)));
         StandInEngine.RunFrames(30);
         Assert.Equal(50, asked["Windows.mab/res.mab/form.ab"]);
         Assert.False(run.Wnd.Find("Cancel").gameObject.activeSelf);
@@ -184,5 +190,41 @@ public class PatchTests
         Assert.True(Run(() => patch.NowPatchState.Result == PatchResult.SUCESS_FINAL));
         Assert.Equal(1, asked["Windows.mab/res.mab/form.ab"]);
         Assert.True(Caching.IsVersionCached(new CachedAssetBundle("form.ab", Hash128.Parse(run.Hash))));
+    }
+
+    [Fact]
+    public void AnUnreadableVersionFileIsTriedAgainAndAReviewBuildTakesItsBundlesFromTheReviewServer()
+    {
+        using var run = new PatchRun();
+        // A second patch server in the profile, for builds under review.
+        var profiles = AssetRequests.LoadProfiles;
+        var servers = (System.Collections.Generic.List<PatchServerProfiles>)typeof(LoadProfiles).GetField("_patchServerLists", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(profiles);
+        servers.Add(new PatchServerProfiles { PatchServerName = "review", URL = "http://127.0.0.1:8080/review" });
+        try
+        {
+            // Two fields only: RetryCount (3) tries, then the first bundle comes from the server the profile names.
+            answers["Windows.mab/Version.txt"] = "0 1";
+            run.Launch();
+            Assert.True(Run(() => run.AsksToDownload()));
+            Assert.Equal(3, asked["Windows.mab/Version.txt"]);
+            Assert.Equal(1, asked["Windows.mab/firstbundle.ab"]);
+
+            // This app (version 0) is at the review version 0: server 1 serves the first bundle, the manifests and the
+            // bundles to download; the version file still comes from the first.
+            answers["Windows.mab/Version.txt"] = "0 1 0";
+            asked.Clear();
+            run.Launch();
+            Assert.True(Run(() => asked.ContainsKey("review/Windows.mab/res.mab/res.mab") && run.AsksToDownload()));
+            Assert.Equal(new[] { "Windows.mab/Version.txt", "review/Windows.mab/firstbundle.ab", "review/Windows.mab/res.mab/res.mab" }, asked.Keys.OrderBy(k => k.Length));
+            var patch = UnityEngine.Object.FindObjectOfType<PatchSystem>();
+            run.Click("Confirm");
+            Assert.True(Run(() => patch.NowPatchState.Result == PatchResult.SUCESS_FINAL));
+            Assert.Equal(1, asked["review/Windows.mab/res.mab/form.ab"]);
+        }
+        finally
+        {
+            servers.RemoveAt(1);
+            typeof(LoadProfiles).GetField("_useSubServerIndex", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(profiles, false);
+        }
     }
 }
