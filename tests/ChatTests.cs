@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using ClientSystem;
@@ -114,7 +116,8 @@ public class ChatTests
         try
         {
             chatRooms.RecivePack(ServerConnectorType.MapServer, (ushort)MapServerToClientOpCode.M2C_Data_ChatRoom,
-                RoomSettings((1, RoomType.Group, 501, 0), (2, RoomType.Group, 502, 10), (3, RoomType.Private, Ann, 0), (4, RoomType.Group, 777, 0)),
+                RoomSettings((1, RoomType.Group, 501, 0), (2, RoomType.Group, 502, 10), (3, RoomType.Private, Ann, 0), (4, RoomType.Group, 777, 0),
+                    (5, RoomType.World, 0, 0), (6, RoomType.Guild, 9, 0)),
                 NetPackType.MoudlePack);
             body(ChatNetManager.Instance);
         }
@@ -221,4 +224,75 @@ public class ChatTests
         Assert.Empty(chat.GetRoomAllDataByRoomIndex(1).chatReceiveMsgDatas);
         Assert.Empty(chat.GetRoomAllDataByRoomIndex(0).chatReceiveMsgDatas);
     });
+
+    // The chat server's part: a listener on 127.0.0.1 that a chat connector (as NetSystemImp.Connect makes it)
+    // links to; the map link stays down.
+    static void WithChatServer(Action<Socket> body)
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var connector = new ServerConnector(ServerConnectorType.ChatServer, 300000000L);
+        var net = new NetSystemImp();
+        net._ServerList.Add(connector);
+        typeof(NetSystem).GetField("_instance", Hidden).SetValue(null, net);
+        Socket server = null;
+        try
+        {
+            connector.DoConnect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            Assert.True(NetTests.Pump(() => listener.Pending()));
+            server = listener.AcceptSocket();
+            Assert.True(NetTests.Pump(() => NetSystem.IsConnected(ServerConnectorType.ChatServer)));
+            body(server);
+        }
+        finally
+        {
+            NetSystem.Release();
+            NetTests.Pump(() => !connector.IsConnected);
+            server?.Dispose();
+            listener.Stop();
+            typeof(NetSystem).GetField("_instance", Hidden).SetValue(null, null);
+        }
+    }
+
+    // The next request frame that reaches the chat server ([opcode][rpcId][body]), heartbeats passed over.
+    static (ChatServerOpCode opCode, Packet body) NextRequest(Socket server)
+    {
+        Packet frame;
+        while ((frame = NetTests.ReadFrame(server)).Opcode == (ushort)ChatServerOpCode.HeartBeat) { }
+        frame.ReadInt32();
+        return ((ChatServerOpCode)frame.Opcode, frame);
+    }
+
+    [Fact]
+    public void ChatLoginAsksForEachListAndTheUnreadPrivatesSinceTheLastMessageThenTheNewRoomsHistoryInBatches() => Run(chat => WithChatServer(server =>
+    {
+        // The guild room from an earlier sync; the last message kept on disk was at T0.
+        chat.AddRoomInfo(new RoomInfo { BaseData = new RoomBaseData { Type = RoomType.Guild, Id = 9 }, Title = "Guild" });
+        ChatHistoryManager.Instance.SaveLastDateTime(T0);
+
+        chat.SendChatRoomListRequest(DateTime.Now, false);
+
+        var requests = Enumerable.Range(0, 6).Select(_ => NextRequest(server)).ToList();
+        Assert.Equal(new[]
+        {
+            ChatServerOpCode.InquireFriendList, ChatServerOpCode.InquireBlacklist, ChatServerOpCode.InquireHasSendInviteList,
+            ChatServerOpCode.InquireFriendInviteList, ChatServerOpCode.InquireRoomList, ChatServerOpCode.InquireUnreadPrivateList,
+        }.Select(o => (ushort)o), requests.Select(r => (ushort)r.opCode));
+        Assert.All(requests.Take(5), r => Assert.Equal(new EmptyMessage(), r.body.ReadMessage<EmptyMessage>()));
+        // The last stored time is read back as local time.
+        Assert.Equal(new DateTime(T0.Ticks, DateTimeKind.Local).ToUniversalTime(), requests[5].body.ReadMessage<InquireTime>().Time.ToDateTime());
+
+        // Login made the world room; with the map link down the country room stays away and the guild room stays.
+        Assert.Equal(RoomType.World, chat.GetRoomAllDataByRoomIndex(1).roomInfo.BaseData.Type);
+        Assert.False(chat.CheckCountryRoom());
+        Assert.True(chat.CheckGuildRoom());
+
+        // The next frame the rooms' newest pages are asked for together, as one history inquiry.
+        chat.Update();
+        var history = NextRequest(server);
+        Assert.Equal((ushort)ChatServerOpCode.InquireMessageHistory, (ushort)history.opCode);
+        var inquiries = history.body.ReadMessage<InquireChatMsgs>().InquireChatMsg;
+        Assert.Equal(new[] { RoomType.Guild, RoomType.World }, inquiries.Select(i => i.Room.Type));
+        Assert.All(inquiries, i => Assert.Equal(InquireChatMsg.Types.InquireAction.Before, i.Act));
+    }));
 }

@@ -365,7 +365,7 @@ namespace Game.Chat
         {
             if (!NetSystem.IsConnected( ServerConnectorType.MapServer) ||
                 !NetSystem.IsConnected( ServerConnectorType.ChatServer))
-                return _guildRoomAllData!=null;
+                return _countryRoomAllData!=null;
             
             uint countryId = ModuleQueryAdapter.CountryId();
             if (Main.Game.Common.CommonDefine.IsThreeKingdoms(countryId))

@@ -48,7 +48,7 @@ namespace Main.Game.Shared.OpCode
 		RemoveRoomMemberRequest = RemoveRoomMember,
 		QuitRoomRequest = QuitRoom,
 		RoomRename = ChangeRoomTitle,
-		InquireChatMsgAfter = InquireMessageHistory,
+		InquireChatMsgAfter = InquireUnreadPrivateList,
 		InquireChatMsgs_Before = InquireMessageHistory,
 	}
 
