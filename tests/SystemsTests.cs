@@ -119,6 +119,8 @@ public class SystemsTests
         IEnumerator Catalog() { yield return AssetRequests.UpdateCatelogs(null); catalog = true; }
         Object.FindObjectOfType<AssetRequests>().StartCoroutine(Catalog());
         Assert.True(StandInEngine.RunUntil(() => { System.Threading.Thread.Sleep(1); return catalog; }, 3000));
+        var loaderInstance = typeof(CommLoaderAdapt).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static);
+        var sharedLoader = loaderInstance.GetValue(null);
         var loader = new GameObject("CommLoaderAdapt").AddComponent<CommLoaderAdapt>();
         loader.Init(null);
         var listener = new UnloadListener();
@@ -154,6 +156,7 @@ public class SystemsTests
         {
             AssetRequests.RemoveListener(listener);
             Object.DestroyImmediate(loader.gameObject);
+            loaderInstance.SetValue(null, sharedLoader);
         }
     }
 }

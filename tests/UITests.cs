@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using AssetLoader;
 using UIFramework;
@@ -120,7 +121,8 @@ public class UITests
     [Fact]
     public void TheBackKeyIsIgnoredWhenOffPassesAWindowThatRefusesItRunsTheFallbackWhenNothingTakesItAndTheLoadingWindowSwallowsIt()
     {
-        // The patch window shows the app version from the first table.
+        // The patch window shows the app version from the first table; FormSystem's statics come back after.
+        var kept = typeof(FormSystem).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => !f.IsLiteral).Select(f => (f, f.GetValue(null))).ToList();
         var form = StartUISystem().AddSubSystem<FormSystem>();
         form.EnterFlow(ClientSystemFlow.InitFirstTable);
         try
@@ -166,6 +168,7 @@ public class UITests
         finally
         {
             ClientSystemBase.ReleaseClientSystem();
+            foreach (var (f, value) in kept) f.SetValue(null, value);
         }
     }
 }
