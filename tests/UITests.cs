@@ -6,6 +6,7 @@ using UIFramework;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using MainScript.UIFramework;
 using Xunit;
 
 public class UITests
@@ -37,6 +38,14 @@ public class UITests
         StandInEngine.RunUntil(() => Time.time > 1f, 100);
         ExecuteEvents.Execute(button.gameObject, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
         StandInEngine.RunFrames(2);
+    }
+
+    static void Back()
+    {
+        Input.SetKey(KeyCode.Escape, true);
+        StandInEngine.RunFrame();
+        Input.SetKey(KeyCode.Escape, false);
+        StandInEngine.RunFrame();
     }
 
     [Fact]
@@ -130,13 +139,6 @@ public class UITests
             int fallbacks = 0;
             var answers = new List<UISystemWindowsActionType>();
             UISystem.SetNoInvokeBackButtonAction(() => fallbacks++);
-            void Back()
-            {
-                Input.SetKey(KeyCode.Escape, true);
-                StandInEngine.RunFrame();
-                Input.SetKey(KeyCode.Escape, false);
-                StandInEngine.RunFrame();
-            }
 
             // Under the patch window (which refuses the key) a dialog: off, as ClientSystemBase starts, nothing happens.
             UISystem.OpenFullSystemWindow("Notice", "Quit?", "OK", "Cancel", answers.Add);
@@ -169,6 +171,180 @@ public class UITests
         {
             ClientSystemBase.ReleaseClientSystem();
             foreach (var (f, value) in kept) f.SetValue(null, value);
+        }
+    }
+
+    [Fact]
+    public void ADialogWithOneButtonHasNoCancelTheBackKeyClosesItOnlyWhenItMayCloseSilentlyAndATickedOneReportsTheTickTheNextOpeningClears()
+    {
+        StartUISystem();
+        // The dialogs' own titles and buttons come from the string table; an empty one serves.
+        var form = new GameObject("FormSystem").AddComponent<FormSystem>();
+        try
+        {
+            form.Init(null);
+            int fallbacks = 0;
+            UISystem.SetNoInvokeBackButtonAction(() => fallbacks++);
+            UISystem.EnableBackButton(true);
+            var answers = new List<string>();
+            WndForm_SystemWindows wnd = null;
+            void Open(System.Action open)
+            {
+                open();
+                Assert.True(StandInEngine.RunUntil(() => UISystem.IsWndVisible("WndForm_SystemWindows"), 100));
+                wnd = Wnd<WndForm_SystemWindows>();
+            }
+            void Press(string button)
+            {
+                // A button takes one click in 0.5 s.
+                var at = Time.time;
+                StandInEngine.RunUntil(() => Time.time > at + 0.5f, 100);
+                Click(wnd.transform.Find(button));
+            }
+
+            // One button: no cancel, no tick; the back key closes it without an answer and goes no further.
+            Open(() => UISystem.OpenSystemWindow("Saved", a => answers.Add("saved " + a)));
+            Assert.False(wnd.transform.Find("Cancel").gameObject.activeSelf);
+            Assert.False(wnd.transform.Find("DontRemindTickRoot").gameObject.activeSelf);
+            Back();
+            Assert.False(wnd.Visible);
+            Assert.Empty(answers);
+            Assert.Equal(0, fallbacks);
+
+            // One that may not be closed stays up through the back key, which still goes no further; its button answers.
+            Open(() => UISystem.SetUIVisible("WndForm_SystemWindows", true, new UISystemWindowsData("Update", "Restart now", "OK", a => answers.Add("update " + a), false)));
+            Back();
+            Assert.True(wnd.Visible);
+            Assert.Equal(0, fallbacks);
+            Press("Confirm");
+            Assert.Equal(new[] { "update Confirm" }, answers);
+
+            // The close button closes without an answer.
+            Open(() => UISystem.OpenFullSystemWindow("Notice", "Leave?", "OK", "Cancel", a => answers.Add("leave " + a)));
+            Press("Close");
+            Assert.False(wnd.Visible);
+            Assert.Equal(new[] { "update Confirm" }, answers);
+
+            // The two-answer callback shows the tick and gets its state; the next opening starts unticked.
+            var ticked = new List<(UISystemWindowsActionType, bool)>();
+            Open(() => UISystem.OpenOkCancelSystemWindow("Spend 100 gold?", (a, tick) => ticked.Add((a, tick))));
+            Assert.True(wnd.transform.Find("DontRemindTickRoot").gameObject.activeSelf);
+            Press("DontRemindTickRoot/DontRemindTick");
+            Press("Confirm");
+            Open(() => UISystem.OpenOkCancelSystemWindow("Spend 100 gold?", (a, tick) => ticked.Add((a, tick))));
+            Press("Cancel");
+            Assert.Equal(new[] { (UISystemWindowsActionType.Confirm, true), (UISystemWindowsActionType.Cancel, false) }, ticked);
+        }
+        finally
+        {
+            Object.DestroyImmediate(form.gameObject);
+            ClientSystemBase.ReleaseClientSystem();
+        }
+    }
+
+    [Fact]
+    public void TheLongLoadingBarEasesForwardToEachTargetNeverBackCountsAsDoneFrom094AndHidingReleasesTheBackground()
+    {
+        StartUISystem();
+        // Its prefab comes with the patched bundles; here it is handed to the loader as a built-in one.
+        var added = new List<BuiltInAsset>();
+        CityTests.City.AddBuiltins(added, "Assets/Res/UI/WndForm/WndForm_LoadingLong.prefab");
+        try
+        {
+            UISystem.LoadWnd("WndForm_LoadingLong", true);
+            Assert.True(StandInEngine.RunUntil(() => UISystem.IsLongLoadingVisible, 100));
+            var wnd = Wnd<WndForm_LoadingLong>();
+            var bar = wnd.transform.Find("_LoadingLongBar").GetComponent<Slider>();
+            void Send(UIEventID ev, object data = null) => UISystem.SendUIEvent("WndForm_LoadingLong", ev, data);
+
+            // At 30 frames a second half a second's step (1/60) is over the cap: 0.01 a frame, up to the target and not past it.
+            Send(UIEventID.LongLoadProgress, 0.5f);
+            StandInEngine.RunFrame();
+            Assert.Equal(0.01f, bar.value, 5);
+            StandInEngine.RunFrames(60);
+            Assert.Equal(0.5f, bar.value);
+
+            // A lower target, or one that is not a float, leaves it where it is.
+            Send(UIEventID.LongLoadProgress, 0.2f);
+            Send(UIEventID.LongLoadProgress, 0.9);
+            StandInEngine.RunFrames(5);
+            Assert.Equal(0.5f, bar.value);
+            Assert.False(UISystem.IsLoadingUIEnd);
+
+            // Loading counts as done once the bar reaches 0.94, before it is full.
+            Send(UIEventID.LongLoadProgress, 1f);
+            Assert.True(StandInEngine.RunUntil(() => UISystem.IsLoadingUIEnd, 100));
+            Assert.InRange(bar.value, 0.94f, 0.951f);
+
+            // The background shows with the bar; hiding destroys its texture. Opened again, the bar starts empty.
+            var background = new Texture2D(4, 4);
+            Send(UIEventID.SetBackgroundImage, new UITexture2DData(background));
+            Assert.Same(background, wnd.transform.Find("BG").GetComponent<RawImage>().texture);
+            Assert.True(wnd.transform.Find("BG").gameObject.activeSelf && bar.gameObject.activeSelf);
+            Send(UIEventID.SetInvisible);
+            StandInEngine.RunFrame();
+            Assert.True(background == null);
+            Assert.False(UISystem.IsLongLoadingVisible);
+            UISystem.SetUIVisible("WndForm_LoadingLong", true);
+            Assert.Equal(0f, bar.value);
+            Assert.Equal(0f, UISystem.ProgressLerpNow);
+        }
+        finally
+        {
+            ClientSystemBase.ReleaseClientSystem();
+            CityTests.City.RemoveBuiltins(added);
+            UISystem.ProgressLerpNow = 0;
+        }
+    }
+
+    [Fact]
+    public void TheShortLoadingViewShowsAfterAWaitOrAtOnceForAWindowLoadAndTheWindowStaysUntilEveryReasonRaisedIsLowered()
+    {
+        StartUISystem();
+        try
+        {
+            void Raise(LoadingShortFlag flag) => UISystem.LoadWnd("WndForm_LoadingShort", true, new LoadingShortUIData { Flag = flag });
+            void Lower(UIEventID ev) => UISystem.SendUIEvent("WndForm_LoadingShort", ev);
+
+            // Loaded hidden first; then connecting: the window is up at once, its view only after 0.3 s.
+            UISystem.LoadWnd("WndForm_LoadingShort");
+            Assert.True(StandInEngine.RunUntil(() => UISystem.WndExist("WndForm_LoadingShort"), 100));
+            Raise(LoadingShortFlag.CONNECTING);
+            Assert.True(StandInEngine.RunUntil(() => UISystem.IsWndVisible("WndForm_LoadingShort"), 100));
+            var wnd = Wnd<WndForm_LoadingShort>();
+            var view = wnd.transform.Find("View").GetComponent<CanvasGroup>();
+            var openedAt = Time.time;
+            Assert.Equal(0f, view.alpha);
+            Assert.True(StandInEngine.RunUntil(() => view.alpha == 1f, 100));
+            Assert.True(Time.time >= openedAt + 0.3f);
+
+            // A window load raises its own reason; the connection's lowered (and a wait's that was never raised), it stays.
+            Raise(LoadingShortFlag.LOADUI);
+            StandInEngine.RunFrame();
+            Lower(UIEventID.Connnect);
+            Lower(UIEventID.SetInvisible);
+            Assert.True(wnd.Visible);
+            Assert.Equal(1f, view.alpha);
+            // The last one lowered: view and window go.
+            Lower(UIEventID.ShortLoadUILoadDone);
+            Assert.False(wnd.Visible);
+            Assert.Equal(0f, view.alpha);
+
+            // A window load shows the view at once; a wait lowered within 0.3 s never shows it.
+            Raise(LoadingShortFlag.LOADUI);
+            Assert.True(StandInEngine.RunUntil(() => wnd.Visible, 100));
+            Assert.Equal(1f, view.alpha);
+            Lower(UIEventID.ShortLoadUILoadDone);
+            Raise(LoadingShortFlag.NORMALWAITING);
+            Assert.True(StandInEngine.RunUntil(() => wnd.Visible, 100));
+            Lower(UIEventID.SetInvisible);
+            StandInEngine.RunFrames(15);
+            Assert.False(wnd.Visible);
+            Assert.Equal(0f, view.alpha);
+        }
+        finally
+        {
+            ClientSystemBase.ReleaseClientSystem();
         }
     }
 }
