@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using AssetLoader;
+using BRASANO.Framework.Utility;
 using UIFramework;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -345,6 +346,91 @@ public class UITests
         finally
         {
             ClientSystemBase.ReleaseClientSystem();
+        }
+    }
+
+    [Fact]
+    public void ASeamlessFadeInShowsTheSnapshotAndEndsOnceAFadeOutEndGivesTheSnapshotBackAndHidesAndAnOpeningWithoutDataEndsNothing()
+    {
+        StartUISystem();
+        var added = new List<BuiltInAsset>();
+        CityTests.City.AddBuiltins(added, "Assets/Res/UI/WndForm/WndForm_SeamlessTransitions.prefab");
+        try
+        {
+            // As UISystem opens it for a transition: loaded shown, then given the transition's data.
+            var ended = new List<string>();
+            void Transit(WndForm_SeamlessTransitions.Data data, string name)
+            {
+                if (data != null) data.OnTransitionEnd += () => ended.Add(name);
+                UISystem.LoadWnd("WndForm_SeamlessTransitions", true);
+                Assert.True(StandInEngine.RunUntil(() => UISystem.IsWndVisible("WndForm_SeamlessTransitions"), 100));
+                UISystem.SetUIVisible("WndForm_SeamlessTransitions", true, data);
+            }
+            var snapshot = RenderTexture.GetTemporary(64, 32);
+            Transit(new WndForm_SeamlessTransitions.Data(true, snapshot), "in");
+            var wnd = Wnd<WndForm_SeamlessTransitions>();
+            var image = wnd.transform.Find("Image").GetComponent<RawImage>();
+            Assert.Same(snapshot, image.texture);
+
+            // The animation's end events: the fade-in's listener runs once.
+            wnd.SendMessage("OnFadeInEnd");
+            wnd.SendMessage("OnFadeInEnd");
+            Assert.Equal(new[] { "in" }, ended);
+            Assert.True(wnd.Visible);
+
+            // An opening without data drops the pending transition: its end runs nothing.
+            Transit(new WndForm_SeamlessTransitions.Data(true, snapshot), "dropped");
+            Transit(null, null);
+            wnd.SendMessage("OnFadeInEnd");
+            Assert.Equal(new[] { "in" }, ended);
+
+            // The fade-out's end gives the snapshot back, then hides.
+            Transit(new WndForm_SeamlessTransitions.Data(false), "out");
+            wnd.SendMessage("OnFadeOutEnd");
+            Assert.Equal(new[] { "in", "out" }, ended);
+            Assert.Null(image.texture);
+            Assert.False(wnd.Visible);
+            Assert.Same(snapshot, RenderTexture.GetTemporary(64, 32));
+            Assert.Throws<System.ArgumentException>(() => new WndForm_SeamlessTransitions.Data(true));
+        }
+        finally
+        {
+            ClientSystemBase.ReleaseClientSystem();
+            CityTests.City.RemoveBuiltins(added);
+        }
+    }
+
+    [Fact]
+    public void TimesShowAsDaysHoursMinutesAndSecondsPaddedOrNotAsTheFormatSaysOrAsTheLargestUnitAndATimeTextRewritesOnlyOnAChange()
+    {
+        // 1 day 1 h 1 min 1 s; 1 h 2 min 5 s.
+        Assert.Equal("1:1:1:1", TimeFormatUtility.ToString(TimeFormatUtility.TimeFormat.DcHcMcS, 90061));
+        Assert.Equal("1:1:1:1", TimeFormatUtility.ToString(TimeFormatUtility.TimeFormat.DorHcMcS, 90061));
+        Assert.Equal("1:2:5", TimeFormatUtility.ToString(TimeFormatUtility.TimeFormat.DorHcMcS, 3725));
+        Assert.Equal("01:01:01", TimeFormatUtility.ToString(TimeFormatUtility.TimeFormat.HcMcS, 90061));
+        Assert.Equal(new[] { "1 mounth", "1 week", "1 day", "1 hour", "1 minute", "59 sec" },
+            new long[] { 30 * 86400, 7 * 86400, 86400, 3600, 60, 59 }.Select(s => TimeFormatUtility.ToString(TimeFormatUtility.TimeFormat.MorWorDorHorM, s)));
+
+        var go = new GameObject("Time", typeof(RectTransform));
+        try
+        {
+            var text = go.AddComponent<Text>();
+            var time = go.AddComponent<BRASANO.Framework.UIComponent.TimeText>();
+            // As its prefab sets it: hours, minutes and seconds, dashes for a negative time.
+            typeof(BRASANO.Framework.UIComponent.TimeText).GetField("_format", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(time, TimeFormatUtility.TimeFormat.HcMcS);
+            typeof(BRASANO.Framework.UIComponent.TimeText).GetField("_showDashWhenNegative", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(time, true);
+            time.SetSeconds(3725);
+            Assert.Equal("01:02:05", text.text);
+            text.text = "kept";
+            time.SetSeconds(3725);
+            Assert.Equal("kept", text.text);
+            time.SetSeconds(-1);
+            Assert.Equal("---", text.text);
+            Assert.Equal(-1, time.Seconds);
+        }
+        finally
+        {
+            Object.DestroyImmediate(go);
         }
     }
 }
