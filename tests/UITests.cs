@@ -4,6 +4,7 @@ using System.Reflection;
 using AssetLoader;
 using BRASANO.Framework.Utility;
 using UIFramework;
+using static Main.Game.Common.CommonDefine;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -431,6 +432,47 @@ public class UITests
         finally
         {
             Object.DestroyImmediate(go);
+        }
+    }
+
+    [Fact]
+    public void TheMarkerListKeepsTheAskedTypesListInStepWithAddsTypeChangesAndRemovesAndAskingAnotherTypeRebuildsIt()
+    {
+        static Game.Protobuf.Types.M2CMarkerData Sent(PersonalMarkerType type, float x) => new Game.Protobuf.Types.M2CMarkerData { MapId = 1, X = x, Y = 5, Type = (int)type };
+        // Data changes are handed to the performance system, which tells the observers.
+        StartUISystem();
+        try
+        {
+            var list = new MarkerList();
+            list.AddMarker(new MarkerData(1, Sent(PersonalMarkerType.Friend, 10)));
+            list.AddMarker(new MarkerData(2, Sent(PersonalMarkerType.Enemy, 20)));
+            uint[] Serials(IReadOnlyList<MarkerData> markers) => markers.Select(m => m.MarkerSerial).ToArray();
+
+            // The friends asked for; the list handed out follows later adds of that type only.
+            var friends = list.GetTypeMarker(PersonalMarkerType.Friend);
+            list.AddMarker(new MarkerData(3, Sent(PersonalMarkerType.Friend, 30)));
+            list.AddMarker(new MarkerData(4, Sent(PersonalMarkerType.Enemy, 40)));
+            Assert.Equal(new uint[] { 1, 3 }, Serials(friends));
+
+            // A friend turned enemy leaves it; an enemy turned friend joins at the end; a removed one leaves; an unknown serial changes nothing.
+            list.UpdateMarker(1, Sent(PersonalMarkerType.Enemy, 10));
+            list.UpdateMarker(2, Sent(PersonalMarkerType.Friend, 20));
+            list.RemoveMarkerBySerial(3);
+            list.RemoveMarkerBySerial(9);
+            Assert.Equal(new uint[] { 2 }, Serials(friends));
+            Assert.Equal(3, list.Count);
+            Assert.Equal(new uint[] { 1, 4 }, Serials(list.GetTypeMarker(PersonalMarkerType.Enemy)));
+            Assert.Equal(4u, list.FindMarkerAtPos(1, 40, 5).MarkerSerial);
+            Assert.Null(list.FindMarkerAtPos(2, 40, 5));
+
+            // Newer markers sort first.
+            var sorted = list.AllMarkers.ToList();
+            sorted.Sort();
+            Assert.Equal(new uint[] { 4, 2, 1 }, Serials(sorted));
+        }
+        finally
+        {
+            ClientSystemBase.ReleaseClientSystem();
         }
     }
 }
