@@ -42,6 +42,25 @@ public class UITests
         StandInEngine.RunFrames(2);
     }
 
+    // The UI system with a window whose prefab comes with the patched bundles, handed to the loader as a
+    // built-in one; the progress the long loading window leaves is put back.
+    static void InUISystemWithPatchedWindow(string wnd, System.Action body)
+    {
+        StartUISystem();
+        var added = new List<BuiltInAsset>();
+        CityTests.City.AddBuiltins(added, "Assets/Res/UI/WndForm/" + wnd + ".prefab");
+        try
+        {
+            body();
+        }
+        finally
+        {
+            ClientSystemBase.ReleaseClientSystem();
+            CityTests.City.RemoveBuiltins(added);
+            UISystem.ProgressLerpNow = 0;
+        }
+    }
+
     static void Back()
     {
         Input.SetKey(KeyCode.Escape, true);
@@ -247,11 +266,7 @@ public class UITests
     [Fact]
     public void TheLongLoadingBarEasesForwardToEachTargetNeverBackCountsAsDoneFrom094AndHidingReleasesTheBackground()
     {
-        StartUISystem();
-        // Its prefab comes with the patched bundles; here it is handed to the loader as a built-in one.
-        var added = new List<BuiltInAsset>();
-        CityTests.City.AddBuiltins(added, "Assets/Res/UI/WndForm/WndForm_LoadingLong.prefab");
-        try
+        InUISystemWithPatchedWindow("WndForm_LoadingLong", () =>
         {
             UISystem.LoadWnd("WndForm_LoadingLong", true);
             Assert.True(StandInEngine.RunUntil(() => UISystem.IsLongLoadingVisible, 100));
@@ -290,13 +305,7 @@ public class UITests
             UISystem.SetUIVisible("WndForm_LoadingLong", true);
             Assert.Equal(0f, bar.value);
             Assert.Equal(0f, UISystem.ProgressLerpNow);
-        }
-        finally
-        {
-            ClientSystemBase.ReleaseClientSystem();
-            CityTests.City.RemoveBuiltins(added);
-            UISystem.ProgressLerpNow = 0;
-        }
+        });
     }
 
     [Fact]
@@ -353,10 +362,7 @@ public class UITests
     [Fact]
     public void ASeamlessFadeInShowsTheSnapshotAndEndsOnceAFadeOutEndGivesTheSnapshotBackAndHidesAndAnOpeningWithoutDataEndsNothing()
     {
-        StartUISystem();
-        var added = new List<BuiltInAsset>();
-        CityTests.City.AddBuiltins(added, "Assets/Res/UI/WndForm/WndForm_SeamlessTransitions.prefab");
-        try
+        InUISystemWithPatchedWindow("WndForm_SeamlessTransitions", () =>
         {
             // As UISystem opens it for a transition: loaded shown, then given the transition's data.
             var ended = new List<string>();
@@ -393,12 +399,7 @@ public class UITests
             Assert.False(wnd.Visible);
             Assert.Same(snapshot, RenderTexture.GetTemporary(64, 32));
             Assert.Throws<System.ArgumentException>(() => new WndForm_SeamlessTransitions.Data(true));
-        }
-        finally
-        {
-            ClientSystemBase.ReleaseClientSystem();
-            CityTests.City.RemoveBuiltins(added);
-        }
+        });
     }
 
     [Fact]
