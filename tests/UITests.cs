@@ -61,6 +61,13 @@ public class UITests
         }
     }
 
+    // Puts back, when called, the values a class's own statics have now.
+    static System.Action KeepStatics(System.Type type)
+    {
+        var kept = type.GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => !f.IsLiteral).Select(f => (f, f.GetValue(null))).ToList();
+        return () => { foreach (var (f, value) in kept) f.SetValue(null, value); };
+    }
+
     static void Back()
     {
         Input.SetKey(KeyCode.Escape, true);
@@ -152,7 +159,7 @@ public class UITests
     public void TheBackKeyIsIgnoredWhenOffPassesAWindowThatRefusesItRunsTheFallbackWhenNothingTakesItAndTheLoadingWindowSwallowsIt()
     {
         // The patch window shows the app version from the first table; FormSystem's statics come back after.
-        var kept = typeof(FormSystem).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => !f.IsLiteral).Select(f => (f, f.GetValue(null))).ToList();
+        var restore = KeepStatics(typeof(FormSystem));
         var form = StartUISystem().AddSubSystem<FormSystem>();
         form.EnterFlow(ClientSystemFlow.InitFirstTable);
         try
@@ -191,7 +198,7 @@ public class UITests
         finally
         {
             ClientSystemBase.ReleaseClientSystem();
-            foreach (var (f, value) in kept) f.SetValue(null, value);
+            restore();
         }
     }
 
@@ -200,6 +207,7 @@ public class UITests
     {
         StartUISystem();
         // The dialogs' own titles and buttons come from the string table; an empty one serves.
+        var restore = KeepStatics(typeof(FormSystem));
         var form = new GameObject("FormSystem").AddComponent<FormSystem>();
         try
         {
@@ -260,6 +268,7 @@ public class UITests
         {
             Object.DestroyImmediate(form.gameObject);
             ClientSystemBase.ReleaseClientSystem();
+            restore();
         }
     }
 
