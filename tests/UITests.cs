@@ -334,9 +334,9 @@ public class UITests
             var wnd = Wnd<WndForm_LoadingShort>();
             var view = wnd.transform.Find("View").GetComponent<CanvasGroup>();
             var openedAt = Time.time;
+            StandInEngine.RunUntil(() => Time.time > openedAt + 0.2f, 100);
             Assert.Equal(0f, view.alpha);
-            Assert.True(StandInEngine.RunUntil(() => view.alpha == 1f, 100));
-            Assert.True(Time.time >= openedAt + 0.3f);
+            Assert.True(StandInEngine.RunUntil(() => view.alpha == 1f, 5));
 
             // A window load raises its own reason; the connection's lowered (and a wait's that was never raised), it stays.
             Raise(LoadingShortFlag.LOADUI);
