@@ -169,6 +169,47 @@ public class BattleTests
         });
     }
 
+    [Fact]
+    public void AQuestStageEndsOnceItsFallenTroopHasPlayedItsDeathStopsRunningAndReportsOnlyTheFirstEndSent()
+    {
+        InZone((zone, module) =>
+        {
+            // A fallen troop's dead effect comes half a second after its fall.
+            ClientSystem.GameConfig.BattleSetting.TroopBattleUnitSetting.DeadEffectDelay = 0.5f;
+            Receive(module, MapServerToClientOpCode.BZ2C_StartZone, new BZ2CStartZone { ZoneId = 7 });
+            Receive(module, MapServerToClientOpCode.BZ2C_ZoneEntityAddOrUpdate, new BZ2CZoneEntityAddOrUpdate { ZoneId = 7, EntityAdd = new M2CEntityAdd { Troop = HeroTroop(3001, 42, 40, 60) } });
+            Receive(module, MapServerToClientOpCode.BZ2C_RunZone, new BZ2CRunZone { ZoneId = 7, IsRun = true });
+            var troop = (TroopUnit)zone.UnitRoot.GetUnit(3001);
+            // The camera looks down on the troop (the unit root looks every 100 ms): it is shown, its
+            // HUD handed to the world HUD manager (set up as the client system does; no canvas, nothing
+            // drawn), its soldiers shown by the rule of the soldier show table.
+            Object.FindObjectOfType<WorldHUDManager>().Init(null);
+            FormSystem.Table.SoldierShowTable.Rows.Add(new SoldierShowRule { TroopsMin = 0, TroopsMax = 100000, SoldierShow = 10 });
+            FormSystem.Table.SoldierShowTable.InitMap();
+            GameObject.Find("SceneCamera").transform.position = new Vector3(40f, 100f, 60f);
+            System.Threading.Thread.Sleep(120);
+            Assert.True(StandInEngine.RunUntil(() => troop.IsVisible, 50));
+
+            // The troop's last soldiers fall: it plays its death. The script side sends the stage's
+            // end twice meanwhile.
+            Receive(module, MapServerToClientOpCode.BZ2C_ZoneEntitySyncSoldierData, new ZoneSoldierData { ZoneId = 7, SoldierData = new SoldierData { Serial = 3001, SoldierId = 11, SoldierMax = 500, DeadCount = 500 } });
+            StandInEngine.RunFrame();
+            Assert.True(troop.IsDeadAnim);
+            var reported = new List<string>();
+            EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_STAGE_END, new ZoneStageEndData { Notify = ev => reported.Add("first " + ev) });
+            EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_STAGE_END, new ZoneStageEndData { Notify = ev => reported.Add("second " + ev) });
+            StandInEngine.RunFrames(2);
+            Assert.Empty(reported);
+            Assert.True(zone.IsRunning);
+
+            // Once the death is played the stage stops and the first end is reported.
+            Assert.True(StandInEngine.RunUntil(() => !troop.IsDeadAnim, 1000));
+            StandInEngine.RunFrames(2);
+            Assert.Equal(new[] { "first 17002" }, reported);
+            Assert.False(zone.IsRunning);
+        });
+    }
+
     static TroopDataToClient HeroTroop(ulong serial, uint player, int x, int y)
     {
         var troop = Troop(serial, player, x, y);
