@@ -120,6 +120,38 @@ public class BattleTests
     }
 
     [Fact]
+    public void ABattlefieldCityShowsItsFirstCapturePointsUntilTheMapServerSaysItIsTakenThenItsContinuingPoints()
+    {
+        InScene<Field, BattlefieldZoneModule>(ModuleType.BattlefieldZoneModule, (m, net) => new BattlefieldZoneModule(m, net), LoadSceneType.GameBattlefield, ScenTransitOperation.ToBattlefieldCloseUIAndInit, (field, module) =>
+        {
+            // City 1 is worth 30 at its first capture, 10 after. The entity module, attached with the
+            // others, brings the map server's first-capture notice.
+            var row = FormSystem.Table.BattlefieldCityTable.GetData(1);
+            (row.FirstPoint, row.ContinuePoint) = (30, 10);
+            var entities = new EntityManagerModule(null, Object.FindObjectOfType<NetSystem>());
+            entities.Attach();
+            try
+            {
+                var enter = new BF2CEnterZone { ZoneId = 9, MySide = 1 };
+                enter.Citys.Add(new BattlefieldCityDataToClient { Serial = 8001, CityId = 1, IsCity = true, Position = new MapPosition { X = 200, Y = 200 }, Soldier = new SoldierData(), SyncGuildData = new SyncGuildData { Serial = 8001 } });
+                Receive(module, MapServerToClientOpCode.BF2C_EnterZone, enter);
+                var city = Assert.IsType<BattlefieldCityUnit>(field.UnitRoot.GetUnit(8001));
+                Assert.Equal(30, city.Info.HUDData.Points);
+
+                Receive(entities, MapServerToClientOpCode.M2C_ENTITY_CITY_FIRST_OCCUPIED, new M2CEntityCityFirstOccupied { Serial = 8001, HasFirstOccupied = true });
+                Assert.True(city.Info.HasFirstOccupied);
+                Assert.Equal(10, city.Info.HUDData.Points);
+                Receive(entities, MapServerToClientOpCode.M2C_ENTITY_CITY_FIRST_OCCUPIED, new M2CEntityCityFirstOccupied { Serial = 8001 });
+                Assert.Equal(30, city.Info.HUDData.Points);
+            }
+            finally
+            {
+                entities.Detach();
+            }
+        });
+    }
+
+    [Fact]
     public void UnknownUnitsAnotherZoneARunningQuestStagesDeadTroopAndAnotherPlayersOrSkippedReplay()
     {
         InZone((zone, module) =>
