@@ -143,32 +143,41 @@ public class MapTests
     [Fact]
     public void AnAreaSnapshotTakesOffOnlyTheOthersUnitsNoListedAreaHoldsAnyLongerAndARemoveTakesOffTheOwnTroopToo()
     {
+        OnWorldMap(map =>
+        {
+                // The player's troop and three others' in area 7, one more in area 8.
+                Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = Troop(2001, 42, 300, 300) });
+                foreach (var serial in new ulong[] { 2002, 2003, 2005 })
+                    Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = Troop(serial, 43, 310, 300) });
+                Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 8, Troop = Troop(2004, 43, 420, 300) });
+
+                // The snapshot: area 7 now holds 2002 only, 2003 has gone on to area 9, area 0 is no area,
+                // area 8 is not listed. Troop 2005, in no listed area, leaves; the player's troop stays.
+                var snapshot = new M2CEntityArea();
+                snapshot.AreaEntities.Add(new M2CIndividualAreaEntity { AreaId = 7, Entities = { 2002 } });
+                snapshot.AreaEntities.Add(new M2CIndividualAreaEntity { AreaId = 9, Entities = { 2003 } });
+                snapshot.AreaEntities.Add(new M2CIndividualAreaEntity { AreaId = 0 });
+                Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ENTER_AREA, snapshot);
+                StandInEngine.RunFrame();
+                var troops = new List<IUnit>();
+                map.UnitRoot.GetUnitsByType(UnitType.Troop, troops);
+                Assert.Equal(new ulong[] { 2001, 2002, 2003, 2004 }, troops.Select(t => t.IInfo.Id).OrderBy(id => id));
+
+                // A remove of the player's troop does take it off.
+                Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_REMOVE, new M2CEntityRemove { Serial = 2001, PlayerId = 42, AreaId = 7, Reason = EntityRemoveReason.Disappear });
+                StandInEngine.RunFrame();
+                Assert.Null(map.UnitRoot.GetUnit(2001));
+        });
+    }
+
+    // The world map opened on a fresh engine for the body, closed after it.
+    static void OnWorldMap(System.Action<WorldMap> body)
+    {
         StandInEngine.Init();
         var map = WorldMap.Open();
         try
         {
-            // The player's troop and three others' in area 7, one more in area 8.
-            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = Troop(2001, 42, 300, 300) });
-            foreach (var serial in new ulong[] { 2002, 2003, 2005 })
-                Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = Troop(serial, 43, 310, 300) });
-            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 8, Troop = Troop(2004, 43, 420, 300) });
-
-            // The snapshot: area 7 now holds 2002 only, 2003 has gone on to area 9, area 0 is no area,
-            // area 8 is not listed. Troop 2005, in no listed area, leaves; the player's troop stays.
-            var snapshot = new M2CEntityArea();
-            snapshot.AreaEntities.Add(new M2CIndividualAreaEntity { AreaId = 7, Entities = { 2002 } });
-            snapshot.AreaEntities.Add(new M2CIndividualAreaEntity { AreaId = 9, Entities = { 2003 } });
-            snapshot.AreaEntities.Add(new M2CIndividualAreaEntity { AreaId = 0 });
-            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ENTER_AREA, snapshot);
-            StandInEngine.RunFrame();
-            var troops = new List<IUnit>();
-            map.UnitRoot.GetUnitsByType(UnitType.Troop, troops);
-            Assert.Equal(new ulong[] { 2001, 2002, 2003, 2004 }, troops.Select(t => t.IInfo.Id).OrderBy(id => id));
-
-            // A remove of the player's troop does take it off.
-            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_REMOVE, new M2CEntityRemove { Serial = 2001, PlayerId = 42, AreaId = 7, Reason = EntityRemoveReason.Disappear });
-            StandInEngine.RunFrame();
-            Assert.Null(map.UnitRoot.GetUnit(2001));
+            body(map);
         }
         finally
         {
