@@ -11,6 +11,7 @@ using GameConfig = ClientSystem.GameConfig;
 using ServerTable = ClientSystem.ServerTable;
 using Game.Protobuf.ZalroTro;
 using Google.Protobuf;
+using Main.Game.Shared.OpCode;
 using UIFramework;
 using UnityEngine;
 using UnityEngine.UI;
@@ -360,6 +361,32 @@ public class LoginTests : IDisposable
             foreach (var (field, value) in hooks)
                 field.SetValue(null, value);
         }
+    }
+
+    [Fact]
+    public void ARequestAwaitingItsReplyHoldsTheLoadingWindowUntilThatReplyAndARepeatAddsNoSecondWait()
+    {
+        EnterGame(4);
+        // The login is answered: the connect's loading window goes.
+        UISystem.SendUIEvent("WndForm_LoadingShort", MainScript.UIFramework.UIEventID.Connnect);
+        Assert.False(UISystem.IsWndVisible("WndForm_LoadingShort"));
+        void Reply(MapServerToClientOpCode opcode)
+        {
+            var packet = new Telveza.BaseServer.Net.Packet((ushort)opcode);
+            packet.Write(-1);
+            packet.Write(0);
+            packet.Write(new Game.Protobuf.Types.M2CGMInstruction());
+            _server.Send(packet.ToArray().ToArray());
+        }
+
+        for (int i = 0; i < 2; i++)
+            NetSystem.SendWaitReponse(MapServerOpCode.C2M_GMInstruction, MapServerToClientOpCode.M2C_GMInstruction, new Game.Protobuf.Types.C2MGMInstruction { MethodName = "additem" });
+        Assert.True(UISystem.IsWndVisible("WndForm_LoadingShort"));
+        Reply(MapServerToClientOpCode.M2C_SyncServerTime);
+        StandInEngine.RunFrames(10);
+        Assert.True(UISystem.IsWndVisible("WndForm_LoadingShort"));
+        Reply(MapServerToClientOpCode.M2C_GMInstruction);
+        Assert.True(Pump(() => !UISystem.IsWndVisible("WndForm_LoadingShort")));
     }
 
     static Transform SystemWindow() => GameObject.Find("WndForm_SystemWindows").transform;
