@@ -220,6 +220,35 @@ public class PlatformTests : IDisposable
         Assert.Equal("New@Mail.example", LoginManager.GetMobileMailAccount());
     }
 
+    [Fact]
+    public void ABatchReplyWithoutANewPasskeyHoldsLaterBatchesPastTheWaitLimitUntilAPasskeyComes()
+    {
+        StartSdk();
+        // The login has given the session and passkey.
+        var agent = (LoginManagerNetworkAgent)LoginManager.network_agent;
+        agent.SetConnSession("sess-1");
+        agent.SetConnPasskey(5);
+        NetCmdProxy.ncp_netMgr.MaxTimeWaitingPassKey = 1;
+
+        // A bind whose batch reply has the refusal but no new passkey (50).
+        _rows[50] = "{\"reply\":37,\"status\":36003}";
+        void Bind() => LoginManager.RequestBindPlatform(PlatformDefinition.MobileMail, "m-5,Player@Mail.example", LoginManager.BindOption.NO_REPLACE);
+        Bind();
+        Assert.True(NetTests.Pump(() => _errors.Count == 1));
+
+        // The next batch waits for a passkey; past the limit (1 s here) the link counts as broken, the batch still waits.
+        Bind();
+        float start = Time.time;
+        StandInEngine.RunUntil(() => Time.time > start + 2, 200);
+        Assert.Equal(2, Requests().Count);
+        Assert.True(NetCmdProxy.ncp_netMgr.connectBreak);
+
+        // A new passkey (the next login) sends it.
+        agent.SetConnPasskey(6);
+        Assert.True(NetTests.Pump(() => Requests().Count == 3));
+        Assert.Equal((6, 36), ((int)Requests().Last()["keys"][0], (int)Requests().Last()["cmds"][0]["cmd"]));
+    }
+
     public void Dispose()
     {
         _service.Close();
