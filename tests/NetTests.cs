@@ -84,7 +84,7 @@ public class NetTests : IDisposable
     // NetSystem holds its NetSystemImp with the map connector (made as NetSystemImp.Connect makes it, less the
     // loading window, which needs the UI system), NetSystem's Update pumps it each frame, and the built-in
     // MapModule is attached (ModuleManager would also make the script part's modules, not loaded here).
-    void ConnectMapServer()
+    void ConnectMapServer(long idleTicks = 30000000L)
     {
         StandInEngine.Init();
         Application.logMessageReceivedThreaded += OnLog;
@@ -96,7 +96,7 @@ public class NetTests : IDisposable
         var net = new NetSystemImp();
         SetStatic(typeof(NetSystem), "_instance", net);
         _map = new MapModule(null, _root.AddComponent<NetSystem>());
-        var connector = new ServerConnector(ServerConnectorType.MapServer, 30000000L);
+        var connector = new ServerConnector(ServerConnectorType.MapServer, idleTicks);
         net._ServerList.Add(connector);
         _map.Attach();
 
@@ -230,6 +230,197 @@ public class NetTests : IDisposable
         Accept();
         Send((ushort)MapServerToClientOpCode.M2C_BlockUpdate, 0, 0, new M2CBlockUpdateReply { AreaId = 8 });
         Assert.True(Pump(() => _map.CurrentAreaId == 8));
+    }
+
+    [Fact]
+    public void FramesPastTheShortLimitTakeTheLongHeaderAndOversizedSizesAndFieldsAreRefused()
+    {
+        // Size (opcode + body) 32767 still has the 2-byte size; 32768 takes the 4-byte one, which needs 6 bytes to read.
+        foreach (var (field, header) in new[] { (32763, 2), (32764, 4) })
+        {
+            var packet = new Packet(5);
+            packet.Write(new byte[field]);
+            var frame = packet.ToArray().ToArray();
+            Assert.Equal(field + 4 + header, frame.Length);
+            Assert.Equal(header == 2 ? frame.Length : -1, Packet.ParsePacketSize(frame, 0, 5));
+            Assert.Equal(frame.Length, Packet.ParsePacketSize(frame, 0, 6));
+            var read = new Packet(frame, 0, frame.Length);
+            Assert.Equal((5, field), (read.Opcode, read.ReadBytes().Length));
+        }
+
+        // A long size past the limit (128 MB) cannot be read; a string or byte field over 65534 bytes cannot be written.
+        Assert.Throws<PacketException>(() => Packet.ParsePacketSize(new byte[] { 0, 0x88, 0, 0, 5, 0 }, 0, 6));
+        Assert.Equal(0x08000000, Packet.ParsePacketSize(new byte[] { 0xFF, 0x87, 0xFC, 0xFF, 5, 0 }, 0, 6));
+        Assert.Throws<PacketException>(() => new Packet(5).Write(new string('x', 65535)));
+        Assert.Throws<PacketException>(() => new Packet(5).Write(new byte[65535]));
+    }
+
+    [Fact]
+    public void RpcRepliesReachTheirOwnCallbackOnceInAnyOrderAndIdsBelowOneReachNone()
+    {
+        ConnectMapServer();
+        var replies = new List<string>();
+        foreach (var name in new[] { "first", "second" })
+            NetSystem.SendRequest<M2CGMInstruction>(MapServerOpCode.C2M_GMInstruction, new C2MGMInstruction { MethodName = name }, r => replies.Add(name + ":" + r.MethodName));
+        int first = ReadFrame().ReadInt32(), second = ReadFrame().ReadInt32();
+        Assert.Equal(first + 1, second);
+
+        var reply = (ushort)MapServerToClientOpCode.M2C_GMInstruction;
+        Send(reply, second, 0, new M2CGMInstruction { MethodName = "b" });
+        Send(reply, first, 0, new M2CGMInstruction { MethodName = "a" });
+        // A second reply to an answered id, and ids 0 and -1 (no reply wanted) and -5.
+        Send(reply, second, 0, new M2CGMInstruction { MethodName = "c" });
+        foreach (var id in new[] { 0, -1, -5 })
+            Send(reply, id, 0, new M2CGMInstruction());
+        Assert.True(Pump(() => Logged("RpcId:-5")));
+
+        Assert.Equal(new[] { "second:b", "first:a" }, replies);
+        Assert.True(Logged("RpcId的callback: " + second));
+        Assert.False(Logged("RpcId:0") || Logged("RpcId:-1"));
+    }
+
+    // The next frame the client sends, less heartbeats.
+    Packet ReadRequest()
+    {
+        for (var packet = ReadFrame(); ; packet = ReadFrame())
+            if (packet.Opcode != (ushort)MapServerOpCode.C2M_HeartBeat)
+                return packet;
+    }
+
+    [Fact]
+    public void WithFloodControlARepeatInOneFrameWaitsForAnotherOpcodeOrTheNextFrameAndFiveHeldKeepOnlyTheLast()
+    {
+        ConnectMapServer();
+        ClientSystem.GameConfig.ServerSetting.ControlFloodPack = true;
+        void Gm(params string[] names)
+        {
+            foreach (var name in names)
+                NetSystem.Send(MapServerOpCode.C2M_GMInstruction, new C2MGMInstruction { MethodName = name });
+        }
+
+        // One frame: a repeat is held until another opcode goes out, and sent before it.
+        Gm("a1", "a2");
+        NetSystem.Send(MapServerOpCode.C2M_SyncServerTime, new C2MSyncServerTime());
+        StandInEngine.RunFrame();
+        // Five repeats held in one frame: the next frame sends only the last. Fewer: all of them.
+        Gm("b1", "b2", "b3", "b4", "b5", "b6");
+        StandInEngine.RunFrame();
+        Gm("c1", "c2");
+        StandInEngine.RunFrame();
+
+        var sent = Enumerable.Range(0, 7).Select(_ => ReadRequest()).Select(p => p.Opcode == (ushort)MapServerOpCode.C2M_GMInstruction ? SkipId(p).ReadMessage<C2MGMInstruction>().MethodName : "sync");
+        Assert.Equal(new[] { "a1", "a2", "sync", "b1", "b6", "c1", "c2" }, sent);
+        Assert.True(Logged("過多次"));
+    }
+
+    static Packet SkipId(Packet packet) { packet.ReadInt32(); return packet; }
+
+    [Fact]
+    public void AnIdleLinkSendsHeartbeatsAndIsConnectedAgainOnlyWhenTheServerLeavesOneUnansweredForThreeSeconds()
+    {
+        ConnectMapServer(TimeSpan.TicksPerSecond / 5);
+        var heartbeat = new Packet((ushort)MapServerToClientOpCode.M2C_HeartBeat).ToArray().ToArray();
+        // Answered heartbeats (0.2 s of silence each) keep the link for longer than the timeout.
+        for (var clock = Stopwatch.StartNew(); clock.ElapsedMilliseconds < 3500;)
+        {
+            Assert.Equal((ushort)MapServerOpCode.C2M_HeartBeat, ReadFrame().Opcode);
+            _server.Send(heartbeat);
+        }
+        Assert.False(_listener.Pending());
+        Assert.False(Logged("heartbeat timeout"));
+
+        // Unanswered, the link is dropped after 3 s and the connector connects again.
+        Assert.Equal((ushort)MapServerOpCode.C2M_HeartBeat, ReadFrame().Opcode);
+        var old = _server;
+        Accept();
+        old.Dispose();
+        Assert.True(Logged("MapServer heartbeat timeout"));
+    }
+
+    // A module pack as the map server sends the chat room rows: [first sync][removed ids][main data: none][rows].
+    void SendRooms(bool firstSync, uint[] removed, params (uint row, ulong lastRead)[] rows)
+    {
+        var packet = new Packet((ushort)MapServerToClientOpCode.M2C_Data_ChatRoom);
+        packet.Write((byte)(firstSync ? 1 : 0));
+        packet.Write((ushort)removed.Length);
+        foreach (var id in removed)
+            packet.Write(id);
+        packet.Write((byte)0);
+        packet.Write((ushort)rows.Length);
+        foreach (var (row, lastRead) in rows)
+        {
+            packet.Write(row);
+            packet.Write(1u);
+            packet.Write(500u + row);
+            packet.Write((byte)1);
+            packet.Write(lastRead);
+            packet.Write((byte)0);
+        }
+        var bytes = packet.ToArray();
+        _server.Send(bytes.Array, bytes.Offset, bytes.Count, SocketFlags.None);
+    }
+
+    [Fact]
+    public void ModulePacksRemoveTheListedItemsUpdateTheRestAndAFirstSyncStartsFromNothing()
+    {
+        ConnectMapServer();
+        var rooms = new ChatRoomModule(null, _root.GetComponent<NetSystem>());
+        rooms.Attach();
+        try
+        {
+            SendRooms(true, new uint[0], (1, 10), (2, 20));
+            Assert.True(Pump(() => rooms.IsFirstSyncCompleted));
+            Assert.Equal(20UL, rooms.GetChatRoomSubData(2).lastMsgId);
+
+            // A later pack: room 1 removed, room 2 changed, room 3 added.
+            SendRooms(false, new uint[] { 1 }, (2, 25), (3, 30));
+            Assert.True(Pump(() => rooms.GetChatRoomSubData(3) != null));
+            Assert.Null(rooms.GetChatRoomSubData(1));
+            Assert.Equal(25UL, rooms.GetChatRoomSubData(2).lastMsgId);
+
+            // A first sync again holds only what it lists.
+            SendRooms(true, new uint[0], (4, 40));
+            Assert.True(Pump(() => rooms.GetChatRoomSubData(4) != null));
+            Assert.Equal(new ChatRoomSubData[] { null, null }, new[] { rooms.GetChatRoomSubData(2), rooms.GetChatRoomSubData(3) });
+            Assert.True(rooms.IsFirstSyncCompleted);
+        }
+        finally
+        {
+            rooms.Detach();
+        }
+    }
+
+    [Fact]
+    public void CipherStreamsWriteAFileScrambledByPositionAndReadItBackFromAnyPositionWithTheSameKeyOnly()
+    {
+        string path = System.IO.Path.GetTempFileName();
+        var plain = Enumerable.Range(0, 100).Select(i => (byte)i).ToArray();
+        try
+        {
+            foreach (var mode in new[] { CipherStream.CipherStreamMode.XOR, CipherStream.CipherStreamMode.AES })
+            {
+                // Written in two parts, the second starting inside a block.
+                using (var stream = CipherStream.CipherStreamHelper.CreateCipherStream(mode, path, System.IO.FileMode.Create, "key-1"))
+                {
+                    stream.Write(plain.Take(37).ToArray(), 0, 37);
+                    stream.Write(plain.Skip(37).ToArray(), 0, 63);
+                }
+                Assert.NotEqual(plain, System.IO.File.ReadAllBytes(path));
+
+                foreach (var (key, same) in new[] { ("key-1", true), ("key-2", false) })
+                    using (var stream = CipherStream.CipherStreamHelper.CreateCipherStream(mode, path, System.IO.FileMode.Open, key))
+                    {
+                        stream.Position = 21;
+                        var part = new byte[50];
+                        Assert.Equal(50, stream.Read(part, 0, 50));
+                        Assert.Equal(same, plain.Skip(21).Take(50).SequenceEqual(part));
+                    }
+            }
+        }
+        finally
+        {
+            System.IO.File.Delete(path);
+        }
     }
 
     public void Dispose()
