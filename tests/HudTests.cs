@@ -105,7 +105,7 @@ public class HudTests
     }
 
     [Fact]
-    public void ACastleInViewGetsItsHUDWhichTakesTheLevelAndNameSentAndFollowsATeleport()
+    public void ACastleInViewGetsItsHUDWhichTakesTheLevelAndNameSentFollowsATeleportAndGoesWhenTheCastleLeavesTheView()
     {
         InWorldHUD(map =>
         {
@@ -144,6 +144,13 @@ public class HudTests
             Assert.True(StandInEngine.RunUntil(() => map.UnitRoot.GetUnit(1002).Transform.position == new Vector3(330f, 0f, 300f), 100));
             StandInEngine.RunFrames(2);
             Assert.Equal(new Vector3(330f, 0f, 300f), hud.transform.position);
+
+            // The camera turns away: the castle leaves the view and its HUD goes back to the pool.
+            map._camera.transform.position = new Vector3(3000f, 100f, 3000f);
+            System.Threading.Thread.Sleep(120);
+            Assert.True(StandInEngine.RunUntil(() => hud.GetData() == null, 50));
+            Assert.False(hud.gameObject.activeSelf);
+            Assert.NotNull(map.UnitRoot.GetUnit(1002));
         });
     }
 
