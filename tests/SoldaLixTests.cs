@@ -395,4 +395,51 @@ public class SoldaLixTests
         player.Stop();
         Assert.False(spawned.gameObject.activeSelf);
     }
+
+    [Fact]
+    public void ACounterRunsItsLoopTheCountedNumberOfTimesThenItsEscape()
+    {
+        // Start -> counter (2) -> hit (3) -> back to the counter; when the count is reached the
+        // counter goes on to "done" (4). The count is the counter's own field, or the bound value
+        // "count" (node 5) once that node is part of the graph. A 500 ms wait (6) beside the
+        // counter keeps the playback going: a counter that has not started counts as done.
+        long doneId = Identify.GetUniqueID("done");
+        long countId = Identify.GetUniqueID("count");
+        var asset = NewAsset("Counter");
+        var counter = AddNode<DC.NodeCounter>(asset, 2);
+        var hit = AddNode<DC.NodeBindingEvents>(asset, 3);
+        var done = AddNode<DC.NodeBindingEvents>(asset, 4);
+        var count = AddNode<DC.NodeBindingValue>(asset, 5);
+        AddNode<DC.NodeDelayTime>(asset, 6).data.delayTime = 500;
+        asset.GetComponentInChildren<DC.NodeStart>(true).data.nextNodes.connectedNodes.AddRange(new[] { 2, 6 });
+        counter.data.nextNodes.connectedNodes.Add(3);
+        counter.data.escapeNodes.connectedNodes.Add(4);
+        counter.data.maxCountNode.connectedNodes.Add(5);
+        hit.data.binderId = HitId;
+        hit.data.nextNodes.connectedNodes.Add(2);
+        done.data.binderId = doneId;
+        count.data.binderId = countId;
+        count.connectedOrIgnoreConnectState = false;
+
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(asset, stops);
+        int hits = 0, dones = 0;
+        player.BindEvent(HitId, (sender, e) => hits++);
+        player.BindEvent(doneId, (sender, e) => dones++);
+
+        counter.data.maxCount = 2;
+        player.Play();
+        Assert.True(StandInEngine.RunUntil(() => stops.Count == 1, 100));
+        Assert.True(stops[0].completed);
+        Assert.Equal(2, hits);
+        Assert.Equal(1, dones);
+
+        count.connectedOrIgnoreConnectState = true;
+        player.SetValue(countId, 4);
+        player.Play(true);
+        Assert.True(StandInEngine.RunUntil(() => stops.Count == 2, 100));
+        Assert.True(stops[1].completed);
+        Assert.Equal(6, hits);
+        Assert.Equal(2, dones);
+    }
 }
