@@ -63,9 +63,11 @@ public class SoldaLixTests
         return array;
     }
 
-    // Moves the transforms bound under "target" along x, linearly from `from` to `to` over `ms`.
-    static void MoveBoundTargetX(SoldaLix.Data.Timelines.TimelineTransform move, float from, float to, int ms)
+    // A transform timeline (id 1, from 0 ms) that moves what is bound under "target" along x,
+    // linearly from `from` to `to` over `ms`.
+    static SoldaLix.Data.Timelines.TimelineTransform AddMoveX(GameObject asset, float from, float to, int ms)
     {
+        var move = AddTimeline<DC.TimelineTransform>(asset, 1, 0, ms).data;
         move.refer = eTransformRefer.BindingTransforms;
         move.binderId = TargetId;
         move.Position = new XYZTimelineData
@@ -76,6 +78,15 @@ public class SoldaLixTests
                 new FloatKey { time = ms, value = to, tangentMode = FloatKey.TangentMode.Linear },
             },
         };
+        return move;
+    }
+
+    // A new transform, bound under "target".
+    static Transform BindNewTarget(SoldaLixPlayer player)
+    {
+        var target = new GameObject("Target").transform;
+        player.BindTransform(TargetId, target);
+        return target;
     }
 
     // Keys that raise the "hit" event with no payload.
@@ -103,15 +114,12 @@ public class SoldaLixTests
     {
         // Transform timeline: x from 0 to 10 over 1000 ms; event timeline: one key at 500 ms.
         var asset = NewTimelinesAsset("Effect");
-        var move = AddTimeline<DC.TimelineTransform>(asset, 1, 0, 1000);
-        MoveBoundTargetX(move.data, 0f, 10f, 1000);
-        move.data.resetPosition = false;
+        AddMoveX(asset, 0f, 10f, 1000).resetPosition = false;
         AddTimeline<DC.TimelineEvent>(asset, 2, 0, 1000).data.parameters = new[] { HitKeys(500) };
 
         var stops = new List<GrapeStopEventArgs>();
         var player = NewPlayer(asset, stops);
-        var target = new GameObject("Target").transform;
-        player.BindTransform(TargetId, target);
+        var target = BindNewTarget(player);
         var hitTimes = new List<float>();
         player.BindEvent(HitId, (sender, e) => hitTimes.Add(player.CurrentSeconds));
 
@@ -139,18 +147,16 @@ public class SoldaLixTests
         // The target is moved to 2 along x in the player's local space (reference Player, read
         // live), held for 300 ms and left there.
         var asset = NewTimelinesAsset("PlayerReference");
-        var move = AddTimeline<DC.TimelineTransform>(asset, 1, 0, 300);
-        MoveBoundTargetX(move.data, 2f, 2f, 300);
-        move.data.resetPosition = false;
+        var move = AddMoveX(asset, 2f, 2f, 300);
+        move.resetPosition = false;
         var fromPlayer = new ReferenceCollection();
         fromPlayer.EditReferences[0] = new Reference { type = (byte)eReferenceTarget.Player, updateMode = ReferenceAgent.UpdateMode.Continuous };
-        move.data.PositionReference = new ReferenceTimelineData { x = new[] { new ReferenceKey { time = 0, value = fromPlayer } } };
+        move.PositionReference = new ReferenceTimelineData { x = new[] { new ReferenceKey { time = 0, value = fromPlayer } } };
 
         var stops = new List<GrapeStopEventArgs>();
         var player = NewPlayer(asset, stops);
         player.transform.SetPositionAndRotation(new Vector3(5f, 0f, 0f), Quaternion.Euler(0f, 90f, 0f));
-        var target = new GameObject("Target").transform;
-        player.BindTransform(TargetId, target);
+        var target = BindNewTarget(player);
 
         player.Play();
         Assert.True(StandInEngine.RunUntil(() => stops.Count > 0, 100));
@@ -206,13 +212,12 @@ public class SoldaLixTests
     {
         // x from 0 to 10 over 300 ms, the start pose restored at the end; a hit at 100 ms.
         var asset = NewTimelinesAsset("Loop");
-        MoveBoundTargetX(AddTimeline<DC.TimelineTransform>(asset, 1, 0, 300).data, 0f, 10f, 300);
+        AddMoveX(asset, 0f, 10f, 300);
         AddTimeline<DC.TimelineEvent>(asset, 2, 0, 300).data.parameters = new[] { HitKeys(100) };
 
         var stops = new List<GrapeStopEventArgs>();
         var player = NewPlayer(asset, stops);
-        var target = new GameObject("Target").transform;
-        player.BindTransform(TargetId, target);
+        var target = BindNewTarget(player);
         int hits = 0;
         player.BindEvent(HitId, (sender, e) => hits++);
 
@@ -253,11 +258,10 @@ public class SoldaLixTests
     public void SpeedScalesThePlaybackClockAndZeroHoldsIt()
     {
         var asset = NewTimelinesAsset("Speed");
-        MoveBoundTargetX(AddTimeline<DC.TimelineTransform>(asset, 1, 0, 600).data, 0f, 6f, 600);
+        AddMoveX(asset, 0f, 6f, 600);
         var stops = new List<GrapeStopEventArgs>();
         var player = NewPlayer(asset, stops);
-        var target = new GameObject("Target").transform;
-        player.BindTransform(TargetId, target);
+        var target = BindNewTarget(player);
 
         int FramesToEnd()
         {
