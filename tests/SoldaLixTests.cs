@@ -244,10 +244,13 @@ public class SoldaLixTests
         Assert.Equal(2, stops.Count);
         Assert.Equal(2, hits);
 
-        // A stop between a finished pass and its restart cancels the restart.
+        // A stop between a finished pass and its restart cancels the restart and ends the playback fully.
+        int fullStops = 0;
+        player.Playback.AfterFullyStop += () => fullStops++;
         player.Play();
         Assert.True(StandInEngine.RunUntil(() => stops.Count == 3, 100));
         player.Stop();
+        Assert.Equal(1, fullStops);
         StandInEngine.RunFrames(20);
         Assert.False(player.IsPlaying);
         Assert.Equal(3, hits);

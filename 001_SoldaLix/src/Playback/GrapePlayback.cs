@@ -324,8 +324,14 @@ namespace SoldaLix.Playback
         public void Stop(eGrapeStopBehavior stopBehavior)
         {
             // A looping pass that has just ended waits for its restart while not playing, which
-            // StopInternal leaves alone, so the restart is cancelled here.
-            CancelRestart();
+            // StopInternal leaves alone: the stop cancels the restart and ends the loop there.
+            if (!IsPlaying && restartCID != 0)
+            {
+                CancelRestart();
+                Loop = false;
+                AfterFullyStop?.Invoke();
+                return;
+            }
             StopInternal(true, stopBehavior);
         }
 
