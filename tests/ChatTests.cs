@@ -23,8 +23,16 @@ public class ChatTests
     const uint Me = 7, Ann = 31, Bob = 32;
     const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
 
-    // The script part's ILModuleQuery (its assembly is not in the tree): ModuleQueryAdapter.CharacterID asks it.
-    public static class ScriptModuleQuery { public static ulong CharacterID() => Me; }
+    // The script part's ILModuleQuery (its assembly is not in the tree): ModuleQueryAdapter asks it about the player.
+    public static class ScriptModuleQuery
+    {
+        public static ulong CharacterID() => Me;
+        public static string CharacterName() => "Me";
+        public static int GetMemberJob(uint memberId) => 300;
+        public static uint CountryId() => 1;
+        public static uint GuildId() => 9;
+        public static string GuildName() => "Guild";
+    }
 
     static readonly DateTime T0 = new DateTime(2026, 12, 1, 8, 0, 0, DateTimeKind.Utc);
 
@@ -117,7 +125,7 @@ public class ChatTests
         {
             chatRooms.RecivePack(ServerConnectorType.MapServer, (ushort)MapServerToClientOpCode.M2C_Data_ChatRoom,
                 RoomSettings((1, RoomType.Group, 501, 0), (2, RoomType.Group, 502, 10), (3, RoomType.Private, Ann, 0), (4, RoomType.Group, 777, 0),
-                    (5, RoomType.World, 0, 0), (6, RoomType.Guild, 9, 0)),
+                    (5, RoomType.World, 0, 0), (6, RoomType.Guild, 9, 0), (7, RoomType.Country, 1, 0)),
                 NetPackType.MoudlePack);
             body(ChatNetManager.Instance);
         }
@@ -225,46 +233,49 @@ public class ChatTests
         Assert.Empty(chat.GetRoomAllDataByRoomIndex(0).chatReceiveMsgDatas);
     });
 
-    // The chat server's part: a listener on 127.0.0.1 that a chat connector (as NetSystemImp.Connect makes it)
-    // links to; the map link stays down.
-    static void WithChatServer(Action<Socket> body)
+    // The chat server's part, and the map server's when asked: a listener on 127.0.0.1 that connectors (as
+    // NetSystemImp.Connect makes them) link to, chat first.
+    static void WithServers(bool map, Action<Socket, Socket> body)
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
-        var connector = new ServerConnector(ServerConnectorType.ChatServer, 300000000L);
         var net = new NetSystemImp();
-        net._ServerList.Add(connector);
         typeof(NetSystem).GetField("_instance", Hidden).SetValue(null, net);
-        Socket server = null;
+        var sockets = new List<Socket>();
         try
         {
-            connector.DoConnect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
-            Assert.True(NetTests.Pump(() => listener.Pending()));
-            server = listener.AcceptSocket();
-            Assert.True(NetTests.Pump(() => NetSystem.IsConnected(ServerConnectorType.ChatServer)));
-            body(server);
+            foreach (var type in map ? new[] { ServerConnectorType.ChatServer, ServerConnectorType.MapServer } : new[] { ServerConnectorType.ChatServer })
+            {
+                var connector = new ServerConnector(type, 30000000L);
+                net._ServerList.Add(connector);
+                connector.DoConnect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+                Assert.True(NetTests.Pump(() => listener.Pending()));
+                sockets.Add(listener.AcceptSocket());
+                Assert.True(NetTests.Pump(() => connector.IsConnected));
+            }
+            body(sockets[0], map ? sockets[1] : null);
         }
         finally
         {
             NetSystem.Release();
-            NetTests.Pump(() => !connector.IsConnected);
-            server?.Dispose();
+            NetTests.Pump(() => net._ServerList.All(c => !c.IsConnected));
+            sockets.ForEach(s => s.Dispose());
             listener.Stop();
             typeof(NetSystem).GetField("_instance", Hidden).SetValue(null, null);
         }
     }
 
-    // The next request frame that reaches the chat server ([opcode][rpcId][body]), heartbeats passed over.
-    static (ChatServerOpCode opCode, Packet body) NextRequest(Socket server)
+    // The next request frame that reaches a server ([opcode][rpcId][body]), heartbeats passed over.
+    static (ushort opCode, Packet body) NextRequest(Socket server)
     {
         Packet frame;
-        while ((frame = NetTests.ReadFrame(server)).Opcode == (ushort)ChatServerOpCode.HeartBeat) { }
+        while ((frame = NetTests.ReadFrame(server)).Opcode == (ushort)ChatServerOpCode.HeartBeat || frame.Opcode == (ushort)MapServerOpCode.C2M_HeartBeat) { }
         frame.ReadInt32();
-        return ((ChatServerOpCode)frame.Opcode, frame);
+        return (frame.Opcode, frame);
     }
 
     [Fact]
-    public void ChatLoginAsksForEachListAndTheUnreadPrivatesSinceTheLastMessageThenTheNewRoomsHistoryInBatches() => Run(chat => WithChatServer(server =>
+    public void ChatLoginAsksForEachListAndTheUnreadPrivatesSinceTheLastMessageThenTheNewRoomsHistoryInBatches() => Run(chat => WithServers(false, (server, _) =>
     {
         // The guild room from an earlier sync; the last message kept on disk was at T0.
         chat.AddRoomInfo(new RoomInfo { BaseData = new RoomBaseData { Type = RoomType.Guild, Id = 9 }, Title = "Guild" });
@@ -277,7 +288,7 @@ public class ChatTests
         {
             ChatServerOpCode.InquireFriendList, ChatServerOpCode.InquireBlacklist, ChatServerOpCode.InquireHasSendInviteList,
             ChatServerOpCode.InquireFriendInviteList, ChatServerOpCode.InquireRoomList, ChatServerOpCode.InquireUnreadPrivateList,
-        }.Select(o => (ushort)o), requests.Select(r => (ushort)r.opCode));
+        }.Select(o => (ushort)o), requests.Select(r => r.opCode));
         Assert.All(requests.Take(5), r => Assert.Equal(new EmptyMessage(), r.body.ReadMessage<EmptyMessage>()));
         // The last stored time is read back as local time.
         Assert.Equal(new DateTime(T0.Ticks, DateTimeKind.Local).ToUniversalTime(), requests[5].body.ReadMessage<InquireTime>().Time.ToDateTime());
@@ -290,9 +301,140 @@ public class ChatTests
         // The next frame the rooms' newest pages are asked for together, as one history inquiry.
         chat.Update();
         var history = NextRequest(server);
-        Assert.Equal((ushort)ChatServerOpCode.InquireMessageHistory, (ushort)history.opCode);
+        Assert.Equal((ushort)ChatServerOpCode.InquireMessageHistory, history.opCode);
         var inquiries = history.body.ReadMessage<InquireChatMsgs>().InquireChatMsg;
         Assert.Equal(new[] { RoomType.Guild, RoomType.World }, inquiries.Select(i => i.Room.Type));
         Assert.All(inquiries, i => Assert.Equal(InquireChatMsg.Types.InquireAction.Before, i.Act));
     }));
+
+    // The map-up login: the chat player is then the character, and the country and guild rooms are made. The
+    // six list inquiries go out, then (the manager's Update runs each frame) the new rooms' history inquiry.
+    static void LogIn(ChatNetManager chat, Socket server)
+    {
+        chat.SetChatInfo(new PlayerChatInfo { Id = Me });
+        chat.SendChatRoomListRequest(DateTime.Now, false);
+        for (var i = 0; i < 7; i++)
+            NextRequest(server);
+    }
+
+    [Fact]
+    public void OwnMessagesShowAtOnceUnderALocalIdUntilTheServersCopyOrBlockNoticeAndComeBackAfterLogout() => Run(chat => WithServers(true, (server, _) =>
+    {
+        LogIn(chat, server);
+        chat.UpdateRoomInfo(Group(502, "Trade"));
+        int trade = chat.GetRoomAllData(new RoomBaseData { Type = RoomType.Group, Id = 502 }).allRoomDatasIndex;
+        chat.GetReceiveTextMsgList();
+
+        // A blank line is not sent; a message goes out under local id 1, shown at once as pending.
+        chat.SendChatMessage(trade, "  ", MessageInfo.Types.MsgType.Text);
+        chat.SendChatMessage(trade, "hello", MessageInfo.Types.MsgType.Text);
+        // A shared place goes as JSON, its remark cut to 240 characters after it, shown locally as text.
+        chat.SendChatShareMessage(trade, new ChatShareData { msgType = ChatMsgType.SharePlace, msg = "camp", shareCoordinate = new Vector3(10, 0, 20), typeStr = "Camp" }, new string('r', 300));
+        var sent = Enumerable.Range(0, 3).Select(_ => NextRequest(server)).Select(r => (r.opCode, r.body.ReadMessage<ChatMessage>())).ToList();
+        Assert.All(sent, r => Assert.Equal(((ushort)ChatServerOpCode.SendMessage, 0ul, Me, RoomType.Group, 502u), (r.opCode, r.Item2.Id, r.Item2.Sender.Id, r.Item2.Room.Type, r.Item2.Room.Id)));
+        Assert.Equal(new uint[] { 1, 2, 3 }, sent.Select(r => r.Item2.LocalTempId));
+        Assert.Equal(("hello", MessageInfo.Types.MsgType.Text), (sent[0].Item2.Msg.Content, sent[0].Item2.Msg.Type));
+        var place = Newtonsoft.Json.JsonConvert.DeserializeObject<ChatSharePlaceData>(sent[1].Item2.Msg.Content);
+        Assert.Equal((MessageInfo.Types.MsgType.SharePlace, "camp", 10f, 20f, "Camp"), (sent[1].Item2.Msg.Type, place.content, place.shareCoordinateX, place.shareCoordinateZ, place.shareTitle));
+        Assert.Equal((MessageInfo.Types.MsgType.ShareRemarks, new string('r', 240)), (sent[2].Item2.Msg.Type, sent[2].Item2.Msg.Content));
+        Assert.Equal(new uint[] { 1, 2, 3 }, chat.LocalFakeMsgs.Keys.OrderBy(k => k));
+        Assert.All(chat.LocalFakeMsgs.Values, m => Assert.Equal((true, true, trade), (m.bFake, m.sender.self, m.group.roomNum)));
+        Assert.Equal(ChatMsgType.Text, chat.LocalFakeMsgs[3].chatMsgType);
+        Assert.Empty(chat.GetRoomAllDataByRoomIndex(trade).chatReceiveMsgDatas);
+
+        // The server's copy lands in the room under its id; a block notice for the place keeps it as a blocked
+        // message; someone else's block notice is not shown.
+        var copy = Message(90, RoomType.Group, 502, Me, "hello");
+        copy.LocalTempId = 1;
+        chat.ReceiveChatMessage(copy);
+        var blocked = Message(91, RoomType.Group, 502, Me, "");
+        blocked.LocalTempId = 2;
+        blocked.Msg.Type = MessageInfo.Types.MsgType.SystemBlockByPlayer;
+        chat.ReceiveChatMessage(blocked);
+        var othersBlock = Message(92, RoomType.Group, 502, Bob, "");
+        othersBlock.Msg.Type = MessageInfo.Types.MsgType.SystemBlockByPlayer;
+        chat.ReceiveChatMessage(othersBlock);
+        Assert.Equal(new ulong[] { 90, 91 }, chat.GetRoomAllDataByRoomIndex(trade).chatReceiveMsgDatas.Select(m => m.id));
+        Assert.False(chat.LocalFakeMsgs.ContainsKey(2));
+
+        // After logout the rooms come back in another order: the pending message is read back from disk, the
+        // blocked one goes to Trade by its room id.
+        ChatNetManager.Clear();
+        chat.UpdateRoomInfo(Group(502, "Trade"));
+        chat.UnreadPrivateListResponse(Reply(ChatServerToClientOpCode.UnreadPrivateList, new ChatPlayerList()));
+        Assert.Equal(("hello", true, Me), (chat.LocalFakeMsgs[1].msg, chat.LocalFakeMsgs[1].sender.self, chat.LocalFakeMsgs[1].sender.id));
+        var black = chat.GetReceiveTextMsgList().Single(m => m.bBlackMsg);
+        Assert.Equal((0, ChatMsgType.SharePlace, sent[1].Item2.Msg.Content), (black.group.roomNum, black.chatMsgType, black.msg));
+    }));
+
+    [Fact]
+    public void ProfileQueriesAndReadStatesGoToTheMapServerInBatches() => Run(chat => WithServers(true, (server, map) =>
+    {
+        FormSystem.Table.CommonSettingsTable.RowDict[314].Value = 2; // profiles asked for in one request
+        chat.UpdateRoomInfo(Group(502, "Trade"));
+        int trade = chat.GetRoomAllData(new RoomBaseData { Type = RoomType.Group, Id = 502 }).allRoomDatasIndex;
+        foreach (var (id, sender) in new[] { (11ul, 41u), (12ul, 42u), (13ul, 43u), (14ul, 41u) })
+            chat.ReceiveChatMessage(Message(id, RoomType.Group, 502, sender, "m"));
+
+        // Each unknown sender is asked for once, two a frame.
+        chat.Update();
+        chat.Update();
+        var asked = Enumerable.Range(0, 2).Select(_ => NextRequest(map)).ToList();
+        Assert.All(asked, r => Assert.Equal((ushort)MapServerOpCode.C2M_QueryPlayerProfile, r.opCode));
+        Assert.Equal(new[] { new uint[] { 41, 42 }, new uint[] { 43 } },
+            asked.Select(r => r.body.ReadMessage<C2MQueryPlayerProfiles>().QueryPlayerProfiles.Select(q => q.CharacterId).ToArray()));
+
+        // Trade's settings row (2) was read up to 10: reading on to 12, 15, then 11 sends the highest once; the
+        // next read waits a second.
+        NetTests.Pump(() => Time.time > 1f);
+        chat.ChangeRoomRemindState(trade, 12);
+        chat.ChangeRoomRemindState(trade, 15);
+        chat.ChangeRoomRemindState(trade, 11);
+        chat.ChangeRoomRemindState(trade, 9);
+        chat.Update();
+        float sentAt = Time.time;
+        chat.ChangeRoomRemindState(trade, 16);
+        chat.Update();
+        // Turning Trade's reminder off goes by its settings row.
+        chat.ChangeRoomRemindSetting(trade, false);
+        NetTests.Pump(() => Time.time > sentAt + 1f);
+        chat.Update();
+        var state = NextRequest(map);
+        var read = state.body.ReadMessage<C2MChatRoomSetState>();
+        Assert.Equal(((ushort)MapServerOpCode.C2M_ChatRooomSetState, 2u, 15ul), (state.opCode, read.RoomIndexs.Single(), read.LastMsgIds.Single()));
+        var setting = NextRequest(map);
+        var remind = setting.body.ReadMessage<C2MChatRoomSetSetting>();
+        Assert.Equal(((ushort)MapServerOpCode.C2M_ChatRoomSetSetting, 2u, false), (setting.opCode, remind.RoomIndex, remind.BSetting));
+        state = NextRequest(map);
+        Assert.Equal(new ulong[] { 16 }, state.body.ReadMessage<C2MChatRoomSetState>().LastMsgIds);
+    }));
+
+    [Fact]
+    public void RoomHistoryOnDiskComesBackWithItsIdRangesAndIsClearedAtTheLineLimit() => Run(chat =>
+    {
+        FormSystem.Table.CommonSettingsTable.RowDict[313].Value = 3; // history file line limit
+        Directory.CreateDirectory(Application.persistentDataPath + ChatPanelInfo.PlayerServerIDPath);
+        chat.UpdateRoomInfo(Group(501, "Raid"));
+        chat.UpdateRoomInfo(Group(502, "Trade"));
+        var history = ChatHistoryManager.Instance;
+        foreach (var (id, room, sender) in new[] { (21ul, 0, Bob), (22ul, 0, Me), (11ul, 1, Bob), (12ul, 1, Ann), (13ul, 1, Bob) })
+        {
+            var data = chat.GetRoomAllDataByRoomIndex(room);
+            history.SaveHistoryMsg(id, data, RoomType.Group, "m" + id, ChatMsgType.Text, T0.AddMinutes(id), sender);
+        }
+
+        // Next session: Raid's two lines and their id range come back; Trade's three reach the limit, so they are
+        // read once and the files are emptied.
+        for (var session = 0; session < 2; session++)
+        {
+            ChatNetManager.Clear();
+            var raid = chat.AddRoomInfo(Group(501, "Raid"));
+            var trade = chat.AddRoomInfo(Group(502, "Trade"));
+            Assert.Equal(new[] { ("m21", Bob), ("m22", Me) }, raid.chatReceiveMsgDatas.Select(m => (m.msg, m.sender.id)));
+            Assert.Equal((21ul, 22ul), (raid.chatHistoryDateZone.Single().from, raid.chatHistoryDateZone[0].to));
+            Assert.Equal(T0.AddMinutes(22).Ticks, raid.newTime.Ticks);
+            Assert.Empty(trade.chatHistoryDateZone);
+            Assert.Equal(session == 0 ? new ulong[] { 11, 12, 13 } : new ulong[0], trade.chatReceiveMsgDatas.Select(m => m.id));
+        }
+    });
 }
