@@ -437,4 +437,27 @@ public class ChatTests
             Assert.Equal(session == 0 ? new ulong[] { 11, 12, 13 } : new ulong[0], trade.chatReceiveMsgDatas.Select(m => m.id));
         }
     });
+
+    [Fact]
+    public void AnOlderHistoryPageGoesWholeAboveTheShownMessagesWithOneTimeMarkPerRun() => Run(chat =>
+    {
+        Directory.CreateDirectory(Application.persistentDataPath + ChatPanelInfo.PlayerServerIDPath);
+        chat.UpdateRoomInfo(Group(502, "Trade"));
+        var trade = chat.GetRoomAllData(new RoomBaseData { Type = RoomType.Group, Id = 502 });
+        chat.GetReceiveTextMsgList();
+        // The chat panel (its layout state, which the store's updates drive) shows message 20.
+        var shown = new ChatReceiveData { id = 20, localSortId = 20, chatMsgType = ChatMsgType.Text, sender = new ChatReceiveMsgSenderData { time = T0.AddMinutes(20) } };
+        trade.nowShowData.Add(shown);
+        trade.msgUid = 20;
+
+        // Scrolled to the top, the panel gets the page before it: 11 and 12, a minute apart.
+        chat.ChatMessageResponse(Reply(ChatServerToClientOpCode.MessageHistory, Page(502, 12, 11)));
+        var layout = Activator.CreateInstance(typeof(ChatNetManager).Assembly.GetType("Game.Chat.ChatMainLayoutState"), true);
+        layout.GetType().GetMethod("UpdateMsgData", Hidden).Invoke(layout, null);
+
+        Assert.Equal(new[] { (ChatMsgType.Time, 0ul), (ChatMsgType.Text, 11ul), (ChatMsgType.Text, 12ul), (ChatMsgType.Text, 20ul) },
+            trade.nowShowData.Select(m => (m.chatMsgType, m.id)));
+        Assert.Equal(T0.AddMinutes(11), trade.nowShowData[0].sender.time.ToUniversalTime());
+        Assert.Equal(11ul, trade.msgUid);
+    });
 }

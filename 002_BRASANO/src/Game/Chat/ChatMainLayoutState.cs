@@ -855,7 +855,7 @@ namespace Game.Chat
                 {
                     // Walks from the newest to the oldest and inserts each at the front, so the
                     // shown list stays in ascending order.
-                    for (int i = dataList.Count - 1; i > 0; i--)
+                    for (int i = dataList.Count - 1; i >= index; i--)
                     {
                         if (CheckChatMsgTimeThreeMin(roomData.nowShowData[0].sender.time, dataList[i].sender.time))
                         {
