@@ -14,6 +14,7 @@ using LitJson;
 using UnityEngine;
 using Xunit;
 using ZalroTro;
+using ZalroTro.Command;
 using ZalroTro.Platform;
 using ZalroTro.Utils;
 
@@ -198,6 +199,54 @@ public class PlatformTests : IDisposable
         Assert.Equal(new[] { "36003" }, _errors.Last());
         Assert.Equal(new[] { 77, 77 }, Requests().Skip(7).Select(r => (int)r["keys"][0]));
         Assert.Empty(_binds);
+    }
+
+    [Fact]
+    public void ANewMailAccountIsKeptOnlyWhenTheServiceCreatesIt()
+    {
+        StartSdk();
+
+        // The sign-up (80, as the script part's mail window sends it): a refusal goes to the mail error callback and
+        // keeps no address; "1" keeps the address the player typed.
+        _rows[80] = "{\"reply\":801,\"code\":\"-9\"}";
+        MarsCmdCollect.CreateMobileMailAccount("Taken@Mail.example", "pw");
+        Assert.True(NetTests.Pump(() => _mailErrors.Count > 0));
+        Assert.Equal(new[] { "CreateAccount", "-9" }, _mailErrors.Single().Take(2));
+        Assert.Equal("", LoginManager.GetMobileMailAccount());
+
+        _rows[80] = "{\"reply\":801,\"code\":\"1\"}";
+        MarsCmdCollect.CreateMobileMailAccount("New@Mail.example", "pw");
+        Assert.True(NetTests.Pump(() => LoginManager.GetMobileMailAccount() != ""));
+        Assert.Equal("New@Mail.example", LoginManager.GetMobileMailAccount());
+    }
+
+    [Fact]
+    public void ABatchReplyWithoutANewPasskeyHoldsLaterBatchesPastTheWaitLimitUntilAPasskeyComes()
+    {
+        StartSdk();
+        // The login has given the session and passkey.
+        var agent = (LoginManagerNetworkAgent)LoginManager.network_agent;
+        agent.SetConnSession("sess-1");
+        agent.SetConnPasskey(5);
+        NetCmdProxy.ncp_netMgr.MaxTimeWaitingPassKey = 1;
+
+        // A bind whose batch reply has the refusal but no new passkey (50).
+        _rows[50] = "{\"reply\":37,\"status\":36003}";
+        void Bind() => LoginManager.RequestBindPlatform(PlatformDefinition.MobileMail, "m-5,Player@Mail.example", LoginManager.BindOption.NO_REPLACE);
+        Bind();
+        Assert.True(NetTests.Pump(() => _errors.Count == 1));
+
+        // The next batch waits for a passkey; past the limit (1 s here) the link counts as broken, the batch still waits.
+        Bind();
+        float start = Time.time;
+        StandInEngine.RunUntil(() => Time.time > start + 2, 200);
+        Assert.Equal(2, Requests().Count);
+        Assert.True(NetCmdProxy.ncp_netMgr.connectBreak);
+
+        // A new passkey (the next login) sends it.
+        agent.SetConnPasskey(6);
+        Assert.True(NetTests.Pump(() => Requests().Count == 3));
+        Assert.Equal((6, 36), ((int)Requests().Last()["keys"][0], (int)Requests().Last()["cmds"][0]["cmd"]));
     }
 
     public void Dispose()
