@@ -103,7 +103,7 @@ public class ChatTests
     {
         StandInEngine.Init();
         var systems = new GameObject("Systems");
-        systems.AddComponent<FormSystem>().Init(null);
+        var restoreForm = ProtocolTests.StartFormSystem(systems);
         // The chat rows of common_settings, as FormSystem loads the table: private room limit, history file
         // line limit, profiles asked for in one request.
         var settings = new GameEngine.Data.Client.CommonSettingsTable();
@@ -134,6 +134,7 @@ public class ChatTests
             UnityEngine.Object.DestroyImmediate(ChatNetManager.Instance.gameObject);
             UnityEngine.Object.DestroyImmediate(ChatHistoryManager.Instance.gameObject);
             UnityEngine.Object.DestroyImmediate(systems);
+            restoreForm();
             new ModuleQueryAdapter(null);
             typeof(HotFixSystem).GetField("appdomain", Hidden).SetValue(null, null);
             typeof(GameConfig).GetField("s_instance", Hidden).SetValue(null, null);

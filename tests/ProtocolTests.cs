@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Main.Game.Shared.ErrorCode;
 using UIFramework;
 using Game.Protobuf.Types;
@@ -15,6 +16,15 @@ using ItemType = Main_TableDefine.ItemType;
 
 public class ProtocolTests
 {
+    // FormSystem as its Init leaves it (empty tables), on the given object; what is returned puts its statics (the
+    // instance, the language) back.
+    internal static Action StartFormSystem(GameObject on)
+    {
+        var kept = typeof(FormSystem).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => !f.IsLiteral).Select(f => (f, f.GetValue(null))).ToList();
+        on.AddComponent<FormSystem>().Init(null);
+        return () => kept.ForEach(k => k.f.SetValue(null, k.Item2));
+    }
+
     [Fact]
     public void TableFileIsReadByTheFormTableAndRowsAreFoundById()
     {
@@ -57,11 +67,11 @@ public class ProtocolTests
     [Fact]
     public void FormStringsTakeTheLanguageColumnAndTellAMissingRowFromAMissingText()
     {
-        var form = new GameObject("FormSystem").AddComponent<FormSystem>();
+        var form = new GameObject("FormSystem");
+        var restoreForm = StartFormSystem(form);
         var language = FormSystem.Type;
         try
         {
-            form.Init(null);
             // First-bundle ids (1000001 up) hold every language; lower ids come from the current language's table.
             var first = new LanguageStringFirstTable();
             first.Rows.Add(new LanguageStringFirst { Id = 1000001, TextZhTw = "tw", TextZhCn = "cn", TextEnUs = "en" });
@@ -89,17 +99,18 @@ public class ProtocolTests
         finally
         {
             FormSystem.SetLanguageType(language);
-            UnityEngine.Object.DestroyImmediate(form.gameObject);
+            UnityEngine.Object.DestroyImmediate(form);
+            restoreForm();
         }
     }
 
     [Fact]
     public void RewardIdsFallInTheirRangesAndARewardOrBoxIsUsableOnlyWhenItsRowsAreThere()
     {
-        var form = new GameObject("FormSystem").AddComponent<FormSystem>();
+        var form = new GameObject("FormSystem");
+        var restoreForm = StartFormSystem(form);
         try
         {
-            form.Init(null);
             var table = FormSystem.Table;
             table.ItemTable.Rows.AddRange(new[]
             {
@@ -147,7 +158,8 @@ public class ProtocolTests
         }
         finally
         {
-            UnityEngine.Object.DestroyImmediate(form.gameObject);
+            UnityEngine.Object.DestroyImmediate(form);
+            restoreForm();
         }
     }
 
@@ -155,10 +167,10 @@ public class ProtocolTests
     public void ErrorCodesShowTheirOwnTextTheServersTextOrTheNumberInTheSystemWindow()
     {
         UITests.StartUISystem();
-        var form = new GameObject("FormSystem").AddComponent<FormSystem>();
+        var form = new GameObject("FormSystem");
+        var restoreForm = StartFormSystem(form);
         try
         {
-            form.Init(null);
             foreach (var (id, text) in new[] { (114L, "Notice"), (117L, "OK"), (198L, "Error {0}"), (5319L, "Sold out"), (35L, "Under maintenance") })
                 FormSystem.Table.LanguageStringTable.Rows.Add(new LanguageString { Id = id, Text = text });
             FormSystem.Table.LanguageStringTable.InitMap();
@@ -196,7 +208,8 @@ public class ProtocolTests
         }
         finally
         {
-            UnityEngine.Object.DestroyImmediate(form.gameObject);
+            UnityEngine.Object.DestroyImmediate(form);
+            restoreForm();
             ClientSystemBase.ReleaseClientSystem();
         }
     }
