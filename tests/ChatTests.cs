@@ -461,4 +461,56 @@ public class ChatTests
         Assert.Equal(T0.AddMinutes(11), trade.nowShowData[0].sender.time.ToUniversalTime());
         Assert.Equal(11ul, trade.msgUid);
     });
+
+    [Fact]
+    public void GroupsMadeJoinedLeftAndRenamedKeepTheirMembersAndOwnerAndOnlyTheDoerTellsTheGroup() => Run(chat => WithServers(true, (server, _) =>
+    {
+        LogIn(chat, server);
+        // The group notices this client posts (history inquiries the manager sends meanwhile passed over).
+        (MessageInfo.Types.MsgType, string) Notice()
+        {
+            (ushort opCode, Packet body) request;
+            while ((request = NextRequest(server)).opCode != (ushort)ChatServerOpCode.SendMessage) { }
+            var message = request.body.ReadMessage<ChatMessage>();
+            Assert.Equal((RoomType.Group, 501u), (message.Room.Type, message.Room.Id));
+            return (message.Msg.Type, message.Msg.Content);
+        }
+        void Members(RoomMemberUpdateData.Types.UpdateType type, uint executor, uint owner, params uint[] members) =>
+            chat.UpdaterRoomMember(Reply(ChatServerToClientOpCode.UpdaterRoomMember, new RoomMemberUpdateData
+            {
+                Type = type, Executor = new PlayerBaseData { Id = executor },
+                Room = new RoomInfo { BaseData = new RoomBaseData { Type = RoomType.Group, Id = 501 }, Owner = owner, Members = { members } },
+            }));
+
+        // A group I make: the notice names me and the first other member; Ann's group comes without one.
+        var raidInfo = new RoomInfo { BaseData = new RoomBaseData { Type = RoomType.Group, Id = 501 }, Title = "Raid", Owner = Me, Members = { Me, Ann, Bob } };
+        chat.UpdaterRoomState(Reply(ChatServerToClientOpCode.UpdaterRoomState, new RoomUpdateData { Type = RoomUpdateData.Types.UpdateType.Add, Room = raidInfo }));
+        Assert.Equal((MessageInfo.Types.MsgType.SystemGroupAddMebers, "7,31"), Notice());
+        chat.UpdaterRoomState(Reply(ChatServerToClientOpCode.UpdaterRoomState, new RoomUpdateData
+            { Type = RoomUpdateData.Types.UpdateType.Add, Room = new RoomInfo { BaseData = new RoomBaseData { Type = RoomType.Group, Id = 502 }, Title = "Trade", Owner = Ann, Members = { Ann, Me } } }));
+        var raid = chat.GetRoomAllData(new RoomBaseData { Type = RoomType.Group, Id = 501 });
+        Assert.NotNull(chat.GetRoomAllData(new RoomBaseData { Type = RoomType.Group, Id = 502 }));
+
+        // Members I add or remove get one notice (one member or several); others' changes none. A removal keeps
+        // the order, an owner of 0 leaves the owner, an owner change sets it; an unknown group is passed over.
+        Members(RoomMemberUpdateData.Types.UpdateType.Add, Me, 0, 40);
+        Assert.Equal((MessageInfo.Types.MsgType.SystemGroupAddMeber, "7,40"), Notice());
+        Members(RoomMemberUpdateData.Types.UpdateType.Add, Ann, 0, 41, 42);
+        Members(RoomMemberUpdateData.Types.UpdateType.Remove, Me, 0, Ann, 41);
+        Assert.Equal((MessageInfo.Types.MsgType.SystemGroupDelectMebers, "7,31"), Notice());
+        Assert.Equal(new uint[] { Me, Bob, 40, 42 }, raid.roomInfo.Members);
+        Assert.Equal(Me, raid.roomInfo.Owner);
+        Members(RoomMemberUpdateData.Types.UpdateType.Remove, Bob, Bob, 42);
+        Assert.Equal(new uint[] { Me, Bob, 40 }, raid.roomInfo.Members);
+        Assert.Equal(Bob, raid.roomInfo.Owner);
+        Members(RoomMemberUpdateData.Types.UpdateType.OwnerChange, Bob, 40);
+        Assert.Equal(40u, raid.roomInfo.Owner);
+        Members(RoomMemberUpdateData.Types.UpdateType.Remove, Me, 0, Me);
+        Assert.Equal((MessageInfo.Types.MsgType.SystemGroupDelectMeber, "7,7"), Notice());
+
+        // A rename takes the server's room info, under the same room index.
+        raidInfo.Title = "Raid night";
+        chat.UpdaterRoomState(Reply(ChatServerToClientOpCode.UpdaterRoomState, new RoomUpdateData { Type = RoomUpdateData.Types.UpdateType.TitleChange, Room = raidInfo }));
+        Assert.Equal("Raid night", chat.GetRoomNameByRoomIndex(raid.allRoomDatasIndex));
+    }));
 }
