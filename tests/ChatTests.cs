@@ -513,4 +513,20 @@ public class ChatTests
         chat.UpdaterRoomState(Reply(ChatServerToClientOpCode.UpdaterRoomState, new RoomUpdateData { Type = RoomUpdateData.Types.UpdateType.TitleChange, Room = raidInfo }));
         Assert.Equal("Raid night", chat.GetRoomNameByRoomIndex(raid.allRoomDatasIndex));
     }));
+
+    [Fact]
+    public void ALuckyDrawLineNamesThePlayerAndTheItemAndAnUnknownItemGivesNone() => Run(chat =>
+    {
+        FormSystem.Table.ItemTable.Rows.Add(new GameEngine.Data.Client.ItemSource { Id = 5001, ItemStringId = 7001 });
+        FormSystem.Table.ItemTable.InitMap();
+        FormSystem.Table.LanguageStringTable.Rows.Add(new GameEngine.Data.Client.LanguageString { Id = 236, Text = "{0} drew {1}!" });
+        FormSystem.Table.LanguageStringTable.Rows.Add(new GameEngine.Data.Client.LanguageString { Id = 7001, Text = "Red Hare" });
+        FormSystem.Table.LanguageStringTable.InitMap();
+        chat.SetPlayerData(new M2CQueryPlayerProfile { CharacterId = Bob, Name = "Bob", GuildName = "Wolves" });
+
+        // The draw comes in the message as base64 protobuf; the line takes the bare name, without guild.
+        string Line(uint item) => ChatMsgUtility.ConvertGachaInfoMsgToText(new GachaInfo { PlayerId = Bob, MapId = 3, ItemId = item }.ToByteString().ToBase64());
+        Assert.Equal("Bob drew Red Hare!", Line(5001));
+        Assert.Equal("", Line(5002));
+    });
 }
