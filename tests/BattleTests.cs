@@ -120,6 +120,38 @@ public class BattleTests
     }
 
     [Fact]
+    public void ABattlefieldCityShowsItsFirstCapturePointsUntilTheMapServerSaysItIsTakenThenItsContinuingPoints()
+    {
+        InScene<Field, BattlefieldZoneModule>(ModuleType.BattlefieldZoneModule, (m, net) => new BattlefieldZoneModule(m, net), LoadSceneType.GameBattlefield, ScenTransitOperation.ToBattlefieldCloseUIAndInit, (field, module) =>
+        {
+            // City 1 is worth 30 at its first capture, 10 after. The entity module, attached with the
+            // others, brings the map server's first-capture notice.
+            var row = FormSystem.Table.BattlefieldCityTable.GetData(1);
+            (row.FirstPoint, row.ContinuePoint) = (30, 10);
+            var entities = new EntityManagerModule(null, Object.FindObjectOfType<NetSystem>());
+            entities.Attach();
+            try
+            {
+                var enter = new BF2CEnterZone { ZoneId = 9, MySide = 1 };
+                enter.Citys.Add(new BattlefieldCityDataToClient { Serial = 8001, CityId = 1, IsCity = true, Position = new MapPosition { X = 200, Y = 200 }, Soldier = new SoldierData(), SyncGuildData = new SyncGuildData { Serial = 8001 } });
+                Receive(module, MapServerToClientOpCode.BF2C_EnterZone, enter);
+                var city = Assert.IsType<BattlefieldCityUnit>(field.UnitRoot.GetUnit(8001));
+                Assert.Equal(30, city.Info.HUDData.Points);
+
+                Receive(entities, MapServerToClientOpCode.M2C_ENTITY_CITY_FIRST_OCCUPIED, new M2CEntityCityFirstOccupied { Serial = 8001, HasFirstOccupied = true });
+                Assert.True(city.Info.HasFirstOccupied);
+                Assert.Equal(10, city.Info.HUDData.Points);
+                Receive(entities, MapServerToClientOpCode.M2C_ENTITY_CITY_FIRST_OCCUPIED, new M2CEntityCityFirstOccupied { Serial = 8001 });
+                Assert.Equal(30, city.Info.HUDData.Points);
+            }
+            finally
+            {
+                entities.Detach();
+            }
+        });
+    }
+
+    [Fact]
     public void UnknownUnitsAnotherZoneARunningQuestStagesDeadTroopAndAnotherPlayersOrSkippedReplay()
     {
         InZone((zone, module) =>
@@ -166,6 +198,47 @@ public class BattleTests
             StandInEngine.RunFrames(5);
             Assert.Equal(1, Commander.ReplayEnds);
             Assert.Equal(500, troop.Info.Troop.AliveCount);
+        });
+    }
+
+    [Fact]
+    public void AQuestStageEndsOnceItsFallenTroopHasPlayedItsDeathStopsRunningAndReportsOnlyTheFirstEndSent()
+    {
+        InZone((zone, module) =>
+        {
+            // A fallen troop's dead effect comes half a second after its fall.
+            ClientSystem.GameConfig.BattleSetting.TroopBattleUnitSetting.DeadEffectDelay = 0.5f;
+            Receive(module, MapServerToClientOpCode.BZ2C_StartZone, new BZ2CStartZone { ZoneId = 7 });
+            Receive(module, MapServerToClientOpCode.BZ2C_ZoneEntityAddOrUpdate, new BZ2CZoneEntityAddOrUpdate { ZoneId = 7, EntityAdd = new M2CEntityAdd { Troop = HeroTroop(3001, 42, 40, 60) } });
+            Receive(module, MapServerToClientOpCode.BZ2C_RunZone, new BZ2CRunZone { ZoneId = 7, IsRun = true });
+            var troop = (TroopUnit)zone.UnitRoot.GetUnit(3001);
+            // The camera looks down on the troop (the unit root looks every 100 ms): it is shown, its
+            // HUD handed to the world HUD manager (set up as the client system does; no canvas, nothing
+            // drawn), its soldiers shown by the rule of the soldier show table.
+            Object.FindObjectOfType<WorldHUDManager>().Init(null);
+            FormSystem.Table.SoldierShowTable.Rows.Add(new SoldierShowRule { TroopsMin = 0, TroopsMax = 100000, SoldierShow = 10 });
+            FormSystem.Table.SoldierShowTable.InitMap();
+            GameObject.Find("SceneCamera").transform.position = new Vector3(40f, 100f, 60f);
+            System.Threading.Thread.Sleep(120);
+            Assert.True(StandInEngine.RunUntil(() => troop.IsVisible, 50));
+
+            // The troop's last soldiers fall: it plays its death. The script side sends the stage's
+            // end twice meanwhile.
+            Receive(module, MapServerToClientOpCode.BZ2C_ZoneEntitySyncSoldierData, new ZoneSoldierData { ZoneId = 7, SoldierData = new SoldierData { Serial = 3001, SoldierId = 11, SoldierMax = 500, DeadCount = 500 } });
+            StandInEngine.RunFrame();
+            Assert.True(troop.IsDeadAnim);
+            var reported = new List<string>();
+            EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_STAGE_END, new ZoneStageEndData { Notify = ev => reported.Add("first " + ev) });
+            EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_STAGE_END, new ZoneStageEndData { Notify = ev => reported.Add("second " + ev) });
+            StandInEngine.RunFrames(2);
+            Assert.Empty(reported);
+            Assert.True(zone.IsRunning);
+
+            // Once the death is played the stage stops and the first end is reported.
+            Assert.True(StandInEngine.RunUntil(() => !troop.IsDeadAnim, 1000));
+            StandInEngine.RunFrames(2);
+            Assert.Equal(new[] { "first 17002" }, reported);
+            Assert.False(zone.IsRunning);
         });
     }
 
