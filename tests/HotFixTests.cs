@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Reflection;
@@ -11,12 +12,14 @@ using OpCodes = System.Reflection.Emit.OpCodes;
 public class HotFixTests
 {
     // A script assembly as HotFixSystem gets it (the bytes of ILScript.dll): one core system class,
-    // ILScript.Core.ILCoreSystem : ILMonoWarp, with a static NewObject() and DoUpdate adding up the time in Total.
+    // ILScript.Core.ILCoreSystem : ILMonoWarp, with a static NewObject(), DoUpdate adding up the time in Total,
+    // EnterFlow keeping the last flow in Flow and a static Fails() that throws.
     static byte[] BuildScriptAssembly()
     {
         var assembly = new PersistedAssemblyBuilder(new AssemblyName("ILScript"), typeof(object).Assembly);
         var type = assembly.DefineDynamicModule("ILScript").DefineType("ILScript.Core.ILCoreSystem", TypeAttributes.Public | TypeAttributes.Class, typeof(ILMonoWarp));
         var total = type.DefineField("Total", typeof(float), FieldAttributes.Public | FieldAttributes.Static);
+        var flow = type.DefineField("Flow", typeof(int), FieldAttributes.Public | FieldAttributes.Static);
         var ctor = type.DefineDefaultConstructor(MethodAttributes.Public);
 
         var il = type.DefineMethod("DoUpdate", MethodAttributes.Public | MethodAttributes.Virtual | MethodAttributes.HideBySig, typeof(void), new[] { typeof(float) }).GetILGenerator();
@@ -25,6 +28,15 @@ public class HotFixTests
         il.Emit(OpCodes.Add);
         il.Emit(OpCodes.Stsfld, total);
         il.Emit(OpCodes.Ret);
+
+        il = type.DefineMethod("EnterFlow", MethodAttributes.Public, typeof(void), new[] { typeof(ClientSystemFlow) }).GetILGenerator();
+        il.Emit(OpCodes.Ldarg_1);
+        il.Emit(OpCodes.Stsfld, flow);
+        il.Emit(OpCodes.Ret);
+
+        il = type.DefineMethod("Fails", MethodAttributes.Public | MethodAttributes.Static, typeof(object), System.Type.EmptyTypes).GetILGenerator();
+        il.Emit(OpCodes.Newobj, typeof(System.InvalidOperationException).GetConstructor(System.Type.EmptyTypes));
+        il.Emit(OpCodes.Throw);
 
         il = type.DefineMethod("NewObject", MethodAttributes.Public | MethodAttributes.Static, typeof(ILMonoWarp), System.Type.EmptyTypes).GetILGenerator();
         il.Emit(OpCodes.Newobj, ctor);
@@ -52,17 +64,26 @@ public class HotFixTests
         return asset;
     }
 
-    [Fact]
-    public void HotFixSystemLoadsTheScriptDllThroughTheAssetLoaderAndRunsItsCoreSystem()
+    // HotFixSystem as ClientSystemBase has it after patching: AssetLoadSystem and the loaders added before it, dll (none when
+    // null) standing at DLL_PATH in the engine's built-in asset list, entered at PatchDone; body runs with it and
+    // the log, then all is taken down and the statics restored.
+    internal static void WithHotFix(TextAsset dll, System.Action<HotFixSystem, List<string>> body)
     {
         StandInEngine.Init();
         typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
         AssetRequests.DoInitBuiltin();
+        // The patch step has read the bundle table (empty: no bundles besides the app's own).
+        var requests = typeof(AssetRequests).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        var table = typeof(AssetRequests).GetField("_runtimeAssetTable", BindingFlags.NonPublic | BindingFlags.Instance);
+        table.SetValue(requests, new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
         var builtins = Resources.Load<BuiltinInfo>("Config/EssentialBuiltinInfo").BuiltinAssets;
-        var dll = new BuiltInAsset { AssetPath = HotFixSystem.DLL_PATH, obj = DllAsset() };
-        builtins.Add(dll);
+        var asset = new BuiltInAsset { AssetPath = HotFixSystem.DLL_PATH, obj = dll };
+        if (dll != null)
+            builtins.Add(asset);
+        var log = new List<string>();
+        Application.LogCallback onLog = (text, stack, type) => log.Add(text);
+        Application.logMessageReceived += onLog;
 
-        // ClientSystemBase adds AssetLoadSystem and the loaders before HotFixSystem, which loads at PatchDone.
         var loadSystem = new GameObject("AssetLoadSystem").AddComponent<AssetLoadSystem>();
         var loader = new GameObject("CommLoaderAdapt").AddComponent<CommLoaderAdapt>();
         var hotfix = new GameObject("HotFixSystem").AddComponent<HotFixSystem>();
@@ -72,6 +93,26 @@ public class HotFixTests
             loader.Init(null);
             hotfix.Init(null);
             hotfix.EnterFlow(ClientSystemFlow.PatchDone);
+            body(hotfix, log);
+        }
+        finally
+        {
+            Application.logMessageReceived -= onLog;
+            table.SetValue(requests, null);
+            builtins.Remove(asset);
+            Object.DestroyImmediate(hotfix.gameObject);
+            Object.DestroyImmediate(loader.gameObject);
+            Object.DestroyImmediate(loadSystem.gameObject);
+            typeof(HotFixSystem).GetProperty("IsReady").SetValue(null, false);
+            typeof(HotFixSystem).GetField("appdomain", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+    }
+
+    [Fact]
+    public void HotFixSystemLoadsTheScriptDllThroughTheAssetLoaderAndRunsItsCoreSystem()
+    {
+        WithHotFix(DllAsset(), (hotfix, log) =>
+        {
             Assert.True(StandInEngine.RunUntil(() => HotFixSystem.IsReady, 100));
 
             // The core system was made by name (ILScriptDefine.ILCoreFullName("ILCoreSystem")); Update calls its
@@ -79,14 +120,58 @@ public class HotFixTests
             var total = HotFixSystem.LoadedTypes(ILScriptDefine.ILCoreFullName("ILCoreSystem")).TypeForCLR.GetField("Total");
             Assert.True(StandInEngine.RunUntil(() => (float)total.GetValue(null) > 0, hotfix._updateFrames + 1));
             Assert.Equal(hotfix._updateFrames * Time.deltaTime, (float)total.GetValue(null), 3);
-        }
-        finally
+        });
+    }
+
+    [Fact]
+    public void WithoutTheScriptDllTheLoadIsGivenUpWithItsErrorAndTheBridgeStaysNotReady()
+    {
+        // No dll at DLL_PATH: the load is given up with its error, no domain is made and the start keeps waiting
+        // (ClientSystemBase waits on IsReady).
+        WithHotFix(null, (hotfix, log) =>
         {
-            builtins.Remove(dll);
-            Object.DestroyImmediate(hotfix.gameObject);
-            Object.DestroyImmediate(loader.gameObject);
-            Object.DestroyImmediate(loadSystem.gameObject);
-            typeof(HotFixSystem).GetProperty("IsReady").SetValue(null, false);
-        }
+            Assert.True(StandInEngine.RunUntil(() => log.Exists(line => line.Contains("載入熱更Dll失敗")), 100));
+            StandInEngine.RunFrames(hotfix._updateFrames + 1);
+            Assert.False(HotFixSystem.IsReady);
+            Assert.Null(HotFixSystem.HotfixDomain);
+        });
+    }
+
+    [Fact]
+    public void TheCoreSystemTakesEachFlowAndTheSettingsUpdateCadenceAndAFailingScriptCallGivesNull()
+    {
+        WithHotFix(DllAsset(), (hotfix, log) =>
+        {
+            Assert.True(StandInEngine.RunUntil(() => HotFixSystem.IsReady, 100));
+            var core = HotFixSystem.LoadedTypes(ILScriptDefine.ILCoreFullName("ILCoreSystem")).TypeForCLR;
+
+            // At AllInitDone the frames between core updates come from the game setting; every flow reaches the core.
+            var config = new GameObject("GameConfig").AddComponent<ClientSystem.GameConfigImpl>();
+            config.GameSetting = ScriptableObject.CreateInstance<GameSetting>();
+            config.GameSetting.HotFixUpdateFrame = 4;
+            var instance = typeof(ClientSystem.GameConfig).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static);
+            instance.SetValue(null, config);
+            try
+            {
+                hotfix.EnterFlow(ClientSystemFlow.AllInitDone);
+            }
+            finally
+            {
+                instance.SetValue(null, null);
+                Object.DestroyImmediate(config.gameObject);
+            }
+            Assert.Equal((int)ClientSystemFlow.AllInitDone, (int)core.GetField("Flow").GetValue(null));
+            Assert.Equal(4, hotfix._updateFrames);
+            var total = core.GetField("Total");
+            StandInEngine.RunUntil(() => (float)total.GetValue(null) > 0, hotfix._updateFrames + 1);
+            total.SetValue(null, 0f);
+            StandInEngine.RunFrames(8);
+            Assert.Equal(8 * Time.deltaTime, (float)total.GetValue(null), 3);
+
+            // A script method that throws, asked for by name, gives null and the error is logged.
+            log.Clear();
+            Assert.Null(HotFixSystem.Invoke(core.FullName, "Fails", null));
+            Assert.Contains(log, line => line.Contains("InvalidOperationException"));
+        });
     }
 }
