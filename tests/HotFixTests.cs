@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Reflection.Emit;
 using AssetLoader;
 using ILScript.Core;
+using UIFramework;
 using UnityEngine;
 using Xunit;
 using OpCodes = System.Reflection.Emit.OpCodes;
@@ -172,6 +173,132 @@ public class HotFixTests
             log.Clear();
             Assert.Null(HotFixSystem.Invoke(core.FullName, "Fails", null));
             Assert.Contains(log, line => line.Contains("InvalidOperationException"));
+        });
+    }
+
+    // A window's logic class as the script side has it (ILScript.UI.<window id>, made by NewObject(wnd, refDB)):
+    // it counts its inits, updates and timed calls.
+    public class ScriptWnd : ILScript.UI.ILUIWndImp
+    {
+        public int Inits, Updates, Ticks;
+        ScriptWnd(ILUIWnd wnd, UIWndRefObjDataBase refDB) : base(wnd, refDB) { }
+        public static ScriptWnd NewObject(ILUIWnd wnd, UIWndRefObjDataBase refDB) => new ScriptWnd(wnd, refDB);
+        protected override void DoInit() => Inits++;
+        public override void DoUpdate() => Updates++;
+        void Tick() => Ticks++;
+        void TickBy(int n) => Ticks += n;
+        protected override void InitUIWnd(IUIData data) { }
+        protected override void DoDestroy() { }
+        public override void ModuleNotify(int ev, IModuleNotifyData data = null) { }
+        public override void NotifyUIEvent(int ev, object data = null) { }
+    }
+
+    // An ILUIWnd named WndForm_Script (its _uiWndID set as the prefab has it before Awake) with the script
+    // domain holding ScriptWnd under ILScript.UI.WndForm_Script; the engine has run a frame, so Time.deltaTime
+    // is one frame's time. body gets the window, its script object and the log.
+    static void InScriptWindow(System.Action<ILUIWnd, ScriptWnd, List<string>> body)
+    {
+        StandInEngine.Init();
+        StandInEngine.RunFrame();
+        var appdomain = typeof(HotFixSystem).GetField("appdomain", BindingFlags.NonPublic | BindingFlags.Static);
+        var domain = new ILRuntime.Runtime.Enviorment.AppDomain();
+        domain.LoadedTypes[ILScriptDefine.ILUIFullName("WndForm_Script")] = domain.GetType(typeof(ScriptWnd));
+        appdomain.SetValue(null, domain);
+        var log = new List<string>();
+        Application.LogCallback onLog = (text, stack, type) => log.Add(text);
+        Application.logMessageReceived += onLog;
+        var go = new GameObject("WndForm_Script");
+        try
+        {
+            go.SetActive(false);
+            var wnd = go.AddComponent<ILUIWnd>();
+            wnd._uiWndID = "WndForm_Script";
+            go.SetActive(true);
+            body(wnd, (ScriptWnd)wnd.ILImp(), log);
+        }
+        finally
+        {
+            Application.logMessageReceived -= onLog;
+            Object.DestroyImmediate(go);
+            appdomain.SetValue(null, null);
+        }
+    }
+
+    static void Frames(ILUIWnd wnd, int n)
+    {
+        for (int i = 0; i < n; i++)
+            wnd.DoUpdate();
+    }
+
+    [Fact]
+    public void AScriptWindowGetsItsLogicClassByIdAndUpdatesEveryFewFramesOrSecondsWhileShownAndEnabled()
+    {
+        InScriptWindow((wnd, script, log) =>
+        {
+            Assert.Equal(1, script.Inits);
+            Assert.Same(wnd, script.Instance);
+
+            // Frame counting: an UpdateFrameRate of 2 lets two frames pass between updates.
+            wnd.UpdateFrameRate = 2;
+            Frames(wnd, 6);
+            Assert.Equal(2, script.Updates);
+
+            // Elapsed time: an update each time UpdateInterval has gathered.
+            wnd.UsingFrameUpdate = false;
+            wnd.UpdateInterval = 2.5f * Time.deltaTime;
+            Frames(wnd, 6);
+            Assert.Equal(4, script.Updates);
+
+            // Updates disabled, or the window hidden: none reaches the script.
+            wnd.DisableInvokeUpdate = true;
+            Frames(wnd, 6);
+            wnd.DisableInvokeUpdate = false;
+            wnd.gameObject.SetActive(false);
+            Frames(wnd, 6);
+            Assert.Equal(4, script.Updates);
+        });
+    }
+
+    [Fact]
+    public void AScriptWindowsTimedCallRunsOnceWhenDueByNameAndUnknownOrCancelledOnesDoNot()
+    {
+        InScriptWindow((wnd, script, log) =>
+        {
+            // Only a parameterless method of the logic class can be named; any other is logged and dropped.
+            wnd.RegisterInvoke("Missing", 0);
+            wnd.RegisterInvoke("TickBy", 0);
+            Assert.Contains(log, line => line.Contains("Can't Get Method:Missing"));
+            Assert.Contains(log, line => line.Contains("Can't Get Method:TickBy"));
+            Frames(wnd, 1);
+            Assert.Equal(0, script.Ticks);
+
+            // Due after its time, once; updates disabled don't stop it.
+            wnd.DisableInvokeUpdate = true;
+            wnd.RegisterInvoke("Tick", 1.5f * Time.deltaTime);
+            Frames(wnd, 1);
+            Assert.Equal(0, script.Ticks);
+            Frames(wnd, 3);
+            Assert.Equal(1, script.Ticks);
+
+            // Named again while pending, it keeps the time gathered and takes the new time.
+            wnd.RegisterInvoke("Tick", 10 * Time.deltaTime);
+            Frames(wnd, 2);
+            wnd.RegisterInvoke("Tick", 2.5f * Time.deltaTime);
+            Frames(wnd, 1);
+            Assert.Equal(2, script.Ticks);
+
+            // Cancelled, it never runs; hidden, the window's calls wait.
+            wnd.RegisterInvoke("Tick", 0.5f * Time.deltaTime);
+            wnd.CancelILInvoke("Tick");
+            Frames(wnd, 2);
+            Assert.Equal(2, script.Ticks);
+            wnd.RegisterInvoke("Tick", 0.5f * Time.deltaTime);
+            wnd.gameObject.SetActive(false);
+            Frames(wnd, 2);
+            Assert.Equal(2, script.Ticks);
+            wnd.gameObject.SetActive(true);
+            Frames(wnd, 1);
+            Assert.Equal(3, script.Ticks);
         });
     }
 }
