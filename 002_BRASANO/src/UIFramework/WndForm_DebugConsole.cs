@@ -42,9 +42,10 @@ namespace UIFramework
             // Instance is null when no console exists in the scene. The click then only logs.
             if (DebugConsole.Instance != null)
             {
-                // The new visibility is the negation of isConsoleShowing, a field of this window,
-                // not a value read back from DebugConsole.IsVisible.
-                DebugConsole.IsVisible = !isConsoleShowing;
+                // Each click flips isConsoleShowing, a field of this window, not a value read back
+                // from DebugConsole.IsVisible.
+                isConsoleShowing = !isConsoleShowing;
+                DebugConsole.IsVisible = isConsoleShowing;
             }
             else
             {
