@@ -81,11 +81,11 @@ namespace ZalroTro.Mail
         {
             get
             {
-                return (long)Mathf.Max(verifyCodeExpiryTime - MarsTools.CurrentTimeSecond(), 0);
+                return (long)Mathf.Max(verifyCodeResendTime - MarsTools.CurrentTimeSecond(), 0);
             }
             set
             {
-                this.verifyCodeExpiryTime = MarsTools.CurrentTimeSecond() + 30;
+                this.verifyCodeResendTime = MarsTools.CurrentTimeSecond() + 30;
             }
         }
 
