@@ -696,18 +696,14 @@ namespace UIFramework
             _instance.RemoveWndStack(eWndFormID);
         }
 
-        // The open windows, newest last: an open moves the window to the top.
-        private readonly List<string> _wndStack = new List<string>();
-
+        // _openWndList is the window stack (newest last; an open moves the window to the top), kept
+        // by the two callers just before these calls, so no second copy is kept here.
         private void AddWndStack(string eWndFormID)
         {
-            _wndStack.Remove(eWndFormID);
-            _wndStack.Add(eWndFormID);
         }
 
         private void RemoveWndStack(string eWndFormID)
         {
-            _wndStack.Remove(eWndFormID);
         }
 
         public static void ForceNotifyNowOpenWndList()
