@@ -1,3 +1,5 @@
+using Game.Protobuf.Types;
+
 namespace ILScript.Core
 {
     /// <summary>
@@ -5,6 +7,11 @@ namespace ILScript.Core
     /// </summary>
     public class ILLoginSystem
     {
+        /// <summary>
+        /// The character of the last login reply; null before login.
+        /// </summary>
+        public static LoginCharacterData Character;
+
         private readonly LoginSystem _loginSystem;
 
         public ILLoginSystem(LoginSystem loginSystem)
