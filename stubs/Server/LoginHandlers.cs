@@ -1,10 +1,13 @@
 // Stand-in for the game's login server and the login part of its map server: the server list,
 // the character list, the SDK login, and on the map server the login (guest, token, character id,
 // SDK session), prepare enter game, log out, heartbeat, time sync and the chat info request.
-// Tokens live as long as this process.
+// Access tokens are signed with the world's secret; reconnect and SDK session tokens live as long as
+// this process.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using Game.Protobuf.Types;
 using Game.Protobuf.ZalroTro;
 using Google.Protobuf;
@@ -20,9 +23,8 @@ namespace Server
 
         private readonly World _world;
         private readonly object _lock = new object();
-        // access token -> character id, and the reconnect token last issued for it
-        private readonly Dictionary<string, ulong> _accessTokens = new Dictionary<string, ulong>();
-        private readonly Dictionary<string, string> _reconnectTokens = new Dictionary<string, string>();
+        // character id -> the reconnect token of its last login
+        private readonly Dictionary<ulong, string> _reconnectTokens = new Dictionary<ulong, string>();
         // SDK session token -> player id
         private readonly Dictionary<string, long> _sessionTokens = new Dictionary<string, long>();
 
@@ -117,6 +119,7 @@ namespace Server
         {
             var request = C2MPlayerLogin.Parser.ParseFrom(body);
             ulong characterId = 0;
+            bool reconnect = false;
             lock (_lock)
             {
                 switch (request.LoginType)
@@ -125,11 +128,11 @@ namespace Server
                         characterId = _world.Character.Id;
                         break;
                     case C2MPlayerLogin.Types.LoginType.Token:
-                        _accessTokens.TryGetValue(request.AccessToken, out characterId);
+                        characterId = CharacterOfToken(request.AccessToken);
+                        reconnect = request.ReconnectToken.Length > 0 && _reconnectTokens.TryGetValue(characterId, out var last) && last == request.ReconnectToken;
                         break;
                     case C2MPlayerLogin.Types.LoginType.CharacterId:
-                        if (request.CharacterId == _world.Character.Id)
-                            characterId = request.CharacterId;
+                        characterId = request.CharacterId;
                         break;
                     case C2MPlayerLogin.Types.LoginType.Mars:
                         if (_sessionTokens.ContainsKey(request.SessionToken))
@@ -138,29 +141,50 @@ namespace Server
                 }
             }
 
-            Log.Line("map", $"#{session.Id} login {request.LoginType} map {request.MapId} -> character {characterId}");
+            Log.Line("map", $"#{session.Id} login {request.LoginType}{(reconnect ? " (reconnect)" : "")} map {request.MapId} -> character {characterId}");
             if (characterId == 0 || characterId != _world.Character.Id)
             {
                 session.SendEvent(MapServerToClientOpCode.M2C_PlayerLogin, rpcId, new M2CPlayerLogin(), LoginRefused);
                 return;
             }
 
-            // a token login keeps its access token; every login gets a new reconnect token
-            string accessToken = request.LoginType == C2MPlayerLogin.Types.LoginType.Token ? request.AccessToken : NewToken();
-            string reconnectToken = NewToken();
-            lock (_lock)
-            {
-                _accessTokens[accessToken] = characterId;
-                _reconnectTokens[accessToken] = reconnectToken;
-            }
+            // the character was logged in on another link: that one is signed out
+            foreach (var other in session.Server.Sessions)
+                if (other != session && other.Character?.Id == characterId)
+                {
+                    Log.Line("map", $"#{other.Id} signed in elsewhere: kicked");
+                    other.Character = null;
+                    other.SendEvent(MapServerToClientOpCode.M2C_Logout, -1, new EmptyMessage());
+                    other.Close();
+                }
 
+            string reconnectToken = NewToken();
+            lock (_lock) _reconnectTokens[characterId] = reconnectToken;
             session.Character = CharacterData();
             session.SendEvent(MapServerToClientOpCode.M2C_PlayerLogin, rpcId, new M2CPlayerLogin
             {
-                EncryptedAccessToken = accessToken,
+                EncryptedAccessToken = AccessToken(characterId),
                 ReconnectToken = reconnectToken,
                 Character = session.Character
             });
+        }
+
+        /// <summary>
+        /// The access token names its character and is signed with the world's secret, so it still
+        /// holds after the stand-in restarts: "&lt;id&gt;.&lt;HMAC-SHA256 of the id, hex&gt;".
+        /// </summary>
+        private string AccessToken(ulong characterId)
+        {
+            using (var hmac = new HMACSHA256(Encoding.UTF8.GetBytes(_world.Login.TokenSecret ?? "")))
+                return characterId + "." + Convert.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(characterId.ToString())));
+        }
+
+        private ulong CharacterOfToken(string token)
+        {
+            int dot = token.IndexOf('.');
+            if (dot < 0 || !ulong.TryParse(token.Substring(0, dot), out var id))
+                return 0;
+            return AccessToken(id) == token ? id : 0;
         }
 
         private void PreparEnterGame(MapSession session, int rpcId, byte[] body)

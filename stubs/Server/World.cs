@@ -47,12 +47,13 @@ namespace Server
             [JsonProperty("blockServers")] public List<int> BlockServers = new List<int>();
             /// <summary>The SDK player id whose characters "characterinfo" lists.</summary>
             [JsonProperty("playerId")] public long PlayerId;
+            /// <summary>The key the map server signs access tokens with.</summary>
+            [JsonProperty("tokenSecret")] public string TokenSecret;
         }
 
         public class ServerEntry
         {
             [JsonProperty("mapId")] public int MapId;
-            [JsonProperty("name")] public string Name;
             [JsonProperty("host")] public string Host = "127.0.0.1";
             [JsonProperty("port")] public int Port = 7000;
             [JsonProperty("load")] public int Load;

@@ -14,7 +14,8 @@
 # The bundles are written to Assets/StreamingAssets/Windows.mab, where a player build ships its
 # in-app copies, and listed (name, CRC, hash) in Assets/Resources/Config/AssetBundleInApp.asset,
 # so a fresh client finds every bundle in the app and has nothing to download. The server then
-# answers GET /asset/<path> from that folder. Build the game first (dotnet build host/Host.csproj),
+# answers GET /asset/<path> from that folder, and /asset/announce/<file> (the login window's
+# notices and server names) from stubs/Server/announce. Build the game first (dotnet build host/Host.csproj),
 # which puts the script assembly at Assets/Res/Hotfix/ILScript.dll.bytes for its bundle.
 #
 #   python3 stubs/Server/patch_server.py [--port 8080] [--build-only]
@@ -33,6 +34,7 @@ ROOT = os.path.abspath(os.path.join(os.path.dirname(__file__), '..', '..'))
 ASSETS = os.path.join(ROOT, 'Assets')
 NOT_BUNDLED = ('Resources', 'StreamingAssets')   # built into the app, not into bundles
 OUT = os.path.join(ROOT, 'Assets', 'StreamingAssets')
+ANNOUNCE = os.path.join(os.path.dirname(os.path.abspath(__file__)), 'announce')
 PLATFORM_FOLDER = 'Windows.mab'        # LoadProfiles for RuntimePlatform.WindowsPlayer, app version x.0.x
 PLATFORM_NAME = 'WindowsPlayer'        # AssetBundleTable.TargetPath(platform)
 GROUP = 'res'
@@ -124,6 +126,9 @@ class Handler(http.server.SimpleHTTPRequestHandler):
         path = path.split('?', 1)[0]
         if not path.startswith('/asset/'):
             return os.path.join(OUT, '__none__')
+        # the login window's notices and server names: stubs/Server/announce/<Lang>_<Name>.txt
+        if path.startswith('/asset/announce/'):
+            return os.path.join(ANNOUNCE, os.path.basename(path))
         return super().translate_path('/' + path[len('/asset/'):].lstrip('/'))
 
     def list_directory(self, path):

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using AssetLoader;
+using Game.Protobuf.Types;
+using Newtonsoft.Json.Linq;
+using UIFramework;
+using UnityEngine;
+using Xunit;
+using static NetTests;
+using AppDomain = ILRuntime.Runtime.Enviorment.AppDomain;
+using GameConfig = ClientSystem.GameConfig;
+using GameConfigImpl = ClientSystem.GameConfigImpl;
+
+// The login from the login window's button through the script part (ILNetSystem, the login reply) against the
+// server stand-in (stubs/Server) in this process, on free ports.
+public class LoginFlowTests : IDisposable
+{
+    const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static;
+    const string WndPath = "Assets/Res/UI/WndForm/WndForm_Authentication.prefab";
+
+    readonly Server.StandIn _standIn;
+    readonly StringWriter _serverLog = new StringWriter();
+    readonly TextWriter _console = Console.Out;
+    readonly List<string> _log = new List<string>();
+    readonly BuiltInAsset _wnd = new BuiltInAsset { AssetPath = WndPath };
+    readonly List<BuiltInAsset> _builtins;
+    readonly Type _ilLoginSystem;
+
+    public LoginFlowTests()
+    {
+        var world = JObject.Parse(File.ReadAllText(Path.Combine(StandInEngine.ProjectRoot, "stubs/Server/world.json")));
+        world["login"]["port"] = FreePort();
+        world["servers"][0]["port"] = FreePort();
+        Console.SetOut(TextWriter.Synchronized(_serverLog));
+        _standIn = Server.StandIn.Start(new Server.World(world));
+
+        var system = UITests.StartUISystem();
+        Application.logMessageReceivedThreaded += OnLog;
+        _builtins = Resources.Load<BuiltinInfo>("Config/EssentialBuiltinInfo").BuiltinAssets;
+        _builtins.Add(_wnd);
+        var domain = new AppDomain();
+        using (var dll = File.OpenRead(Path.Combine(StandInEngine.ProjectRoot, HotFixSystem.DLL_PATH)))
+            domain.LoadAssembly(dll);
+        typeof(HotFixSystem).GetField("appdomain", Hidden).SetValue(null, domain);
+        _ilLoginSystem = domain.LoadedTypes["ILScript.Core.ILLoginSystem"].ReflectionType;
+
+        system.AddSubSystem<FormSystem>();
+        var config = (GameConfigImpl)system.AddSubSystem<GameConfigImpl>();
+        var setting = ScriptableObject.CreateInstance<ServerConnectorSetting>();
+        setting.ConnectSettings.Add(new ServerConnectList { ServerName = "local", LoginServerURL = _standIn.Login.Prefix, PatchServerURL = _standIn.Login.Prefix });
+        typeof(GameConfigImpl).GetProperty("ServerSetting").SetValue(config, setting);
+        config.ServerInfo.Reset();
+        system.AddSubSystem<TeachingSystem.TeachSystem>();
+        system.AddSubSystem<NetSystem>();
+        system.AddSubSystem<LoginSystem>();
+    }
+
+    static int FreePort()
+    {
+        var port = new TcpListener(IPAddress.Loopback, 0);
+        port.Start();
+        int number = ((IPEndPoint)port.LocalEndpoint).Port;
+        port.Stop();
+        return number;
+    }
+
+    void OnLog(string message, string stackTrace, LogType type) { lock (_log) _log.Add(message); }
+    string ServerLog() => _serverLog.ToString();
+    LoginCharacterData Character() => (LoginCharacterData)_ilLoginSystem.GetField("Character").GetValue(null);
+
+    static bool Wait(Func<bool> done)
+    {
+        // a dropped link is taken up again by the connector's loop; a few seconds at most
+        for (int i = 0; i < 3; i++)
+            if (Pump(done))
+                return true;
+        return false;
+    }
+
+    [Fact]
+    public void TheLoginButtonLogsInAsGuestKeepsTheTokensAndADroppedLinkLogsInAgainWithThem()
+    {
+        StandInEngine.Init();
+        _wnd.obj = PrefabLoader.Load(WndPath);
+        UISystem.LoadWnd("WndForm_Authentication", true);
+        Assert.True(Pump(() => GameConfig.ServerInfo.LoginInfoList.Contains(1)), string.Join("\n", _log) + ServerLog());
+        var wnd = GameObject.Find("WndForm_Authentication").GetComponent<WndForm_Authentication>();
+        wnd.EnterFlow(ClientSystemFlow.AllInitDone);
+        UITests.Click(wnd.transform.Find("Btn_Login"));
+
+        // The stand-in logs the guest in; the reply's character and token are kept, and chat info is asked for.
+        Assert.True(Wait(() => Character() != null && ServerLog().Contains("<- 30100")), string.Join("\n", _log) + ServerLog());
+        Assert.Contains("login Guest map 1 -> character 100001", ServerLog());
+        Assert.Equal(("Player", 600, 600), (Character().Name, Character().CastleX, Character().CastleY));
+        string token = PlayerPrefs.GetString("EncryptedAccessToken_1");
+        Assert.StartsWith("100001.", token);
+        Assert.False(UISystem.IsWndVisible("WndForm_LoadingShort"));
+
+        // The server drops the link: the client connects again and logs in with the kept tokens.
+        _standIn.Map.Sessions.Single().Close();
+        Assert.True(Wait(() => ServerLog().Contains("login Token (reconnect) map 1 -> character 100001")), string.Join("\n", _log) + ServerLog());
+        Assert.True(Wait(() => _standIn.Map.Sessions.Count == 1 && _standIn.Map.Sessions[0].Character != null));
+        Assert.Equal(token, PlayerPrefs.GetString("EncryptedAccessToken_1"));
+    }
+
+    public void Dispose()
+    {
+        ClientSystemBase.ReleaseClientSystem();
+        StandInEngine.RunFrames(5);
+        _standIn.Dispose();
+        Console.SetOut(_console);
+        _builtins?.Remove(_wnd);
+        Application.logMessageReceivedThreaded -= OnLog;
+        _ilLoginSystem?.GetField("Character").SetValue(null, null);
+        LoginSystem.ClearToken();
+        new ModuleQueryAdapter(null);
+        PlayerPrefs.DeleteAll();
+        ClientSystem.ServerTable.Clear();
+        typeof(NetSystem).GetField("_instance", Hidden).SetValue(null, null);
+        typeof(GameConfig).GetField("s_instance", Hidden).SetValue(null, null);
+        typeof(HotFixSystem).GetField("appdomain", Hidden).SetValue(null, null);
+    }
+}
