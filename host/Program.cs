@@ -2,12 +2,19 @@
 // [RuntimeInitializeOnLoadMethod] methods (BeforeSceneLoad first), makes the first scene "^GameInit"
 // with a GameObject holding BRASANOMain, as that scene would, and runs frames of the stand-in
 // engine's player loop until the start-up flow reaches AllInitDone or the frame limit (first argument).
+// Then it keeps running frames and takes the user's input from standard input, one command a line
+// (see README: click, tap, drag, type, pause, frames, show), until the input ends; then it quits as
+// the engine does.
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using Selderen.Console;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 static class Program
 {
@@ -33,7 +40,139 @@ static class Program
             ? $"Start-up reached {ClientSystemBase.NowSystemFlow} after {Time.frameCount} frames" +
               (UIFramework.UISystem.WndExist("WndForm_Authentication") ? ", WndForm_Authentication loaded" : ", WndForm_Authentication not loaded")
             : $"Start-up stopped at {ClientSystemBase.NowSystemFlow}: frame limit {maxFrames} reached");
-        return done ? 0 : 1;
+        if (!done)
+            return 1;
+
+        // Input is read on its own thread; while none waits, frames run at the engine's pace.
+        var lines = new BlockingCollection<string>();
+        new Thread(() =>
+        {
+            for (string line; (line = Console.In.ReadLine()) != null;)
+                lines.Add(line);
+            lines.CompleteAdding();
+        }) { IsBackground = true }.Start();
+        while (!lines.IsCompleted)
+        {
+            if (!lines.TryTake(out string line, (int)(StandInEngine.FrameTime * 1000)))
+            {
+                Frames(1);
+                continue;
+            }
+            Console.WriteLine("> " + line);
+            try { Run(line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries)); }
+            catch (FormatException) { Console.WriteLine("bad number in: " + line); }
+        }
+        Application.Quit();
+        return 0;
+    }
+
+    static void Run(string[] w)
+    {
+        switch (w.FirstOrDefault())
+        {
+            case null:
+                break;
+            case "click" when w.Length == 3:
+                Click(w[1], w[2]);
+                break;
+            case "tap" when w.Length == 3:
+                Touch(P(w[1], w[2]), P(w[1], w[2]), 0);
+                break;
+            case "drag" when w.Length == 5:
+                Touch(P(w[1], w[2]), P(w[3], w[4]), 10);
+                break;
+            case "type" when w.Length > 1:
+                Console.WriteLine(DebugConsole.Instance == null
+                    ? "no debug console (EnableDebugConsole is off)"
+                    : DebugConsole.Instance.Submit(string.Join(" ", w.Skip(1))) ?? "(done)");
+                break;
+            case "pause" when w.Length == 2:
+                StandInEngine.PauseApplication(float.Parse(w[1]));
+                Frames(1);
+                break;
+            case "frames" when w.Length == 2:
+                Frames(int.Parse(w[1]));
+                break;
+            case "show":
+                Show(w.Length > 1 ? w[1] : null);
+                break;
+            default:
+                Console.WriteLine("unknown command (click <window> <path>, tap x y, drag x1 y1 x2 y2, type <line>, pause <s>, frames <n>, show [<path>])");
+                break;
+        }
+    }
+
+    static Vector2 P(string x, string y) => new Vector2(float.Parse(x), float.Parse(y));
+
+    static void Frames(int n)
+    {
+        for (int i = 0; i < n; i++)
+        {
+            Thread.Sleep(1); // as in the start-up loop
+            StandInEngine.RunFrame();
+        }
+    }
+
+    // A pointer click as the input module delivers it: down, then up and click a frame later, each to
+    // the first handler from the object up.
+    static void Click(string window, string path)
+    {
+        GameObject wnd = GameObject.Find(window);
+        Transform target = wnd == null || wnd.GetComponent<UIFramework.UIWnd>() == null ? null : wnd.transform.Find(path);
+        if (target == null || !target.gameObject.activeInHierarchy)
+        {
+            Console.WriteLine(wnd == null ? $"no open window {window}" : $"nothing shown at {path} in {window}");
+            return;
+        }
+        var pointer = new PointerEventData(EventSystem.current) { button = PointerEventData.InputButton.Left, clickCount = 1 };
+        pointer.pointerPress = ExecuteEvents.ExecuteHierarchy(target.gameObject, pointer, ExecuteEvents.pointerDownHandler);
+        Frames(1);
+        ExecuteEvents.ExecuteHierarchy(target.gameObject, pointer, ExecuteEvents.pointerUpHandler);
+        ExecuteEvents.ExecuteHierarchy(target.gameObject, pointer, ExecuteEvents.pointerClickHandler);
+        Frames(1);
+    }
+
+    // One finger: down at from, moved to to over the given frames, up, and gone the frame after.
+    static void Touch(Vector2 from, Vector2 to, int moves)
+    {
+        Vector2 last = from;
+        void Set(Vector2 at, TouchPhase phase)
+        {
+            Input.SetTouches(new Touch { fingerId = 0, position = at, rawPosition = at, deltaPosition = at - last, deltaTime = Time.deltaTime, tapCount = 1, phase = phase });
+            last = at;
+            Frames(1);
+        }
+        Set(from, TouchPhase.Began);
+        for (int i = 1; i <= moves; i++)
+            Set(Vector2.Lerp(from, to, (float)i / moves), TouchPhase.Moved);
+        Set(to, TouchPhase.Ended);
+        Input.SetTouches();
+        Frames(1);
+    }
+
+    static void Show(string path)
+    {
+        if (path != null)
+        {
+            GameObject go = GameObject.Find(path);
+            if (go == null)
+                Console.WriteLine($"nothing shown at {path}");
+            else
+                foreach (Transform child in go.transform)
+                    if (child.gameObject.activeInHierarchy)
+                        Console.WriteLine($"  {child.name} {child.position}" + (Camera.main != null ? $" screen {Camera.main.WorldToScreenPoint(child.position)}" : ""));
+            return;
+        }
+        Console.WriteLine("scene " + SceneManager.GetActiveScene().name);
+        foreach (string id in UIFramework.UISystem.GetOpenWnds().ToArray())
+        {
+            if (!UIFramework.UISystem.IsWndVisible(id))
+                continue;
+            Console.WriteLine("window " + id);
+            GameObject wnd = GameObject.Find(id);
+            foreach (Text text in wnd != null ? wnd.GetComponentsInChildren<Text>() : new Text[0])
+                Console.WriteLine($"  {text.name}: {text.text}");
+        }
     }
 
     static void RunInitializeMethods(Assembly game, Func<RuntimeInitializeLoadType, bool> when)

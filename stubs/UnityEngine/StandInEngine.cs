@@ -697,6 +697,30 @@ namespace UnityEngine
             PlayerPrefs.Save();
         }
 
+        // ---- going to the background ----
+
+        /// <summary>Host side: the application goes to the background for the given seconds and comes back,
+        /// as the player reports it: OnApplicationPause(true), the time away passes on the real-time clock
+        /// (no frame runs), then OnApplicationPause(false) and OnApplicationFocus(true).</summary>
+        public static void PauseApplication(float seconds)
+        {
+            SendToBehaviours("OnApplicationPause", true);
+            Time.s_TimeAway += Math.Max(0f, seconds);
+            SendToBehaviours("OnApplicationPause", false);
+            SendToBehaviours("OnApplicationFocus", true);
+        }
+
+        static void SendToBehaviours(string message, bool value)
+        {
+            foreach (MonoBehaviour mb in OrderedBehaviours())
+            {
+                MethodInfo m = mb.m_Destroyed ? null : FindMethod(mb.GetType(), message, 1);
+                if (m == null || m.GetParameters()[0].ParameterType != typeof(bool)) continue;
+                try { m.Invoke(mb, new object[] { value }); }
+                catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e, mb); }
+            }
+        }
+
         // ---- helpers for other parts ----
 
         internal static Type FindTypeByName(string name)

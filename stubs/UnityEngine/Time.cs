@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.Time (Unity engine): the player loop (StandInEngine) advances it by a fixed frame time.
 // realtimeSinceStartup is the unscaled game clock plus the real time spent in the current frame (never going back),
-// so waits on it finish after the right number of frames and busy loops that watch it still end.
+// so waits on it finish after the right number of frames and busy loops that watch it still end; the time the
+// application spent in the background (StandInEngine.PauseApplication) counts in it too.
 using System.Diagnostics;
 
 namespace UnityEngine
@@ -17,6 +18,7 @@ namespace UnityEngine
         static double s_FixedTime;
         static readonly Stopwatch s_FrameWatch = Stopwatch.StartNew();
         static double s_LastRealtime;
+        internal static double s_TimeAway;
         static readonly object s_RealtimeLock = new object();
 
         internal static void BeginFrame(float frameTime)
@@ -58,7 +60,7 @@ namespace UnityEngine
             {
                 lock (s_RealtimeLock)
                 {
-                    double now = s_UnscaledTime + s_FrameWatch.Elapsed.TotalSeconds;
+                    double now = s_UnscaledTime + s_TimeAway + s_FrameWatch.Elapsed.TotalSeconds;
                     if (now < s_LastRealtime) now = s_LastRealtime;
                     s_LastRealtime = now;
                     return now;

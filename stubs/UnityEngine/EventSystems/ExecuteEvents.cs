@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.EventSystems.ExecuteEvents (Unity UI): sends an event to every enabled
-// component on a GameObject that implements the handler interface.
+// component on a GameObject that implements the handler interface (ExecuteHierarchy: on the first
+// GameObject from the target up through its parents that has one, as the input module delivers it).
 using System.Collections.Generic;
 
 namespace UnityEngine.EventSystems
@@ -40,6 +41,15 @@ namespace UnityEngine.EventSystems
             foreach (var handler in handlers)
                 functor(handler, eventData);
             return handlers.Count > 0;
+        }
+
+        public static GameObject ExecuteHierarchy<T>(GameObject root, BaseEventData eventData, EventFunction<T> callbackFunction)
+            where T : IEventSystemHandler
+        {
+            for (Transform t = root != null ? root.transform : null; t != null; t = t.parent)
+                if (Execute(t.gameObject, eventData, callbackFunction))
+                    return t.gameObject;
+            return null;
         }
     }
 }
