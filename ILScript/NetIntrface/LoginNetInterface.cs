@@ -63,9 +63,10 @@ namespace ILScript.NetIntrface
 
             var character = _reply.Character;
             LoginNetInterface.LogoutAsked = false;
+            // kept first: RecordLogin's purchase set-up asks the module query for the character
+            ILLoginSystem.Character = character;
             LoginSystem.UpdateToken(_reply.EncryptedAccessToken, _reply.ReconnectToken);
             ClientPlayerData.RecordLogin(ClientSystem.GameConfig.ServerInfo.NowSelectMapId, character.Id, character.Name, _reply.EncryptedAccessToken, _reply.ReconnectToken);
-            ILLoginSystem.Character = character;
             NetSystem.Send(MapServerOpCode.C2M_ChatInfoRequest, new EmptyMessage());
             LoginSystem.EnterGame();
         }
