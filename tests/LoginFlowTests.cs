@@ -40,6 +40,8 @@ public class LoginFlowTests : IDisposable
         _standIn = Server.StandIn.Start(new Server.World(world));
 
         var system = UITests.StartUISystem();
+        // no token saved by an earlier run of the game (PlayerPrefs keep to a file)
+        PlayerPrefs.DeleteAll();
         Application.logMessageReceivedThreaded += OnLog;
         _builtins = Resources.Load<BuiltinInfo>("Config/EssentialBuiltinInfo").BuiltinAssets;
         _builtins.Add(_wnd);
@@ -82,8 +84,8 @@ public class LoginFlowTests : IDisposable
         return false;
     }
 
-    [Fact]
-    public void TheLoginButtonLogsInAsGuestKeepsTheTokensAndADroppedLinkLogsInAgainWithThem()
+    // The player presses Login on the login window once the stand-in's server list has come.
+    void PressLogin()
     {
         StandInEngine.Init();
         _wnd.obj = PrefabLoader.Load(WndPath);
@@ -92,10 +94,15 @@ public class LoginFlowTests : IDisposable
         var wnd = GameObject.Find("WndForm_Authentication").GetComponent<WndForm_Authentication>();
         wnd.EnterFlow(ClientSystemFlow.AllInitDone);
         UITests.Click(wnd.transform.Find("Btn_Login"));
-
-        // The stand-in logs the guest in; the reply's character and token are kept, and chat info is asked for.
         Assert.True(Wait(() => Character() != null && ServerLog().Contains("<- 30100")), string.Join("\n", _log) + ServerLog());
-        Assert.Contains("login Guest map 1 -> character 100001", ServerLog());
+    }
+
+    [Fact]
+    public void TheLoginButtonLogsInAsGuestKeepsTheTokensAndADroppedLinkLogsInAgainWithThem()
+    {
+        // The stand-in logs the guest in; the reply's character and token are kept, and chat info is asked for.
+        PressLogin();
+        Assert.True(ServerLog().Contains("login Guest map 1 -> character 100001"), ServerLog());
         Assert.Equal(("Player", 600, 600), (Character().Name, Character().CastleX, Character().CastleY));
         string token = PlayerPrefs.GetString("EncryptedAccessToken_1");
         Assert.StartsWith("100001.", token);
@@ -106,6 +113,30 @@ public class LoginFlowTests : IDisposable
         Assert.True(Wait(() => ServerLog().Contains("login Token (reconnect) map 1 -> character 100001")), string.Join("\n", _log) + ServerLog());
         Assert.True(Wait(() => _standIn.Map.Sessions.Count == 1 && _standIn.Map.Sessions[0].Character != null));
         Assert.Equal(token, PlayerPrefs.GetString("EncryptedAccessToken_1"));
+    }
+
+    [Fact]
+    public void AnotherLinkLoggingInTheCharacterKicksThisOneAndAnUnknownTokenIsRefused()
+    {
+        PressLogin();
+        var other = new TcpClient("127.0.0.1", _standIn.Map.EndPoint.Port);
+        void Login(C2MPlayerLogin request)
+        {
+            var bytes = HandlerHelper.Message2Packet((ushort)Main.Game.Shared.OpCode.MapServerOpCode.C2M_PlayerLogin, request).ToArray();
+            other.Client.Send(bytes.Array, bytes.Offset, bytes.Count, SocketFlags.None);
+        }
+
+        // A token the stand-in did not sign logs nobody in.
+        Login(new C2MPlayerLogin { AccessToken = "100001.00" });
+        Assert.True(Wait(() => ServerLog().Contains("login Token map 0 -> character 0")));
+        Assert.NotNull(Character());
+
+        // The guest login elsewhere: the server's logout comes unasked, so the client is kicked: dropped and told.
+        Login(new C2MPlayerLogin { LoginType = C2MPlayerLogin.Types.LoginType.Guest });
+        Assert.True(Wait(() => UISystem.IsWndVisible("WndForm_SystemWindows")), string.Join("\n", _log) + ServerLog());
+        Assert.Null(Character());
+        Assert.False(NetSystem.IsConnected(ServerConnectorType.MapServer));
+        other.Dispose();
     }
 
     public void Dispose()
