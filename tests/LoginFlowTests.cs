@@ -116,6 +116,33 @@ public class LoginFlowTests : IDisposable
     }
 
     [Fact]
+    public void EachSenderNetSystemCallsByNameSendsItsRequestToTheMapServer()
+    {
+        PressLogin();
+        var sends = new (Action send, int opcode)[]
+        {
+            (NetSystem.C2MPreparEnterGame, 1004), (() => NetSystem.C2MEnterMap(true), 20900), (NetSystem.C2MLeaveMap, 20901),
+            (() => NetSystem.C2MChangeName("Ann"), 2001), (() => NetSystem.C2MChangeAvatarIcon(3), 2012), (() => NetSystem.C2MChangeAvatarFrame(4), 2013),
+            (() => NetSystem.C2M_LoadBattleReport("r1", DateTime.UtcNow, 1), 1002), (() => NetSystem.C2M_LoadScoutReport("r2", DateTime.UtcNow, 1), 1005),
+            (() => NetSystem.C2M_ShareBattleReport("r1", DateTime.UtcNow, 2), 1003), (() => NetSystem.C2M_QueryPvpResult(9), 31110),
+            (() => NetSystem.C2M_GuildRallyCreate(7, new uint[] { 1, 2 }, 100, 1), 21024), (() => NetSystem.C2MFinishGroup(5), 2010),
+            (() => NetSystem.C2MGetGroupReward(5), 2014), (() => NetSystem.C2M_StageReady(8), 26002), (() => NetSystem.C2M_ZoneStageStartStage(8), 26101),
+            (NetSystem.C2M_BuildingCampReciveProductSolider, 25009), (NetSystem.C2M_BuildingAcademyReceiveTech, 25014), (NetSystem.C2M_BuildingManorReceiveTech, 25022),
+            (NetSystem.C2M_BuildingHospitalReceiveCure, 25008), (NetSystem.C2M_TradeResourceReceive, 30702), (NetSystem.C2M_MarketCollect, 25018),
+        };
+        foreach (var (send, opcode) in sends)
+        {
+            send();
+            Assert.True(Pump(() => ServerLog().Contains($"<- {opcode} ")), opcode + "\n" + ServerLog());
+        }
+        // No opcode is named for a teaching step: nothing goes out.
+        int lines = ServerLog().Split("<- ").Length;
+        NetSystem.C2MTeachingStep("5_1");
+        StandInEngine.RunFrames(5);
+        Assert.Equal(lines, ServerLog().Split("<- ").Length);
+    }
+
+    [Fact]
     public void AnotherLinkLoggingInTheCharacterKicksThisOneAndAnUnknownTokenIsRefused()
     {
         PressLogin();
