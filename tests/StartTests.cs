@@ -15,6 +15,7 @@ public class StartTests
         {
             Assert.Contains("listening", server.StandardOutput.ReadLine() + server.StandardOutput.ReadLine());
             var host = Start(root, "dotnet", "host/bin/Debug/net10.0/Host.dll 3000");
+            host.StandardInput.Close(); // no input: the host ends after the start
             var log = host.StandardOutput.ReadToEnd();
             host.WaitForExit();
 
@@ -31,7 +32,7 @@ public class StartTests
 
     static Process Start(string root, string file, string args)
     {
-        var info = new ProcessStartInfo(file, args) { WorkingDirectory = root, RedirectStandardOutput = true };
+        var info = new ProcessStartInfo(file, args) { WorkingDirectory = root, RedirectStandardOutput = true, RedirectStandardInput = true };
         return Process.Start(info);
     }
 }

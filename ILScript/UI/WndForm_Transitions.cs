@@ -5,10 +5,13 @@ namespace ILScript.UI
     /// <summary>
     /// The script side of the scene-change transition window. UISystem opens it with a
     /// UITransitionData at each scene switch and waits for the data's callback; the window plays
-    /// no transition of its own, so each transition ends as soon as it is opened.
+    /// no transition of its own, so each transition ends as soon as it is opened. After a transition
+    /// out it hides itself on its next update, as WndForm_SeamlessTransitions does at its fade-out end.
     /// </summary>
     public class WndForm_Transitions : ILUIWndImp
     {
+        private bool _hide;
+
         private WndForm_Transitions(ILUIWnd wnd, UIWndRefObjDataBase refDB) : base(wnd, refDB)
         {
         }
@@ -27,6 +30,16 @@ namespace ILScript.UI
             if (uiData is UITransitionData transitionData)
             {
                 transitionData.CallBack?.Invoke();
+                _hide = !transitionData.TransitIn;
+            }
+        }
+
+        public override void DoUpdate()
+        {
+            if (_hide)
+            {
+                _hide = false;
+                _SetVisible(false);
             }
         }
 
