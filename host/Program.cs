@@ -82,9 +82,11 @@ static class Program
                 Touch(P(w[1], w[2]), P(w[3], w[4]), 10);
                 break;
             case "type" when w.Length > 1:
-                Console.WriteLine(DebugConsole.Instance == null
+                string result = DebugConsole.Instance == null
                     ? "no debug console (EnableDebugConsole is off)"
-                    : DebugConsole.Instance.Submit(string.Join(" ", w.Skip(1))) ?? "(done)");
+                    : DebugConsole.Instance.Submit(string.Join(" ", w.Skip(1)));
+                if (result != null)
+                    Console.WriteLine(result);
                 break;
             case "pause" when w.Length == 2:
                 StandInEngine.PauseApplication(float.Parse(w[1]));
