@@ -60,7 +60,7 @@ static class Program
             }
             Console.WriteLine("> " + line);
             try { Run(line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries)); }
-            catch (FormatException) { Console.WriteLine("bad number in: " + line); }
+            catch (Exception e) { Console.WriteLine(e.Message); }
         }
         Application.Quit();
         return 0;
