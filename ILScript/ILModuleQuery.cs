@@ -57,6 +57,8 @@ public partial class ILModuleQuery
 
     public static bool CanAttackNpc(NpcUnit npcUnit) => npcUnit != null;
 
+    // Whether a city or a bunker may be attacked rests on guild data with no message in the client:
+    // nothing is refused here, the server decides.
     public static bool CanAttackCity(CityUnit cityUnit) => cityUnit != null;
 
     public static bool CanAttackBunker(BunkerUnit bunkerUnit) => bunkerUnit != null;
@@ -66,7 +68,7 @@ public partial class ILModuleQuery
     /// (ActionPointDataModule) with no message in the client, so nothing is refused here and the
     /// server answers Map_CommandNotEnough.
     /// </summary>
-    public static object CheckCommandEnough(object target, int unitCount) => unitCount > 0;
+    public static bool CheckCommandEnough(object target, int unitCount) => true;
 
     #endregion
 

@@ -47,18 +47,15 @@ namespace ILScript.Game.City
             }
 
             _buildingRoot = new GameObject("Buildings");
-            _hudManager = CityHUDManager.Instance;
-            if (_camera != null)
-            {
-                _hudManager.SetUICamera(_camera.cityUICamera);
-            }
+            // As the city camera does: the HUD singleton is reached only once singletons are loaded.
+            _hudManager = SingletonBase.CheckLoaded() ? CityHUDManager.Instance : null;
 
             foreach (var setup in setting.SetupDatas)
             {
                 _setups[setup.Id] = setup;
                 new GameObject(setup.Name).AddComponent<BuildingUnitClickArea>()
                     .SetAreaInfo(setup.Id, _buildingRoot.transform, setup.Position, Quaternion.identity, setup.ColliderSetting, setup.GizmosColor);
-                if (_hudManager.buildingHUDTemplate != null)
+                if (_hudManager != null && _hudManager.buildingHUDTemplate != null)
                 {
                     var hud = (_hudManager.GetBuildingHUD(setup.Id, BuildingHUDClassName).ILInstance as ILTypeInstance)?.CLRInstance as BuildingHUDBase;
                     hud?.Show(setup);
