@@ -3,12 +3,93 @@ using System.Linq;
 using System.Reflection;
 using BRASANO.Game.Camera;
 using BRASANO.Game.City;
+using Game.Module;
+using Game.Protobuf.Types;
 using ILScript.Core;
+using Main.Game.Shared.OpCode;
 using UnityEngine;
 using Xunit;
 
 public class ModuleQueryTests
 {
+    [Fact]
+    public void AfterLoginTheQueriesAnswerFromTheLoginCharacterAndTellItsOwnEntities()
+    {
+        StandInEngine.Init();
+        MapTests.WorldMap.StartMapSystems();
+        var connectors = NetInstance.GetValue(null);
+        EntityManagerModule entities = null;
+        try
+        {
+            // The script assembly as HotFixSystem loads it; NetSystem makes ILModuleQuery with its module
+            // manager and hands it to ModuleQueryAdapter. The map server connector is put back for the
+            // entity module.
+            LoadScript();
+            NetSystem.InitNetSystem();
+            NetInstance.SetValue(null, connectors);
+            var manager = (ModuleManager)typeof(NetSystem).GetField("_moduleManager", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            entities = (EntityManagerModule)manager.GetModule(ModuleType.EntityManagerModule);
+            entities.Attach();
+
+            // Before the login reply there is no character: GM commands ask to log in first.
+            Assert.Equal(0UL, ModuleQueryAdapter.CharacterID());
+            Assert.False(ModuleQueryAdapter.IsMine(0));
+            Assert.Null(ModuleQueryAdapter.GenCharacterData());
+
+            var character = new LoginCharacterData { Id = 42, Name = "Ada", GuildId = 7, GuildName = "Seven", GuildJob = 0, CountryId = 2, MainHallLv = 5, CastleSerial = 1001 };
+            Login(character);
+
+            Assert.Equal(42UL, ModuleQueryAdapter.CharacterID());
+            Assert.Equal("Ada", ModuleQueryAdapter.CharacterName());
+            Assert.Equal((7u, "Seven", 2u, 5u, 1001UL), (ModuleQueryAdapter.GuildId(), ModuleQueryAdapter.GuildName(), ModuleQueryAdapter.CountryId(), ModuleQueryAdapter.GetMainHallLv(), ModuleQueryAdapter.MyCastleSerial()));
+
+            // The map server's entities: the castle and the troop of character 42 are its own, player 43's troop is not.
+            MapTests.Receive(entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Castle = MapTests.Castle(1001, 42, 310, 290) });
+            MapTests.Receive(entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = MapTests.Troop(2001, 42, 320, 280) });
+            MapTests.Receive(entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = MapTests.Troop(2002, 43, 330, 280) });
+            Assert.True(ModuleQueryAdapter.TryGetMyCastleUnitInfo(out var castle));
+            Assert.Equal(1001UL, castle.Id);
+            Assert.Equal(new[] { 2001UL }, ModuleQueryAdapter.GetMyTroopList.ConvertAll(t => t.Id));
+            Assert.False(ModuleQueryAdapter.TryGetMyTroopUnitInfo(2002, out _));
+
+            // Entering the city opens the resource bar with the character's data.
+            var data = ModuleQueryAdapter.GenCharacterData();
+            Assert.Same(character, data.GetType().GetField("Character").GetValue(data));
+        }
+        finally
+        {
+            entities?.Detach();
+            MapTests.WorldMap.StopMapSystems();
+        }
+    }
+
+    [Fact]
+    public void OnlyTheLeaderOfAGuildIsItsLeaderAndOnlyTheirOwnJobIsKnown()
+    {
+        StandInEngine.Init();
+        LoadScript(new ILRuntime.Runtime.Enviorment.AppDomain());
+        try
+        {
+            // GuildJob 0 is the leader's job; 300 a member's.
+            Login(new LoginCharacterData { Id = 42, GuildId = 7, GuildJob = 0 });
+            Assert.True(ModuleQueryAdapter.IsGuildLeader(42));
+            Assert.False(ModuleQueryAdapter.IsGuildLeader(43));
+            Assert.Equal(-1, ModuleQueryAdapter.GetMemberJob(43));
+            Login(new LoginCharacterData { Id = 42, GuildId = 7, GuildJob = 300 });
+            Assert.False(ModuleQueryAdapter.IsGuildLeader(42));
+            Assert.Equal(300, ModuleQueryAdapter.GetMemberJob(42));
+            // Without a guild the unset job (0) is no leader's: no job.
+            Login(new LoginCharacterData { Id = 42 });
+            Assert.False(ModuleQueryAdapter.HaveGuild());
+            Assert.False(ModuleQueryAdapter.IsGuildLeader(42));
+            Assert.Equal(-1, ModuleQueryAdapter.GetMemberJob(42));
+        }
+        finally
+        {
+            HotFixDomain.SetValue(null, null);
+        }
+    }
+
     [Fact]
     public void TheBuildingManagerSelectsAKnownBuildingBringsItToTheScreenCentreAndPassesOverOthers()
     {
@@ -73,6 +154,7 @@ public class ModuleQueryTests
     }
 
     static readonly FieldInfo HotFixDomain = typeof(HotFixSystem).GetField("appdomain", BindingFlags.NonPublic | BindingFlags.Static);
+    static readonly FieldInfo NetInstance = typeof(NetSystem).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static);
 
     // The script assembly (the build's ILScript.dll.bytes) loaded into the given domain, made HotFixSystem's,
     // or into HotFixSystem's own.
@@ -83,6 +165,10 @@ public class ModuleQueryTests
             domain.LoadAssembly(dll);
         HotFixDomain.SetValue(null, domain);
     }
+
+    // The login reply's character, kept where the login reply handler keeps it.
+    static void Login(LoginCharacterData character) =>
+        HotFixSystem.LoadedTypes("ILScript.Core.ILLoginSystem").TypeForCLR.GetField("Character").SetValue(null, character);
 
     static void Set(object target, string field, object value) =>
         target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);

@@ -1,3 +1,4 @@
+using Game.Protobuf.Types;
 using UnityEngine;
 
 namespace ILScript.Data
@@ -20,5 +21,11 @@ namespace ILScript.Data
     public class UIRequestCharacterSimpleData : IUIData
     {
         public uint CharacterId;
+    }
+
+    /// <summary>The player's character as the login reply gave it, for the windows that show it.</summary>
+    public class UICharacterData : IUIData
+    {
+        public LoginCharacterData Character;
     }
 }
