@@ -1,8 +1,32 @@
-// Stand-in for UnityEngine.Sprite (Unity engine): a rectangle of a texture.
+// Stand-in for UnityEngine.Sprite (Unity engine): a rectangle of a texture. A PNG file under a
+// Resources folder loads as a Texture2D, or as a Sprite over the whole of it, named after the file.
+using System.IO;
+using System.Runtime.CompilerServices;
+
 namespace UnityEngine
 {
     public sealed class Sprite : Object
     {
+        [ModuleInitializer]
+        internal static void Register()
+        {
+            Resources.Loaders.Add((path, type) =>
+            {
+                bool sprite = type == typeof(Sprite);
+                string file = sprite || type == typeof(Texture2D) ? Resources.FindFile(path, ".png") : null;
+                if (file == null)
+                    return null;
+                var texture = new Texture2D(1, 1) { name = Path.GetFileName(path) };
+                if (!texture.LoadImage(File.ReadAllBytes(file)))
+                    return null;
+                if (!sprite)
+                    return texture;
+                Sprite result = Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
+                result.name = texture.name;
+                return result;
+            });
+        }
+
         public Texture2D texture { get; private set; }
         public Rect rect { get; private set; }
         public Rect textureRect { get { return rect; } }
