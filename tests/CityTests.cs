@@ -81,11 +81,13 @@ public class CityTests
     [Fact]
     public void TheCityShowsItsGroundAndBuildingModelsUnderOneTurnedRootAndTakesThemAwayOnLeaving()
     {
-        // The city's display setting: one ground model and one building model, shared by every quality.
+        // The city's display setting, in place of the shipped one: one ground model and one building model, shared by every quality.
         var models = new List<BuiltInAsset> { new BuiltInAsset { AssetPath = "Assets/Res/City/Ground.prefab", obj = new GameObject("Ground") }, new BuiltInAsset { AssetPath = "Assets/Res/City/Hall.prefab", obj = new GameObject("Hall") } };
         Resources.Load<BuiltinInfo>("Config/EssentialBuiltinInfo").BuiltinAssets.AddRange(models);
         var city = City.Enter(prefabs =>
         {
+            prefabs.groundPrefabData = new QuilityPrefabData();
+            prefabs.buildingPrefabData = new QuilityPrefabData();
             prefabs.groundPrefabData.AddGeneral(new Utility.PrefabObjectField { Path = models[0].AssetPath });
             prefabs.buildingPrefabData.AddGeneral(new Utility.PrefabObjectField { Path = models[1].AssetPath });
         }, Slot(1, 0f));

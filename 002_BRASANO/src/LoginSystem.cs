@@ -324,9 +324,13 @@ public class LoginSystem : ISubClientSystem
     #endregion
 
 
+    /// <summary>
+    /// Called once the login reply is handled: asks the map server to prepare the character; its
+    /// reply takes the client into the city.
+    /// </summary>
     public static void EnterGame()
     {
-
+        NetSystem.C2MPreparEnterGame();
     }
 
     //Client System 檢查有無斷線

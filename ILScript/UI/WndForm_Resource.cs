@@ -1,0 +1,36 @@
+using UIFramework;
+
+namespace ILScript.UI
+{
+    /// <summary>
+    /// The script side of the resource bar over the city and the map, which UIResourceListSystem
+    /// tells what to show. ClientSystemBase opens it on entering either; it keeps no logic of its own.
+    /// </summary>
+    public class WndForm_Resource : ILUIWndImp
+    {
+        private WndForm_Resource(ILUIWnd wnd, UIWndRefObjDataBase refDB) : base(wnd, refDB)
+        {
+        }
+
+        public static WndForm_Resource NewObject(ILUIWnd wnd, UIWndRefObjDataBase refDB)
+        {
+            return new WndForm_Resource(wnd, refDB);
+        }
+
+        protected override void InitUIWnd(IUIData data)
+        {
+        }
+
+        protected override void DoDestroy()
+        {
+        }
+
+        public override void ModuleNotify(int ev, IModuleNotifyData data = null)
+        {
+        }
+
+        public override void NotifyUIEvent(int ev, object data = null)
+        {
+        }
+    }
+}
