@@ -17,54 +17,59 @@ using static MapTests;
 public class MapFlowTests
 {
     [Fact]
-    public void TheEnterMapReplyLoadsTheWorldMapItsAreaBringsATroopWithItsHUDAndADragMarchesIt()
+    public void TheEnterMapReplyLoadsTheWorldMapItsAreaBringsTheWorldFilesUnitsWithHUDsAndADraggedTroopMarches()
     {
         using var flow = new Flow();
-        // After login the switch to the map asks the map server to enter it; its reply loads the map
-        // entry's parts from Assets/Res/Entry.
+        // Logged in as the world file's character, the switch to the map asks the map server to enter
+        // it; the reply loads the map entry's parts from Assets/Res/Entry.
         SceneSystem.SwitchToScene(LoadSceneType.GameMap);
         Assert.Equal(new[] { "C2MEnterMap True" }, ScriptNet.Calls);
-        flow.Arrive(MapServerToClientOpCode.M2C_EnterMap, new M2CEnterMap { CastlePos = new MapPosition { X = 310, Y = 290 }, FromLogin = true });
-        Assert.True(StandInEngine.RunUntil(() => flow.Entry?.IsEnterProcessEnd == true && !SceneProcessorManager.IsLoading, 500));
-        Assert.NotNull(flow.Entry.UnitRoot);
-        Assert.NotNull(flow.Entry.UnitPool);
+        Assert.True(flow.Until(() => flow.Entry?.IsEnterProcessEnd == true && !SceneProcessorManager.IsLoading));
         Assert.NotNull(flow.Entry.GetEntryComponent<WorldTouchController>());
 
-        // The camera looks at the castle: the map server is asked for that area, and answers with it.
-        UIFramework.UISystem.LookAtPosOnNowScene(new Vector3(310f, 0f, 290f), true, true);
-        StandInEngine.RunFrames(3);
-        var asked = flow.Sent<C2MUpdatePlayerMapPosition>(MapServerOpCode.C2MUpdatePlayerMapPosition).Last();
-        uint area = Game.MapServer.Block.BlockUtil.GetAreaId(new Vector2(asked.X, asked.Y));
-        Assert.Equal(82u, area);
-        flow.Arrive(MapServerToClientOpCode.M2C_BlockUpdate, new M2CBlockUpdateReply { AreaId = area });
-        Assert.Equal(82, flow.Map.CurrentAreaId);
+        // The camera looks at the castle: the server is asked for its area and answers with the area
+        // and the units the world file has in it, each made from the unit pool's templates, with its HUD.
+        UIFramework.UISystem.LookAtPosOnNowScene(new Vector3(600f, 0f, 600f), true, true);
+        Assert.True(flow.Until(() => flow.Map.CurrentAreaId == 5 + 5 * 40 && flow.Entry.UnitRoot.GetUnit(31) != null));
+        Assert.IsType<CastleUnit>(flow.Entry.UnitRoot.GetUnit(1));
+        Assert.IsType<CastleUnit>(flow.Entry.UnitRoot.GetUnit(2));
+        Assert.IsType<TroopUnit>(flow.Entry.UnitRoot.GetUnit(12));
+        var troop = Assert.IsType<TroopUnit>(flow.Entry.UnitRoot.GetUnit(11));
+        Assert.True(flow.Until(() => Object.FindObjectsOfType<TroopHUD>(true).Any(h => h.GetData()?.Id == 11)));
 
-        // The area's troop of the player: made from the unit pool's template, with its HUD.
-        flow.Arrive(MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = area, Troop = Troop(2001, 42, 310, 290) });
-        var troop = Assert.IsType<TroopUnit>(flow.Entry.UnitRoot.GetUnit(2001));
-        System.Threading.Thread.Sleep(120);
-        Assert.True(StandInEngine.RunUntil(() => Object.FindObjectsOfType<TroopHUD>(true).Any(h => h.GetData()?.Id == 2001), 50));
-
-        // A drag of the troop to bare ground sends the move; the server's march update moves it there.
-        flow.Drag(new Vector3(310f, 0f, 290f), new Vector3(330f, 0f, 290f));
-        var move = Assert.Single(flow.Sent<C2MTroopMove>(MapServerOpCode.C2MTroopMove));
-        Assert.Equal((2001UL, 330f, 290f), (move.EntitySerial, Mathf.Round(move.TargetX), Mathf.Round(move.TargetZ)));
-        var march = new MovingStateData { Serial = 2001, Active = true, Speed = 0f, Progress = 10f, CurPos = new MapPosition { X = 310, Y = 290 } };
-        march.Paths.Add(new PathPosition { X = 310, Y = 290 });
-        march.Paths.Add(new PathPosition { X = 330, Y = 290 });
-        flow.Arrive(MapServerToClientOpCode.M2C_ENTITY_MOVING_STATE, march);
-        Assert.Equal(new Vector3(320f, 0.1f, 290f), troop.Transform.position);
-        Assert.Equal(UnitStateType.Move, troop.Info.State);
+        // A drag of the player's troop to bare ground sends the move; the server's answer sets it
+        // marching, and at the end of the march (20 at 10 a second) it stands there.
+        flow.Drag(new Vector3(630f, 0f, 610f), new Vector3(650f, 0f, 610f));
+        Assert.True(flow.Until(() => troop.Info.State == UnitStateType.Move));
+        Assert.True(flow.Until(() => troop.Info.State != UnitStateType.Move, 5000));
+        Assert.Equal((650f, 610f), (Mathf.Round(troop.Transform.position.x), Mathf.Round(troop.Transform.position.z)));
     }
 
     // The script side's senders (ILNetSystem), as NetSystem reaches them by name: each call is kept.
     public class ScriptNet
     {
         public static readonly List<string> Calls = new List<string>();
-        public static void C2MEnterMap(bool fromEntry) => Calls.Add("C2MEnterMap " + fromEntry);
+        public static void C2MEnterMap(bool fromEntry)
+        {
+            Calls.Add("C2MEnterMap " + fromEntry);
+            NetSystem.Send(MapServerOpCode.C2M_EnterMap, new EmptyMessage());
+        }
     }
 
-    // The client after login at the login scene: the systems the map rests on (MapTests) kept across scene
+    // The script side's module query for the world file's character (100001), in no guild or country.
+    public class Player
+    {
+        public ulong CharacterID() => 100001;
+        public uint GetCastleLookSkinId() => 1;
+        public uint GetMainHallLv() => 1;
+        public uint GuildId() => 0;
+        public uint CountryId() => 0;
+        public bool IsMine(ulong id) => id == 100001;
+        public bool IsGuildLeaderId(ulong id) => false;
+    }
+
+    // The server stand-in on two free loopback ports with the world file, and the client logged in on
+    // its map server as the world file's character, at the login scene: the systems the map rests on (MapTests) kept across scene
     // loads as BRASANOMain keeps them, the scene system with the chat step as ClientSystemBase registers
     // it, NetSystem's module manager with the map and entity modules attached to the map server
     // connection, the script's net events booked, the world HUD manager and text manager set up after
@@ -72,6 +77,7 @@ public class MapFlowTests
     // and the map entry's parts, the scene setting and the HUD setting handed to the loader.
     sealed class Flow : System.IDisposable
     {
+        readonly Server.StandIn _servers;
         static readonly BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
         readonly List<BuiltInAsset> _added = new List<BuiltInAsset>();
         readonly ClientSystemBase _system;
@@ -86,6 +92,10 @@ public class MapFlowTests
         {
             StandInEngine.Init();
             ScriptNet.Calls.Clear();
+            var world = Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(StandInEngine.ProjectRoot, "stubs/Server/world.json")));
+            world["servers"][0]["port"] = FreePort();
+            world["login"]["port"] = FreePort();
+            _servers = Server.StandIn.Start(new Server.World(world));
             var net = WorldMap.StartMapSystems(("ILNetSystem", typeof(ScriptNet)));
             _system = Object.FindObjectOfType<ClientSystemBase>();
             Object.DontDestroyOnLoad(_system.gameObject);
@@ -122,7 +132,31 @@ public class MapFlowTests
             Assert.True(StandInEngine.RunUntil(() => loaded, 20));
             Object.DontDestroyOnLoad(WorldTextManager.Instance.gameObject);
             _system.AddSubSystem<UnitInfoSystem>();
-            UnitInfoSystem.SetPlayerInfo(42);
+            UnitInfoSystem.SetPlayerInfo(100001);
+            FormSystem.Table.SoldierTable.Rows.Add(new GameEngine.Data.Client.Soldier { Id = 1, HumanModel = "soldier_01" });
+            FormSystem.Table.SoldierTable.InitMap();
+            // The table rows the world file's units read: the resource field's radius and kind, the
+            // monster's army and hero, the castle skin (whose model, as the building display pool
+            // holds it once made, is put in the pool for each castle, as HudTests does).
+            FormSystem.Table.CommonSettingsTable.Rows.Add(new GameEngine.Data.Client.CommonSettings { Id = 108, Value = 3f });
+            FormSystem.Table.CommonSettingsTable.InitMap();
+            FormSystem.Table.SpawnResTable.Rows.Add(new GameEngine.Data.Client.SpawnRes { Id = 1, Level = 1 });
+            FormSystem.Table.SpawnResTable.InitMap();
+            FormSystem.Table.ArmyTable.Rows.Add(new GameEngine.Data.Client.Army { Id = 1 });
+            FormSystem.Table.ArmyTable.InitMap();
+            FormSystem.Table.HeroTable.Rows.Add(new GameEngine.Data.Client.Hero { Id = 1, Energy = 100 });
+            FormSystem.Table.HeroTable.InitMap();
+            FormSystem.Table.CitySkinTable.Rows.Add(new GameEngine.Data.Client.CitySkinRow { Id = 1, SkinPhase = { "castle_1" } });
+            FormSystem.Table.CitySkinTable.InitMap();
+            for (int i = 0; i < 2; i++)
+            {
+                var model = new GameObject("castle_1", typeof(HLODElement)).AddComponent<BuildingDisplayElement>();
+                var look = new BuildingDisplayData("castle_1");
+                look.climateDecorateList.Add(new ClimateDecorateData(Main.Game.Common.CommonDefine.MapEditDef.ClimateType.GrassLand));
+                model.SetBuildingDisplayData(look);
+                RenderSystem.RecycleBuildingDisplayElement(model);
+            }
+            Object.DontDestroyOnLoad(GameObject.Find("RecycleBuildingElement"));
             FormSystem.Table.SoldierShowTable.Rows.Add(new GameEngine.Data.Client.SoldierShowRule { TroopsMin = 0, TroopsMax = 100000, SoldierShow = 10 });
             FormSystem.Table.SoldierShowTable.InitMap();
 
@@ -139,9 +173,15 @@ public class MapFlowTests
             using (var dll = System.IO.File.OpenRead(System.IO.Path.Combine(StandInEngine.ProjectRoot, HotFixSystem.DLL_PATH)))
                 domain.LoadAssembly(dll);
             domain.LoadedTypes["ILNetSystem"] = domain.GetType(typeof(ScriptNet));
-            domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(SignedInPlayer));
+            domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(Player));
+            new ModuleQueryAdapter(null).SetILModuleQuery(new Player());
             HotFixSystem.Invoke("ILScript.NetIntrface.NetInterfaceInit", "BookNetEvents", null);
             _connector = ((NetSystemImp)typeof(NetSystem).GetField("_instance", Hidden).GetValue(null))._ServerList[0];
+            _connector.DoConnect("127.0.0.1", _servers.Map.EndPoint.Port);
+            M2CPlayerLogin login = null;
+            Assert.True(Until(() => _connector.IsReady));
+            NetSystem.SendRequest<M2CPlayerLogin>(MapServerOpCode.C2M_PlayerLogin, new C2MPlayerLogin { LoginType = C2MPlayerLogin.Types.LoginType.CharacterId, CharacterId = 100001, MapId = 1 }, reply => login = reply);
+            Assert.True(Until(() => login != null));
 
             var scenes = (SceneSystem)_system.AddSubSystem<SceneSystem>();
             scenes.RegisterSceneComponentProcessor(new ChatSceneProcessor());
@@ -149,36 +189,15 @@ public class MapFlowTests
             StandInEngine.RunFrames(4);
         }
 
-        // A map server message as the connection hands it on: [rpc id][error code 0][protobuf body].
-        public void Arrive(MapServerToClientOpCode opCode, Google.Protobuf.IMessage message)
+        // Runs frames (a millisecond apart, for the network threads) until the condition holds, at most the time given.
+        public bool Until(System.Func<bool> condition, int milliseconds = 2000)
         {
-            var packet = new Packet((ushort)opCode);
-            packet.Write(0);
-            packet.Write(0);
-            packet.Write(message);
-            var frame = packet.ToArray().ToArray();
-            typeof(ServerConnector).GetMethod("HandleReceivedPacket", Hidden).Invoke(_connector, new object[] { new Packet(frame, 0, frame.Length) });
-        }
-
-        // The requests of the opcode given that the map server link has queued since the last look.
-        public List<T> Sent<T>(MapServerOpCode opCode) where T : Google.Protobuf.IMessage, new()
-        {
-            var sent = (Queue<Packet>)typeof(ConnectorBase<ServerConnectorType>).GetField("_sendPackets", Hidden).GetValue(_connector);
-            var found = new List<T>();
-            lock (sent)
+            var clock = System.Diagnostics.Stopwatch.StartNew();
+            return StandInEngine.RunUntil(() =>
             {
-                foreach (var queued in sent)
-                {
-                    var frame = queued.ToArray().ToArray();
-                    var packet = new Packet(frame, 0, frame.Length);
-                    if (packet.Opcode != (ushort)opCode)
-                        continue;
-                    packet.ReadInt32();
-                    found.Add(packet.ReadMessage<T>());
-                }
-                sent.Clear();
-            }
-            return found;
+                System.Threading.Thread.Sleep(1);
+                return condition() || clock.ElapsedMilliseconds > milliseconds;
+            }, 100000) && condition();
         }
 
         // A finger set down over one ground point, moved in steps to the screen point over the other, lifted.
@@ -195,9 +214,20 @@ public class MapFlowTests
             StandInEngine.RunFrames(3);
         }
 
+        static int FreePort()
+        {
+            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            port.Start();
+            int free = ((System.Net.IPEndPoint)port.LocalEndpoint).Port;
+            port.Stop();
+            return free;
+        }
+
         public void Dispose()
         {
             Input.SetTouches();
+            _connector.DoDisconnect(false);
+            _servers.Dispose();
             var entry = Entry;
             if (entry != null)
             {

@@ -30,6 +30,7 @@ namespace Server
         private void RegisterParts()
         {
             LoginHandlers.Register(Login, Map);
+            MapHandlers.Register(Map);
         }
 
         public void Dispose()
