@@ -9,6 +9,7 @@ namespace ILScript.NetIntrface
         {
             LoginNetInterface.Book();
             SceneNetInterface.Book();
+            MapNetInterface.Book();
         }
     }
 }
