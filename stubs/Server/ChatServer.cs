@@ -1,0 +1,399 @@
+// Stand-in for the chat server (TCP, the Packet framing of Telveza.BaseServer.Net): the chat login,
+// the room and player lists, room history from the world file's "chat" rooms, a sent message
+// stamped and delivered to the room's logged-in clients (the sender included), a private message
+// to the named player and the sender, heartbeats. Each request is logged in one line. Plain: no
+// friends, blocks, groups made or translations (answered with empty lists or logged only).
+// With it, the map server's chat answers from the same world key: where the chat server is
+// (30100), the player's chat room rows (M2C_Data_ChatRoom) and the players' profiles (30102).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Game.Protobuf.Types;
+using Google.Protobuf;
+using Google.Protobuf.WellKnownTypes;
+using Main.Game.Shared.OpCode;
+using Newtonsoft.Json;
+using Telveza.BaseServer.Net;
+using RoomType = Game.Protobuf.Types.RoomBaseData.Types.RoomType;
+
+namespace Server
+{
+    /// <summary>The world file's "chat" key: where the chat server listens and its rooms.</summary>
+    public class ChatWorld
+    {
+        public string host = "127.0.0.1";
+        public int port;
+        public int chatId = 1;
+        public List<ChatWorldRoom> rooms = new List<ChatWorldRoom>();
+        /// <summary>The players chat names: their profiles, and a private room row for each other one.</summary>
+        public List<ChatWorldPlayer> players = new List<ChatWorldPlayer>();
+    }
+
+    public class ChatWorldPlayer
+    {
+        public uint id;
+        public string name = "";
+        public uint country;
+        public uint guild;
+        public string guildName = "";
+    }
+
+    public class ChatWorldRoom
+    {
+        public RoomType type;
+        public uint id;
+        public string title = "";
+        public uint owner;
+        /// <summary>Who gets the room's messages (country, guild and group rooms); everyone for the world room.</summary>
+        public List<uint> members = new List<uint>();
+        public List<ChatWorldMessage> messages = new List<ChatWorldMessage>();
+    }
+
+    public class ChatWorldMessage
+    {
+        public ulong id;
+        public uint sender;
+        public string text = "";
+        public DateTime time;
+    }
+
+    public sealed class ChatServer : IDisposable
+    {
+        /// <summary>Messages in one history page: the client asks for the page before when it gets fewer.</summary>
+        public const int PageSize = 20;
+
+        readonly ChatWorld _world;
+        readonly TcpListener _listener;
+        readonly List<Client> _clients = new List<Client>();
+        /// <summary>Every message kept, the world file's first, each with its room as it was sent.</summary>
+        readonly List<ChatMessage> _messages = new List<ChatMessage>();
+        readonly Action<string> _log;
+        ulong _lastId;
+
+        sealed class Client
+        {
+            public Socket Socket;
+            public uint PlayerId;
+        }
+
+        public ChatServer(ChatWorld world, Action<string> log = null, int port = -1)
+        {
+            _world = world;
+            _log = log ?? Console.WriteLine;
+            foreach (var room in world.rooms)
+            {
+                foreach (var m in room.messages)
+                    _messages.Add(new ChatMessage
+                    {
+                        Id = m.id,
+                        Room = new RoomBaseData { Type = room.type, Id = room.id },
+                        Sender = new PlayerBaseData { Id = m.sender },
+                        Msg = new MessageInfo { Type = MessageInfo.Types.MsgType.Text, Content = m.text, Time = Timestamp.FromDateTime(m.time.ToUniversalTime()) },
+                    });
+            }
+            _lastId = _messages.Count == 0 ? 0 : _messages.Max(m => m.Id);
+            _listener = new TcpListener(IPAddress.Parse(world.host), port < 0 ? world.port : port);
+        }
+
+        /// <summary>The port listened on (the world file's, or the one the system gave for port 0).</summary>
+        public int Port => ((IPEndPoint)_listener.LocalEndpoint).Port;
+
+        public void Start()
+        {
+            _listener.Start();
+            new Thread(AcceptLoop) { IsBackground = true, Name = "chat accept" }.Start();
+            _log($"chat server on {_world.host}:{Port}");
+        }
+
+        public void Dispose()
+        {
+            _listener.Stop();
+            lock (_clients)
+            {
+                foreach (var c in _clients)
+                    c.Socket.Dispose();
+                _clients.Clear();
+            }
+        }
+
+        void AcceptLoop()
+        {
+            while (true)
+            {
+                Socket socket;
+                try { socket = _listener.AcceptSocket(); }
+                catch (Exception) { return; }
+                var client = new Client { Socket = socket };
+                lock (_clients)
+                    _clients.Add(client);
+                new Thread(() => ReadLoop(client)) { IsBackground = true, Name = "chat client" }.Start();
+            }
+        }
+
+        void ReadLoop(Client client)
+        {
+            try
+            {
+                using var stream = new NetworkStream(client.Socket);
+                while (true)
+                {
+                    var head = ReadExactly(stream, 2);
+                    if (head == null)
+                        break;
+                    int size = BitConverter.ToUInt16(head, 0);
+                    byte[] frame;
+                    if ((size & 0x8000) != 0)
+                    {
+                        var low = ReadExactly(stream, 2);
+                        if (low == null)
+                            break;
+                        size = ((size & 0x7FFF) << 16) | BitConverter.ToUInt16(low, 0);
+                        frame = Concat(head, low, ReadExactly(stream, size));
+                    }
+                    else
+                    {
+                        frame = Concat(head, ReadExactly(stream, size));
+                    }
+                    Handle(client, new Packet(frame));
+                }
+            }
+            catch (Exception e) when (e is IOException || e is SocketException || e is ObjectDisposedException)
+            {
+            }
+            finally
+            {
+                lock (_clients)
+                    _clients.Remove(client);
+                client.Socket.Dispose();
+                if (client.PlayerId != 0)
+                    _log($"chat: player {client.PlayerId} left");
+            }
+        }
+
+        static byte[] ReadExactly(Stream stream, int count)
+        {
+            var buffer = new byte[count];
+            for (int read = 0; read < count;)
+            {
+                int n = stream.Read(buffer, read, count - read);
+                if (n == 0)
+                    return null;
+                read += n;
+            }
+            return buffer;
+        }
+
+        static byte[] Concat(params byte[][] parts)
+        {
+            if (parts.Any(p => p == null))
+                throw new IOException("connection closed mid-frame");
+            return parts.SelectMany(p => p).ToArray();
+        }
+
+        void Handle(Client client, Packet packet)
+        {
+            var opCode = (ChatServerOpCode)packet.Opcode;
+            if (opCode == ChatServerOpCode.HeartBeat)
+            {
+                Send(client, (ushort)ChatServerOpCode.HeartBeat, null);
+                return;
+            }
+            packet.ReadInt32(); // rpc id: the chat server answers by opcode
+            lock (_messages)
+            {
+                switch (opCode)
+                {
+                    case ChatServerOpCode.Login:
+                        Login(client, packet.ReadMessage<SubmitPlayerData>());
+                        break;
+                    case ChatServerOpCode.InquireRoomList:
+                        var rooms = new ChatRoomList();
+                        rooms.Rooms.AddRange(_world.rooms.Where(r => r.type == RoomType.Group && r.members.Contains(client.PlayerId)).Select(Info));
+                        _log($"chat: player {client.PlayerId} room list: {rooms.Rooms.Count} group(s)");
+                        Send(client, (ushort)ChatServerToClientOpCode.RoomList, rooms);
+                        break;
+                    case ChatServerOpCode.InquireFriendInviteList:
+                    case ChatServerOpCode.InquireFriendList:
+                    case ChatServerOpCode.InquireBlacklist:
+                    case ChatServerOpCode.InquireHasSendInviteList:
+                        // The world file holds no friends: each player list is empty.
+                        var list = opCode - ChatServerOpCode.InquireFriendInviteList + ChatServerToClientOpCode.FriendInviteList;
+                        _log($"chat: player {client.PlayerId} {list}: empty");
+                        Send(client, (ushort)list, new ChatList());
+                        break;
+                    case ChatServerOpCode.InquireUnreadPrivateList:
+                        UnreadPrivates(client, packet.ReadMessage<InquireTime>());
+                        break;
+                    case ChatServerOpCode.InquireMessageHistory:
+                        foreach (var inquiry in packet.ReadMessage<InquireChatMsgs>().InquireChatMsg)
+                            History(client, inquiry);
+                        break;
+                    case ChatServerOpCode.SendMessage:
+                        Deliver(client, packet.ReadMessage<ChatMessage>());
+                        break;
+                    default:
+                        _log($"chat: player {client.PlayerId} {opCode}: not served");
+                        break;
+                }
+            }
+        }
+
+        void Login(Client client, SubmitPlayerData data)
+        {
+            client.PlayerId = data.BaseData?.Id ?? 0;
+            _log($"chat login: player {client.PlayerId} (chat {data.ChatId}, {data.Type})");
+            Send(client, (ushort)ChatServerToClientOpCode.LoginResponse, new LoginResponse { Result = 0 });
+        }
+
+        static RoomInfo Info(ChatWorldRoom room)
+        {
+            var info = new RoomInfo { BaseData = new RoomBaseData { Type = room.type, Id = room.id }, Title = room.title, Owner = room.owner };
+            info.Members.AddRange(room.members);
+            return info;
+        }
+
+        /// <summary>Whether a kept message belongs to the room a player asks about (a private room is keyed by the other player).</summary>
+        static bool InRoom(ChatMessage m, RoomBaseData room, uint player)
+        {
+            if (room.Type != RoomType.Private)
+                return m.Room.Type == room.Type && m.Room.Id == room.Id;
+            return m.Room.Type == RoomType.Private &&
+                   (m.Sender.Id == player && m.Room.Id == room.Id || m.Sender.Id == room.Id && m.Room.Id == player);
+        }
+
+        void UnreadPrivates(Client client, InquireTime since)
+        {
+            var players = new ChatPlayerList();
+            players.Players.AddRange(_messages.Where(m => m.Room.Type == RoomType.Private && m.Room.Id == client.PlayerId && m.Msg.Time > since.Time)
+                .Select(m => m.Sender.Id).Distinct());
+            _log($"chat: player {client.PlayerId} unread private list since {since.Time}: {players.Players.Count}");
+            Send(client, (ushort)ChatServerToClientOpCode.UnreadPrivateList, players);
+        }
+
+        /// <summary>One page of a room's history: the newest before the time, or the oldest after it.</summary>
+        void History(Client client, InquireChatMsg inquiry)
+        {
+            var time = inquiry.InquireTime?.Time ?? new Timestamp();
+            var inRoom = _messages.Where(m => InRoom(m, inquiry.Room, client.PlayerId));
+            var page = inquiry.Act == InquireChatMsg.Types.InquireAction.Before
+                ? inRoom.Where(m => m.Msg.Time < time).OrderByDescending(m => m.Id).Take(PageSize).OrderBy(m => m.Id)
+                : inRoom.Where(m => m.Msg.Time > time).OrderBy(m => m.Id).Take(PageSize);
+            var reply = new ChatMsgList { Room = inquiry.Room };
+            reply.List.AddRange(page);
+            _log($"chat: player {client.PlayerId} history {inquiry.Room.Type} {inquiry.Room.Id} {inquiry.Act} {time}: {reply.List.Count}");
+            Send(client, (ushort)ChatServerToClientOpCode.MessageHistory, reply);
+        }
+
+        /// <summary>
+        /// Stamps a sent message (next id, now, the logged-in sender) and delivers it to every logged-in
+        /// client of its room, the sender included; a private message goes to the named player and the
+        /// sender. A room the world file does not have is refused with RoomIdErr.
+        /// </summary>
+        void Deliver(Client client, ChatMessage message)
+        {
+            var room = message.Room;
+            var worldRoom = _world.rooms.FirstOrDefault(r => r.type == room.Type && r.id == room.Id);
+            if (room.Type != RoomType.Private && worldRoom == null)
+            {
+                _log($"chat: player {client.PlayerId} sent to unknown room {room.Type} {room.Id}");
+                Send(client, (ushort)ChatServerToClientOpCode.ErrorMessage, new ErrorMessage { Type = ErrorMessage.Types.ErrorType.RoomIdErr });
+                return;
+            }
+            message.Id = ++_lastId;
+            message.Sender = new PlayerBaseData { Id = client.PlayerId };
+            message.Msg.Time = Timestamp.FromDateTime(DateTime.UtcNow);
+            _messages.Add(message);
+
+            List<Client> to;
+            lock (_clients)
+            {
+                to = _clients.Where(c => c.PlayerId != 0 && (c == client || c.PlayerId == client.PlayerId ||
+                    (room.Type == RoomType.Private ? c.PlayerId == room.Id : room.Type == RoomType.World || worldRoom.members.Contains(c.PlayerId)))).ToList();
+            }
+            _log($"chat: player {client.PlayerId} -> {room.Type} {room.Id}: message {message.Id} to {to.Count} client(s)");
+            foreach (var c in to)
+                Send(c, (ushort)ChatServerToClientOpCode.ChatMessage, message);
+        }
+
+        /// <summary>The map server's answer to C2M_ChatInfoRequest: this server's address and the player's login.</summary>
+        public PlayerChatInfo ChatInfo(uint playerId)
+        {
+            _log($"map: player {playerId} chat info: {_world.host}:{Port}");
+            return new PlayerChatInfo { Id = playerId, ChatId = _world.chatId, ChatIp = _world.host, ChatPort = Port, Token = "" };
+        }
+
+        /// <summary>
+        /// The map server's M2C_Data_ChatRoom first sync for a player: a row (reminder on, nothing read)
+        /// for each room the client opens: the world room, the player's country and guild rooms, the
+        /// groups the player is in and a private room with each other player the world file names.
+        /// </summary>
+        public Packet ChatRoomRows(uint playerId)
+        {
+            var me = _world.players.FirstOrDefault(p => p.id == playerId) ?? new ChatWorldPlayer { id = playerId };
+            var rooms = new List<(RoomType, uint)> { (RoomType.World, 0), (RoomType.Country, me.country) };
+            if (me.guild != 0)
+                rooms.Add((RoomType.Guild, me.guild));
+            rooms.AddRange(_world.rooms.Where(r => r.type == RoomType.Group && r.members.Contains(playerId)).Select(r => (r.type, r.id)));
+            rooms.AddRange(_world.players.Where(p => p.id != playerId).Select(p => (RoomType.Private, p.id)));
+            var packet = new Packet((ushort)MapServerToClientOpCode.M2C_Data_ChatRoom);
+            packet.Write((byte)1);
+            packet.Write((ushort)0);
+            packet.Write((byte)0);
+            packet.Write((ushort)rooms.Count);
+            for (int i = 0; i < rooms.Count; i++)
+            {
+                packet.Write((uint)(i + 1));
+                packet.Write((uint)rooms[i].Item1);
+                packet.Write(rooms[i].Item2);
+                packet.Write((byte)1);
+                packet.Write(0UL);
+                packet.Write((byte)0);
+            }
+            _log($"map: player {playerId} chat rooms: {rooms.Count}");
+            return packet;
+        }
+
+        /// <summary>The map server's answer to C2M_QueryPlayerProfile: each asked player the world file names, else Failed.</summary>
+        public M2CQueryPlayerProfiles Profiles(C2MQueryPlayerProfiles query)
+        {
+            var reply = new M2CQueryPlayerProfiles();
+            foreach (var asked in query.QueryPlayerProfiles)
+            {
+                var p = _world.players.FirstOrDefault(x => x.id == asked.CharacterId);
+                reply.QueryPlayerProfiles.Add(p == null
+                    ? new M2CQueryPlayerProfile { CharacterId = asked.CharacterId, Ack = M2CQueryPlayerProfile.Types.AckType.Failed }
+                    : new M2CQueryPlayerProfile { CharacterId = p.id, Name = p.name, CountryId = p.country, GuildId = p.guild, GuildName = p.guildName, Timestamp = Timestamp.FromDateTime(DateTime.UtcNow) });
+            }
+            _log($"map: profiles of {string.Join(",", query.QueryPlayerProfiles.Select(q => q.CharacterId))}");
+            return reply;
+        }
+
+        /// <summary>A down packet as the client reads a booked reply: rpc id, error id, the message.</summary>
+        public static Packet Reply(ushort opCode, IMessage message)
+        {
+            var packet = new Packet(opCode);
+            packet.Write(-1);
+            packet.Write(0);
+            if (message != null)
+                packet.Write(message);
+            return packet;
+        }
+
+        void Send(Client client, ushort opCode, IMessage message)
+        {
+            var bytes = Reply(opCode, message).ToArray();
+            try
+            {
+                lock (client)
+                    client.Socket.Send(bytes.Array, bytes.Offset, bytes.Count, SocketFlags.None);
+            }
+            catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using ClientSystem;
+using Game.Chat;
+using Game.Module;
+using Game.Protobuf.Types;
+using Google.Protobuf;
+using ILScript.NetIntrface;
+using ILScript.UI;
+using Main.Game.Shared.OpCode;
+using Server;
+using Telveza.BaseServer.Net;
+using UIFramework;
+using Unity.UIWidgets.widgets;
+using UnityEngine;
+using Xunit;
+using static MapTests;
+using RoomType = Game.Protobuf.Types.RoomBaseData.Types.RoomType;
+
+public class ChatFlowTests
+{
+    const uint Me = 42, Ann = 31;
+    const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+    static readonly DateTime T0 = new DateTime(2026, 12, 13, 8, 0, 0, DateTimeKind.Utc);
+
+    // The world file's chat key: the world room with Ann's two lines, the country room of Me's country (0) and
+    // the Raid group of Me and Ann.
+    static ChatWorld World() => new ChatWorld
+    {
+        rooms =
+        {
+            new ChatWorldRoom { type = RoomType.World, messages = { new ChatWorldMessage { id = 1, sender = Ann, text = "hello world", time = T0 }, new ChatWorldMessage { id = 2, sender = Ann, text = "anyone?", time = T0.AddMinutes(1) } } },
+            new ChatWorldRoom { type = RoomType.Group, id = 501, title = "Raid", owner = Ann, members = { Ann, Me } },
+        },
+        players = { new ChatWorldPlayer { id = Me, name = "Me" }, new ChatWorldPlayer { id = Ann, name = "Ann" } },
+    };
+
+    public class Player
+    {
+        public ulong CharacterID() => Me;
+        public string CharacterName() => "Me";
+        public uint GetMainHallLv() => 5;
+        public uint CountryId() => 0;
+        public uint GuildId() => 0;
+        public string GuildName() => "";
+        public int GetMemberJob(uint memberId) => 0;
+        public bool IsMine(ulong id) => id == Me;
+        public bool HaveGuild() => false;
+        public uint AvatarIconId() => 0;
+        public uint AvatarFrameId() => 0;
+        public uint CurCharacterTitleId() => 0;
+        public uint GetEmpirePosition() => 0;
+        public uint GetCountryPosition() => 0;
+    }
+
+    /// <summary>
+    /// The client after login as far as chat goes: the client systems (MapTests) with the script part's chat
+    /// booking and chat panel classes, the login and net systems, the chat room module fed by the map server,
+    /// the map connector linked to a socket the test answers on as the map server (the chat info, the room
+    /// rows and the profiles), the chat server stand-in in-process, and the chat panel window opened as at
+    /// city entry.
+    /// </summary>
+    sealed class Client
+    {
+        public ChatServer Server;
+        public Socket Map;
+        public readonly List<string> ServerLog = new List<string>();
+        public ChatMainPanel Panel => UnityEngine.Object.FindObjectOfType<ChatMainPanel>();
+
+        public IEnumerable<Widget> Shown() => Panel.rootElement.descendants().Select(e => e.widget);
+
+        public void ToMap(Packet packet)
+        {
+            var bytes = packet.ToArray();
+            Map.Send(bytes.Array, bytes.Offset, bytes.Count, SocketFlags.None);
+        }
+
+        /// <summary>Runs frames until done, answering as the map server meanwhile (profiles, heartbeats).</summary>
+        public bool Until(Func<bool> done) => NetTests.Pump(() =>
+        {
+            while (Map.Available >= 2)
+            {
+                var request = NetTests.ReadFrame(Map);
+                if (request.Opcode == (ushort)MapServerOpCode.C2M_HeartBeat)
+                    ToMap(ChatServer.Reply(request.Opcode, null));
+                else if (request.Opcode == (ushort)MapServerOpCode.C2M_QueryPlayerProfile)
+                {
+                    request.ReadInt32();
+                    ToMap(ChatServer.Reply((ushort)MapServerToClientOpCode.M2C_QueryPlayerProfile, Server.Profiles(request.ReadMessage<C2MQueryPlayerProfiles>())));
+                }
+            }
+            return done();
+        });
+
+        public bool Logged(string text)
+        {
+            lock (ServerLog)
+                return ServerLog.Any(l => l.Contains(text));
+        }
+    }
+
+    static void InChat(Action<Client> body)
+    {
+        StandInEngine.Init();
+        var system = WorldMap.StartClientSystems(("ILScript.NetIntrface.NetInterfaceInit", typeof(NetInterfaceInit)), ("ILScript.UI.WndForm_ChatPanel", typeof(WndForm_ChatPanel)));
+        var added = new List<BuiltInAsset>();
+        var client = new Client();
+        // The signed-in player as the script part's module query tells it.
+        var domain = (ILRuntime.Runtime.Enviorment.AppDomain)typeof(HotFixSystem).GetField("appdomain", Hidden).GetValue(null);
+        domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(Player));
+        new ModuleQueryAdapter(null).SetILModuleQuery(new Player());
+        var mapListener = new TcpListener(IPAddress.Loopback, 0);
+        try
+        {
+            var settings = FormSystem.Table.CommonSettingsTable;
+            foreach (var (id, value) in new[] { (308, 20f), (313, 500f), (314, 20f) })
+                settings.Rows.Add(new GameEngine.Data.Client.CommonSettings { Id = id, Value = value });
+            settings.InitMap();
+            FormSystem.Table.ContentSensitiveTable.Init();
+            var config = system.GetSubSystem<GameConfigImpl>();
+            config.GetType().GetProperty("ServerSetting").SetValue(config, ScriptableObject.CreateInstance<ServerConnectorSetting>());
+            if (GameObject.Find("UIPerformanceManager") == null) UIPerformanceManager.Init();
+            system.AddSubSystem<PerformanceSystem>();
+            system.AddSubSystem<SafeAreaManager>();
+            Assert.True(StandInEngine.RunUntil(() => UISystem.IsReady, 100));
+            CityTests.City.AddBuiltins(added, "Assets/Res/UI/WndForm/WndForm_ChatPanel.prefab");
+
+            system.AddSubSystem<LoginSystem>();
+            var net = (NetSystem)system.AddSubSystem<NetSystem>();
+            typeof(NetSystem).GetField("_instance", Hidden).SetValue(null, new NetSystemImp());
+            var modules = ChatTests.ManagerOf(ModuleType.ChatRoomModule, m => new ChatRoomModule(m, net), out _);
+            typeof(NetSystem).GetField("_moduleManager", Hidden).SetValue(null, modules);
+            new ModuleQueryAdapter(modules);
+
+            client.Server = new ChatServer(World(), line => { lock (client.ServerLog) client.ServerLog.Add(line); }, 0);
+            client.Server.Start();
+            mapListener.Start();
+            NetSystem.Connect(ServerConnectorType.MapServer, "127.0.0.1", ((IPEndPoint)mapListener.LocalEndpoint).Port);
+            Assert.True(NetTests.Pump(() => mapListener.Pending()));
+            client.Map = mapListener.AcceptSocket();
+            Assert.True(NetTests.Pump(() => NetSystem.IsConnected(ServerConnectorType.MapServer)));
+
+            UISystem.LoadWnd("WndForm_ChatPanel", true);
+            Assert.True(StandInEngine.RunUntil(() => UISystem.WndExist("WndForm_ChatPanel"), 100));
+            body(client);
+        }
+        finally
+        {
+            client.Server?.Dispose();
+            client.Map?.Dispose();
+            mapListener.Stop();
+            NetSystem.Release();
+            typeof(NetSystem).GetField("_instance", Hidden).SetValue(null, null);
+            typeof(NetSystem).GetField("_moduleManager", Hidden).SetValue(null, null);
+            var chat = UnityEngine.Object.FindObjectOfType<ChatNetManager>();
+            if (chat != null)
+            {
+                ChatNetManager.Clear();
+                UnityEngine.Object.DestroyImmediate(chat.gameObject);
+            }
+            WorldMap.StopClientSystems();
+            CityTests.City.RemoveBuiltins(added);
+        }
+    }
+
+    // What the panel shows: each message line's text and server id (0 while only the local copy is shown).
+    static List<(string, ulong)> Lines(Client client) =>
+        client.Shown().OfType<ChatMsgTextWidget>().Select(w => (w.Msg, w.msgId)).ToList();
+
+    [Fact]
+    public void AfterLoginThePanelShowsTheRoomHistoryAndALineTypedInItComesBackFromTheChatServer() => InChat(client =>
+    {
+        // The map server's answers after login: the player's chat room rows, then where the chat server is.
+        client.ToMap(client.Server.ChatRoomRows(Me));
+        client.ToMap(ChatServer.Reply((ushort)MapServerToClientOpCode.M2C_ChatInfoResponse, client.Server.ChatInfo(Me)));
+        Assert.True(client.Until(() => client.Logged("chat login: player 42")));
+        // The world room's history (the world file's two lines) shows once Ann's profile has come.
+        Assert.True(client.Until(() => Lines(client).Count == 2));
+        Assert.Equal(new[] { ("anyone?", 2ul), ("hello world", 1ul) }, Lines(client));
+
+        // Tapping the input field opens the editor; the typed line goes out on the send key.
+        var field = client.Panel.rootElement.descendants().First(e => e.widget is GestureDetector && e.children.SingleOrDefault()?.widget is Container c && c.child is Text);
+        ((GestureDetector)field.widget).onTap();
+        Assert.True(client.Until(() => client.Shown().OfType<EditableText>().Any()));
+        var editor = client.Shown().OfType<EditableText>().Single();
+        editor.controller.text = "hi all";
+        editor.onEditingComplete();
+
+        // The chat server stamps it and sends it back into the world room, where the panel shows it under its id.
+        Assert.True(client.Until(() => Lines(client).Contains(("hi all", 3ul))));
+        Assert.True(client.Logged("chat: player 42 -> World 0: message 3 to 1 client(s)"));
+    });
+}
