@@ -194,4 +194,135 @@ public class ChatFlowTests
         Assert.True(client.Until(() => Lines(client).Contains(("hi all", 3ul))));
         Assert.True(client.Logged("chat: player 42 -> World 0: message 3 to 1 client(s)"));
     });
+
+    // A chat client on a plain socket, logged in to the stand-in as the player given.
+    sealed class Socketed : IDisposable
+    {
+        readonly Socket _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp) { ReceiveTimeout = 5000 };
+
+        public Socketed(ChatServer server, uint player)
+        {
+            _socket.Connect(IPAddress.Loopback, server.Port);
+            Send(ChatServerOpCode.Login, new SubmitPlayerData { BaseData = new PlayerBaseData { Id = player }, ChatId = 1 });
+            Assert.Equal(0, Next<LoginResponse>(ChatServerToClientOpCode.LoginResponse).Result);
+        }
+
+        public void Send(ChatServerOpCode opCode, IMessage message)
+        {
+            var bytes = HandlerHelper.Message2Packet((ushort)opCode, message).ToArray();
+            _socket.Send(bytes.Array, bytes.Offset, bytes.Count, SocketFlags.None);
+        }
+
+        public T Next<T>(ChatServerToClientOpCode opCode) where T : IMessage, new()
+        {
+            var frame = Frame();
+            Assert.Equal((ushort)opCode, frame.Opcode);
+            return frame.ReadMessage<T>();
+        }
+
+        Packet Frame()
+        {
+            var head = Read(2);
+            var frame = new Packet(head.Concat(Read(BitConverter.ToUInt16(head, 0))).ToArray());
+            Assert.Equal((-1, 0), (frame.ReadInt32(), frame.ReadInt32()));
+            return frame;
+        }
+
+        byte[] Read(int count)
+        {
+            var bytes = new byte[count];
+            for (int read = 0; read < count;)
+                read += _socket.Receive(bytes, read, count - read, SocketFlags.None);
+            return bytes;
+        }
+
+        /// <summary>Nothing came before the answer to a heartbeat sent now (the server answers in order).</summary>
+        public bool NothingCame()
+        {
+            var bytes = new Packet((ushort)ChatServerOpCode.HeartBeat).ToArray();
+            _socket.Send(bytes.Array, bytes.Offset, bytes.Count, SocketFlags.None);
+            return Frame().Opcode == (ushort)ChatServerOpCode.HeartBeat;
+        }
+
+        public void Dispose() => _socket.Dispose();
+    }
+
+    static ChatMessage Say(RoomType type, uint room, string text) =>
+        new ChatMessage { Room = new RoomBaseData { Type = type, Id = room }, Sender = new PlayerBaseData { Id = Me }, LocalTempId = 1, Msg = new MessageInfo { Content = text } };
+
+    static void WithServer(ChatWorld world, Action<ChatServer> body)
+    {
+        using var server = new ChatServer(world, _ => { }, 0);
+        server.Start();
+        body(server);
+    }
+
+    [Fact]
+    public void ARoomMessageGoesToTheRoomsMembersAndAPrivateOneToTheNamedPlayerEachWithTheSender() => WithServer(World(), server =>
+    {
+        const uint Bob = 32;
+        using var me = new Socketed(server, Me);
+        using var ann = new Socketed(server, Ann);
+        using var bob = new Socketed(server, Bob);
+
+        // Raid is Ann's and mine: both get the line, stamped with the next id and me as sender; Bob gets nothing.
+        me.Send(ChatServerOpCode.SendMessage, Say(RoomType.Group, 501, "raid at 8"));
+        var mine = me.Next<ChatMessage>(ChatServerToClientOpCode.ChatMessage);
+        Assert.Equal((3ul, Me, 1u, "raid at 8"), (mine.Id, mine.Sender.Id, mine.LocalTempId, mine.Msg.Content));
+        Assert.Equal(mine, ann.Next<ChatMessage>(ChatServerToClientOpCode.ChatMessage));
+        Assert.True(bob.NothingCame());
+
+        // A private line to Bob reaches him and me only, addressed to him; his unread list then names me.
+        me.Send(ChatServerOpCode.SendMessage, Say(RoomType.Private, Bob, "psst"));
+        var toBob = bob.Next<ChatMessage>(ChatServerToClientOpCode.ChatMessage);
+        Assert.Equal((4ul, RoomType.Private, Bob, "psst"), (toBob.Id, toBob.Room.Type, toBob.Room.Id, toBob.Msg.Content));
+        Assert.Equal(toBob, me.Next<ChatMessage>(ChatServerToClientOpCode.ChatMessage));
+        Assert.True(ann.NothingCame());
+        bob.Send(ChatServerOpCode.InquireUnreadPrivateList, new InquireTime { Time = Google.Protobuf.WellKnownTypes.Timestamp.FromDateTime(T0) });
+        Assert.Equal(new[] { Me }, bob.Next<ChatPlayerList>(ChatServerToClientOpCode.UnreadPrivateList).Players);
+    });
+
+    [Fact]
+    public void HistoryComesAPageAtATimeBeforeOrAfterTheAskedTimeAndAPrivateRoomHoldsOnlyItsTwoPlayersLines()
+    {
+        // 25 world lines a minute apart, and Ann's private line to me.
+        var world = World();
+        world.rooms[0].messages = Enumerable.Range(1, 25).Select(i => new ChatWorldMessage { id = (ulong)i, sender = Ann, text = "line " + i, time = T0.AddMinutes(i) }).ToList();
+        world.rooms.Add(new ChatWorldRoom { type = RoomType.Private, id = Me, messages = { new ChatWorldMessage { id = 26, sender = Ann, text = "just us", time = T0 } } });
+        WithServer(world, server =>
+        {
+            using var me = new Socketed(server, Me);
+            using var bob = new Socketed(server, 32);
+            List<ulong> Page(Socketed who, RoomType type, uint room, InquireChatMsg.Types.InquireAction act, DateTime time)
+            {
+                who.Send(ChatServerOpCode.InquireMessageHistory, new InquireChatMsgs { InquireChatMsg = { new InquireChatMsg
+                    { Act = act, Room = new RoomBaseData { Type = type, Id = room }, InquireTime = new InquireTime { Time = Google.Protobuf.WellKnownTypes.Timestamp.FromDateTime(time) } } } });
+                var page = who.Next<ChatMsgList>(ChatServerToClientOpCode.MessageHistory);
+                Assert.Equal((type, room), (page.Room.Type, page.Room.Id));
+                return page.List.Select(m => m.Id).ToList();
+            }
+            var before = InquireChatMsg.Types.InquireAction.Before;
+            // The newest 20 before now, the page before the oldest of those, and the 20 after the first line.
+            Assert.Equal(Enumerable.Range(6, 20).Select(i => (ulong)i), Page(me, RoomType.World, 0, before, DateTime.UtcNow));
+            Assert.Equal(Enumerable.Range(1, 5).Select(i => (ulong)i), Page(me, RoomType.World, 0, before, T0.AddMinutes(6)));
+            Assert.Equal(Enumerable.Range(2, 20).Select(i => (ulong)i), Page(me, RoomType.World, 0, InquireChatMsg.Types.InquireAction.After, T0.AddMinutes(1)));
+            // My private room with Ann holds her line; Bob's with Ann and a group without lines are empty.
+            Assert.Equal(new ulong[] { 26 }, Page(me, RoomType.Private, Ann, before, DateTime.UtcNow));
+            Assert.Empty(Page(bob, RoomType.Private, Ann, before, DateTime.UtcNow));
+            Assert.Empty(Page(me, RoomType.Group, 501, before, DateTime.UtcNow));
+        });
+    }
+
+    [Fact]
+    public void ALineToARoomTheWorldFileLacksIsRefusedToItsSenderAndKeptFromEveryone() => WithServer(World(), server =>
+    {
+        using var me = new Socketed(server, Me);
+        using var ann = new Socketed(server, Ann);
+        me.Send(ChatServerOpCode.SendMessage, Say(RoomType.Group, 999, "anyone?"));
+        Assert.Equal(ErrorMessage.Types.ErrorType.RoomIdErr, me.Next<ErrorMessage>(ChatServerToClientOpCode.ErrorMessage).Type);
+        Assert.True(ann.NothingCame());
+        // It was not kept: the next line takes the next id after the world file's.
+        me.Send(ChatServerOpCode.SendMessage, Say(RoomType.World, 0, "hello"));
+        Assert.Equal(3ul, ann.Next<ChatMessage>(ChatServerToClientOpCode.ChatMessage).Id);
+    });
 }

@@ -197,14 +197,14 @@ namespace Server
         void Handle(Client client, Packet packet)
         {
             var opCode = (ChatServerOpCode)packet.Opcode;
-            if (opCode == ChatServerOpCode.HeartBeat)
-            {
-                Send(client, (ushort)ChatServerOpCode.HeartBeat, null);
-                return;
-            }
-            packet.ReadInt32(); // rpc id: the chat server answers by opcode
             lock (_messages)
             {
+                if (opCode == ChatServerOpCode.HeartBeat)
+                {
+                    Send(client, (ushort)ChatServerOpCode.HeartBeat, null);
+                    return;
+                }
+                packet.ReadInt32(); // rpc id: the chat server answers by opcode
                 switch (opCode)
                 {
                     case ChatServerOpCode.Login:
