@@ -10,6 +10,7 @@ namespace ILScript.NetIntrface
             LoginNetInterface.Book();
             SceneNetInterface.Book();
             MapNetInterface.Book();
+            ChatNetInterface.Book();
         }
     }
 }
