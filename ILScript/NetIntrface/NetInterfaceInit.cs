@@ -1,13 +1,13 @@
 namespace ILScript.NetIntrface
 {
     /// <summary>
-    /// Books the script part's net events on every NetSystem.Connect. The script part handles no
-    /// net event yet, so there is nothing to book.
+    /// Books the script part's net events on every NetSystem.Connect: each part's Book().
     /// </summary>
     public class NetInterfaceInit
     {
         public static void BookNetEvents()
         {
+            TeachNetInterface.Book();
         }
     }
 }

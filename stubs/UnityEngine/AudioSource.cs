@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.AudioSource (Unity engine): plays an AudioClip along the player loop's
-// unscaled time (the play head, isPlaying, looping); no sound reaches a device.
+// unscaled time (the play head, isPlaying, looping); no sound reaches a device: each play is logged
+// in one line instead.
 namespace UnityEngine
 {
     public class AudioSource : AudioBehaviour
@@ -100,7 +101,11 @@ namespace UnityEngine
             return System.Math.Max(0, now - _startTime) * System.Math.Abs(_pitch);
         }
 
-        public void Play() => PlayDelayed(0f);
+        public void Play()
+        {
+            Debug.Log("AudioSource " + gameObject.name + " plays " + (clip == null ? "nothing" : clip.name) + (loop ? " (loop)" : string.Empty));
+            PlayDelayed(0f);
+        }
 
         private void PlayDelayed(float delay)
         {
