@@ -1,12 +1,13 @@
 namespace ILScript.NetIntrface
 {
     /// <summary>
-    /// Books the script part's net events on every NetSystem.Connect: each part's Book().
+    /// Books the script part's net events on every NetSystem.Connect: one Book() per part.
     /// </summary>
     public class NetInterfaceInit
     {
         public static void BookNetEvents()
         {
+            LoginNetInterface.Book();
             TeachNetInterface.Book();
         }
     }
