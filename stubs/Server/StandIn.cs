@@ -30,6 +30,7 @@ namespace Server
         private void RegisterParts()
         {
             LoginHandlers.Register(Login, Map);
+            TeachHandlers.Register(Login, Map);
         }
 
         public void Dispose()

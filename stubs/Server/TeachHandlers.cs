@@ -1,0 +1,67 @@
+// Stand-in for the teaching part of the game's map server: it keeps the tutorial groups the player
+// has finished (those the world file's "teaching" key lists, then each one reported, for as long as
+// this process runs), answers a finished group with the whole list and a group's reward with the
+// items the world file lists for it.
+using System.Collections.Generic;
+using System.Linq;
+using Game.Data;
+using Game.Protobuf.Types;
+using Main.Game.Shared.OpCode;
+using Newtonsoft.Json;
+
+namespace Server
+{
+    public class TeachHandlers
+    {
+        private readonly HashSet<int> _finished;
+        private readonly Dictionary<int, List<RewardEntry>> _rewards;
+
+        private TeachHandlers(TeachingEntry teaching)
+        {
+            _finished = new HashSet<int>(teaching.FinishedGroups);
+            _rewards = teaching.Rewards;
+        }
+
+        public static void Register(LoginServer login, MapServer map)
+        {
+            var h = new TeachHandlers(map.World.Get<TeachingEntry>("teaching") ?? new TeachingEntry());
+            map.Register(MapServerOpCode.C2M_TeachingFinish, h.Finish);
+            map.Register(MapServerOpCode.C2M_TeachingReward, h.Reward);
+        }
+
+        private void Finish(MapSession session, int rpcId, byte[] body)
+        {
+            var request = C2MTeachingGroup.Parser.ParseFrom(body);
+            var reply = new M2CTeachingFinish();
+            lock (_finished)
+            {
+                _finished.Add(request.GroupId);
+                reply.FinishGroupIds.AddRange(_finished.OrderBy(id => id));
+            }
+            Log.Line("map", $"#{session.Id} teaching group {request.GroupId} finished: {string.Join(",", reply.FinishGroupIds)}");
+            session.SendEvent(MapServerToClientOpCode.M2C_TeachingFinish, rpcId, reply);
+        }
+
+        private void Reward(MapSession session, int rpcId, byte[] body)
+        {
+            var request = C2MTeachingGroup.Parser.ParseFrom(body);
+            var reply = new M2CRewardData();
+            if (_rewards.TryGetValue(request.GroupId, out var items))
+                reply.Rewards.AddRange(items.Select(item => new GotItem { Id = item.Id, Count = item.Count }));
+            session.SendEvent(MapServerToClientOpCode.M2C_TeachingReward, rpcId, reply);
+        }
+
+        public class TeachingEntry
+        {
+            [JsonProperty("finishedGroups")] public List<int> FinishedGroups = new List<int>();
+            /// <summary>Group id -> the items its reward gives.</summary>
+            [JsonProperty("rewards")] public Dictionary<int, List<RewardEntry>> Rewards = new Dictionary<int, List<RewardEntry>>();
+        }
+
+        public class RewardEntry
+        {
+            [JsonProperty("id")] public uint Id;
+            [JsonProperty("count")] public int Count;
+        }
+    }
+}
