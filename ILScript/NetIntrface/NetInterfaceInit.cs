@@ -11,6 +11,7 @@ namespace ILScript.NetIntrface
             SceneNetInterface.Book();
             MapNetInterface.Book();
             ChatNetInterface.Book();
+            TeachNetInterface.Book();
         }
     }
 }
