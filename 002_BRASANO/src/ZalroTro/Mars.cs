@@ -8,13 +8,15 @@ namespace ZalroTro
     /// <summary>
     /// The SDK's main behaviour on the "MarsObject": it points the SDK's network agent at the Mars
     /// service and asks the service for its settings; the settings reply reports the SDK ready
-    /// (MarsPlatform.MsgProcessInitMSDKCompleted). Waking, it loads the SDK's UI strings
-    /// (MarsUIStrings), which its replies show.
+    /// (MarsPlatform.MsgProcessInitMSDKCompleted). Waking, it loads the SDK's settings
+    /// (MarsConfig: its version, its service, ...) and UI strings (MarsUIStrings), which its
+    /// replies show.
     /// </summary>
     public class Mars : CyroRo.Main
     {
         protected override void V_Awake()
         {
+            MarsConfig.Load();
             MarsUIStrings.Instance().Load();
         }
 
@@ -38,11 +40,11 @@ namespace ZalroTro
         }
 
         /// <summary>
-        /// The service URL kept from an earlier start.
+        /// The service that the SDK's settings name.
         /// </summary>
         public void InitUnityPluginWithOS(int os)
         {
-            InitUnityPluginWithOS(MarsConfig.GetServiceURL(), os);
+            InitUnityPluginWithOS(MarsConfig.Get(MarsConfigKey.MarsService).ToString(), os);
         }
     }
 }
