@@ -21,6 +21,7 @@ using System.Text;
 using System.Threading.Tasks;
 using CyroRo.Net;
 using LitJson;
+using Newtonsoft.Json.Linq;
 using ZalroTro.Utils;
 
 public class AccountService
@@ -28,7 +29,7 @@ public class AccountService
     const int RequestSettings = 11, OneClickSignIn = 69, SavedAccountSignIn = 44;
     const int PlayerIdNotExists = 71004;
 
-    readonly JsonData _account;
+    readonly JObject _account;
     readonly HashSet<string> _devices = new HashSet<string>();
     readonly Dictionary<string, string> _tokens = new Dictionary<string, string>();
     readonly Random _random = new Random();
@@ -37,14 +38,14 @@ public class AccountService
     /// <summary>The service's address, as the client's settings name it (world file: account.url).</summary>
     public string Url => (string)_account["url"];
 
-    public AccountService(JsonData account)
+    string AccountId => (string)_account["accountId"];
+
+    string PlayerId => (string)_account["playerId"];
+
+    /// <param name="account">The world file's "account": url, accountId, playerId, settings (the SDK's settings object).</param>
+    public AccountService(JObject account)
     {
         _account = account;
-    }
-
-    public static AccountService FromWorld(string worldFile)
-    {
-        return new AccountService(JsonMapper.ToObject(File.ReadAllText(worldFile))["account"]);
     }
 
     /// <summary>The player whose sign-in token this is, or null for a token the service did not give.</summary>
@@ -96,7 +97,7 @@ public class AccountService
         string form = new StreamReader(context.Request.InputStream).ReadToEnd();
         var fields = form.Split('&').Select(pair => pair.Split('=')).ToDictionary(pair => pair[0], pair => Uri.UnescapeDataString(pair[1]));
         var request = JsonMapper.ToObject(QuHash.decrypt(fields["p"], Key("_en_js_q_key")));
-        Console.WriteLine($"account: cmd {request["cmd"]} from {Field(request, "session")}");
+        Console.WriteLine($"account: cmd {request["cmd"]} from {Field(request, "session")?.ToString()}");
         Write(context, Encoding.UTF8.GetBytes(Reply(Rows(request))));
     }
 
@@ -114,11 +115,11 @@ public class AccountService
         switch ((int)request["cmd"])
         {
             case RequestSettings:
-                return Row(new JsonData { ["reply"] = 12, ["setting"] = Field(_account, "settings") ?? JsonMapper.ToObject("{}") });
+                return Row(new JsonData { ["reply"] = 12, ["setting"] = JsonMapper.ToObject(_account["settings"]?.ToString() ?? "{}") });
             case OneClickSignIn:
                 return Account((string)request["session"]);
             case SavedAccountSignIn:
-                if ((string)request["0"] != (string)_account["accountId"] || (string)request["1"] != (string)_account["playerId"])
+                if ((string)request["0"] != AccountId || (string)request["1"] != PlayerId)
                     return Row(new JsonData
                     {
                         ["reply"] = 42, ["status"] = PlayerIdNotExists, ["platformId"] = 0,
@@ -126,7 +127,7 @@ public class AccountService
                     });
                 string token = Guid.NewGuid().ToString("N");
                 lock (_tokens)
-                    _tokens[token] = (string)_account["playerId"];
+                    _tokens[token] = PlayerId;
                 return Row(new JsonData { ["reply"] = 47, ["0"] = token, ["1"] = Guid.NewGuid().ToString("N"), ["2"] = _random.Next(1, int.MaxValue) });
             default:
                 return "";
@@ -141,7 +142,7 @@ public class AccountService
             isNew = _devices.Add(device);
         return Row(new JsonData
         {
-            ["reply"] = 42, ["status"] = 0, ["0"] = (string)_account["accountId"], ["1"] = (string)_account["playerId"], ["2"] = isNew ? 1 : 0,
+            ["reply"] = 42, ["status"] = 0, ["0"] = AccountId, ["1"] = PlayerId, ["2"] = isNew ? 1 : 0,
         });
     }
 

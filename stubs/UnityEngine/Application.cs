@@ -2,7 +2,8 @@
 // dataPath = <project root>/Assets (StandInEngine.ProjectRoot), streamingAssetsPath = dataPath/StreamingAssets,
 // persistentDataPath and temporaryCachePath under <system temp>/StandInUnity/<companyName>/<productName>/
 // (or under the folder the environment variable GAME_PERSISTENT_DATA_PATH names, so runs can be kept apart).
-// Quit asks the player loop to stop (StandInEngine.QuitRequested); OpenURL only logs.
+// Quit asks the player loop to stop (StandInEngine.QuitRequested); OpenURL logs, and an http(s) page is
+// loaded as the system browser would load it (a GET that follows redirects; nothing is shown).
 using System;
 using System.IO;
 using System.Threading;
@@ -131,7 +132,14 @@ namespace UnityEngine
         }
         public static int ExitCode { get; private set; }
 
-        public static void OpenURL(string url) => Debug.Log("Application.OpenURL: " + url);
+        private static readonly System.Net.Http.HttpClient s_Browser = new System.Net.Http.HttpClient();
+
+        public static void OpenURL(string url)
+        {
+            Debug.Log("Application.OpenURL: " + url);
+            if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
+                s_Browser.GetAsync(url).ContinueWith(page => page.Exception?.Handle(e => true));
+        }
 
         public static bool HasUserAuthorization(UserAuthorization mode) => false;
         public static AsyncOperation RequestUserAuthorization(UserAuthorization mode)
