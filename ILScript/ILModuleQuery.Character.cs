@@ -26,7 +26,7 @@ public partial class ILModuleQuery
 
     public static uint CurCharacterTitleId() => Character?.TitleId ?? 0;
 
-    // A title's expiry is title data (CharacterTitleModule) with no message in the client: none expires.
+    // A title's expiry is title data (CharacterTitleModule), which the client does not hold: none expires.
     public static bool IsCharacterTitleExpired() => false;
 
     public static void UnsetExpiredCharacterTitle() { }
@@ -52,7 +52,7 @@ public partial class ILModuleQuery
 
     /// <summary>
     /// Only the player's own job is known (the login reply carries it; other members are guild
-    /// data with no message in the client): GuildJob.None for anyone else or without a guild.
+    /// data, which the client does not hold): GuildJob.None for anyone else or without a guild.
     /// </summary>
     public static int GetMemberJob(uint memberId) => HaveGuild() && IsMine(memberId) ? Character.GuildJob : (int)GuildDefine.GuildJob.None;
 

@@ -14,8 +14,9 @@ using static Main_TableDefine;
 /// manager; ModuleQueryAdapter calls its static members by name (one member a name, no overloads:
 /// the adapter looks them up by name alone). They answer from what the client holds: the login
 /// character, the map entities of the C# modules and the tables. What would come from a game-data
-/// module of the script part (bag, heroes, buildings, guild members, missions ...) has no message
-/// in the client, so those members answer "not mine", 0 or empty.
+/// module of the script part (bag, heroes, buildings, guild members, missions ...) is not held: the
+/// modules are shells, as their M2C_Data_* packets carry fields in a layout the tree does not give,
+/// so those members answer "not mine", 0 or empty.
 /// </summary>
 public partial class ILModuleQuery
 {
@@ -49,7 +50,7 @@ public partial class ILModuleQuery
 
     public static bool GetWallIsRegening() => MyCastle?.WallInfo.IsRegening ?? false;
 
-    // The level record of beaten npcs is game data with no message in the client: no npc level is
+    // The level record of beaten npcs is game data the client does not hold: no npc level is
     // checked, the server refuses a level too high.
     public static bool NeedCheckNpcLevel(int armyNpcType) => false;
 
@@ -57,7 +58,7 @@ public partial class ILModuleQuery
 
     public static bool CanAttackNpc(NpcUnit npcUnit) => npcUnit != null;
 
-    // Whether a city or a bunker may be attacked rests on guild data with no message in the client:
+    // Whether a city or a bunker may be attacked rests on guild data the client does not hold:
     // nothing is refused here, the server decides.
     public static bool CanAttackCity(CityUnit cityUnit) => cityUnit != null;
 
@@ -65,7 +66,7 @@ public partial class ILModuleQuery
 
     /// <summary>
     /// One member for both adapter calls (a Unit or an army id): the command points are game data
-    /// (ActionPointDataModule) with no message in the client, so nothing is refused here and the
+    /// (ActionPointDataModule) the client does not hold, so nothing is refused here and the
     /// server answers Map_CommandNotEnough.
     /// </summary>
     public static bool CheckCommandEnough(object target, int unitCount) => true;
@@ -76,7 +77,7 @@ public partial class ILModuleQuery
 
     public static int GetGuildOccupyCityMaxCount() => (int)FormSystem.Table.CommonSettingsTable.GetValue(CommonSettingsDefine.T502_GuildBasicOccupyCityMaxCount);
 
-    // The cities a guild holds are guild data (ClientGuildModule) with no message in the client: none.
+    // The cities a guild holds are guild data (ClientGuildModule) the client does not hold: none.
     public static bool HasOccupyCityType(uint guildId, EntityDef.CityType cityType) => false;
 
     public static bool HasOccupyCity(uint guildId, uint cityId) => false;
@@ -94,15 +95,15 @@ public partial class ILModuleQuery
 
     public static uint GetGuildRecommandCityId() => 0;
 
-    // Where the leader's castle lies is guild member data with no message in the client: unknown.
+    // Where the leader's castle lies is guild member data the client does not hold: unknown.
     public static uint GetGuildLeaderLocationRealm() => 0;
 
     public static uint GetGuildDepotLevel() => 0;
 
     public static long GetDepotResource(ResourceId resource) => 0;
 
-    // The guild's realm colours come from the world map's city owners, which have no message in
-    // the client: no colours (the map keeps what it drew).
+    // The realm colours come from the world map's city owners, which the client does not hold: no
+    // colours (the map keeps what it drew).
     public static Color[] GetCityColors(Color notOccupyColor) => null;
 
     public static void AddWorldMapDataObserver(IUIDataObserver observer) => WorldMapData.AddObserver(observer);
@@ -117,11 +118,11 @@ public partial class ILModuleQuery
 
     #endregion
 
-    #region Game data the client has no message for
+    #region Game data the client does not hold
 
     // Soldiers, techs, buildings, items, buffs, missions, stores, action points, gacha, temple,
-    // activities and milestones are game data of the script modules, which have no message in the
-    // client: 0, false, none.
+    // activities, milestones, markers and country/empire posts are game data of the script modules,
+    // which hold none: 0, false, none.
     public static long GetSoldierMax() => 0;
     public static long GetTotalSoldier() => 0;
     public static bool ContainUpdatableTech() => false;
@@ -174,7 +175,7 @@ public partial class ILModuleQuery
     #region Window data
 
     // The data of these windows is game data (gacha, stores, heroes, bag, guild, missions,
-    // purchases, rallies, stages, avatars) with no message in the client: none.
+    // purchases, guild rallies, stages, avatars), which the client does not hold: none.
     public static IUIData GetGachaDataList() => null;
     public static IUIData GetGachaDataListAndSelectFirstFree() => null;
     public static IUIData GenUIStoreCollection(StoreType storeType) => null;

@@ -13,7 +13,7 @@ namespace ILScript.Game.City
     /// given the building slots (CityBuildingSettingData) in Init. Each slot gets its click area,
     /// which CityTouchController's taps hit, and its HUD from CityHUDManager; a selected building is
     /// brought to the middle of the screen. The buildings' levels, work and HUD buttons come with
-    /// the building data (M2C_Data_Building), which has no message in the client.
+    /// the building data (M2C_Data_Building), which the client does not hold.
     /// </summary>
     public class ILBuildingManager : ILMonoWarp
     {
@@ -118,8 +118,8 @@ namespace ILScript.Game.City
             return true;
         }
 
-        // The HUD buttons come with the building data (M2C_Data_Building), which has no message in
-        // the client: no building shows any.
+        // The HUD buttons come with the building data (M2C_Data_Building), which the client does not
+        // hold: no building shows any.
         public bool TryGetBuildingHUDHeaderButton(uint areaId, int headerType, ref Vector2 uiPosition, ref RectTransform rect) => false;
 
         public bool TryGetNowSelectBuildingHUDFuncButton(bool isLvUpOrSpeedUp, ref Vector2 uiPosition, ref RectTransform rect) => false;
