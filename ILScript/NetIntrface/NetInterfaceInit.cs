@@ -8,6 +8,10 @@ namespace ILScript.NetIntrface
         public static void BookNetEvents()
         {
             LoginNetInterface.Book();
+            SceneNetInterface.Book();
+            MapNetInterface.Book();
+            ChatNetInterface.Book();
+            TeachNetInterface.Book();
         }
     }
 }

@@ -30,6 +30,8 @@ namespace Server
         private void RegisterParts()
         {
             LoginHandlers.Register(Login, Map);
+            MapHandlers.Register(Map);
+            TeachHandlers.Register(Login, Map);
         }
 
         public void Dispose()
