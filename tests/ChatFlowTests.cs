@@ -8,6 +8,7 @@ using ClientSystem;
 using Game.Chat;
 using Game.Module;
 using Game.Protobuf.Types;
+using Newtonsoft.Json.Linq;
 using Google.Protobuf;
 using ILScript.NetIntrface;
 using ILScript.UI;
@@ -27,17 +28,19 @@ public class ChatFlowTests
     const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
     static readonly DateTime T0 = new DateTime(2026, 12, 13, 8, 0, 0, DateTimeKind.Utc);
 
-    // The world file's chat key: the world room with Ann's two lines, the country room of Me's country (0) and
-    // the Raid group of Me and Ann.
-    static ChatWorld World() => new ChatWorld
+    // The world file's chat key: the world room with Ann's two lines and the Raid group of Ann and me.
+    static ChatWorld Chat() => new ChatWorld
     {
         rooms =
         {
             new ChatWorldRoom { type = RoomType.World, messages = { new ChatWorldMessage { id = 1, sender = Ann, text = "hello world", time = T0 }, new ChatWorldMessage { id = 2, sender = Ann, text = "anyone?", time = T0.AddMinutes(1) } } },
             new ChatWorldRoom { type = RoomType.Group, id = 501, title = "Raid", owner = Ann, members = { Ann, Me } },
         },
-        players = { new ChatWorldPlayer { id = Me, name = "Me" }, new ChatWorldPlayer { id = Ann, name = "Ann" } },
+        players = { new ChatWorldPlayer { id = Ann, name = "Ann" } },
     };
+
+    // The world file with me as its character and the chat key given.
+    static World World(ChatWorld chat) => new World(new JObject { ["character"] = new JObject { ["id"] = Me, ["name"] = "Me" }, ["chat"] = JObject.FromObject(chat) });
 
     public class Player
     {
@@ -136,7 +139,7 @@ public class ChatFlowTests
             typeof(NetSystem).GetField("_moduleManager", Hidden).SetValue(null, modules);
             new ModuleQueryAdapter(modules);
 
-            client.Server = new ChatServer(World(), line => { lock (client.ServerLog) client.ServerLog.Add(line); }, 0);
+            client.Server = new ChatServer(World(Chat()), null, line => { lock (client.ServerLog) client.ServerLog.Add(line); }, 0);
             client.Server.Start();
             mapListener.Start();
             NetSystem.Connect(ServerConnectorType.MapServer, "127.0.0.1", ((IPEndPoint)mapListener.LocalEndpoint).Port);
@@ -176,8 +179,8 @@ public class ChatFlowTests
     {
         // The map server's answers after login: the player's chat room rows, then where the chat server is.
         client.ToMap(client.Server.ChatRoomRows(Me));
-        client.ToMap(ChatServer.Reply((ushort)MapServerToClientOpCode.M2C_ChatInfoResponse, client.Server.ChatInfo(Me)));
-        Assert.True(client.Until(() => client.Logged("chat login: player 42")));
+        client.ToMap(ChatServer.Reply((ushort)MapServerToClientOpCode.M2C_ChatInfoResponse, new PlayerChatInfo { Id = Me, ChatId = 1, ChatIp = "127.0.0.1", ChatPort = client.Server.Port }));
+        Assert.True(client.Until(() => client.Logged("login: player 42")));
         // The world room's history (the world file's two lines) shows once Ann's profile has come.
         Assert.True(client.Until(() => Lines(client).Count == 2));
         Assert.Equal(new[] { ("anyone?", 2ul), ("hello world", 1ul) }, Lines(client));
@@ -192,7 +195,7 @@ public class ChatFlowTests
 
         // The chat server stamps it and sends it back into the world room, where the panel shows it under its id.
         Assert.True(client.Until(() => Lines(client).Contains(("hi all", 3ul))));
-        Assert.True(client.Logged("chat: player 42 -> World 0: message 3 to 1 client(s)"));
+        Assert.True(client.Logged("player 42 -> World 0: message 3 to 1 client(s)"));
     });
 
     // A chat client on a plain socket, logged in to the stand-in as the player given.
@@ -250,15 +253,15 @@ public class ChatFlowTests
     static ChatMessage Say(RoomType type, uint room, string text) =>
         new ChatMessage { Room = new RoomBaseData { Type = type, Id = room }, Sender = new PlayerBaseData { Id = Me }, LocalTempId = 1, Msg = new MessageInfo { Content = text } };
 
-    static void WithServer(ChatWorld world, Action<ChatServer> body)
+    static void WithServer(ChatWorld chat, Action<ChatServer> body)
     {
-        using var server = new ChatServer(world, _ => { }, 0);
+        using var server = new ChatServer(World(chat), null, _ => { }, 0);
         server.Start();
         body(server);
     }
 
     [Fact]
-    public void ARoomMessageGoesToTheRoomsMembersAndAPrivateOneToTheNamedPlayerEachWithTheSender() => WithServer(World(), server =>
+    public void ARoomMessageGoesToTheRoomsMembersAndAPrivateOneToTheNamedPlayerEachWithTheSender() => WithServer(Chat(), server =>
     {
         const uint Bob = 32;
         using var me = new Socketed(server, Me);
@@ -286,7 +289,7 @@ public class ChatFlowTests
     public void HistoryComesAPageAtATimeBeforeOrAfterTheAskedTimeAndAPrivateRoomHoldsOnlyItsTwoPlayersLines()
     {
         // 25 world lines a minute apart, and Ann's private line to me.
-        var world = World();
+        var world = Chat();
         world.rooms[0].messages = Enumerable.Range(1, 25).Select(i => new ChatWorldMessage { id = (ulong)i, sender = Ann, text = "line " + i, time = T0.AddMinutes(i) }).ToList();
         world.rooms.Add(new ChatWorldRoom { type = RoomType.Private, id = Me, messages = { new ChatWorldMessage { id = 26, sender = Ann, text = "just us", time = T0 } } });
         WithServer(world, server =>
@@ -314,7 +317,7 @@ public class ChatFlowTests
     }
 
     [Fact]
-    public void ALineToARoomTheWorldFileLacksIsRefusedToItsSenderAndKeptFromEveryone() => WithServer(World(), server =>
+    public void ALineToARoomTheWorldFileLacksIsRefusedToItsSenderAndKeptFromEveryone() => WithServer(Chat(), server =>
     {
         using var me = new Socketed(server, Me);
         using var ann = new Socketed(server, Ann);

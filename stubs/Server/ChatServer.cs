@@ -3,8 +3,9 @@
 // stamped and delivered to the room's logged-in clients (the sender included), a private message
 // to the named player and the sender, heartbeats. Each request is logged in one line. Plain: no
 // friends, blocks, groups made or translations (answered with empty lists or logged only).
-// With it, the map server's chat answers from the same world key: where the chat server is
-// (30100), the player's chat room rows (M2C_Data_ChatRoom) and the players' profiles (30102).
+// With it, the map server's chat parts from the same world key: the player's chat room rows
+// (M2C_Data_ChatRoom, pushed on the map link at the chat login, before its reply) and the players'
+// profiles (C2M_QueryPlayerProfile). Where the chat server is (30100) the login part answers.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,14 +23,15 @@ using RoomType = Game.Protobuf.Types.RoomBaseData.Types.RoomType;
 
 namespace Server
 {
-    /// <summary>The world file's "chat" key: where the chat server listens and its rooms.</summary>
+    /// <summary>The world file's "chat" key: where the chat server listens, the login token, its rooms and players.</summary>
     public class ChatWorld
     {
         public string host = "127.0.0.1";
-        public int port;
-        public int chatId = 1;
+        public int port = 7100;
+        /// <summary>The token the map server hands out for the chat login; none: any token.</summary>
+        public string token;
         public List<ChatWorldRoom> rooms = new List<ChatWorldRoom>();
-        /// <summary>The players chat names: their profiles, and a private room row for each other one.</summary>
+        /// <summary>The other players chat names (the world's character is one too): their profiles, and a private room row each.</summary>
         public List<ChatWorldPlayer> players = new List<ChatWorldPlayer>();
     }
 
@@ -57,6 +59,8 @@ namespace Server
     {
         public ulong id;
         public uint sender;
+        /// <summary>Text, or for a share (SharePlace, ...) the JSON the client reads from it.</summary>
+        public MessageInfo.Types.MsgType type = MessageInfo.Types.MsgType.Text;
         public string text = "";
         public DateTime time;
     }
@@ -67,6 +71,8 @@ namespace Server
         public const int PageSize = 20;
 
         readonly ChatWorld _world;
+        readonly MapServer _map;
+        readonly List<ChatWorldPlayer> _players;
         readonly TcpListener _listener;
         readonly List<Client> _clients = new List<Client>();
         /// <summary>Every message kept, the world file's first, each with its room as it was sent.</summary>
@@ -80,11 +86,19 @@ namespace Server
             public uint PlayerId;
         }
 
-        public ChatServer(ChatWorld world, Action<string> log = null, int port = -1)
+        /// <summary>
+        /// The chat server of the world's "chat" key, and its map server part on the map server given
+        /// (none: the chat server alone). A port of 0 takes a free one.
+        /// </summary>
+        public ChatServer(World world, MapServer map = null, Action<string> log = null, int port = -1)
         {
-            _world = world;
-            _log = log ?? Console.WriteLine;
-            foreach (var room in world.rooms)
+            _world = world.Get<ChatWorld>("chat") ?? new ChatWorld();
+            _map = map;
+            _log = log ?? (line => Log.Line("chat", line));
+            var c = world.Character;
+            _players = new List<ChatWorldPlayer> { new ChatWorldPlayer { id = (uint)c.Id, name = c.Name ?? "", country = c.CountryId, guild = c.GuildId, guildName = c.GuildName ?? "" } };
+            _players.AddRange(_world.players);
+            foreach (var room in _world.rooms)
             {
                 foreach (var m in room.messages)
                     _messages.Add(new ChatMessage
@@ -92,11 +106,21 @@ namespace Server
                         Id = m.id,
                         Room = new RoomBaseData { Type = room.type, Id = room.id },
                         Sender = new PlayerBaseData { Id = m.sender },
-                        Msg = new MessageInfo { Type = MessageInfo.Types.MsgType.Text, Content = m.text, Time = Timestamp.FromDateTime(m.time.ToUniversalTime()) },
+                        Msg = new MessageInfo { Type = m.type, Content = m.text, Time = Timestamp.FromDateTime(m.time.ToUniversalTime()) },
                     });
             }
             _lastId = _messages.Count == 0 ? 0 : _messages.Max(m => m.Id);
-            _listener = new TcpListener(IPAddress.Parse(world.host), port < 0 ? world.port : port);
+            _listener = new TcpListener(IPAddress.Parse(_world.host), port < 0 ? _world.port : port);
+            map?.Register(MapServerOpCode.C2M_QueryPlayerProfile, (session, rpcId, body) =>
+                session.SendEvent(MapServerToClientOpCode.M2C_QueryPlayerProfile, rpcId, Profiles(C2MQueryPlayerProfiles.Parser.ParseFrom(body))));
+        }
+
+        /// <summary>The chat server of the stand-in, with its map part, listening.</summary>
+        public static ChatServer Start(World world, MapServer map)
+        {
+            var server = new ChatServer(world, map);
+            server.Start();
+            return server;
         }
 
         /// <summary>The port listened on (the world file's, or the one the system gave for port 0).</summary>
@@ -170,7 +194,7 @@ namespace Server
                     _clients.Remove(client);
                 client.Socket.Dispose();
                 if (client.PlayerId != 0)
-                    _log($"chat: player {client.PlayerId} left");
+                    _log($"player {client.PlayerId} left");
             }
         }
 
@@ -213,7 +237,7 @@ namespace Server
                     case ChatServerOpCode.InquireRoomList:
                         var rooms = new ChatRoomList();
                         rooms.Rooms.AddRange(_world.rooms.Where(r => r.type == RoomType.Group && r.members.Contains(client.PlayerId)).Select(Info));
-                        _log($"chat: player {client.PlayerId} room list: {rooms.Rooms.Count} group(s)");
+                        _log($"player {client.PlayerId} room list: {rooms.Rooms.Count} group(s)");
                         Send(client, (ushort)ChatServerToClientOpCode.RoomList, rooms);
                         break;
                     case ChatServerOpCode.InquireFriendInviteList:
@@ -222,7 +246,7 @@ namespace Server
                     case ChatServerOpCode.InquireHasSendInviteList:
                         // The world file holds no friends: each player list is empty.
                         var list = opCode - ChatServerOpCode.InquireFriendInviteList + ChatServerToClientOpCode.FriendInviteList;
-                        _log($"chat: player {client.PlayerId} {list}: empty");
+                        _log($"player {client.PlayerId} {list}: empty");
                         Send(client, (ushort)list, new ChatList());
                         break;
                     case ChatServerOpCode.InquireUnreadPrivateList:
@@ -236,17 +260,28 @@ namespace Server
                         Deliver(client, packet.ReadMessage<ChatMessage>());
                         break;
                     default:
-                        _log($"chat: player {client.PlayerId} {opCode}: not served");
+                        _log($"player {client.PlayerId} {opCode}: not served");
                         break;
                 }
             }
         }
 
+        /// <summary>
+        /// The chat login: refused (1) with another token than the world's; else the player's chat room
+        /// rows go out on the player's map link first, as the client makes its rooms at this reply.
+        /// </summary>
         void Login(Client client, SubmitPlayerData data)
         {
-            client.PlayerId = data.BaseData?.Id ?? 0;
-            _log($"chat login: player {client.PlayerId} (chat {data.ChatId}, {data.Type})");
-            Send(client, (ushort)ChatServerToClientOpCode.LoginResponse, new LoginResponse { Result = 0 });
+            uint player = data.BaseData?.Id ?? 0;
+            bool refused = player == 0 || _world.token != null && data.Token != _world.token;
+            _log($"login: player {player} (chat {data.ChatId}, {data.Type}){(refused ? ": refused" : "")}");
+            if (!refused)
+            {
+                client.PlayerId = player;
+                var session = _map?.Sessions.FirstOrDefault(s => s.Character?.Id == player);
+                session?.Send(ChatRoomRows(player));
+            }
+            Send(client, (ushort)ChatServerToClientOpCode.LoginResponse, new LoginResponse { Result = refused ? 1 : 0 });
         }
 
         static RoomInfo Info(ChatWorldRoom room)
@@ -270,7 +305,7 @@ namespace Server
             var players = new ChatPlayerList();
             players.Players.AddRange(_messages.Where(m => m.Room.Type == RoomType.Private && m.Room.Id == client.PlayerId && m.Msg.Time > since.Time)
                 .Select(m => m.Sender.Id).Distinct());
-            _log($"chat: player {client.PlayerId} unread private list since {since.Time}: {players.Players.Count}");
+            _log($"player {client.PlayerId} unread private list since {since.Time}: {players.Players.Count}");
             Send(client, (ushort)ChatServerToClientOpCode.UnreadPrivateList, players);
         }
 
@@ -284,7 +319,7 @@ namespace Server
                 : inRoom.Where(m => m.Msg.Time > time).OrderBy(m => m.Id).Take(PageSize);
             var reply = new ChatMsgList { Room = inquiry.Room };
             reply.List.AddRange(page);
-            _log($"chat: player {client.PlayerId} history {inquiry.Room.Type} {inquiry.Room.Id} {inquiry.Act} {time}: {reply.List.Count}");
+            _log($"player {client.PlayerId} history {inquiry.Room.Type} {inquiry.Room.Id} {inquiry.Act} {time}: {reply.List.Count}");
             Send(client, (ushort)ChatServerToClientOpCode.MessageHistory, reply);
         }
 
@@ -299,7 +334,7 @@ namespace Server
             var worldRoom = _world.rooms.FirstOrDefault(r => r.type == room.Type && r.id == room.Id);
             if (room.Type != RoomType.Private && worldRoom == null)
             {
-                _log($"chat: player {client.PlayerId} sent to unknown room {room.Type} {room.Id}");
+                _log($"player {client.PlayerId} sent to unknown room {room.Type} {room.Id}");
                 Send(client, (ushort)ChatServerToClientOpCode.ErrorMessage, new ErrorMessage { Type = ErrorMessage.Types.ErrorType.RoomIdErr });
                 return;
             }
@@ -314,16 +349,9 @@ namespace Server
                 to = _clients.Where(c => c.PlayerId != 0 && (c == client || c.PlayerId == client.PlayerId ||
                     (room.Type == RoomType.Private ? c.PlayerId == room.Id : room.Type == RoomType.World || worldRoom.members.Contains(c.PlayerId)))).ToList();
             }
-            _log($"chat: player {client.PlayerId} -> {room.Type} {room.Id}: message {message.Id} to {to.Count} client(s)");
+            _log($"player {client.PlayerId} -> {room.Type} {room.Id}: message {message.Id} to {to.Count} client(s)");
             foreach (var c in to)
                 Send(c, (ushort)ChatServerToClientOpCode.ChatMessage, message);
-        }
-
-        /// <summary>The map server's answer to C2M_ChatInfoRequest: this server's address and the player's login.</summary>
-        public PlayerChatInfo ChatInfo(uint playerId)
-        {
-            _log($"map: player {playerId} chat info: {_world.host}:{Port}");
-            return new PlayerChatInfo { Id = playerId, ChatId = _world.chatId, ChatIp = _world.host, ChatPort = Port, Token = "" };
         }
 
         /// <summary>
@@ -333,12 +361,12 @@ namespace Server
         /// </summary>
         public Packet ChatRoomRows(uint playerId)
         {
-            var me = _world.players.FirstOrDefault(p => p.id == playerId) ?? new ChatWorldPlayer { id = playerId };
+            var me = _players.FirstOrDefault(p => p.id == playerId) ?? new ChatWorldPlayer { id = playerId };
             var rooms = new List<(RoomType, uint)> { (RoomType.World, 0), (RoomType.Country, me.country) };
             if (me.guild != 0)
                 rooms.Add((RoomType.Guild, me.guild));
             rooms.AddRange(_world.rooms.Where(r => r.type == RoomType.Group && r.members.Contains(playerId)).Select(r => (r.type, r.id)));
-            rooms.AddRange(_world.players.Where(p => p.id != playerId).Select(p => (RoomType.Private, p.id)));
+            rooms.AddRange(_players.Where(p => p.id != playerId).Select(p => (RoomType.Private, p.id)));
             var packet = new Packet((ushort)MapServerToClientOpCode.M2C_Data_ChatRoom);
             packet.Write((byte)1);
             packet.Write((ushort)0);
@@ -353,22 +381,22 @@ namespace Server
                 packet.Write(0UL);
                 packet.Write((byte)0);
             }
-            _log($"map: player {playerId} chat rooms: {rooms.Count}");
+            _log($"player {playerId} chat room rows: {rooms.Count}");
             return packet;
         }
 
-        /// <summary>The map server's answer to C2M_QueryPlayerProfile: each asked player the world file names, else Failed.</summary>
+        /// <summary>The map server's answer to C2M_QueryPlayerProfile: each asked player the world names, else Failed.</summary>
         public M2CQueryPlayerProfiles Profiles(C2MQueryPlayerProfiles query)
         {
             var reply = new M2CQueryPlayerProfiles();
             foreach (var asked in query.QueryPlayerProfiles)
             {
-                var p = _world.players.FirstOrDefault(x => x.id == asked.CharacterId);
+                var p = _players.FirstOrDefault(x => x.id == asked.CharacterId);
                 reply.QueryPlayerProfiles.Add(p == null
                     ? new M2CQueryPlayerProfile { CharacterId = asked.CharacterId, Ack = M2CQueryPlayerProfile.Types.AckType.Failed }
                     : new M2CQueryPlayerProfile { CharacterId = p.id, Name = p.name, CountryId = p.country, GuildId = p.guild, GuildName = p.guildName, Timestamp = Timestamp.FromDateTime(DateTime.UtcNow) });
             }
-            _log($"map: profiles of {string.Join(",", query.QueryPlayerProfiles.Select(q => q.CharacterId))}");
+            _log($"profiles of {string.Join(",", query.QueryPlayerProfiles.Select(q => q.CharacterId))}");
             return reply;
         }
 

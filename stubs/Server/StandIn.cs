@@ -9,6 +9,7 @@ namespace Server
         public World World { get; }
         public LoginServer Login { get; }
         public MapServer Map { get; }
+        public ChatServer Chat { get; private set; }
 
         private StandIn(World world)
         {
@@ -30,10 +31,12 @@ namespace Server
         private void RegisterParts()
         {
             LoginHandlers.Register(Login, Map);
+            Chat = ChatServer.Start(World, Map);
         }
 
         public void Dispose()
         {
+            Chat?.Dispose();
             Map.Stop();
             Login.Stop();
         }
