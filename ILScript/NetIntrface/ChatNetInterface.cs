@@ -9,10 +9,11 @@ namespace ILScript.NetIntrface
 {
     /// <summary>
     /// The script part's chat net events. The map server's chat info reply (30100, asked for after
-    /// the map login) gives ChatNetManager the chat server and connects to it; the chat server's
-    /// replies go to the ChatNetManager handler each opcode pairs with. Book runs on every
-    /// NetSystem.Connect: the chat events are booked once the chat connector exists, that is from
-    /// the Connect the chat info reply makes.
+    /// the map login) gives ChatNetManager the chat server and connects to it, and its profile
+    /// replies go to ChatNetManager's player data; the chat server's replies go to the
+    /// ChatNetManager handler each opcode pairs with. Book runs on every NetSystem.Connect: the chat
+    /// events are booked once the chat connector exists, that is from the Connect the chat info
+    /// reply makes.
     /// </summary>
     public static class ChatNetInterface
     {
