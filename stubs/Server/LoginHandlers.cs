@@ -167,6 +167,7 @@ namespace Server
                 ReconnectToken = reconnectToken,
                 Character = session.Character
             });
+            session.Server.OnLoggedIn(session);
         }
 
         /// <summary>

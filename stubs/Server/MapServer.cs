@@ -47,6 +47,11 @@ namespace Server
             Register((ushort)opCode, handler);
         }
 
+        /// <summary>Raised after a session's login is answered, for the parts that send what follows a login.</summary>
+        public event Action<MapSession> LoggedIn;
+
+        public void OnLoggedIn(MapSession session) => LoggedIn?.Invoke(session);
+
         public void Register(ushort opCode, MapHandler handler)
         {
             if (_handlers.ContainsKey(opCode))

@@ -1,7 +1,7 @@
 // Stand-in for the teaching part of the game's map server: it keeps the tutorial groups the player
 // has finished (those the world file's "teaching" key lists, then each one reported, for as long as
-// this process runs), answers a finished group with the whole list and a group's reward with the
-// items the world file lists for it.
+// this process runs), sends the list after each login and in answer to a finished group, and
+// answers a group's reward with the items the world file lists for it.
 using System.Collections.Generic;
 using System.Linq;
 using Game.Data;
@@ -27,17 +27,28 @@ namespace Server
             var h = new TeachHandlers(map.World.Get<TeachingEntry>("teaching") ?? new TeachingEntry());
             map.Register(MapServerOpCode.C2M_TeachingFinish, h.Finish);
             map.Register(MapServerOpCode.C2M_TeachingReward, h.Reward);
+            map.LoggedIn += h.SendFinished;
+        }
+
+        private void SendFinished(MapSession session)
+        {
+            session.SendEvent(MapServerToClientOpCode.M2C_TeachingFinish, -1, Finished());
+        }
+
+        private M2CTeachingFinish Finished()
+        {
+            var reply = new M2CTeachingFinish();
+            lock (_finished)
+                reply.FinishGroupIds.AddRange(_finished.OrderBy(id => id));
+            return reply;
         }
 
         private void Finish(MapSession session, int rpcId, byte[] body)
         {
             var request = C2MTeachingGroup.Parser.ParseFrom(body);
-            var reply = new M2CTeachingFinish();
             lock (_finished)
-            {
                 _finished.Add(request.GroupId);
-                reply.FinishGroupIds.AddRange(_finished.OrderBy(id => id));
-            }
+            var reply = Finished();
             Log.Line("map", $"#{session.Id} teaching group {request.GroupId} finished: {string.Join(",", reply.FinishGroupIds)}");
             session.SendEvent(MapServerToClientOpCode.M2C_TeachingFinish, rpcId, reply);
         }
