@@ -8,6 +8,9 @@ namespace ILScript.NetIntrface
         public static void BookNetEvents()
         {
             LoginNetInterface.Book();
+            SceneNetInterface.Book();
+            MapNetInterface.Book();
+            ChatNetInterface.Book();
             TeachNetInterface.Book();
         }
     }
