@@ -9,6 +9,7 @@ namespace Server
         public World World { get; }
         public LoginServer Login { get; }
         public MapServer Map { get; }
+        public AccountService Account { get; private set; }
 
         private StandIn(World world)
         {
@@ -30,12 +31,14 @@ namespace Server
         private void RegisterParts()
         {
             LoginHandlers.Register(Login, Map);
+            Account = AccountService.Start(World);
         }
 
         public void Dispose()
         {
             Map.Stop();
             Login.Stop();
+            Account?.Stop();
         }
     }
 }
