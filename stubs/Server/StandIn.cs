@@ -31,6 +31,8 @@ namespace Server
         private void RegisterParts()
         {
             LoginHandlers.Register(Login, Map);
+            MapHandlers.Register(Map);
+            TeachHandlers.Register(Login, Map);
             Account = AccountService.Start(World);
         }
 
