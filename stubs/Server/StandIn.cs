@@ -10,6 +10,7 @@ namespace Server
         public LoginServer Login { get; }
         public MapServer Map { get; }
         public ChatServer Chat { get; private set; }
+        public AccountService Account { get; private set; }
 
         private StandIn(World world)
         {
@@ -34,6 +35,7 @@ namespace Server
             MapHandlers.Register(Map);
             TeachHandlers.Register(Login, Map);
             Chat = ChatServer.Start(World, Map);
+            Account = AccountService.Start(World);
         }
 
         public void Dispose()
@@ -41,6 +43,7 @@ namespace Server
             Chat?.Dispose();
             Map.Stop();
             Login.Stop();
+            Account?.Stop();
         }
     }
 }
