@@ -13,6 +13,7 @@ namespace ILScript.NetIntrface
         public static void Book()
         {
             NetSystem.BookNetEvent(new EnterMapEvent());
+            NetSystem.BookNetEvent(new LeaveMapEvent());
         }
     }
 
@@ -47,6 +48,33 @@ namespace ILScript.NetIntrface
                 return;
             }
             SceneSystem.StartLoadSceneProcess(new EnterMap { response = _response });
+        }
+    }
+
+    /// <summary>
+    /// The map server's leave-map reply (M2C_LeaveMap, to ILNetSystem.C2MLeaveMap): SceneSystem loads
+    /// the scene that the switch asked for (the city), with no camera look.
+    /// </summary>
+    public class LeaveMapEvent : NetEvent
+    {
+        protected override string GetEventName()
+        {
+            return "LeaveMap";
+        }
+
+        protected override void BookEventOpCode()
+        {
+            RegisterMapServerOpCode((ushort)MapServerToClientOpCode.M2C_LeaveMap);
+        }
+
+        protected override void Execute()
+        {
+            if (_errorID != 0)
+            {
+                CommonUtility.Debug.LogError($"M2C_LeaveMap errorCode={_errorID}");
+                return;
+            }
+            SceneSystem.StartLoadSceneProcess(null);
         }
     }
 }
