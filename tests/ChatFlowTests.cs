@@ -33,7 +33,8 @@ public class ChatFlowTests
     {
         rooms =
         {
-            new ChatWorldRoom { type = RoomType.World, messages = { new ChatWorldMessage { id = 1, sender = Ann, text = "hello world", time = T0 }, new ChatWorldMessage { id = 2, sender = Ann, text = "anyone?", time = T0.AddMinutes(1) } } },
+            new ChatWorldRoom { type = RoomType.World, messages = { new ChatWorldMessage { id = 1, sender = Ann, text = "hello world", time = T0 },
+                new ChatWorldMessage { id = 2, sender = Ann, type = MessageInfo.Types.MsgType.SharePlace, text = "{\"shareTitle\":\"Camp\",\"shareCoordinateX\":620,\"shareCoordinateZ\":640,\"content\":\"our camp\"}", time = T0.AddMinutes(1) } } },
             new ChatWorldRoom { type = RoomType.Group, id = 501, title = "Raid", owner = Ann, members = { Ann, Me } },
         },
         players = { new ChatWorldPlayer { id = Ann, name = "Ann" } },
@@ -41,24 +42,6 @@ public class ChatFlowTests
 
     // The world file with me as its character and the chat key given.
     static World World(ChatWorld chat) => new World(new JObject { ["character"] = new JObject { ["id"] = Me, ["name"] = "Me" }, ["chat"] = JObject.FromObject(chat) });
-
-    public class Player
-    {
-        public ulong CharacterID() => Me;
-        public string CharacterName() => "Me";
-        public uint GetMainHallLv() => 5;
-        public uint CountryId() => 0;
-        public uint GuildId() => 0;
-        public string GuildName() => "";
-        public int GetMemberJob(uint memberId) => 0;
-        public bool IsMine(ulong id) => id == Me;
-        public bool HaveGuild() => false;
-        public uint AvatarIconId() => 0;
-        public uint AvatarFrameId() => 0;
-        public uint CurCharacterTitleId() => 0;
-        public uint GetEmpirePosition() => 0;
-        public uint GetCountryPosition() => 0;
-    }
 
     /// <summary>
     /// The client after login as far as chat goes: the client systems (MapTests) with the script part's chat
@@ -72,6 +55,7 @@ public class ChatFlowTests
         public ChatServer Server;
         public Socket Map;
         public readonly List<string> ServerLog = new List<string>();
+        public readonly List<ushort> MapRequests = new List<ushort>();
         public ChatMainPanel Panel => UnityEngine.Object.FindObjectOfType<ChatMainPanel>();
 
         public IEnumerable<Widget> Shown() => Panel.rootElement.descendants().Select(e => e.widget);
@@ -88,6 +72,8 @@ public class ChatFlowTests
             while (Map.Available >= 2)
             {
                 var request = NetTests.ReadFrame(Map);
+                lock (MapRequests)
+                    MapRequests.Add(request.Opcode);
                 if (request.Opcode == (ushort)MapServerOpCode.C2M_HeartBeat)
                     ToMap(ChatServer.Reply(request.Opcode, null));
                 else if (request.Opcode == (ushort)MapServerOpCode.C2M_QueryPlayerProfile)
@@ -109,14 +95,19 @@ public class ChatFlowTests
     static void InChat(Action<Client> body)
     {
         StandInEngine.Init();
-        var system = WorldMap.StartClientSystems(("ILScript.NetIntrface.NetInterfaceInit", typeof(NetInterfaceInit)), ("ILScript.UI.WndForm_ChatPanel", typeof(WndForm_ChatPanel)));
+        var system = WorldMap.StartClientSystems(("ILScript.NetIntrface.NetInterfaceInit", typeof(NetInterfaceInit)), ("ILScript.UI.WndForm_ChatPanel", typeof(WndForm_ChatPanel)),
+            ("ILNetSystem", typeof(ILNetSystem)));
         var added = new List<BuiltInAsset>();
         var client = new Client();
-        // The signed-in player as the script part's module query tells it.
+        // The signed-in player as the script part's module query tells it (from the login reply's character).
         var domain = (ILRuntime.Runtime.Enviorment.AppDomain)typeof(HotFixSystem).GetField("appdomain", Hidden).GetValue(null);
-        domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(Player));
-        new ModuleQueryAdapter(null).SetILModuleQuery(new Player());
+        domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(ILModuleQuery));
+        ILScript.Core.ILLoginSystem.Character = new LoginCharacterData { Id = Me, Name = "Me", MainHallLv = 5 };
         var mapListener = new TcpListener(IPAddress.Loopback, 0);
+        // The chat history the client keeps on disk, from no earlier session.
+        string chatFiles = Application.persistentDataPath + "/Chat";
+        if (System.IO.Directory.Exists(chatFiles))
+            System.IO.Directory.Delete(chatFiles, true);
         try
         {
             var settings = FormSystem.Table.CommonSettingsTable;
@@ -133,6 +124,7 @@ public class ChatFlowTests
             CityTests.City.AddBuiltins(added, "Assets/Res/UI/WndForm/WndForm_ChatPanel.prefab");
 
             system.AddSubSystem<LoginSystem>();
+            system.AddSubSystem<SceneSystem>();
             var net = (NetSystem)system.AddSubSystem<NetSystem>();
             typeof(NetSystem).GetField("_instance", Hidden).SetValue(null, new NetSystemImp());
             var modules = ChatTests.ManagerOf(ModuleType.ChatRoomModule, m => new ChatRoomModule(m, net), out _);
@@ -165,8 +157,11 @@ public class ChatFlowTests
                 ChatNetManager.Clear();
                 UnityEngine.Object.DestroyImmediate(chat.gameObject);
             }
+            ILScript.Core.ILLoginSystem.Character = null;
             WorldMap.StopClientSystems();
             CityTests.City.RemoveBuiltins(added);
+            if (System.IO.Directory.Exists(chatFiles))
+                System.IO.Directory.Delete(chatFiles, true);
         }
     }
 
@@ -174,16 +169,23 @@ public class ChatFlowTests
     static List<(string, ulong)> Lines(Client client) =>
         client.Shown().OfType<ChatMsgTextWidget>().Select(w => (w.Msg, w.msgId)).ToList();
 
-    [Fact]
-    public void AfterLoginThePanelShowsTheRoomHistoryAndALineTypedInItComesBackFromTheChatServer() => InChat(client =>
+    // The map server's answers after login: the player's chat room rows, then where the chat server is; the
+    // client logs in to the chat server and the panel shows the world room's history (the world file's two
+    // lines, newest first) once Ann's profile has come.
+    static void LogIn(Client client)
     {
-        // The map server's answers after login: the player's chat room rows, then where the chat server is.
         client.ToMap(client.Server.ChatRoomRows(Me));
         client.ToMap(ChatServer.Reply((ushort)MapServerToClientOpCode.M2C_ChatInfoResponse, new PlayerChatInfo { Id = Me, ChatId = 1, ChatIp = "127.0.0.1", ChatPort = client.Server.Port }));
         Assert.True(client.Until(() => client.Logged("login: player 42")));
-        // The world room's history (the world file's two lines) shows once Ann's profile has come.
         Assert.True(client.Until(() => Lines(client).Count == 2));
-        Assert.Equal(new[] { ("anyone?", 2ul), ("hello world", 1ul) }, Lines(client));
+        Assert.Equal(new[] { 2ul, 1ul }, Lines(client).Select(l => l.Item2));
+        Assert.Equal("hello world", Lines(client)[1].Item1);
+    }
+
+    [Fact]
+    public void AfterLoginThePanelShowsTheRoomHistoryAndALineTypedInItComesBackFromTheChatServer() => InChat(client =>
+    {
+        LogIn(client);
 
         // Tapping the input field opens the editor; the typed line goes out on the send key.
         var field = client.Panel.rootElement.descendants().First(e => e.widget is GestureDetector && e.children.SingleOrDefault()?.widget is Container c && c.child is Text);
@@ -327,5 +329,24 @@ public class ChatFlowTests
         // It was not kept: the next line takes the next id after the world file's.
         me.Send(ChatServerOpCode.SendMessage, Say(RoomType.World, 0, "hello"));
         Assert.Equal(3ul, ann.Next<ChatMessage>(ChatServerToClientOpCode.ChatMessage).Id);
+    });
+
+    [Fact]
+    public void TappingAPlaceSharedInTheRoomHidesThePanelAndAsksToEnterTheWorldMapLookingAtIt() => InChat(client =>
+    {
+        LogIn(client);
+        // The city's scene components register with the scene processor at entry: none here.
+        var scenes = UnityEngine.Object.FindObjectOfType<SceneProcessorManager>();
+        typeof(SceneProcessorManager).GetField("sceneComponentProcessorList", Hidden).SetValue(scenes, new List<ISceneComponentProcessor>());
+        // The shared place's card (not the sender's picture) in Ann's line.
+        var share = client.Panel.rootElement.descendants().First(e => e.widget is ChatMsgTextWidget w && w.ChatMsgType == ChatMsgType.SharePlace);
+        static bool InPicture(Unity.UIWidgets.widgets.Element e) => e != null && (e.widget is ChatPlayerPicWidget || InPicture(e.parent));
+        var card = share.descendants().First(e => e.widget is GestureDetector g && g.onTap != null && !InPicture(e));
+        ((GestureDetector)card.widget).onTap();
+
+        Assert.True(client.Until(() => { lock (client.MapRequests) return client.MapRequests.Contains((ushort)MapServerOpCode.C2M_EnterMap); }));
+        Assert.False(client.Panel.PanelActive);
+        var transit = (List<SceneTransitData>)typeof(SceneProcessorManager).GetField("sceneTransitDataList", Hidden).GetValue(scenes);
+        Assert.Equal(new Vector3(620, 0, 640), transit.Single().CameraLookSetup.Position);
     });
 }

@@ -4,8 +4,8 @@
 // to the named player and the sender, heartbeats. Each request is logged in one line. Plain: no
 // friends, blocks, groups made or translations (answered with empty lists or logged only).
 // With it, the map server's chat parts from the same world key: the player's chat room rows
-// (M2C_Data_ChatRoom, pushed on the map link at the chat login, before its reply) and the players'
-// profiles (C2M_QueryPlayerProfile). Where the chat server is (30100) the login part answers.
+// (M2C_Data_ChatRoom, sent after the map login is answered) and the players' profiles
+// (C2M_QueryPlayerProfile). Where the chat server is (30100) the login part answers.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -71,7 +71,6 @@ namespace Server
         public const int PageSize = 20;
 
         readonly ChatWorld _world;
-        readonly MapServer _map;
         readonly List<ChatWorldPlayer> _players;
         readonly TcpListener _listener;
         readonly List<Client> _clients = new List<Client>();
@@ -93,7 +92,6 @@ namespace Server
         public ChatServer(World world, MapServer map = null, Action<string> log = null, int port = -1)
         {
             _world = world.Get<ChatWorld>("chat") ?? new ChatWorld();
-            _map = map;
             _log = log ?? (line => Log.Line("chat", line));
             var c = world.Character;
             _players = new List<ChatWorldPlayer> { new ChatWorldPlayer { id = (uint)c.Id, name = c.Name ?? "", country = c.CountryId, guild = c.GuildId, guildName = c.GuildName ?? "" } };
@@ -111,8 +109,12 @@ namespace Server
             }
             _lastId = _messages.Count == 0 ? 0 : _messages.Max(m => m.Id);
             _listener = new TcpListener(IPAddress.Parse(_world.host), port < 0 ? _world.port : port);
-            map?.Register(MapServerOpCode.C2M_QueryPlayerProfile, (session, rpcId, body) =>
+            if (map == null)
+                return;
+            map.Register(MapServerOpCode.C2M_QueryPlayerProfile, (session, rpcId, body) =>
                 session.SendEvent(MapServerToClientOpCode.M2C_QueryPlayerProfile, rpcId, Profiles(C2MQueryPlayerProfiles.Parser.ParseFrom(body))));
+            // the client makes its chat rooms at the chat login reply, each from its row
+            map.LoggedIn += session => session.Send(ChatRoomRows((uint)session.Character.Id));
         }
 
         /// <summary>The chat server of the stand-in, with its map part, listening.</summary>
@@ -266,21 +268,14 @@ namespace Server
             }
         }
 
-        /// <summary>
-        /// The chat login: refused (1) with another token than the world's; else the player's chat room
-        /// rows go out on the player's map link first, as the client makes its rooms at this reply.
-        /// </summary>
+        /// <summary>The chat login: refused (1) with another token than the world's.</summary>
         void Login(Client client, SubmitPlayerData data)
         {
             uint player = data.BaseData?.Id ?? 0;
             bool refused = player == 0 || _world.token != null && data.Token != _world.token;
             _log($"login: player {player} (chat {data.ChatId}, {data.Type}){(refused ? ": refused" : "")}");
             if (!refused)
-            {
                 client.PlayerId = player;
-                var session = _map?.Sessions.FirstOrDefault(s => s.Character?.Id == player);
-                session?.Send(ChatRoomRows(player));
-            }
             Send(client, (ushort)ChatServerToClientOpCode.LoginResponse, new LoginResponse { Result = refused ? 1 : 0 });
         }
 
