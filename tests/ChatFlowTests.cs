@@ -157,6 +157,9 @@ public class ChatFlowTests
                 ChatNetManager.Clear();
                 UnityEngine.Object.DestroyImmediate(chat.gameObject);
             }
+            var history = UnityEngine.Object.FindObjectOfType<ChatHistoryManager>();
+            if (history != null)
+                UnityEngine.Object.DestroyImmediate(history.gameObject);
             ILScript.Core.ILLoginSystem.Character = null;
             WorldMap.StopClientSystems();
             CityTests.City.RemoveBuiltins(added);
