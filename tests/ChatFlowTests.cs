@@ -92,6 +92,19 @@ public class ChatFlowTests
         }
     }
 
+    static void DropChat()
+    {
+        var chat = UnityEngine.Object.FindObjectOfType<ChatNetManager>();
+        if (chat != null)
+        {
+            ChatNetManager.Clear();
+            UnityEngine.Object.DestroyImmediate(chat.gameObject);
+        }
+        var history = UnityEngine.Object.FindObjectOfType<ChatHistoryManager>();
+        if (history != null)
+            UnityEngine.Object.DestroyImmediate(history.gameObject);
+    }
+
     static void InChat(Action<Client> body)
     {
         StandInEngine.Init();
@@ -104,7 +117,8 @@ public class ChatFlowTests
         domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(ILModuleQuery));
         ILScript.Core.ILLoginSystem.Character = new LoginCharacterData { Id = Me, Name = "Me", MainHallLv = 5 };
         var mapListener = new TcpListener(IPAddress.Loopback, 0);
-        // The chat history the client keeps on disk, from no earlier session.
+        // No chat session (the chat managers) or chat history on disk from an earlier one.
+        DropChat();
         string chatFiles = Application.persistentDataPath + "/Chat";
         if (System.IO.Directory.Exists(chatFiles))
             System.IO.Directory.Delete(chatFiles, true);
@@ -151,15 +165,7 @@ public class ChatFlowTests
             NetSystem.Release();
             typeof(NetSystem).GetField("_instance", Hidden).SetValue(null, null);
             typeof(NetSystem).GetField("_moduleManager", Hidden).SetValue(null, null);
-            var chat = UnityEngine.Object.FindObjectOfType<ChatNetManager>();
-            if (chat != null)
-            {
-                ChatNetManager.Clear();
-                UnityEngine.Object.DestroyImmediate(chat.gameObject);
-            }
-            var history = UnityEngine.Object.FindObjectOfType<ChatHistoryManager>();
-            if (history != null)
-                UnityEngine.Object.DestroyImmediate(history.gameObject);
+            DropChat();
             ILScript.Core.ILLoginSystem.Character = null;
             WorldMap.StopClientSystems();
             CityTests.City.RemoveBuiltins(added);
