@@ -23,7 +23,6 @@ public class MapFlowTests
         // Logged in as the world file's character, the switch to the map asks the map server to enter
         // it; the reply loads the map entry's parts from Assets/Res/Entry.
         SceneSystem.SwitchToScene(LoadSceneType.GameMap);
-        Assert.Equal(new[] { "C2MEnterMap True" }, ScriptNet.Calls);
         Assert.True(flow.Until(() => flow.Entry?.IsEnterProcessEnd == true && !SceneProcessorManager.IsLoading));
         Assert.NotNull(flow.Entry.GetEntryComponent<WorldTouchController>());
 
@@ -43,17 +42,6 @@ public class MapFlowTests
         Assert.True(flow.Until(() => troop.Info.State == UnitStateType.Move));
         Assert.True(flow.Until(() => troop.Info.State != UnitStateType.Move, 5000));
         Assert.Equal((650f, 610f), (Mathf.Round(troop.Transform.position.x), Mathf.Round(troop.Transform.position.z)));
-    }
-
-    // The script side's senders (ILNetSystem), as NetSystem reaches them by name: each call is kept.
-    public class ScriptNet
-    {
-        public static readonly List<string> Calls = new List<string>();
-        public static void C2MEnterMap(bool fromEntry)
-        {
-            Calls.Add("C2MEnterMap " + fromEntry);
-            NetSystem.Send(MapServerOpCode.C2M_EnterMap, new EmptyMessage());
-        }
     }
 
     // The script side's module query for the world file's character (100001), in no guild or country.
@@ -91,12 +79,11 @@ public class MapFlowTests
         public Flow()
         {
             StandInEngine.Init();
-            ScriptNet.Calls.Clear();
             var world = Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(StandInEngine.ProjectRoot, "stubs/Server/world.json")));
             world["servers"][0]["port"] = FreePort();
             world["login"]["port"] = FreePort();
             _servers = Server.StandIn.Start(new Server.World(world));
-            var net = WorldMap.StartMapSystems(("ILNetSystem", typeof(ScriptNet)));
+            var net = WorldMap.StartMapSystems();
             _system = Object.FindObjectOfType<ClientSystemBase>();
             Object.DontDestroyOnLoad(_system.gameObject);
             Object.DontDestroyOnLoad(Object.FindObjectOfType<WorldHUDManager>().gameObject);
@@ -168,14 +155,14 @@ public class MapFlowTests
             typeof(NetSystem).GetField("_moduleManager", Hidden).SetValue(null, manager);
             Map.Attach();
             entities.Attach();
-            // The script assembly loaded as HotFixSystem loads it; NetSystem.Connect books its net events.
+            // The script assembly loaded as HotFixSystem loads it (its senders, ILNetSystem), its map events
+            // booked as NetSystem.Connect books them.
             var domain = (ILRuntime.Runtime.Enviorment.AppDomain)typeof(HotFixSystem).GetField("appdomain", Hidden).GetValue(null);
             using (var dll = System.IO.File.OpenRead(System.IO.Path.Combine(StandInEngine.ProjectRoot, HotFixSystem.DLL_PATH)))
                 domain.LoadAssembly(dll);
-            domain.LoadedTypes["ILNetSystem"] = domain.GetType(typeof(ScriptNet));
             domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(Player));
             new ModuleQueryAdapter(null).SetILModuleQuery(new Player());
-            HotFixSystem.Invoke("ILScript.NetIntrface.NetInterfaceInit", "BookNetEvents", null);
+            HotFixSystem.Invoke("ILScript.NetIntrface.MapNetInterface", "Book", null);
             _connector = ((NetSystemImp)typeof(NetSystem).GetField("_instance", Hidden).GetValue(null))._ServerList[0];
             _connector.DoConnect("127.0.0.1", _servers.Map.EndPoint.Port);
             M2CPlayerLogin login = null;
@@ -241,7 +228,6 @@ public class MapFlowTests
             typeof(NetSystem).GetField("_moduleManager", Hidden).SetValue(null, null);
             WorldMap.StopMapSystems();
             CityTests.City.RemoveBuiltins(_added);
-            ScriptNet.Calls.Clear();
         }
     }
 }

@@ -45,22 +45,28 @@ namespace Server
 
         private void EnterMap(MapSession session, int rpcId, byte[] body)
         {
-            var character = session.Character;
-            if (character == null)
-            {
-                session.SendEvent(MapServerToClientOpCode.M2C_EnterMap, rpcId, new M2CEnterMap(), LoginHandlers.LoginRefused);
-                return;
-            }
-            session.SendEvent(MapServerToClientOpCode.M2C_EnterMap, rpcId, new M2CEnterMap
-            {
-                Col = (uint)(4800 / _map.AreaSize), Row = (uint)(4800 / _map.AreaSize), AreaSize = _map.AreaSize,
-                CastlePos = new MapPosition { X = character.CastleX, Y = character.CastleY }
-            });
+            ReplyCastlePosition(session, MapServerToClientOpCode.M2C_EnterMap, rpcId, C2MEnterMap.Parser.ParseFrom(body).FromEntry);
         }
 
         private void LeaveMap(MapSession session, int rpcId, byte[] body)
         {
-            session.SendEvent(MapServerToClientOpCode.M2C_LeaveMap, rpcId, new EmptyMessage());
+            ReplyCastlePosition(session, MapServerToClientOpCode.M2C_LeaveMap, rpcId, false);
+        }
+
+        /// <summary>The map's size and the logged-in character's castle position (refused before login).</summary>
+        private void ReplyCastlePosition(MapSession session, MapServerToClientOpCode opCode, int rpcId, bool fromLogin)
+        {
+            var character = session.Character;
+            if (character == null)
+            {
+                session.SendEvent(opCode, rpcId, new M2CEnterMap(), LoginHandlers.LoginRefused);
+                return;
+            }
+            session.SendEvent(opCode, rpcId, new M2CEnterMap
+            {
+                Col = (uint)(4800 / _map.AreaSize), Row = (uint)(4800 / _map.AreaSize), AreaSize = _map.AreaSize,
+                CastlePos = new MapPosition { X = character.CastleX, Y = character.CastleY }, FromLogin = fromLogin
+            });
         }
 
         /// <summary>The area of the asked position, then every entity of the world file standing in it.</summary>

@@ -31,6 +31,7 @@ namespace Server
         {
             LoginHandlers.Register(Login, Map);
             MapHandlers.Register(Map);
+            TeachHandlers.Register(Login, Map);
         }
 
         public void Dispose()
