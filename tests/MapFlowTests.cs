@@ -96,7 +96,7 @@ public class MapFlowTests
                 "TroopTrailLineController", "CastleTeleportController", "WorldTouchUnitHintController", "WorldTouchController", "WorldUnitSelectionController" };
             CityTests.City.AddBuiltins(_added, entries.Select(e => "Assets/Res/Entry/" + e + ".prefab")
                 .Concat(System.IO.Directory.GetFiles(System.IO.Path.Combine(StandInEngine.ProjectRoot, "Assets/Res/MapObject/Widget")).Select(f => "Assets/Res/MapObject/Widget/" + System.IO.Path.GetFileName(f)))
-                .Concat(new[] { PlatformLoadSceneSetting.PATH, BattleSetting.PATH, "Assets/Res/UI/WndForm/WndForm_Transitions.prefab", "Assets/Res/Setting/HUD/HUDCanvasSetting.asset", "Assets/Res/MapObject/WorldText/WorldTextManager.prefab" }).ToArray());
+                .Concat(new[] { PlatformLoadSceneSetting.PATH, BattleSetting.PATH, "Assets/Res/UI/Widget/Widget_Head_Circle.prefab", "Assets/Res/UI/WndForm/WndForm_Transitions.prefab", "Assets/Res/Setting/HUD/HUDCanvasSetting.asset", "Assets/Res/MapObject/WorldText/WorldTextManager.prefab" }).ToArray());
 
             // The patch step has read the first bundle's table (no bundles besides the app's own).
             _requests = typeof(AssetLoader.AssetRequests).GetField("_instance", Hidden).GetValue(null);

@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.Sprite (Unity engine): a rectangle of a texture. A PNG file under a
-// Resources folder loads as a Texture2D, or as a Sprite over the whole of it, named after the file.
+// Resources folder, or in an asset bundle, loads as a Texture2D, or as a Sprite over the whole of it,
+// named after the file.
 using System.IO;
 using System.Runtime.CompilerServices;
 
@@ -12,19 +13,25 @@ namespace UnityEngine
         {
             Resources.Loaders.Add((path, type) =>
             {
-                bool sprite = type == typeof(Sprite);
-                string file = sprite || type == typeof(Texture2D) ? Resources.FindFile(path, ".png") : null;
-                if (file == null)
-                    return null;
-                var texture = new Texture2D(1, 1) { name = Path.GetFileName(path) };
-                if (!texture.LoadImage(File.ReadAllBytes(file)))
-                    return null;
-                if (!sprite)
-                    return texture;
-                Sprite result = Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
-                result.name = texture.name;
-                return result;
+                string file = type == typeof(Sprite) || type == typeof(Texture2D) ? Resources.FindFile(path, ".png") : null;
+                return file == null ? null : FromPng(Path.GetFileName(path), File.ReadAllBytes(file), type);
             });
+            AssetBundle.Readers.Add((path, data, type) =>
+                (type == typeof(Sprite) || type == typeof(Texture2D)) && path.EndsWith(".png", System.StringComparison.OrdinalIgnoreCase)
+                    ? FromPng(Path.GetFileNameWithoutExtension(path), data, type) : null);
+        }
+
+        /// <summary>The PNG as a Texture2D, or as a Sprite over the whole of it; null if it is no PNG.</summary>
+        private static Object FromPng(string name, byte[] png, System.Type type)
+        {
+            var texture = new Texture2D(1, 1) { name = name };
+            if (!texture.LoadImage(png))
+                return null;
+            if (type != typeof(Sprite))
+                return texture;
+            Sprite result = Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
+            result.name = texture.name;
+            return result;
         }
 
         public Texture2D texture { get; private set; }
