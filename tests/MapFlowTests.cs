@@ -44,25 +44,14 @@ public class MapFlowTests
         Assert.Equal((650f, 610f), (Mathf.Round(troop.Transform.position.x), Mathf.Round(troop.Transform.position.z)));
     }
 
-    // The script side's module query for the world file's character (100001), in no guild or country.
-    public class Player
-    {
-        public ulong CharacterID() => 100001;
-        public uint GetCastleLookSkinId() => 1;
-        public uint GetMainHallLv() => 1;
-        public uint GuildId() => 0;
-        public uint CountryId() => 0;
-        public bool IsMine(ulong id) => id == 100001;
-        public bool IsGuildLeaderId(ulong id) => false;
-    }
-
     // The server stand-in on two free loopback ports with the world file, and the client logged in on
-    // its map server as the world file's character, at the login scene: the systems the map rests on (MapTests) kept across scene
-    // loads as BRASANOMain keeps them, the scene system with the chat step as ClientSystemBase registers
-    // it, NetSystem's module manager with the map and entity modules attached to the map server
-    // connection, the script's net events booked, the world HUD manager and text manager set up after
-    // patching (HudTests), the game setting, the HLOD levels of the UI and troop groups, a LeanTouch,
-    // and the map entry's parts, the scene setting and the HUD setting handed to the loader.
+    // its map server as the world file's character, at the login scene: the systems the map rests on
+    // (MapTests) kept across scene loads as BRASANOMain keeps them, the scene system with the chat step
+    // as ClientSystemBase registers it, NetSystem's module manager with the map and entity modules on
+    // the map server connection, the script assembly's module query, senders and map events, the world
+    // HUD and text managers set up after patching (HudTests), the game and battle settings, the HLOD
+    // levels of the UI and troop groups, a LeanTouch, the table rows the world file's units read, and
+    // the map entry's parts, the widgets and the settings handed to the loader.
     sealed class Flow : System.IDisposable
     {
         readonly Server.StandIn _servers;
@@ -160,8 +149,7 @@ public class MapFlowTests
             var domain = (ILRuntime.Runtime.Enviorment.AppDomain)typeof(HotFixSystem).GetField("appdomain", Hidden).GetValue(null);
             using (var dll = System.IO.File.OpenRead(System.IO.Path.Combine(StandInEngine.ProjectRoot, HotFixSystem.DLL_PATH)))
                 domain.LoadAssembly(dll);
-            domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(Player));
-            new ModuleQueryAdapter(null).SetILModuleQuery(new Player());
+            new ModuleQueryAdapter(manager).SetILModuleQuery(HotFixSystem.InstantiateObject("ILModuleQuery", new object[] { manager }));
             HotFixSystem.Invoke("ILScript.NetIntrface.MapNetInterface", "Book", null);
             _connector = ((NetSystemImp)typeof(NetSystem).GetField("_instance", Hidden).GetValue(null))._ServerList[0];
             _connector.DoConnect("127.0.0.1", _servers.Map.EndPoint.Port);
@@ -169,6 +157,8 @@ public class MapFlowTests
             Assert.True(Until(() => _connector.IsReady));
             NetSystem.SendRequest<M2CPlayerLogin>(MapServerOpCode.C2M_PlayerLogin, new C2MPlayerLogin { LoginType = C2MPlayerLogin.Types.LoginType.CharacterId, CharacterId = 100001, MapId = 1 }, reply => login = reply);
             Assert.True(Until(() => login != null));
+            // kept where the script's login reply keeps it, for the module query
+            domain.GetType("ILScript.Core.ILLoginSystem").ReflectionType.GetField("Character").SetValue(null, login.Character);
 
             var scenes = (SceneSystem)_system.AddSubSystem<SceneSystem>();
             scenes.RegisterSceneComponentProcessor(new ChatSceneProcessor());
