@@ -208,7 +208,14 @@ public partial class ILModuleQuery
     public static void HandleUIEnterPVPScene() { }
     public static void HandleUIExitPVPScene() { }
     public static void BuildPVPArmy(int location) { }
-    public static void OnPVPBattleReplayEnd() { }
+
+    /// <summary>The replay has ended: back to the scene the arena was entered from.</summary>
+    public static void OnPVPBattleReplayEnd()
+    {
+        SceneSystem.RegisterSceneTransitData(SceneTransitDataGenerator.GenerateSceneTransitDataWithOperation(ScenTransitOperation.FromPVPToMapCloseUI));
+        SceneSystem.SwitchToScene(ReturningScene == LoadSceneType.GameMap ? LoadSceneType.GameMap : LoadSceneType.GameCity);
+    }
+
     public static void ChangePVPClientTroopLocation(uint fromLocation, uint toLocation) { }
 
     #endregion

@@ -326,7 +326,7 @@ public class BattleTests
     }
 
     // The zone keeps the selection and the location markers it loads in fields of its own.
-    sealed class Zone : ZoneEntry
+    internal sealed class Zone : ZoneEntry
     {
         protected override void LoadEntryElement()
         {
@@ -342,7 +342,7 @@ public class BattleTests
         void Keep(string field, object component) => typeof(ZoneEntry).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(this, component);
     }
 
-    sealed class Field : BattlefieldEntry
+    internal sealed class Field : BattlefieldEntry
     {
         protected override void LoadEntryElement()
         {
@@ -353,7 +353,7 @@ public class BattleTests
     }
 
     // The arena keeps its map blocks (here with no slots shown) in a field of its own.
-    sealed class Arena : PVPEntry
+    internal sealed class Arena : PVPEntry
     {
         protected override void LoadEntryElement()
         {

@@ -767,7 +767,7 @@ public class ClientSystemBase : MonoBehaviour, ISceneComponentProcessor
                     case LoadSceneType.GameZone:
                     case LoadSceneType.GamePVP:
                         await HandleCompleteEnterLoading();
-                        await HandleEnterZoneLoading(enterSceneType);
+                        await (enterSceneType == LoadSceneType.GamePVP ? HandleEnterPVPLoading(exitSceneType) : HandleEnterZoneLoading(exitSceneType));
                         break;
                     default:
                         CommonUtility.Debug.Log($"Try to do change weird from {exitSceneType} to {enterSceneType} Scene");
@@ -778,9 +778,11 @@ public class ClientSystemBase : MonoBehaviour, ISceneComponentProcessor
                 switch (enterSceneType)
                 {
                     case LoadSceneType.GameEntry:
+                        await HandleEnterLoginLoading();
+                        break;
                     case LoadSceneType.GameZone:
                     case LoadSceneType.GamePVP:
-                        await HandleEnterLoginLoading();
+                        await (enterSceneType == LoadSceneType.GamePVP ? HandleEnterPVPLoading(exitSceneType) : HandleEnterZoneLoading(exitSceneType));
                         break;
                     case LoadSceneType.GameBattlefield:
                         await HandleEnterBattlefieldLoading(enterSceneType);
@@ -847,7 +849,7 @@ public class ClientSystemBase : MonoBehaviour, ISceneComponentProcessor
                         break;
                     case LoadSceneType.GameZone:
                     case LoadSceneType.GamePVP:
-                        await HandleEnterZoneLoading(enterSceneType);
+                        await (enterSceneType == LoadSceneType.GamePVP ? HandleEnterPVPLoading(exitSceneType) : HandleEnterZoneLoading(exitSceneType));
                         break;
                     case LoadSceneType.GameBattlefield:
                         await HandleEnterBattlefieldLoading(enterSceneType);

@@ -8,6 +8,7 @@ namespace ILScript.NetIntrface
         public static void BookNetEvents()
         {
             LoginNetInterface.Book();
+            ZoneNetInterface.Book();
         }
     }
 }

@@ -30,6 +30,7 @@ namespace Server
         private void RegisterParts()
         {
             LoginHandlers.Register(Login, Map);
+            ZoneHandlers.Register(Login, Map);
         }
 
         public void Dispose()

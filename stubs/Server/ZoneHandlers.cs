@@ -1,0 +1,295 @@
+// Stand-in for the zone, battlefield and PVP parts of the game's map server: joining a zone puts the
+// player on the zone's stage (its enter-stage message) and the stage start runs the zone; the GM
+// "JoinBattlefield" puts the player in a battlefield (its check-join message), entering it sends the
+// battlefield with its troops, and its troop commands are answered as the world map's are (the troop's
+// entity takes the asked state and target); a PVP result query answers the world's recorded battle.
+// Everything comes from the world file's "zone" key and the requests; nothing is fought out here.
+using System.Collections.Generic;
+using System.Linq;
+using Game.Protobuf.Entity;
+using Game.Protobuf.Types;
+using Google.Protobuf;
+using Main.Game.Shared.OpCode;
+using Newtonsoft.Json;
+
+namespace Server
+{
+    public class ZoneHandlers
+    {
+        /// <summary>errorId / result of a request naming a zone, battlefield or battle the world lacks.</summary>
+        public const int NotFound = 1;
+
+        private readonly ZoneWorld _world;
+        private readonly object _lock = new object();
+        // battlefield troop serial -> its entity (position, moving state and target as last asked)
+        private readonly Dictionary<ulong, TroopDataToClient> _troops = new Dictionary<ulong, TroopDataToClient>();
+
+        private ZoneHandlers(ZoneWorld world)
+        {
+            _world = world ?? new ZoneWorld();
+            foreach (var battlefield in _world.Battlefields)
+                foreach (var troop in battlefield.Troops)
+                    _troops[troop.Serial] = troop.ToClient();
+        }
+
+        public static void Register(LoginServer login, MapServer map)
+        {
+            var h = new ZoneHandlers(map.World.Get<ZoneWorld>("zone"));
+            map.Register(MapServerOpCode.C2BZJoinZone, h.JoinZone);
+            map.Register(MapServerOpCode.C2M_ZoneStageStartStage, h.StartStage);
+            map.Register(MapServerOpCode.C2M_GMInstruction, h.GMInstruction);
+            map.Register(MapServerOpCode.C2BfEnterZone, h.EnterBattlefield);
+            map.Register(MapServerOpCode.C2BfBattlefieldTroopMove, h.TroopMove);
+            map.Register(MapServerOpCode.C2BfBattlefieldTroopReturn, h.TroopReturn);
+            map.Register(MapServerOpCode.C2BfBattlefieldTroopIdle, h.TroopIdle);
+            map.Register(MapServerOpCode.C2BfBattlefieldTroopAttack, h.TroopAttack);
+            map.Register(MapServerOpCode.C2BfTroopFollow, h.TroopFollow);
+            map.Register(MapServerOpCode.C2M_PVPQueryResult, h.QueryPvpResult);
+        }
+
+        #region zone
+
+        private void JoinZone(MapSession session, int rpcId, byte[] body)
+        {
+            var request = C2BZJoinZone.Parser.ParseFrom(body);
+            var zone = _world.Zones.FirstOrDefault(z => z.ZoneId == request.ZoneId);
+            Log.Line("zone", $"#{session.Id} join zone {request.ZoneId}{(zone == null ? ": no such zone" : " stage " + zone.StageMapId)}");
+            session.SendModuleMessage((ushort)MapServerToClientOpCode.BZ2CJoinZone, new BZ2CJoinZone { ZoneId = request.ZoneId, Result = zone == null ? NotFound : 0 });
+            if (zone == null)
+                return;
+            // the joined player is put on the zone's stage
+            session.SendEvent(MapServerToClientOpCode.M2C_ZoneStageEnterStage, -1, new M2CEnterStage
+            {
+                ZoneId = zone.ZoneId, StageId = zone.StageId, StageMapId = zone.StageMapId ?? ""
+            });
+        }
+
+        private void StartStage(MapSession session, int rpcId, byte[] body)
+        {
+            var request = C2MZoneStartStage.Parser.ParseFrom(body);
+            bool known = _world.Zones.Any(z => z.ZoneId == request.ZoneId);
+            session.SendEvent(MapServerToClientOpCode.M2C_ZoneStageStartStage, rpcId, new EmptyMessage(), known ? 0 : NotFound);
+            if (known)
+                session.SendModuleMessage((ushort)MapServerToClientOpCode.BZ2CRunZone, new BZ2CRunZone { ZoneId = request.ZoneId, IsRun = true });
+        }
+
+        #endregion
+
+        #region battlefield
+
+        /// <summary>The GM commands of these parts: "JoinBattlefield zoneId". Any other is refused.</summary>
+        private void GMInstruction(MapSession session, int rpcId, byte[] body)
+        {
+            var request = C2MGMInstruction.Parser.ParseFrom(body);
+            ulong zoneId = 0;
+            var battlefield = request.MethodName == "JoinBattlefield" && request.Parameters.Count > 0 && ulong.TryParse(request.Parameters[0], out zoneId)
+                ? _world.Battlefields.FirstOrDefault(b => b.ZoneId == zoneId)
+                : null;
+            Log.Line("zone", $"#{session.Id} GM {request.MethodName} {string.Join(" ", request.Parameters)}{(battlefield == null ? ": refused" : "")}");
+            session.Reply(MapServerToClientOpCode.M2C_GMInstruction, rpcId, new M2CGMInstruction { MethodName = request.MethodName, ErrorCode = battlefield == null ? NotFound : 0 });
+            if (battlefield != null)
+                session.SendEvent(MapServerToClientOpCode.BF2C_CheckJoinZone, -1, new BF2C_CheckJoinZone { Id = battlefield.ZoneId });
+        }
+
+        private void EnterBattlefield(MapSession session, int rpcId, byte[] body)
+        {
+            var request = C2BFEnterZone.Parser.ParseFrom(body);
+            var battlefield = _world.Battlefields.FirstOrDefault(b => b.ZoneId == request.ZoneId);
+            var reply = new BF2CEnterZone { ZoneId = request.ZoneId };
+            if (battlefield != null)
+            {
+                reply.IsRunning = battlefield.Running;
+                reply.MySide = battlefield.MySide;
+                lock (_lock)
+                    reply.Troops.AddRange(battlefield.Troops.Select(t => TroopDataToClient.Parser.ParseFrom(_troops[t.Serial].ToByteArray())));
+            }
+            session.SendModuleMessage((ushort)MapServerToClientOpCode.BfzoneEnter, reply, battlefield == null ? NotFound : 0);
+        }
+
+        private void TroopMove(MapSession session, int rpcId, byte[] body)
+        {
+            var request = C2BZZoneTroopMove.Parser.ParseFrom(body);
+            March(session, request.ZoneId, request.TroopMove.EntitySerial, request.TroopMove.TargetX, request.TroopMove.TargetZ);
+        }
+
+        private void TroopReturn(MapSession session, int rpcId, byte[] body)
+        {
+            var request = C2BZZoneTroopReturn.Parser.ParseFrom(body);
+            var battlefield = _world.Battlefields.FirstOrDefault(b => b.ZoneId == request.ZoneId);
+            var home = battlefield?.Troops.FirstOrDefault(t => t.Serial == request.TroopReturn.EntitySerial);
+            if (home != null)
+                March(session, request.ZoneId, home.Serial, home.X, home.Y);
+        }
+
+        private void TroopIdle(MapSession session, int rpcId, byte[] body)
+        {
+            var request = C2BZZoneTroopIdle.Parser.ParseFrom(body);
+            var troop = Troop(request.TroopIdle.EntitySerial);
+            if (troop == null)
+                return;
+            MovingStateData state;
+            lock (_lock)
+            {
+                state = new MovingStateData { Serial = troop.Serial, Active = false, CurPos = troop.Position.Clone() };
+                troop.MovingState = state;
+                troop.TargetState = new TargetStateData { Serial = troop.Serial };
+            }
+            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneEntitySyncMovingState, new ZoneMovingState { ZoneId = request.ZoneId, MovingState = state });
+            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneEntitySyncTargetState, new ZoneTargetState { ZoneId = request.ZoneId, TargetStateData = troop.TargetState });
+        }
+
+        private void TroopAttack(MapSession session, int rpcId, byte[] body)
+        {
+            var request = C2BZZoneTroopAttack.Parser.ParseFrom(body);
+            foreach (var serial in request.TroopAttack.EntitySerials)
+                Target(session, request.ZoneId, serial, request.TroopAttack.TargetEntitySerial, true);
+        }
+
+        private void TroopFollow(MapSession session, int rpcId, byte[] body)
+        {
+            var request = C2MTroopFollow.Parser.ParseFrom(body);
+            var zoneId = _world.Battlefields.FirstOrDefault(b => b.Troops.Any(t => t.Serial == request.EntitySerial))?.ZoneId ?? 0;
+            Target(session, zoneId, request.EntitySerial, request.TargetEntitySerial, false);
+        }
+
+        /// <summary>The troop sets off from where it is straight to the asked point: its moving state.</summary>
+        private void March(MapSession session, ulong zoneId, ulong serial, float x, float y)
+        {
+            var troop = Troop(serial);
+            if (troop == null)
+                return;
+            MovingStateData state;
+            lock (_lock)
+            {
+                state = new MovingStateData { Serial = serial, Active = true, Speed = _world.TroopSpeed, CurPos = troop.Position.Clone() };
+                state.Paths.Add(new PathPosition { X = (int)troop.Position.X, Y = (int)troop.Position.Y });
+                state.Paths.Add(new PathPosition { X = (int)x, Y = (int)y });
+                troop.MovingState = state;
+                troop.Position = new MapPosition { X = x, Y = y };
+            }
+            Log.Line("zone", $"#{session.Id} battlefield {zoneId} troop {serial} -> ({x}, {y})");
+            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneEntitySyncMovingState, new ZoneMovingState { ZoneId = zoneId, MovingState = state });
+        }
+
+        private void Target(MapSession session, ulong zoneId, ulong serial, ulong target, bool attack)
+        {
+            var troop = Troop(serial);
+            if (troop == null)
+                return;
+            TargetStateData state;
+            lock (_lock)
+            {
+                state = new TargetStateData { Serial = serial, Active = true, TargetId = target, IsAttacking = attack };
+                troop.TargetState = state;
+            }
+            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneEntitySyncTargetState, new ZoneTargetState { ZoneId = zoneId, TargetStateData = state });
+        }
+
+        private TroopDataToClient Troop(ulong serial)
+        {
+            lock (_lock)
+                return _troops.TryGetValue(serial, out var troop) ? troop : null;
+        }
+
+        #endregion
+
+        #region PVP
+
+        private void QueryPvpResult(MapSession session, int rpcId, byte[] body)
+        {
+            var request = C2MQueryPvpResult.Parser.ParseFrom(body);
+            var battle = _world.PvpResults.FirstOrDefault(p => p.PvpUid == request.PvpUid);
+            Log.Line("zone", $"#{session.Id} PVP result {request.PvpUid}{(battle == null ? ": no such battle" : "")}");
+            if (battle == null)
+            {
+                session.SendEvent(MapServerToClientOpCode.M2C_PVPQueryResult, rpcId, new M2CPVPResult(), NotFound);
+                return;
+            }
+
+            var replay = new M2CLoadPVPData { PlayerId = battle.PlayerId, TickRate = battle.TickRate };
+            replay.Troops.AddRange(battle.Troops.Select(t => t.ToClient()));
+            foreach (var tick in battle.Ticks)
+            {
+                var data = new PVPTickData { Tick = tick.Tick };
+                data.EntityRemove.AddRange(tick.Defeated.Select(serial => new M2CEntityRemove { Serial = serial, Reason = EntityRemoveReason.Dead }));
+                replay.TickData.Add(data);
+            }
+            session.SendEvent(MapServerToClientOpCode.M2C_PVPQueryResult, rpcId, new M2CPVPResult
+            {
+                Result = new PVPResult { Uid = battle.PvpUid, WinnerId = battle.WinnerId },
+                PvpData = replay
+            });
+        }
+
+        #endregion
+
+        /// <summary>The world file's "zone" key.</summary>
+        public class ZoneWorld
+        {
+            [JsonProperty("zones")] public List<ZoneEntry> Zones = new List<ZoneEntry>();
+            [JsonProperty("battlefields")] public List<BattlefieldEntry> Battlefields = new List<BattlefieldEntry>();
+            [JsonProperty("pvpResults")] public List<PvpEntry> PvpResults = new List<PvpEntry>();
+            /// <summary>Map units a second of a marching battlefield troop.</summary>
+            [JsonProperty("troopSpeed")] public float TroopSpeed = 10;
+        }
+
+        public class ZoneEntry
+        {
+            [JsonProperty("zoneId")] public ulong ZoneId;
+            [JsonProperty("stageId")] public uint StageId;
+            /// <summary>The stage scene that the client loads for the zone.</summary>
+            [JsonProperty("stageMapId")] public string StageMapId;
+        }
+
+        public class BattlefieldEntry
+        {
+            [JsonProperty("zoneId")] public ulong ZoneId;
+            [JsonProperty("mySide")] public int MySide;
+            [JsonProperty("running")] public bool Running = true;
+            [JsonProperty("troops")] public List<TroopEntry> Troops = new List<TroopEntry>();
+        }
+
+        public class PvpEntry
+        {
+            [JsonProperty("pvpUid")] public ulong PvpUid;
+            /// <summary>The player whose side the battle was recorded from.</summary>
+            [JsonProperty("playerId")] public uint PlayerId;
+            [JsonProperty("winnerId")] public uint WinnerId;
+            [JsonProperty("tickRate")] public uint TickRate = 10;
+            [JsonProperty("troops")] public List<TroopEntry> Troops = new List<TroopEntry>();
+            [JsonProperty("ticks")] public List<TickEntry> Ticks = new List<TickEntry>();
+        }
+
+        public class TickEntry
+        {
+            [JsonProperty("tick")] public int Tick;
+            /// <summary>The troops that fall at this tick.</summary>
+            [JsonProperty("defeated")] public List<ulong> Defeated = new List<ulong>();
+        }
+
+        public class TroopEntry
+        {
+            [JsonProperty("serial")] public ulong Serial;
+            [JsonProperty("playerId")] public uint PlayerId;
+            [JsonProperty("name")] public string Name;
+            [JsonProperty("x")] public float X;
+            [JsonProperty("y")] public float Y;
+            [JsonProperty("soldierId")] public int SoldierId = 11;
+            [JsonProperty("soldiers")] public int Soldiers = 500;
+            /// <summary>The troop's leading heroes (an arena troop is named after its first).</summary>
+            [JsonProperty("heroIds")] public List<uint> HeroIds = new List<uint>();
+
+            public TroopDataToClient ToClient()
+            {
+                var troop = new TroopDataToClient
+                {
+                    Serial = Serial, PlayerId = PlayerId, PlayerName = Name ?? "", Position = new MapPosition { X = X, Y = Y },
+                    Soldier = new SoldierData { Serial = Serial, SoldierId = SoldierId, SoldierMax = Soldiers },
+                    UnderAttackData = new UnderAttackData(), BuffState = new AllBuffStateData()
+                };
+                troop.Heros.AddRange(HeroIds.Select(id => new HeroData { HeroId = id }));
+                return troop;
+            }
+        }
+    }
+}

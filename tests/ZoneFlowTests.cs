@@ -1,0 +1,227 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using BRASANO.Game;
+using BRASANO.Game.Battlefield;
+using BRASANO.Game.Map;
+using Game.Module;
+using GameEngine.Data.Client;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+using static MapTests;
+
+// The zone, the PVP replay and the battlefield from their requests through the server stand-in
+// (stubs/Server, in this process on free ports, its world file as shipped) and the script part's
+// replies to the scene's enter step and the first step of play. The scene switch's leave-map request
+// is kept, not answered: the enter step is run as the scene processor runs it, after the entry's.
+public class ZoneFlowTests
+{
+    [Fact]
+    public void JoinZoneEntersTheZonesStageAndStartsIt()
+    {
+        using var client = new Client();
+        NetSystem.C2BZ_JoinZone(1);
+        Assert.True(client.Wait(() => ScriptNet.Calls.Contains("C2MLeaveMap")), client.Log());
+        Assert.Equal(1UL, client.Zone.ZoneId);
+
+        client.Enter<BattleTests.Zone>(LoadSceneType.GameZone);
+        Assert.Equal("stage_zone_1", SceneManager.GetSceneAt(SceneManager.sceneCount - 1).name);
+        Assert.True(UIFramework.UISystem.IsWndVisible("WndForm_QuestBattle"));
+        Assert.True(client.Wait(() => client.Zone.IsRunning), client.Log());
+        Assert.Contains("C2M_ZoneStageStartStage 1", ScriptNet.Calls);
+    }
+
+    [Fact]
+    public void AnUnknownZoneOrBattlefieldOrBattleSwitchesNoScene()
+    {
+        using var client = new Client();
+        NetSystem.C2BZ_JoinZone(99);
+        GMInstruction.SendGMInstruction("JoinBattlefield", 99);
+        NetSystem.C2M_QueryPvpResult(99);
+        Assert.True(client.Wait(() => client.ServerLog().Contains("PVP result 99: no such battle")), client.Log());
+        StandInEngine.RunFrames(10);
+        Assert.Contains("join zone 99: no such zone", client.ServerLog());
+        Assert.Contains("GM JoinBattlefield 99: refused", client.ServerLog());
+        Assert.Equal(0UL, client.Zone.ZoneId);
+        Assert.DoesNotContain("C2MLeaveMap", ScriptNet.Calls);
+    }
+
+    [Fact]
+    public void APvpResultPlaysItsReplayToTheEndAndGoesBackToTheSceneItCameFrom()
+    {
+        using var client = new Client();
+        FormSystem.Table.HeroTable.Rows.Add(new Hero { Id = 71, Energy = 100 });
+        FormSystem.Table.HeroTable.InitMap();
+        NetSystem.C2M_QueryPvpResult(5001);
+        Assert.True(client.Wait(() => ScriptNet.Calls.Contains("C2MLeaveMap")), client.Log());
+
+        var arena = client.Enter<BattleTests.Arena>(LoadSceneType.GamePVP);
+        Assert.Equal("stage_arena", SceneManager.GetSceneAt(SceneManager.sceneCount - 1).name);
+        // The recorded battle: both troops take the field, the rival's falls at tick 5, the replay ends
+        // and the switch goes back to the city it was entered from.
+        Assert.True(client.Wait(() => arena.UnitRoot.GetUnit(9001) != null && arena.UnitRoot.GetUnit(9002) != null), client.Log());
+        Assert.True(client.Wait(() => ScriptNet.Calls.Count(c => c == "C2MLeaveMap") == 2), client.Log());
+        Assert.Null(arena.UnitRoot.GetUnit(9002));
+        Assert.NotNull(arena.UnitRoot.GetUnit(9001));
+    }
+
+    [Fact]
+    public void JoinBattlefieldEntersItAndATroopMoveMarchesTheTroop()
+    {
+        using var client = new Client();
+        FormSystem.Table.BattlefieldSettingTable.Rows.Add(new BattlefieldSettingRow { Id = 7, BattlefieldScene = "stage_battlefield" });
+        FormSystem.Table.BattlefieldSettingTable.InitMap();
+        GMInstruction.SendGMInstruction("JoinBattlefield", 7);
+        Assert.True(client.Wait(() => ScriptNet.Calls.Contains("C2MLeaveMap")), client.Log());
+
+        var field = client.Enter<BattleTests.Field>(LoadSceneType.GameBattlefield);
+        Assert.Equal("stage_battlefield", SceneManager.GetSceneAt(SceneManager.sceneCount - 1).name);
+        Assert.True(client.Wait(() => field.UnitRoot.GetUnit(7001) != null), client.Log());
+        var troop = (TroopUnit)field.UnitRoot.GetUnit(7001);
+        Assert.Equal(new Vector3(100f, 0f, 100f), troop.Transform.position);
+
+        field.GetEntryComponent<BattlefieldMessageHandler>().MoveTroopTo(troop, new Vector3(140f, 0f, 100f));
+        Assert.True(client.Wait(() => troop.Info.State == UnitStateType.Move), client.Log());
+        Assert.True(client.Wait(() => troop.Transform.position.x > 100f), client.Log());
+    }
+
+    // The script side's senders: the scene switch's map requests are kept; the rest go to ILNetSystem.
+    public class ScriptNet
+    {
+        public static readonly List<string> Calls = new List<string>();
+        public static System.Type Real;
+        public static void C2MLeaveMap() => Calls.Add("C2MLeaveMap");
+        public static void C2MEnterMap(bool fromEntry) => Calls.Add("C2MEnterMap");
+        public static void C2M_QueryPvpResult(ulong pvpUid) => Forward("C2M_QueryPvpResult", pvpUid);
+        public static void C2M_ZoneStageStartStage(ulong zoneId)
+        {
+            Calls.Add("C2M_ZoneStageStartStage " + zoneId);
+            Forward("C2M_ZoneStageStartStage", zoneId);
+        }
+        static void Forward(string name, params object[] args) => Real.GetMethod(name).Invoke(null, args);
+    }
+
+    // The signed-in player of the world file; the PVP scene hooks are the script's own.
+    public class Player : BattleTests.Commander
+    {
+        public static System.Type Real;
+        public static void SetReturningSceneFromPVP(LoadSceneType scene) => Real.GetMethod("SetReturningSceneFromPVP").Invoke(null, new object[] { scene });
+        public IUIData GenUIStageData(int stageId, bool isExtraTimes) => null;
+        public static void SetReturningSceneFromZone(LoadSceneType scene) { }
+        public static new void OnPVPBattleReplayEnd() => Real.GetMethod("OnPVPBattleReplayEnd").Invoke(null, null);
+    }
+
+    // The client in the city, logged in: the map systems (MapTests) with the audio, performance and scene
+    // systems, the zone and battlefield modules on a map server link to the stand-in, the script assembly
+    // with its net events booked.
+    sealed class Client : System.IDisposable
+    {
+        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+        readonly Server.StandIn _standIn;
+        readonly StringWriter _serverLog = new StringWriter();
+        readonly TextWriter _console = System.Console.Out;
+        readonly List<string> _log = new List<string>();
+        readonly List<BuiltInAsset> _added = new List<BuiltInAsset>();
+        readonly ClientSystemBase _system;
+        GameBaseEntry _entry;
+        public readonly BattleZoneModule Zone;
+
+        public Client()
+        {
+            var world = JObject.Parse(File.ReadAllText(System.IO.Path.Combine(StandInEngine.ProjectRoot, "stubs/Server/world.json")));
+            world["login"]["port"] = FreePort();
+            world["servers"][0]["port"] = FreePort();
+            System.Console.SetOut(TextWriter.Synchronized(_serverLog));
+            _standIn = Server.StandIn.Start(new Server.World(world));
+
+            StandInEngine.Init();
+            ScriptNet.Calls.Clear();
+            Application.logMessageReceivedThreaded += OnLog;
+            var net = WorldMap.StartMapSystems(("ILModuleQuery", typeof(Player)));
+            _system = Object.FindObjectOfType<ClientSystemBase>();
+            var domain = (ILRuntime.Runtime.Enviorment.AppDomain)typeof(HotFixSystem).GetField("appdomain", Hidden).GetValue(null);
+            using (var dll = File.OpenRead(System.IO.Path.Combine(StandInEngine.ProjectRoot, HotFixSystem.DLL_PATH)))
+                domain.LoadAssembly(dll);
+            ScriptNet.Real = domain.LoadedTypes["ILNetSystem"].ReflectionType;
+            Player.Real = domain.LoadedTypes["ILModuleQuery"].ReflectionType;
+            domain.LoadedTypes["ILNetSystem"] = domain.GetType(typeof(ScriptNet));
+            domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(Player));
+            new ModuleQueryAdapter(null).SetILModuleQuery(new Player());
+            CityTests.City.AddBuiltins(_added, "Assets/Res/UI/WndForm/WndForm_QuestBattle.prefab", "Assets/Res/UI/WndForm/WndForm_Transitions.prefab");
+            var requests = typeof(AssetLoader.AssetRequests).GetField("_instance", Hidden).GetValue(null);
+            typeof(AssetLoader.AssetRequests).GetField("_runtimeAssetTable", Hidden).SetValue(requests, new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
+            _system.AddSubSystem<ClientSetting>();
+            _system.AddSubSystem<AudioFramework.AudioSystem>();
+            _system.AddSubSystem<PerformanceSystem>();
+            // The map's chunk spawner, as the exit step's preload leaves it (the landmass not made).
+            var render = _system.GetSubSystem<RenderSystem>();
+            typeof(RenderSystem).GetField("_chunkSpwner", Hidden).SetValue(render, render.gameObject.AddComponent<ChunkSpawner>());
+            Assert.True(StandInEngine.RunUntil(() => UIFramework.UISystem.IsReady, 100));
+
+            var manager = ChatTests.ManagerOf(ModuleType.BattleZoneModule, m => new BattleZoneModule(m, net), out Zone);
+            var dict = (Dictionary<ModuleType, IModuleBase>)typeof(ModuleManager).GetField("_moduleDict", Hidden).GetValue(manager);
+            var list = (List<IModuleBase>)typeof(ModuleManager).GetField("_moduleList", Hidden).GetValue(manager);
+            list.Add(dict[ModuleType.BattlefieldZoneModule] = new BattlefieldZoneModule(manager, net));
+            typeof(NetSystem).GetField("_moduleManager", Hidden).SetValue(null, manager);
+            new ModuleQueryAdapter(manager);
+            var scenes = (SceneSystem)_system.AddSubSystem<SceneSystem>();
+            scenes.RegisterSceneComponentProcessor(_system);
+            typeof(SceneSystem).GetField("_nowLoadScene", Hidden).SetValue(scenes, LoadSceneType.GameCity);
+            typeof(ClientSystemBase).GetField("_nowScene", Hidden).SetValue(_system, LoadSceneType.GameCity);
+            var server = _standIn.Map.EndPoint;
+            NetSystem.Connect(ServerConnectorType.MapServer, server.Address.ToString(), server.Port);
+            Assert.True(Wait(() => _standIn.Map.Sessions.Count == 1));
+        }
+
+        static int FreePort()
+        {
+            var port = new TcpListener(IPAddress.Loopback, 0);
+            port.Start();
+            int number = ((IPEndPoint)port.LocalEndpoint).Port;
+            port.Stop();
+            return number;
+        }
+
+        void OnLog(string message, string stackTrace, LogType type) { lock (_log) _log.Add(type + " " + message); }
+        public string ServerLog() => _serverLog.ToString();
+        public string Log() { lock (_log) return string.Join("\n", _log) + "\n" + ServerLog(); }
+        public bool Wait(System.Func<bool> done) => NetTests.Pump(done);
+
+        /// <summary>The enter step of the switch from the city: the new entry's, then the client system's.</summary>
+        public T Enter<T>(LoadSceneType scene) where T : GameBaseEntry
+        {
+            var entry = new GameObject(typeof(T).Name).AddComponent<T>();
+            _entry = entry;
+            entry.UpdateTransitDataList((List<SceneTransitData>)typeof(ClientSystemBase).GetField("_transitDataList", Hidden).GetValue(_system));
+            var entering = entry.EnterScene(LoadSceneType.GameCity, scene);
+            Assert.True(StandInEngine.RunUntil(() => entering.IsCompleted, 10));
+            var system = _system.EnterScene(LoadSceneType.GameCity, scene);
+            Assert.True(Wait(() => system.IsCompleted), Log());
+            Assert.Null(system.Exception);
+            return entry;
+        }
+
+        public void Dispose()
+        {
+            if (_entry != null)
+            {
+                foreach (var component in _entry.GetEntryComponentList<IGameEntryComponent>())
+                    component.ReleaseWithCallback();
+                Object.DestroyImmediate(_entry.gameObject);
+            }
+            NetSystem.DisconnectAll();
+            typeof(NetSystem).GetField("_moduleManager", Hidden).SetValue(null, null);
+            CityTests.City.RemoveBuiltins(_added);
+            WorldMap.StopMapSystems();
+            _standIn.Dispose();
+            System.Console.SetOut(_console);
+            Application.logMessageReceivedThreaded -= OnLog;
+            ScriptNet.Calls.Clear();
+        }
+    }
+}
