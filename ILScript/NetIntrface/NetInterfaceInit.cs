@@ -12,6 +12,7 @@ namespace ILScript.NetIntrface
             MapNetInterface.Book();
             ChatNetInterface.Book();
             TeachNetInterface.Book();
+            ZoneNetInterface.Book();
         }
     }
 }

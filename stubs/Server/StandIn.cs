@@ -36,6 +36,7 @@ namespace Server
             TeachHandlers.Register(Login, Map);
             Chat = ChatServer.Start(World, Map);
             Account = AccountService.Start(World);
+            ZoneHandlers.Register(Login, Map);
         }
 
         public void Dispose()
