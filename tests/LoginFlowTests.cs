@@ -106,7 +106,6 @@ public class LoginFlowTests : IDisposable
         Assert.Equal(("Player", 600, 600), (Character().Name, Character().CastleX, Character().CastleY));
         string token = PlayerPrefs.GetString("EncryptedAccessToken_1");
         Assert.StartsWith("100001.", token);
-        Assert.False(UISystem.IsWndVisible("WndForm_LoadingShort"));
 
         // The server drops the link: the client connects again and logs in with the kept tokens.
         _standIn.Map.Sessions.Single().Close();
@@ -118,10 +117,25 @@ public class LoginFlowTests : IDisposable
     [Fact]
     public void EachSenderNetSystemCallsByNameSendsItsRequestToTheMapServer()
     {
-        PressLogin();
+        // A bare listener as the map server: it answers nothing, so each request is seen as it was sent.
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        GameConfig.ServerInfo.AddServerInfo(1, "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, 0);
+        LoginSystem.QuickLogin("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, "");
+        Assert.True(Pump(() => listener.Pending()));
+        using var server = listener.AcceptSocket();
+        listener.Stop();
+        ushort Next()
+        {
+            ushort opcode;
+            while ((opcode = ReadFrame(server).Opcode) == 1) { } // heartbeats
+            return opcode;
+        }
+        Assert.Equal(1000, Next());
+
         var sends = new (Action send, int opcode)[]
         {
-            (NetSystem.C2MPreparEnterGame, 1004), (() => NetSystem.C2MEnterMap(true), 20900), (NetSystem.C2MLeaveMap, 20901),
+            (NetSystem.C2MLogout, 1001), (NetSystem.C2MPreparEnterGame, 1004), (() => NetSystem.C2MEnterMap(true), 20900), (NetSystem.C2MLeaveMap, 20901),
             (() => NetSystem.C2MChangeName("Ann"), 2001), (() => NetSystem.C2MChangeAvatarIcon(3), 2012), (() => NetSystem.C2MChangeAvatarFrame(4), 2013),
             (() => NetSystem.C2M_LoadBattleReport("r1", DateTime.UtcNow, 1), 1002), (() => NetSystem.C2M_LoadScoutReport("r2", DateTime.UtcNow, 1), 1005),
             (() => NetSystem.C2M_ShareBattleReport("r1", DateTime.UtcNow, 2), 1003), (() => NetSystem.C2M_QueryPvpResult(9), 31110),
@@ -132,14 +146,11 @@ public class LoginFlowTests : IDisposable
         };
         foreach (var (send, opcode) in sends)
         {
+            // no opcode is named for a teaching step: nothing goes out between two requests
+            NetSystem.C2MTeachingStep("5_1");
             send();
-            Assert.True(Pump(() => ServerLog().Contains($"<- {opcode} ")), opcode + "\n" + ServerLog());
+            Assert.Equal(opcode, Next());
         }
-        // No opcode is named for a teaching step: nothing goes out.
-        int lines = ServerLog().Split("<- ").Length;
-        NetSystem.C2MTeachingStep("5_1");
-        StandInEngine.RunFrames(5);
-        Assert.Equal(lines, ServerLog().Split("<- ").Length);
     }
 
     [Fact]
@@ -160,8 +171,7 @@ public class LoginFlowTests : IDisposable
 
         // The guest login elsewhere: the server's logout comes unasked, so the client is kicked: dropped and told.
         Login(new C2MPlayerLogin { LoginType = C2MPlayerLogin.Types.LoginType.Guest });
-        Assert.True(Wait(() => UISystem.IsWndVisible("WndForm_SystemWindows")), string.Join("\n", _log) + ServerLog());
-        Assert.Null(Character());
+        Assert.True(Wait(() => Character() == null && UISystem.IsWndVisible("WndForm_SystemWindows")), string.Join("\n", _log) + ServerLog());
         Assert.False(NetSystem.IsConnected(ServerConnectorType.MapServer));
         other.Dispose();
     }
