@@ -58,9 +58,13 @@ namespace Server
             });
         }
 
+        /// <summary>The player goes to a scene off the map (the city): told where the castle stands.</summary>
         private void LeaveMap(MapSession session, int rpcId, byte[] body)
         {
-            session.SendEvent(MapServerToClientOpCode.M2C_LeaveMap, rpcId, new EmptyMessage());
+            var character = session.Character;
+            session.SendEvent(MapServerToClientOpCode.M2C_LeaveMap, rpcId, character == null ? new M2CEnterMap()
+                : new M2CEnterMap { CastlePos = new MapPosition { X = character.CastleX, Y = character.CastleY } },
+                character == null ? LoginHandlers.LoginRefused : 0);
         }
 
         /// <summary>The area of the asked position, then every entity of the world file standing in it.</summary>
