@@ -48,6 +48,7 @@ namespace Server
             ReplyCastlePosition(session, MapServerToClientOpCode.M2C_EnterMap, rpcId, C2MEnterMap.Parser.ParseFrom(body).FromEntry);
         }
 
+        /// <summary>The player goes to a scene off the map (the city): told where the castle stands.</summary>
         private void LeaveMap(MapSession session, int rpcId, byte[] body)
         {
             ReplyCastlePosition(session, MapServerToClientOpCode.M2C_LeaveMap, rpcId, false);
