@@ -72,6 +72,7 @@ public class AccountFlowTests : IDisposable
         system.AddSubSystem<TeachingSystem.TeachSystem>();
         system.AddSubSystem<NetSystem>();
         system.AddSubSystem<LoginSystem>();
+        system.AddSubSystem<FirebaseSystem>();
         NetSystem.InitNetSystem();
     }
 
@@ -103,9 +104,12 @@ public class AccountFlowTests : IDisposable
 
         // The login window's user info button with no account: the sign-in page (in the system browser) signs the
         // device in and hands the SDK its account; the SDK signs in with it, the login server gives the game a
-        // session token for the SDK's, and the map login goes out as the SDK (Mars) kind.
+        // session token for the SDK's, and the map login goes out as the SDK (Mars) kind; once logged in, the
+        // push service's token of the device goes to the map server.
         UISystem.OpenUserInfo();
         Assert.True(Pump(() => _serverLog.ToString().Contains("login Mars map 1 -> character 100001")), Log());
+        Assert.True(Pump(() => _serverLog.ToString().Contains("push token ")), Log());
+        Assert.Matches("push token [0-9a-f]{32} for character 100001", _serverLog.ToString());
         Assert.Equal(("acc-10001", "10001"), (LoginManager.GetAccountId(), LoginManager.GetPlayerId()));
         Assert.True(LoginManager.IsNewAccount);
 

@@ -34,6 +34,7 @@ namespace Server
             MapHandlers.Register(Map);
             TeachHandlers.Register(Login, Map);
             Account = AccountService.Start(World);
+            PushTokenHandlers.Register(Map);
         }
 
         public void Dispose()
