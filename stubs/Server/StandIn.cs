@@ -37,6 +37,7 @@ namespace Server
             Chat = ChatServer.Start(World, Map);
             Account = AccountService.Start(World);
             ZoneHandlers.Register(Login, Map);
+            PushTokenHandlers.Register(Map);
         }
 
         public void Dispose()
