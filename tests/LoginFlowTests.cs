@@ -190,6 +190,8 @@ public class LoginFlowTests : IDisposable
         PlayerPrefs.DeleteAll();
         ClientSystem.ServerTable.Clear();
         typeof(NetSystem).GetField("_instance", Hidden).SetValue(null, null);
+        // no destroyed NetSystem left to book the next test's net events on
+        typeof(NetSystem).GetField("_selfInstance", Hidden).SetValue(null, null);
         typeof(GameConfig).GetField("s_instance", Hidden).SetValue(null, null);
         typeof(HotFixSystem).GetField("appdomain", Hidden).SetValue(null, null);
     }
