@@ -62,6 +62,7 @@ public class MapFlowTests
         readonly ServerConnector _connector;
         readonly GameObject _touch = new GameObject("LeanTouch", typeof(LeanTouch));
         public readonly MapModule Map;
+        readonly EntityManagerModule _entities;
 
         public MapEntry Entry => Object.FindObjectsOfType<MapEntry>().FirstOrDefault(e => e.transform.parent == null);
 
@@ -138,12 +139,12 @@ public class MapFlowTests
 
             var manager = (ModuleManager)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(ModuleManager));
             Map = new MapModule(manager, net);
-            var entities = new EntityManagerModule(manager, net);
-            typeof(ModuleManager).GetField("_moduleDict", Hidden).SetValue(manager, new Dictionary<ModuleType, IModuleBase> { [ModuleType.MapModule] = Map, [ModuleType.EntityManagerModule] = entities });
-            typeof(ModuleManager).GetField("_moduleList", Hidden).SetValue(manager, new List<IModuleBase> { Map, entities });
+            _entities = new EntityManagerModule(manager, net);
+            typeof(ModuleManager).GetField("_moduleDict", Hidden).SetValue(manager, new Dictionary<ModuleType, IModuleBase> { [ModuleType.MapModule] = Map, [ModuleType.EntityManagerModule] = _entities });
+            typeof(ModuleManager).GetField("_moduleList", Hidden).SetValue(manager, new List<IModuleBase> { Map, _entities });
             typeof(NetSystem).GetField("_moduleManager", Hidden).SetValue(null, manager);
             Map.Attach();
-            entities.Attach();
+            _entities.Attach();
             // The script assembly loaded as HotFixSystem loads it (its senders, ILNetSystem), its map events
             // booked as NetSystem.Connect books them.
             var domain = (ILRuntime.Runtime.Enviorment.AppDomain)typeof(HotFixSystem).GetField("appdomain", Hidden).GetValue(null);
@@ -215,6 +216,9 @@ public class MapFlowTests
             Object.DestroyImmediate(WorldTextManager.Instance.gameObject);
             typeof(AssetLoader.AssetRequests).GetField("_runtimeAssetTable", Hidden).SetValue(_requests, null);
             Object.DestroyImmediate(_touch);
+            // the modules' map events go, or a later test's map link is sent this test's block updates
+            Map.Detach();
+            _entities.Detach();
             typeof(NetSystem).GetField("_moduleManager", Hidden).SetValue(null, null);
             WorldMap.StopMapSystems();
             CityTests.City.RemoveBuiltins(_added);
