@@ -148,7 +148,11 @@ public class TeachTests
     {
         ClientSystemBase.ReleaseClientSystem();
         foreach (var asset in assets)
+        {
             Builtins.Remove(asset);
+            // not kept loaded for a later test that loads the shipped setting
+            AssetLoader.AssetRequests.ReleaseAsset(asset.AssetPath);
+        }
         Static(typeof(GuideSystem), "_instance").SetValue(null, null);
         Static(typeof(NetSystem), "_instance").SetValue(null, null);
         Static(typeof(HotFixSystem), "appdomain").SetValue(null, null);
