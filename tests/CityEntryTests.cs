@@ -81,12 +81,17 @@ public class CityEntryTests
         }
         finally
         {
+            DropSchedules();
             Application.logMessageReceivedThreaded -= onLog;
             listener.Stop();
             NetSystem.DisconnectAll();
             CityTests.City.RemoveBuiltins(windows);
         }
     }
+
+    // The schedules (the city entry's time sync) go with the test that entered the city, or they keep sending
+    // on later tests' links; the singleton is made again on its next use.
+    internal static void DropSchedules() => UnityEngine.Object.DestroyImmediate(UnityEngine.Object.FindObjectOfType<BRASANO.Framework.Sechduler.ScheduleManager>()?.gameObject);
 
     // A reply as the map server writes it for a script net event: rpc id (none), error id, protobuf body.
     static void Reply(Socket server, MapServerToClientOpCode opCode, Google.Protobuf.IMessage body = null, int error = 0)

@@ -178,6 +178,7 @@ public class LoginFlowTests : IDisposable
 
     public void Dispose()
     {
+        CityEntryTests.DropSchedules();
         ClientSystemBase.ReleaseClientSystem();
         StandInEngine.RunFrames(5);
         _standIn.Dispose();
