@@ -141,7 +141,7 @@ public class AccountFlowTests : IDisposable
 
     public void Dispose()
     {
-        CityEntryTests.DropSchedules();
+        CityEntryTests.LeaveCity();
         ClientSystemBase.ReleaseClientSystem();
         CityTests.City.RemoveBuiltins(_window);
         // The SDK's objects go (their reply observers first: the reply subjects are shared).

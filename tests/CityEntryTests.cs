@@ -81,7 +81,7 @@ public class CityEntryTests
         }
         finally
         {
-            DropSchedules();
+            LeaveCity();
             Application.logMessageReceivedThreaded -= onLog;
             listener.Stop();
             NetSystem.DisconnectAll();
@@ -89,9 +89,15 @@ public class CityEntryTests
         }
     }
 
-    // The schedules (the city entry's time sync) go with the test that entered the city, or they keep sending
-    // on later tests' links; the singleton is made again on its next use.
-    internal static void DropSchedules() => UnityEngine.Object.DestroyImmediate(UnityEngine.Object.FindObjectOfType<BRASANO.Framework.Sechduler.ScheduleManager>()?.gameObject);
+    // The city a test entered goes with it: its entry's parts are released (the city camera stops hearing the
+    // look-at events) and the schedules (its time sync) are dropped, or they act on later tests' maps and links;
+    // the schedule singleton is made again on its next use.
+    internal static void LeaveCity()
+    {
+        foreach (var component in GameObject.Find("CityEntry(Clone)")?.GetComponent<CityEntry>().GetEntryComponentList<BRASANO.Game.IGameEntryComponent>() ?? new())
+            component.ReleaseWithCallback();
+        UnityEngine.Object.DestroyImmediate(UnityEngine.Object.FindObjectOfType<BRASANO.Framework.Sechduler.ScheduleManager>()?.gameObject);
+    }
 
     // A reply as the map server writes it for a script net event: rpc id (none), error id, protobuf body.
     static void Reply(Socket server, MapServerToClientOpCode opCode, Google.Protobuf.IMessage body = null, int error = 0)

@@ -178,7 +178,7 @@ public class LoginFlowTests : IDisposable
 
     public void Dispose()
     {
-        CityEntryTests.DropSchedules();
+        CityEntryTests.LeaveCity();
         ClientSystemBase.ReleaseClientSystem();
         StandInEngine.RunFrames(5);
         _standIn.Dispose();
