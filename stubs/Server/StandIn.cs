@@ -9,6 +9,8 @@ namespace Server
         public World World { get; }
         public LoginServer Login { get; }
         public MapServer Map { get; }
+        public ChatServer Chat { get; private set; }
+        public AccountService Account { get; private set; }
 
         private StandIn(World world)
         {
@@ -30,13 +32,19 @@ namespace Server
         private void RegisterParts()
         {
             LoginHandlers.Register(Login, Map);
+            MapHandlers.Register(Map);
+            TeachHandlers.Register(Login, Map);
             ZoneHandlers.Register(Login, Map);
+            Chat = ChatServer.Start(World, Map);
+            Account = AccountService.Start(World);
         }
 
         public void Dispose()
         {
+            Chat?.Dispose();
             Map.Stop();
             Login.Stop();
+            Account?.Stop();
         }
     }
 }

@@ -1,16 +1,20 @@
 // Stand-in for the zone, battlefield and PVP parts of the game's map server: joining a zone puts the
 // player on the zone's stage (its enter-stage message) and the stage start runs the zone; the GM
 // "JoinBattlefield" puts the player in a battlefield (its check-join message), entering it sends the
-// battlefield with its troops, and its troop commands are answered as the world map's are (the troop's
-// entity takes the asked state and target); a PVP result query answers the world's recorded battle.
+// battlefield with its troops, and its troop commands are answered as the world map's are (the
+// player's own troop takes the asked target and marches there, MapHandlers.Troop); a PVP result query
+// answers the world's recorded battle.
 // Everything comes from the world file's "zone" key and the requests; nothing is fought out here.
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using Google.Protobuf;
 using Main.Game.Shared.OpCode;
 using Newtonsoft.Json;
+using UnityEngine;
 
 namespace Server
 {
@@ -21,15 +25,14 @@ namespace Server
 
         private readonly ZoneWorld _world;
         private readonly object _lock = new object();
-        // battlefield troop serial -> its entity (position, moving state and target as last asked)
-        private readonly Dictionary<ulong, TroopDataToClient> _troops = new Dictionary<ulong, TroopDataToClient>();
+        // battlefield troop serial -> where it entered the battlefield (the world file's place)
+        private readonly Dictionary<ulong, Vector2> _homes = new Dictionary<ulong, Vector2>();
 
         private ZoneHandlers(ZoneWorld world)
         {
             _world = world ?? new ZoneWorld();
-            foreach (var battlefield in _world.Battlefields)
-                foreach (var troop in battlefield.Troops)
-                    _troops[troop.Serial] = troop.ToClient();
+            foreach (var troop in _world.Battlefields.SelectMany(b => b.Troops))
+                _homes[troop.Serial] = new Vector2(troop.X, troop.Y);
         }
 
         public static void Register(LoginServer login, MapServer map)
@@ -101,7 +104,7 @@ namespace Server
                 reply.IsRunning = battlefield.Running;
                 reply.MySide = battlefield.MySide;
                 lock (_lock)
-                    reply.Troops.AddRange(battlefield.Troops.Select(t => TroopDataToClient.Parser.ParseFrom(_troops[t.Serial].ToByteArray())));
+                    reply.Troops.AddRange(battlefield.Troops.Select(t => t.ToClient(Now)));
             }
             session.SendModuleMessage((ushort)MapServerToClientOpCode.BfzoneEnter, reply, battlefield == null ? NotFound : 0);
         }
@@ -109,87 +112,118 @@ namespace Server
         private void TroopMove(MapSession session, int rpcId, byte[] body)
         {
             var request = C2BZZoneTroopMove.Parser.ParseFrom(body);
-            March(session, request.ZoneId, request.TroopMove.EntitySerial, request.TroopMove.TargetX, request.TroopMove.TargetZ);
+            var move = request.TroopMove;
+            int error = Command(session, request.ZoneId, move.EntitySerial, (battlefield, troop) => March(session, battlefield, troop, new Vector2(move.TargetX, move.TargetZ), TargetPurpose.Move, 0));
+            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneTroopMove, new BZ2CZoneTroopMove { ZoneId = request.ZoneId, Result = (uint)error });
         }
 
+        /// <summary>A troop called back marches to where it entered the battlefield.</summary>
         private void TroopReturn(MapSession session, int rpcId, byte[] body)
         {
             var request = C2BZZoneTroopReturn.Parser.ParseFrom(body);
-            var battlefield = _world.Battlefields.FirstOrDefault(b => b.ZoneId == request.ZoneId);
-            var home = battlefield?.Troops.FirstOrDefault(t => t.Serial == request.TroopReturn.EntitySerial);
-            if (home != null)
-                March(session, request.ZoneId, home.Serial, home.X, home.Y);
+            int error = Command(session, request.ZoneId, request.TroopReturn.EntitySerial, (battlefield, troop) => March(session, battlefield, troop, _homes[troop.Serial], TargetPurpose.Back, 0));
+            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneTroopReturn, new BZ2CZoneTroopReturn { ZoneId = request.ZoneId, Result = (uint)error });
         }
 
         private void TroopIdle(MapSession session, int rpcId, byte[] body)
         {
             var request = C2BZZoneTroopIdle.Parser.ParseFrom(body);
-            var troop = Troop(request.TroopIdle.EntitySerial);
-            if (troop == null)
-                return;
-            MovingStateData state;
-            lock (_lock)
+            Command(session, request.ZoneId, request.TroopIdle.EntitySerial, (battlefield, troop) =>
             {
-                state = new MovingStateData { Serial = troop.Serial, Active = false, CurPos = troop.Position.Clone() };
-                troop.MovingState = state;
-                troop.TargetState = new TargetStateData { Serial = troop.Serial };
-            }
-            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneEntitySyncMovingState, new ZoneMovingState { ZoneId = request.ZoneId, MovingState = state });
-            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneEntitySyncTargetState, new ZoneTargetState { ZoneId = request.ZoneId, TargetStateData = troop.TargetState });
+                var at = troop.PositionAt(Now);
+                troop.Stop(at);
+                Send(session, battlefield.ZoneId, Target(troop.Serial, TargetPurpose.Move, 0, false), Stopped(troop.Serial, at));
+            });
         }
 
         private void TroopAttack(MapSession session, int rpcId, byte[] body)
         {
             var request = C2BZZoneTroopAttack.Parser.ParseFrom(body);
+            int error = 0;
             foreach (var serial in request.TroopAttack.EntitySerials)
-                Target(session, request.ZoneId, serial, request.TroopAttack.TargetEntitySerial, true);
+                error = Math.Max(error, ToTarget(session, request.ZoneId, serial, request.TroopAttack.TargetEntitySerial, TargetPurpose.Attack));
+            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneTroopAttack, new BZ2CZoneTroopAttack { ZoneId = request.ZoneId, Result = (uint)error });
         }
 
         private void TroopFollow(MapSession session, int rpcId, byte[] body)
         {
             var request = C2MTroopFollow.Parser.ParseFrom(body);
-            var zoneId = _world.Battlefields.FirstOrDefault(b => b.Troops.Any(t => t.Serial == request.EntitySerial))?.ZoneId ?? 0;
-            Target(session, zoneId, request.EntitySerial, request.TargetEntitySerial, false);
+            var battlefield = _world.Battlefields.FirstOrDefault(b => b.Troops.Any(t => t.Serial == request.EntitySerial));
+            ToTarget(session, battlefield?.ZoneId ?? 0, request.EntitySerial, request.TargetEntitySerial, TargetPurpose.Move);
         }
 
-        /// <summary>The troop sets off from where it is straight to the asked point: its moving state.</summary>
-        private void March(MapSession session, ulong zoneId, ulong serial, float x, float y)
+        private int ToTarget(MapSession session, ulong zoneId, ulong serial, ulong targetSerial, TargetPurpose purpose)
         {
-            var troop = Troop(serial);
-            if (troop == null)
-                return;
-            MovingStateData state;
+            return Command(session, zoneId, serial, (battlefield, troop) =>
+            {
+                var target = battlefield.Troops.FirstOrDefault(t => t.Serial == targetSerial);
+                if (target != null)
+                    March(session, battlefield, troop, target.PositionAt(Now), purpose, targetSerial);
+            });
+        }
+
+        /// <summary>Runs the command on the session's own troop of that serial in the battlefield; the error of the reply.</summary>
+        private int Command(MapSession session, ulong zoneId, ulong serial, Action<BattlefieldEntry, MapHandlers.Troop> command)
+        {
             lock (_lock)
             {
-                state = new MovingStateData { Serial = serial, Active = true, Speed = _world.TroopSpeed, CurPos = troop.Position.Clone() };
-                state.Paths.Add(new PathPosition { X = (int)troop.Position.X, Y = (int)troop.Position.Y });
-                state.Paths.Add(new PathPosition { X = (int)x, Y = (int)y });
-                troop.MovingState = state;
-                troop.Position = new MapPosition { X = x, Y = y };
+                var battlefield = _world.Battlefields.FirstOrDefault(b => b.ZoneId == zoneId);
+                var troop = battlefield?.Troops.FirstOrDefault(t => t.Serial == serial);
+                if (troop == null || session.Character == null || troop.PlayerId != session.Character.Id)
+                    return (int)Main.Game.Shared.ErrorCode.ErrorCode.Map_NotFindTargetEntityById;
+                command(battlefield, troop);
+                return 0;
             }
-            Log.Line("zone", $"#{session.Id} battlefield {zoneId} troop {serial} -> ({x}, {y})");
-            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneEntitySyncMovingState, new ZoneMovingState { ZoneId = zoneId, MovingState = state });
         }
 
-        private void Target(MapSession session, ulong zoneId, ulong serial, ulong target, bool attack)
+        /// <summary>
+        /// As on the world map: the troop's target and its march from where it stands to the point; at
+        /// the end of the march it stops there.
+        /// </summary>
+        private void March(MapSession session, BattlefieldEntry battlefield, MapHandlers.Troop troop, Vector2 to, TargetPurpose purpose, ulong targetSerial)
         {
-            var troop = Troop(serial);
-            if (troop == null)
-                return;
-            TargetStateData state;
-            lock (_lock)
+            long now = Now;
+            var from = troop.PositionAt(now);
+            int march = troop.Start(from, to, _world.TroopSpeed, now);
+            var moving = new MovingStateData { Serial = troop.Serial, Active = true, Speed = _world.TroopSpeed, CurPos = Pos(from) };
+            moving.Paths.Add(new PathPosition { X = from.x, Y = from.y });
+            moving.Paths.Add(new PathPosition { X = to.x, Y = to.y });
+            Send(session, battlefield.ZoneId, Target(troop.Serial, purpose, targetSerial, true), moving);
+            Log.Line("zone", $"#{session.Id} battlefield {battlefield.ZoneId} troop {troop.Serial} {purpose} to ({to.x:0.#}, {to.y:0.#}) target {targetSerial}");
+
+            Timer timer = null;
+            timer = new Timer(_ =>
             {
-                state = new TargetStateData { Serial = serial, Active = true, TargetId = target, IsAttacking = attack };
-                troop.TargetState = state;
-            }
-            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneEntitySyncTargetState, new ZoneTargetState { ZoneId = zoneId, TargetStateData = state });
+                timer.Dispose();
+                lock (_lock)
+                {
+                    if (troop.March != march)
+                        return;
+                    troop.Stop(to);
+                }
+                Send(session, battlefield.ZoneId, purpose == TargetPurpose.Attack ? null : Target(troop.Serial, purpose, targetSerial, false), Stopped(troop.Serial, to));
+            }, null, TimeSpan.FromSeconds(Vector2.Distance(from, to) / _world.TroopSpeed), Timeout.InfiniteTimeSpan);
         }
 
-        private TroopDataToClient Troop(ulong serial)
+        private static void Send(MapSession session, ulong zoneId, TargetStateData target, MovingStateData moving)
         {
-            lock (_lock)
-                return _troops.TryGetValue(serial, out var troop) ? troop : null;
+            if (target != null)
+                session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneEntitySyncTargetState, new ZoneTargetState { ZoneId = zoneId, TargetStateData = target });
+            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneEntitySyncMovingState, new ZoneMovingState { ZoneId = zoneId, MovingState = moving });
         }
+
+        private static TargetStateData Target(ulong serial, TargetPurpose purpose, ulong target, bool active)
+        {
+            return new TargetStateData { Serial = serial, Active = active, TargetId = target, Purpose = purpose, IsAttacking = active && purpose == TargetPurpose.Attack };
+        }
+
+        private static MovingStateData Stopped(ulong serial, Vector2 at)
+        {
+            return new MovingStateData { Serial = serial, Active = false, CurPos = Pos(at) };
+        }
+
+        private static MapPosition Pos(Vector2 at) => new MapPosition { X = (int)Math.Round(at.x), Y = (int)Math.Round(at.y) };
+        private static long Now => Environment.TickCount64;
 
         #endregion
 
@@ -229,7 +263,7 @@ namespace Server
             [JsonProperty("zones")] public List<ZoneEntry> Zones = new List<ZoneEntry>();
             [JsonProperty("battlefields")] public List<BattlefieldEntry> Battlefields = new List<BattlefieldEntry>();
             [JsonProperty("pvpResults")] public List<PvpEntry> PvpResults = new List<PvpEntry>();
-            /// <summary>Map units a second of a marching battlefield troop.</summary>
+            /// <summary>Map units a marching battlefield troop covers in a second.</summary>
             [JsonProperty("troopSpeed")] public float TroopSpeed = 10;
         }
 
@@ -246,7 +280,7 @@ namespace Server
             [JsonProperty("zoneId")] public ulong ZoneId;
             [JsonProperty("mySide")] public int MySide;
             [JsonProperty("running")] public bool Running = true;
-            [JsonProperty("troops")] public List<TroopEntry> Troops = new List<TroopEntry>();
+            [JsonProperty("troops")] public List<MapHandlers.Troop> Troops = new List<MapHandlers.Troop>();
         }
 
         public class PvpEntry
