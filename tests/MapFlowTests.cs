@@ -23,7 +23,6 @@ public class MapFlowTests
         // Logged in as the world file's character, the switch to the map asks the map server to enter
         // it; the reply loads the map entry's parts from Assets/Res/Entry.
         SceneSystem.SwitchToScene(LoadSceneType.GameMap);
-        Assert.Equal(new[] { "C2MEnterMap True" }, ScriptNet.Calls);
         Assert.True(flow.Until(() => flow.Entry?.IsEnterProcessEnd == true && !SceneProcessorManager.IsLoading));
         Assert.NotNull(flow.Entry.GetEntryComponent<WorldTouchController>());
 
@@ -45,36 +44,14 @@ public class MapFlowTests
         Assert.Equal((650f, 610f), (Mathf.Round(troop.Transform.position.x), Mathf.Round(troop.Transform.position.z)));
     }
 
-    // The script side's senders (ILNetSystem), as NetSystem reaches them by name: each call is kept.
-    public class ScriptNet
-    {
-        public static readonly List<string> Calls = new List<string>();
-        public static void C2MEnterMap(bool fromEntry)
-        {
-            Calls.Add("C2MEnterMap " + fromEntry);
-            NetSystem.Send(MapServerOpCode.C2M_EnterMap, new EmptyMessage());
-        }
-    }
-
-    // The script side's module query for the world file's character (100001), in no guild or country.
-    public class Player
-    {
-        public ulong CharacterID() => 100001;
-        public uint GetCastleLookSkinId() => 1;
-        public uint GetMainHallLv() => 1;
-        public uint GuildId() => 0;
-        public uint CountryId() => 0;
-        public bool IsMine(ulong id) => id == 100001;
-        public bool IsGuildLeaderId(ulong id) => false;
-    }
-
     // The server stand-in on two free loopback ports with the world file, and the client logged in on
-    // its map server as the world file's character, at the login scene: the systems the map rests on (MapTests) kept across scene
-    // loads as BRASANOMain keeps them, the scene system with the chat step as ClientSystemBase registers
-    // it, NetSystem's module manager with the map and entity modules attached to the map server
-    // connection, the script's net events booked, the world HUD manager and text manager set up after
-    // patching (HudTests), the game setting, the HLOD levels of the UI and troop groups, a LeanTouch,
-    // and the map entry's parts, the scene setting and the HUD setting handed to the loader.
+    // its map server as the world file's character, at the login scene: the systems the map rests on
+    // (MapTests) kept across scene loads as BRASANOMain keeps them, the scene system with the chat step
+    // as ClientSystemBase registers it, NetSystem's module manager with the map and entity modules on
+    // the map server connection, the script assembly's module query, senders and map events, the world
+    // HUD and text managers set up after patching (HudTests), the game and battle settings, the HLOD
+    // levels of the UI and troop groups, a LeanTouch, the table rows the world file's units read, and
+    // the map entry's parts, the widgets and the settings handed to the loader.
     sealed class Flow : System.IDisposable
     {
         readonly Server.StandIn _servers;
@@ -91,12 +68,11 @@ public class MapFlowTests
         public Flow()
         {
             StandInEngine.Init();
-            ScriptNet.Calls.Clear();
             var world = Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(StandInEngine.ProjectRoot, "stubs/Server/world.json")));
             world["servers"][0]["port"] = FreePort();
             world["login"]["port"] = FreePort();
             _servers = Server.StandIn.Start(new Server.World(world));
-            var net = WorldMap.StartMapSystems(("ILNetSystem", typeof(ScriptNet)));
+            var net = WorldMap.StartMapSystems();
             _system = Object.FindObjectOfType<ClientSystemBase>();
             Object.DontDestroyOnLoad(_system.gameObject);
             Object.DontDestroyOnLoad(Object.FindObjectOfType<WorldHUDManager>().gameObject);
@@ -109,7 +85,7 @@ public class MapFlowTests
                 "TroopTrailLineController", "CastleTeleportController", "WorldTouchUnitHintController", "WorldTouchController", "WorldUnitSelectionController" };
             CityTests.City.AddBuiltins(_added, entries.Select(e => "Assets/Res/Entry/" + e + ".prefab")
                 .Concat(System.IO.Directory.GetFiles(System.IO.Path.Combine(StandInEngine.ProjectRoot, "Assets/Res/MapObject/Widget")).Select(f => "Assets/Res/MapObject/Widget/" + System.IO.Path.GetFileName(f)))
-                .Concat(new[] { PlatformLoadSceneSetting.PATH, BattleSetting.PATH, "Assets/Res/UI/WndForm/WndForm_Transitions.prefab", "Assets/Res/Setting/HUD/HUDCanvasSetting.asset", "Assets/Res/MapObject/WorldText/WorldTextManager.prefab" }).ToArray());
+                .Concat(new[] { PlatformLoadSceneSetting.PATH, BattleSetting.PATH, "Assets/Res/UI/Widget/Widget_Head_Circle.prefab", "Assets/Res/UI/WndForm/WndForm_Transitions.prefab", "Assets/Res/Setting/HUD/HUDCanvasSetting.asset", "Assets/Res/MapObject/WorldText/WorldTextManager.prefab" }).ToArray());
 
             // The patch step has read the first bundle's table (no bundles besides the app's own).
             _requests = typeof(AssetLoader.AssetRequests).GetField("_instance", Hidden).GetValue(null);
@@ -168,20 +144,21 @@ public class MapFlowTests
             typeof(NetSystem).GetField("_moduleManager", Hidden).SetValue(null, manager);
             Map.Attach();
             entities.Attach();
-            // The script assembly loaded as HotFixSystem loads it; NetSystem.Connect books its net events.
+            // The script assembly loaded as HotFixSystem loads it (its senders, ILNetSystem), its map events
+            // booked as NetSystem.Connect books them.
             var domain = (ILRuntime.Runtime.Enviorment.AppDomain)typeof(HotFixSystem).GetField("appdomain", Hidden).GetValue(null);
             using (var dll = System.IO.File.OpenRead(System.IO.Path.Combine(StandInEngine.ProjectRoot, HotFixSystem.DLL_PATH)))
                 domain.LoadAssembly(dll);
-            domain.LoadedTypes["ILNetSystem"] = domain.GetType(typeof(ScriptNet));
-            domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(Player));
-            new ModuleQueryAdapter(null).SetILModuleQuery(new Player());
-            HotFixSystem.Invoke("ILScript.NetIntrface.NetInterfaceInit", "BookNetEvents", null);
+            new ModuleQueryAdapter(manager).SetILModuleQuery(HotFixSystem.InstantiateObject("ILModuleQuery", new object[] { manager }));
+            HotFixSystem.Invoke("ILScript.NetIntrface.MapNetInterface", "Book", null);
             _connector = ((NetSystemImp)typeof(NetSystem).GetField("_instance", Hidden).GetValue(null))._ServerList[0];
             _connector.DoConnect("127.0.0.1", _servers.Map.EndPoint.Port);
             M2CPlayerLogin login = null;
             Assert.True(Until(() => _connector.IsReady));
             NetSystem.SendRequest<M2CPlayerLogin>(MapServerOpCode.C2M_PlayerLogin, new C2MPlayerLogin { LoginType = C2MPlayerLogin.Types.LoginType.CharacterId, CharacterId = 100001, MapId = 1 }, reply => login = reply);
             Assert.True(Until(() => login != null));
+            // kept where the script's login reply keeps it, for the module query
+            domain.GetType("ILScript.Core.ILLoginSystem").ReflectionType.GetField("Character").SetValue(null, login.Character);
 
             var scenes = (SceneSystem)_system.AddSubSystem<SceneSystem>();
             scenes.RegisterSceneComponentProcessor(new ChatSceneProcessor());
@@ -241,7 +218,6 @@ public class MapFlowTests
             typeof(NetSystem).GetField("_moduleManager", Hidden).SetValue(null, null);
             WorldMap.StopMapSystems();
             CityTests.City.RemoveBuiltins(_added);
-            ScriptNet.Calls.Clear();
         }
     }
 }

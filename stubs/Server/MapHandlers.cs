@@ -45,22 +45,29 @@ namespace Server
 
         private void EnterMap(MapSession session, int rpcId, byte[] body)
         {
+            ReplyCastlePosition(session, MapServerToClientOpCode.M2C_EnterMap, rpcId, C2MEnterMap.Parser.ParseFrom(body).FromEntry);
+        }
+
+        /// <summary>The player goes to a scene off the map (the city): told where the castle stands.</summary>
+        private void LeaveMap(MapSession session, int rpcId, byte[] body)
+        {
+            ReplyCastlePosition(session, MapServerToClientOpCode.M2C_LeaveMap, rpcId, false);
+        }
+
+        /// <summary>The map's size and the logged-in character's castle position (refused before login).</summary>
+        private void ReplyCastlePosition(MapSession session, MapServerToClientOpCode opCode, int rpcId, bool fromLogin)
+        {
             var character = session.Character;
             if (character == null)
             {
-                session.SendEvent(MapServerToClientOpCode.M2C_EnterMap, rpcId, new M2CEnterMap(), LoginHandlers.LoginRefused);
+                session.SendEvent(opCode, rpcId, new M2CEnterMap(), LoginHandlers.LoginRefused);
                 return;
             }
-            session.SendEvent(MapServerToClientOpCode.M2C_EnterMap, rpcId, new M2CEnterMap
+            session.SendEvent(opCode, rpcId, new M2CEnterMap
             {
                 Col = (uint)(4800 / _map.AreaSize), Row = (uint)(4800 / _map.AreaSize), AreaSize = _map.AreaSize,
-                CastlePos = new MapPosition { X = character.CastleX, Y = character.CastleY }
+                CastlePos = new MapPosition { X = character.CastleX, Y = character.CastleY }, FromLogin = fromLogin
             });
-        }
-
-        private void LeaveMap(MapSession session, int rpcId, byte[] body)
-        {
-            session.SendEvent(MapServerToClientOpCode.M2C_LeaveMap, rpcId, new EmptyMessage());
         }
 
         /// <summary>The area of the asked position, then every entity of the world file standing in it.</summary>

@@ -34,9 +34,10 @@ namespace Server
             LoginHandlers.Register(Login, Map);
             MapHandlers.Register(Map);
             TeachHandlers.Register(Login, Map);
-            ZoneHandlers.Register(Login, Map);
             Chat = ChatServer.Start(World, Map);
             Account = AccountService.Start(World);
+            ZoneHandlers.Register(Login, Map);
+            PushTokenHandlers.Register(Map);
         }
 
         public void Dispose()
