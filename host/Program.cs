@@ -1,6 +1,6 @@
 // The start: does the engine's part for the game and no more. It runs the game assembly's
 // [RuntimeInitializeOnLoadMethod] methods (BeforeSceneLoad first), makes the first scene "^GameInit"
-// with a GameObject holding BRASANOMain, as that scene would, and runs frames of the stand-in
+// with a GameObject holding BRASANOMain and the touch input (LeanTouch), as that scene would, and runs frames of the stand-in
 // engine's player loop until the start-up flow reaches AllInitDone or the frame limit (first argument).
 // Then it keeps running frames and takes the user's input from standard input, one command a line
 // (see README: click, tap, drag, type, pause, frames, show), until the input ends; then it quits as
@@ -26,7 +26,7 @@ static class Program
 
         RunInitializeMethods(game, load => load == RuntimeInitializeLoadType.BeforeSceneLoad);
         SceneManager.SetActiveScene(SceneManager.CreateScene("^GameInit"));
-        new GameObject("BRASANOMain").AddComponent<BRASANOMain>();
+        new GameObject("BRASANOMain", typeof(Lean.Touch.LeanTouch)).AddComponent<BRASANOMain>();
         Console.WriteLine($"Scene {SceneManager.GetActiveScene().name}: BRASANOMain");
         RunInitializeMethods(game, load => load != RuntimeInitializeLoadType.BeforeSceneLoad);
 
