@@ -136,6 +136,7 @@ public class ZoneFlowTests
             var world = JObject.Parse(File.ReadAllText(System.IO.Path.Combine(StandInEngine.ProjectRoot, "stubs/Server/world.json")));
             world["login"]["port"] = FreePort();
             world["servers"][0]["port"] = FreePort();
+            world["chat"]["port"] = FreePort();
             System.Console.SetOut(TextWriter.Synchronized(_serverLog));
             _standIn = Server.StandIn.Start(new Server.World(world));
 
@@ -176,6 +177,8 @@ public class ZoneFlowTests
             var server = _standIn.Map.EndPoint;
             NetSystem.Connect(ServerConnectorType.MapServer, server.Address.ToString(), server.Port);
             Assert.True(Wait(() => _standIn.Map.Sessions.Count == 1));
+            // the link logged in as the world's character
+            _standIn.Map.Sessions[0].Character = new Game.Protobuf.Types.LoginCharacterData { Id = 100001 };
         }
 
         static int FreePort()
