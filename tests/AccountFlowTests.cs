@@ -27,6 +27,7 @@ public class AccountFlowTests : IDisposable
 
     readonly Server.StandIn _standIn;
     readonly StringWriter _serverLog = new StringWriter();
+    readonly TextWriter _serverOut;
     readonly TextWriter _console = Console.Out;
     readonly List<string> _log = new List<string>();
     readonly List<BuiltInAsset> _window = new List<BuiltInAsset>();
@@ -52,7 +53,7 @@ public class AccountFlowTests : IDisposable
         var world = JObject.Parse(File.ReadAllText(Path.Combine(StandInEngine.ProjectRoot, "stubs/Server/world.json")));
         world["login"]["port"] = FreePort();
         world["servers"][0]["port"] = FreePort();
-        Console.SetOut(TextWriter.Synchronized(_serverLog));
+        Console.SetOut(_serverOut = TextWriter.Synchronized(_serverLog));
         _standIn = Server.StandIn.Start(new Server.World(world));
 
         var system = _system = UITests.StartUISystem();
@@ -78,7 +79,9 @@ public class AccountFlowTests : IDisposable
 
     void OnLog(string message, string stackTrace, LogType type) { lock (_log) _log.Add(message); }
     bool Logged(string text) { lock (_log) return _log.Any(m => m.Contains(text)); }
-    string Log() { lock (_log) return string.Join("\n", _log) + "\n" + _serverLog; }
+    string Log() { lock (_log) return string.Join("\n", _log) + "\n" + ServerLog(); }
+    // the servers' threads write through the synchronized writer, which locks itself; reads take the same lock
+    string ServerLog() { lock (_serverOut) return _serverLog.ToString(); }
 
     // The SDK as MarsSystem starts it, at the stand-in's account service (the SDK settings file names 127.0.0.1:8090),
     // and the server list as the login window asks for it.
@@ -94,7 +97,7 @@ public class AccountFlowTests : IDisposable
         _system.AddSubSystem<MarsSystem>();
         MarsSystem.RequestServerList();
         Assert.True(Pump(() => Logged("DoInitMSDKCompleted") && GameConfig.ServerInfo.LoginInfoList.Contains(1)), Log());
-        Assert.Contains("account: cmd 11", _serverLog.ToString());
+        Assert.Contains("account: cmd 11", ServerLog());
     }
 
     [Fact]
@@ -107,9 +110,9 @@ public class AccountFlowTests : IDisposable
         // session token for the SDK's, and the map login goes out as the SDK (Mars) kind; once logged in, the
         // push service's token of the device goes to the map server.
         UISystem.OpenUserInfo();
-        Assert.True(Pump(() => _serverLog.ToString().Contains("login Mars map 1 -> character 100001")), Log());
-        Assert.True(Pump(() => _serverLog.ToString().Contains("push token ")), Log());
-        Assert.Matches("push token [0-9a-f]{32} for character 100001", _serverLog.ToString());
+        Assert.True(Pump(() => ServerLog().Contains("login Mars map 1 -> character 100001")), Log());
+        Assert.True(Pump(() => ServerLog().Contains("push token ")), Log());
+        Assert.Matches("push token [0-9a-f]{32} for character 100001", ServerLog());
         Assert.Equal(("acc-10001", "10001"), (LoginManager.GetAccountId(), LoginManager.GetPlayerId()));
         Assert.True(LoginManager.IsNewAccount);
 
@@ -134,7 +137,7 @@ public class AccountFlowTests : IDisposable
         Assert.True(Pump(() => Logged("[MarsDelegateError_0] 71004")), Log());
 
         StandInEngine.RunFrames(5);
-        Assert.DoesNotContain("POST login", _serverLog.ToString());
+        Assert.DoesNotContain("POST login", ServerLog());
         Assert.Empty(_standIn.Map.Sessions);
         Assert.False(UISystem.IsWndVisible("WndForm_LoadingShort"));
     }

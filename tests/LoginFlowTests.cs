@@ -25,6 +25,7 @@ public class LoginFlowTests : IDisposable
 
     readonly Server.StandIn _standIn;
     readonly StringWriter _serverLog = new StringWriter();
+    readonly TextWriter _serverOut;
     readonly TextWriter _console = Console.Out;
     readonly List<string> _log = new List<string>();
     readonly BuiltInAsset _wnd = new BuiltInAsset { AssetPath = WndPath };
@@ -36,7 +37,8 @@ public class LoginFlowTests : IDisposable
         var world = JObject.Parse(File.ReadAllText(Path.Combine(StandInEngine.ProjectRoot, "stubs/Server/world.json")));
         world["login"]["port"] = FreePort();
         world["servers"][0]["port"] = FreePort();
-        Console.SetOut(TextWriter.Synchronized(_serverLog));
+        // the servers' threads write through the synchronized writer, which locks itself; reads take the same lock
+        Console.SetOut(_serverOut = TextWriter.Synchronized(_serverLog));
         _standIn = Server.StandIn.Start(new Server.World(world));
 
         var system = UITests.StartUISystem();
@@ -72,7 +74,7 @@ public class LoginFlowTests : IDisposable
     }
 
     void OnLog(string message, string stackTrace, LogType type) { lock (_log) _log.Add(message); }
-    string ServerLog() => _serverLog.ToString();
+    string ServerLog() { lock (_serverOut) return _serverLog.ToString(); }
     LoginCharacterData Character() => (LoginCharacterData)_ilLoginSystem.GetField("Character").GetValue(null);
 
     static bool Wait(Func<bool> done)

@@ -29,6 +29,7 @@ public class TeachFlowTests : IDisposable
 
     readonly Server.StandIn _standIn;
     readonly StringWriter _log = new StringWriter();
+    readonly TextWriter _out;
     readonly TextWriter _console = Console.Out;
     readonly List<BuiltInAsset> _added = new List<BuiltInAsset>();
     readonly ClientSystemBase _system;
@@ -42,7 +43,7 @@ public class TeachFlowTests : IDisposable
         var world = JObject.Parse(File.ReadAllText(Path.Combine(StandInEngine.ProjectRoot, "stubs/Server/world.json")));
         world["login"]["port"] = FreePort();
         world["servers"][0]["port"] = FreePort();
-        Console.SetOut(TextWriter.Synchronized(_log));
+        Console.SetOut(_out = TextWriter.Synchronized(_log));
         _standIn = Server.StandIn.Start(new Server.World(world));
         try
         {
@@ -96,7 +97,8 @@ public class TeachFlowTests : IDisposable
         return number;
     }
 
-    string Log() => _log.ToString();
+    // the servers' threads write through the synchronized writer, which locks itself; reads take the same lock
+    string Log() { lock (_out) return _log.ToString(); }
 
     GameObject View(string path) => _teach.transform.Find(path).gameObject;
 
@@ -157,7 +159,8 @@ public class TeachFlowTests : IDisposable
         // In the city, the city step is passed at once, the unknown scene's is passed with an error, the script's own
         // window is opened with the guide's parameter, and the window it has none of ends the guide there.
         Assert.True(GuideSystem.TriggerGuiding(2, new List<int> { 7 }));
-        Assert.True(Pump(() => !GuideSystem.IsGuiding()), Log());
+        // the guide runs over frames: wait for its fourth step to have started and the guide to have ended
+        Assert.True(Pump(() => Log().Contains("開始引導Group:2 第:4 步") && !GuideSystem.IsGuiding()), Log());
         Assert.Contains("輸入的場景名稱無法使用 場景名稱 : Nowhere", Log());
         Assert.True(UISystem.IsWndVisible("WndForm_Transitions"));
         Assert.Contains("no window WndForm_Nowhere", Log());

@@ -124,6 +124,7 @@ public class ZoneFlowTests
         const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
         readonly Server.StandIn _standIn;
         readonly StringWriter _serverLog = new StringWriter();
+        readonly TextWriter _serverOut;
         readonly TextWriter _console = System.Console.Out;
         readonly List<string> _log = new List<string>();
         readonly List<BuiltInAsset> _added = new List<BuiltInAsset>();
@@ -137,7 +138,7 @@ public class ZoneFlowTests
             world["login"]["port"] = FreePort();
             world["servers"][0]["port"] = FreePort();
             world["chat"]["port"] = FreePort();
-            System.Console.SetOut(TextWriter.Synchronized(_serverLog));
+            System.Console.SetOut(_serverOut = TextWriter.Synchronized(_serverLog));
             _standIn = Server.StandIn.Start(new Server.World(world));
 
             StandInEngine.Init();
@@ -191,7 +192,8 @@ public class ZoneFlowTests
         }
 
         void OnLog(string message, string stackTrace, LogType type) { lock (_log) _log.Add(type + " " + message); }
-        public string ServerLog() => _serverLog.ToString();
+        // the servers' threads write through the synchronized writer, which locks itself; reads take the same lock
+        public string ServerLog() { lock (_serverOut) return _serverLog.ToString(); }
         public string Log() { lock (_log) return string.Join("\n", _log) + "\n" + ServerLog(); }
         public bool Wait(System.Func<bool> done) => NetTests.Pump(done);
 
