@@ -109,6 +109,9 @@ public class ZoneFlowTests
     // The signed-in player of the world file; the PVP scene hooks are the script's own.
     public class Player : BattleTests.Commander
     {
+        public Player() { }
+        // NetSystem.InitNetSystem makes the script's module query with the module manager; a frame of the set-up may run it
+        public Player(ModuleManager manager) { }
         public static System.Type Real;
         public static void SetReturningSceneFromPVP(LoadSceneType scene) => Real.GetMethod("SetReturningSceneFromPVP").Invoke(null, new object[] { scene });
         public IUIData GenUIStageData(int stageId, bool isExtraTimes) => null;
