@@ -186,7 +186,8 @@ public class TeachTests
             TeachSystem.FinishNowTeachingStep();
             Assert.True(StandInEngine.RunUntil(() => !TeachSystem.IsTeaching(), 100));
             Assert.Equal(new[] { "11_1 start", "11_1 end", "11_2 start", "11_2 end", "finish 11" }, ScriptNetSystem.Sent);
-            Assert.Equal(new[] { "triggered", "first step", "end", "all forced finished" }, window.Calls);
+            // (the window is locked first where the game setting asks for it; it is loaded once a test has started the game)
+            Assert.Equal(new[] { "triggered", "first step", "end", "all forced finished" }, window.Calls.Where(call => call != "lock"));
             Assert.True(TeachSystem.IsTeachGroupFinished(11));
             Assert.True(TeachSystem.IsLastForceTeachingFinished);
             Assert.False(window.Visible);
