@@ -27,6 +27,12 @@ static class Program
         RunInitializeMethods(game, load => load == RuntimeInitializeLoadType.BeforeSceneLoad);
         SceneManager.SetActiveScene(SceneManager.CreateScene("^GameInit"));
         new GameObject("BRASANOMain", typeof(Lean.Touch.LeanTouch)).AddComponent<BRASANOMain>();
+        // the scene's objects come again each time it is loaded again (the return to the login: LoginSystem.ReturnLogin)
+        SceneManager.sceneLoaded += (scene, mode) =>
+        {
+            if (scene.name == "^GameInit")
+                new GameObject("BRASANOMain", typeof(Lean.Touch.LeanTouch)).AddComponent<BRASANOMain>();
+        };
         Console.WriteLine($"Scene {SceneManager.GetActiveScene().name}: BRASANOMain");
         RunInitializeMethods(game, load => load != RuntimeInitializeLoadType.BeforeSceneLoad);
 

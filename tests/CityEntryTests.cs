@@ -43,7 +43,7 @@ public class CityEntryTests
     // The start run in-process up to the login window (the patched bundles carry the script assembly and the
     // data), the map server's listener connected to, the script parts of other issues that the city entry reaches
     // stood in for; then the body, given the map server's socket and the log.
-    static void AtTheLoginWindow(Action<Socket, List<string>> body)
+    internal static void AtTheLoginWindow(Action<Socket, List<string>> body)
     {
         using var run = new PatchTests.PatchRun();
         var log = new List<string>();
@@ -100,7 +100,7 @@ public class CityEntryTests
     }
 
     // A reply as the map server writes it for a script net event: rpc id (none), error id, protobuf body.
-    static void Reply(Socket server, MapServerToClientOpCode opCode, Google.Protobuf.IMessage body = null, int error = 0)
+    internal static void Reply(Socket server, MapServerToClientOpCode opCode, Google.Protobuf.IMessage body = null, int error = 0)
     {
         var packet = new Packet((ushort)opCode);
         packet.Write(-1);
