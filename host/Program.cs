@@ -1,7 +1,8 @@
 // The start: does the engine's part for the game and no more. It runs the game assembly's
 // [RuntimeInitializeOnLoadMethod] methods (BeforeSceneLoad first), makes the first scene "^GameInit"
-// with a GameObject holding BRASANOMain and the touch input (LeanTouch), as that scene would, and runs frames of the stand-in
-// engine's player loop until the start-up flow reaches AllInitDone or the frame limit (first argument).
+// with a GameObject holding BRASANOMain and the touch input (LeanTouch), as that scene would (again each time it is
+// loaded again), and runs frames of the stand-in engine's player loop until the start-up flow reaches AllInitDone or
+// the frame limit (first argument).
 // Then it keeps running frames and takes the user's input from standard input, one command a line
 // (see README: click, tap, drag, type, pause, frames, show), until the input ends; then it quits as
 // the engine does.
