@@ -199,6 +199,30 @@ public class TeachTests
     }
 
     [Fact]
+    public void PlayTeachIDRefusesAGroupTheServerHasFinishedAndPlaysItOnceTheServerHasClearedItsRecord()
+    {
+        var assets = new List<BuiltInAsset>();
+        var window = StartTeaching(assets);
+        try
+        {
+            TeachSystem.SyncServerFinishTeaching(new HashSet<int> { 11 });
+            TeachSystem.PlayTeach(11);
+            StandInEngine.RunFrames(5);
+            Assert.Empty(window.Shown);
+
+            // GM clearteaching: the server sends its emptied record.
+            TeachSystem.SyncServerFinishTeaching(new HashSet<int>());
+            TeachSystem.PlayTeach(11);
+            Assert.True(StandInEngine.RunUntil(() => window.Shown.Count == 1, 100));
+            Assert.Equal(new[] { "11_1 start" }, ScriptNetSystem.Sent);
+        }
+        finally
+        {
+            StopTeaching(assets);
+        }
+    }
+
+    [Fact]
     public void AGroupWaitsForItsPredecessorAndForTheServerToConfirmAFinishAConfirmedGroupIsNotReportedAgainAndSkippingReportsAll()
     {
         var assets = new List<BuiltInAsset>();

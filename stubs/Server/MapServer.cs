@@ -47,6 +47,9 @@ namespace Server
             Register((ushort)opCode, handler);
         }
 
+        /// <summary>GM commands (C2M_GMInstruction's method name, any case) that a part answers itself; the others go to ZoneHandlers.</summary>
+        public readonly Dictionary<string, MapHandler> GMCommands = new Dictionary<string, MapHandler>(StringComparer.OrdinalIgnoreCase);
+
         /// <summary>Raised after a session's login is answered, for the parts that send what follows a login.</summary>
         public event Action<MapSession> LoggedIn;
 

@@ -1,7 +1,8 @@
 // Stand-in for the teaching part of the game's map server: it keeps the tutorial groups the player
 // has finished (those the world file's "teaching" key lists, then each one reported, for as long as
-// this process runs), sends the list after each login and in answer to a finished group, and
-// answers a group's reward with the items the world file lists for it.
+// this process runs), sends the list after each login, in answer to a finished group and after the GM
+// "clearteaching" (which empties it), and answers a group's reward with the items the world file
+// lists for it.
 using System.Collections.Generic;
 using System.Linq;
 using Game.Data;
@@ -28,6 +29,7 @@ namespace Server
             map.Register(MapServerOpCode.C2M_TeachingFinish, h.Finish);
             map.Register(MapServerOpCode.C2M_TeachingReward, h.Reward);
             map.LoggedIn += h.SendFinished;
+            map.GMCommands["clearteaching"] = h.Clear;
         }
 
         private void SendFinished(MapSession session)
@@ -51,6 +53,16 @@ namespace Server
             var reply = Finished();
             Log.Line("map", $"#{session.Id} teaching group {request.GroupId} finished: {string.Join(",", reply.FinishGroupIds)}");
             session.SendEvent(MapServerToClientOpCode.M2C_TeachingFinish, rpcId, reply);
+        }
+
+        private void Clear(MapSession session, int rpcId, byte[] body)
+        {
+            var request = C2MGMInstruction.Parser.ParseFrom(body);
+            lock (_finished)
+                _finished.Clear();
+            Log.Line("map", $"#{session.Id} GM {request.MethodName}: finished teaching groups cleared");
+            session.Reply(MapServerToClientOpCode.M2C_GMInstruction, rpcId, new M2CGMInstruction { MethodName = request.MethodName });
+            SendFinished(session);
         }
 
         private void Reward(MapSession session, int rpcId, byte[] body)

@@ -40,7 +40,8 @@ namespace Server
             var h = new ZoneHandlers(map.World.Get<ZoneWorld>("zone"));
             map.Register(MapServerOpCode.C2BZJoinZone, h.JoinZone);
             map.Register(MapServerOpCode.C2M_ZoneStageStartStage, h.StartStage);
-            map.Register(MapServerOpCode.C2M_GMInstruction, h.GMInstruction);
+            map.Register(MapServerOpCode.C2M_GMInstruction, (session, rpcId, body) =>
+                (map.GMCommands.TryGetValue(C2MGMInstruction.Parser.ParseFrom(body).MethodName, out var command) ? command : h.GMInstruction)(session, rpcId, body));
             map.Register(MapServerOpCode.C2BfEnterZone, h.EnterBattlefield);
             map.Register(MapServerOpCode.C2BfBattlefieldTroopMove, h.TroopMove);
             map.Register(MapServerOpCode.C2BfBattlefieldTroopReturn, h.TroopReturn);
