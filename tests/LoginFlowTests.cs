@@ -23,11 +23,11 @@ public class LoginFlowTests : IDisposable
     const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static;
     const string WndPath = "Assets/Res/UI/WndForm/WndForm_Authentication.prefab";
 
-    readonly Server.StandIn _standIn;
+    internal readonly Server.StandIn _standIn;
     readonly StringWriter _serverLog = new StringWriter();
     readonly TextWriter _serverOut;
     readonly TextWriter _console = Console.Out;
-    readonly List<string> _log = new List<string>();
+    internal readonly List<string> _log = new List<string>();
     readonly BuiltInAsset _wnd = new BuiltInAsset { AssetPath = WndPath };
     readonly List<BuiltInAsset> _builtins;
     readonly Type _ilLoginSystem;
@@ -74,7 +74,7 @@ public class LoginFlowTests : IDisposable
     }
 
     void OnLog(string message, string stackTrace, LogType type) { lock (_log) _log.Add(message); }
-    string ServerLog() { lock (_serverOut) return _serverLog.ToString(); }
+    internal string ServerLog() { lock (_serverOut) return _serverLog.ToString(); }
     LoginCharacterData Character() => (LoginCharacterData)_ilLoginSystem.GetField("Character").GetValue(null);
 
     static bool Wait(Func<bool> done)
@@ -87,7 +87,7 @@ public class LoginFlowTests : IDisposable
     }
 
     // The player presses Login on the login window once the stand-in's server list has come.
-    void PressLogin()
+    internal void PressLogin()
     {
         StandInEngine.Init();
         _wnd.obj = PrefabLoader.Load(WndPath);

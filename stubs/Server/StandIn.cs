@@ -38,6 +38,7 @@ namespace Server
             Account = AccountService.Start(World);
             ZoneHandlers.Register(Login, Map);
             PushTokenHandlers.Register(Map);
+            CharacterHandlers.Register(Map);
         }
 
         public void Dispose()
