@@ -92,7 +92,7 @@ public class ChatFlowTests
         }
     }
 
-    static void DropChat()
+    internal static void DropChat()
     {
         var chat = UnityEngine.Object.FindObjectOfType<ChatNetManager>();
         if (chat != null)

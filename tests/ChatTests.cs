@@ -118,6 +118,8 @@ public class ChatTests
         domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(ScriptModuleQuery));
         typeof(HotFixSystem).GetField("appdomain", Hidden).SetValue(null, domain);
         new ModuleQueryAdapter(ManagerOf(ModuleType.ChatRoomModule, m => new ChatRoomModule(m, null), out var chatRooms));
+        // No chat session left by an earlier test's login (its rooms would come first).
+        ChatFlowTests.DropChat();
         string chatFiles = Application.persistentDataPath + "/Chat";
         if (Directory.Exists(chatFiles))
             Directory.Delete(chatFiles, true);
