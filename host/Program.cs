@@ -7,10 +7,16 @@
 // the engine does.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Selderen.Console;
+using Unity.UIWidgets.engine;
+using Unity.UIWidgets.painting;
+using Element = Unity.UIWidgets.widgets.Element;
+using EditableText = Unity.UIWidgets.widgets.EditableText;
+using GestureDetector = Unity.UIWidgets.widgets.GestureDetector;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
@@ -72,8 +78,11 @@ static class Program
         {
             case null:
                 break;
-            case "click" when w.Length == 3:
-                Click(w[1], w[2]);
+            case "click" when w.Length >= 3:
+                Click(w[1], string.Join(" ", w.Skip(2)));
+                break;
+            case "input" when w.Length >= 3:
+                Type(w[1], w[2], string.Join(" ", w.Skip(3)));
                 break;
             case "tap" when w.Length == 3:
                 Touch(P(w[1], w[2]), P(w[1], w[2]), 0);
@@ -121,6 +130,17 @@ static class Program
     {
         GameObject wnd = GameObject.Find(window);
         Transform target = wnd == null || wnd.GetComponent<UIFramework.UIWnd>() == null ? null : wnd.transform.Find(path);
+        // Past a UIWidgets panel the path names a widget by what it shows; the panel's gestures take the tap.
+        int cut = path.LastIndexOf('/');
+        var panel = target == null && cut > 0 ? wnd?.transform.Find(path.Substring(0, cut))?.GetComponent<UIWidgetsPanel>() : null;
+        var widget = Widgets(panel).FirstOrDefault(x => x.seen == path.Substring(cut + 1)).e;
+        for (var e = widget; e != null; e = e.parent)
+            if (e.widget is GestureDetector tap)
+            {
+                tap.tap();
+                Frames(1);
+                return;
+            }
         if (target == null || !target.gameObject.activeInHierarchy)
         {
             Console.WriteLine(wnd == null ? $"no open window {window}" : $"nothing shown at {path} in {window}");
@@ -131,6 +151,30 @@ static class Program
         Frames(1);
         ExecuteEvents.ExecuteHierarchy(target.gameObject, pointer, ExecuteEvents.pointerUpHandler);
         ExecuteEvents.ExecuteHierarchy(target.gameObject, pointer, ExecuteEvents.pointerClickHandler);
+        Frames(1);
+    }
+
+    // The widgets a shown UIWidgets panel holds, each with what it shows: its text, or its image's name.
+    static IEnumerable<(Element e, string seen)> Widgets(UIWidgetsPanel panel) =>
+        panel == null || panel.rootElement == null || !panel.isActiveAndEnabled ? Enumerable.Empty<(Element, string)>() : panel.rootElement.descendants().Select(e => (e, e.widget switch
+        {
+            Unity.UIWidgets.widgets.Text text => text.data == "" ? "\"\"" : text.data,
+            Unity.UIWidgets.widgets.Image { image: FileImage file } => System.IO.Path.GetFileNameWithoutExtension(file.file),
+            _ => null,
+        }));
+
+    // Keys typed into the text field that has the focus in a UIWidgets panel, then its action key (send, done).
+    static void Type(string window, string path, string line)
+    {
+        var field = Widgets(GameObject.Find(window)?.transform.Find(path)?.GetComponent<UIWidgetsPanel>())
+            .Select(x => x.e.widget).OfType<EditableText>().FirstOrDefault(x => x.focusNode != null && x.focusNode.hasFocus);
+        if (field == null)
+        {
+            Console.WriteLine($"no text field has the focus at {path} in {window}");
+            return;
+        }
+        field.enterText(line);
+        field.performAction();
         Frames(1);
     }
 
@@ -174,6 +218,9 @@ static class Program
             GameObject wnd = GameObject.Find(id);
             foreach (Text text in wnd != null ? wnd.GetComponentsInChildren<Text>() : new Text[0])
                 Console.WriteLine($"  {text.name}: {text.text}");
+            foreach (UIWidgetsPanel panel in wnd != null ? wnd.GetComponentsInChildren<UIWidgetsPanel>() : new UIWidgetsPanel[0])
+                foreach (var (_, seen) in Widgets(panel).Where(x => x.seen != null && x.seen != "\"\""))
+                    Console.WriteLine($"  {panel.name}: {seen}");
         }
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.AnimationClip (Unity engine): a clip's length and settings; no curves are played.
+// Stand-in for UnityEngine.AnimationClip (Unity engine): a clip's length, settings and events; no curves are played.
 namespace UnityEngine
 {
     public class AnimationClip : Object
@@ -10,6 +10,7 @@ namespace UnityEngine
         public bool isLooping => wrapMode == WrapMode.Loop;
         public bool empty => length <= 0f;
         public Bounds localBounds { get; set; }
+        public AnimationEvent[] events { get; set; } = new AnimationEvent[0];
         public void SampleAnimation(GameObject go, float time) { }
     }
 }

@@ -1,6 +1,9 @@
 // Stand-in for UnityEngine.Animator (Unity engine): keeps parameters, the state each layer was
 // told to play and its normalised time (advanced by Update with speed). No poses are computed.
+// A trigger whose name is a clip of the controller plays that clip (the state the trigger leads to);
+// the player loop steps it each frame and the clip's events are sent to this GameObject as it passes them.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -48,8 +51,19 @@ namespace UnityEngine
         public void SetBool(int id, bool value) => m_Bools[id] = value;
         public bool GetBool(string name) => GetBool(StringToHash(name));
         public bool GetBool(int id) => m_Bools.TryGetValue(id, out var v) && v;
-        public void SetTrigger(string name) => m_Triggers.Add(StringToHash(name));
-        public void SetTrigger(int id) => m_Triggers.Add(id);
+        public void SetTrigger(string name) => SetTrigger(StringToHash(name));
+        public void SetTrigger(int id)
+        {
+            AnimationClip clip = runtimeAnimatorController?.animationClips.FirstOrDefault(c => StringToHash(c.name) == id);
+            if (clip == null)
+            {
+                m_Triggers.Add(id);
+                return;
+            }
+            Play(id);
+            m_Clip = clip;
+            m_ClipTime = 0f;
+        }
         public void ResetTrigger(string name) => m_Triggers.Remove(StringToHash(name));
         public void ResetTrigger(int id) => m_Triggers.Remove(id);
 
@@ -89,6 +103,21 @@ namespace UnityEngine
         public void Rebind() { m_Layers.Clear(); m_Triggers.Clear(); }
         public void StopPlayback() { }
         public void StartPlayback() { }
+
+        AnimationClip m_Clip;
+        float m_ClipTime;
+
+        /// <summary>The player loop's step: the playing clip's events passed in this frame are sent, in order.</summary>
+        internal void Step(float deltaTime)
+        {
+            if (m_Clip == null) return;
+            float from = m_ClipTime;
+            m_ClipTime += deltaTime * speed;
+            AnimationClip clip = m_Clip;
+            if (m_ClipTime >= clip.length && !clip.isLooping) m_Clip = null;
+            foreach (AnimationEvent e in clip.events.Where(e => e.time >= from && (e.time < m_ClipTime || m_Clip == null)).OrderBy(e => e.time))
+                SendMessage(e.functionName, SendMessageOptions.DontRequireReceiver);
+        }
 
         /// <summary>Advances the normalised time of each layer's state by deltaTime * speed.</summary>
         public void Update(float deltaTime)

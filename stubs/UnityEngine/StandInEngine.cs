@@ -5,12 +5,12 @@
 //   1. Time advances (frameCount, time, unscaledTime ...)
 //   2. Start on behaviours that are enabled and have not started yet (Start returning IEnumerator runs as a coroutine)
 //   3. FixedUpdate steps (Time.fixedDeltaTime) and coroutines waiting on WaitForFixedUpdate
-//   4. Update
+//   4. Update, then the animators step (a playing clip's events are sent)
 //   5. coroutines: yield null, WaitForSeconds (game time), CustomYieldInstruction (WaitUntil, WaitWhile,
 //      WaitForSecondsRealtime ...), nested IEnumerator, Coroutine, AsyncOperation
 //   6. Invoke / InvokeRepeating, then AsyncOperations are stepped
 //   7. callbacks posted to the SynchronizationContext (async methods continue here)
-//   8. LateUpdate
+//   8. LateUpdate, then each enabled camera renders (nothing is drawn): OnRenderImage on its behaviours
 //   9. coroutines waiting on WaitForEndOfFrame
 //  10. Destroy(obj[, t]) done (OnDisable, OnDestroy); DestroyImmediate acts at once.
 // Message methods (Awake, OnEnable, Start, Update, ...) are found by reflection, public or not, cached per type.
@@ -627,11 +627,18 @@ namespace UnityEngine
                 if (steps == 8) Time.s_FixedAccumulator = 0;
 
                 RunMessage(behaviours, "Update");
+                foreach (Animator animator in Object.FindObjectsOfType<Animator>())
+                    animator.Step(Time.deltaTime);
                 ResumeCoroutines(Coroutine.Wait.NextFrame);
                 RunInvokes();
                 StepOperations();
                 s_Context.Exec();
                 RunMessage(OrderedBehaviours(), "LateUpdate");
+                foreach (Camera camera in Camera.allCameras)
+                    foreach (MonoBehaviour mb in camera.GetComponents<MonoBehaviour>())
+                        if (mb.isActiveAndEnabled && FindMethod(mb.GetType(), "OnRenderImage", 2) is MethodInfo render)
+                            try { render.Invoke(mb, new object[] { new RenderTexture(camera.pixelWidth, camera.pixelHeight, 24), camera.targetTexture }); }
+                            catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e, mb); }
                 ResumeCoroutines(Coroutine.Wait.EndOfFrame);
                 EndOfFrameDestroys();
                 if (QuitRequested) DoQuit();

@@ -139,6 +139,7 @@ namespace BRASANO.Framework.Camera
             LeanTouch.OnFingerSet += OnFingerSet;
             LeanTouch.OnFingerUp += OnFingerUp;
             LeanTouch.OnGesture += OnGesture;
+            EventNote.Add(EventNoteDefine.EVENT_CAMERA_PREPARE_SEAMLESS_TRANSITION, PrepareSeamlessTransition);
             _lastNotifyPosition = cameraTranslateTransform.position;
             ApplyHeightView();
         }
@@ -149,6 +150,7 @@ namespace BRASANO.Framework.Camera
             LeanTouch.OnFingerSet -= OnFingerSet;
             LeanTouch.OnFingerUp -= OnFingerUp;
             LeanTouch.OnGesture -= OnGesture;
+            EventNote.Remove(EventNoteDefine.EVENT_CAMERA_PREPARE_SEAMLESS_TRANSITION, PrepareSeamlessTransition);
             if (TempMainCamTexture != null)
             {
                 RenderTexture.ReleaseTemporary(TempMainCamTexture);
@@ -511,6 +513,14 @@ namespace BRASANO.Framework.Camera
                 prev = next;
             }
             return value(configs[configs.Length - 1]);
+        }
+
+        /// <summary>
+        /// Before a seamless scene change the view is captured for the transition to show over the switch.
+        /// </summary>
+        private void PrepareSeamlessTransition()
+        {
+            RenderSystem.GenerateTempCameraTexture(mainCamera);
         }
 
         /// <summary>
