@@ -146,6 +146,8 @@ public class ZoneFlowTests
 
             StandInEngine.Init();
             ScriptNet.Calls.Clear();
+            // no scene switch in progress (one an earlier test left unfinished would hold the stage start back)
+            typeof(SceneProcessorManager).GetProperty("IsLoading").SetValue(null, false);
             Application.logMessageReceivedThreaded += OnLog;
             var net = WorldMap.StartMapSystems(("ILModuleQuery", typeof(Player)));
             _system = Object.FindObjectOfType<ClientSystemBase>();
