@@ -148,6 +148,9 @@ public class ZoneFlowTests
             ScriptNet.Calls.Clear();
             Application.logMessageReceivedThreaded += OnLog;
             var net = WorldMap.StartMapSystems(("ILModuleQuery", typeof(Player)));
+            // the world file's troops are of the soldier the tables ship (soldier.bytes)
+            FormSystem.Table.SoldierTable.Rows.Add(new Soldier { Id = 1, HumanModel = "soldier_01" });
+            FormSystem.Table.SoldierTable.InitMap();
             _system = Object.FindObjectOfType<ClientSystemBase>();
             var domain = (ILRuntime.Runtime.Enviorment.AppDomain)typeof(HotFixSystem).GetField("appdomain", Hidden).GetValue(null);
             using (var dll = File.OpenRead(System.IO.Path.Combine(StandInEngine.ProjectRoot, HotFixSystem.DLL_PATH)))

@@ -183,36 +183,27 @@ namespace Server
             long now = Now;
             var from = troop.PositionAt(now);
             var to = new UnityEngine.Vector2(x, y);
-            int march = troop.Start(from, to, _map.MarchSpeed, now);
+            troop.Start(from, to, _map.MarchSpeed, now);
             var moving = new MovingStateData { Serial = troop.Serial, Active = true, Speed = _map.MarchSpeed, Progress = 0f, CurPos = Pos(from) };
             moving.Paths.Add(new PathPosition { X = from.x, Y = from.y });
             moving.Paths.Add(new PathPosition { X = to.x, Y = to.y });
             Send(session, TargetState(troop.Serial, purpose, targetSerial, true), moving);
             Log.Line("map", $"#{session.Id} troop {troop.Serial} {purpose} to ({x:0.#}, {y:0.#}) target {targetSerial}");
 
-            var due = TimeSpan.FromSeconds(UnityEngine.Vector2.Distance(from, to) / _map.MarchSpeed);
-            Timer timer = null;
-            timer = new Timer(_ =>
+            troop.ScheduleArrival(_lock, () =>
             {
-                timer.Dispose();
-                lock (_lock)
+                if (purpose != TargetPurpose.Back)
                 {
-                    if (troop.March != march)
-                        return;
-                    troop.Stop(to);
-                    if (purpose == TargetPurpose.Back)
-                        _map.Troops.Remove(troop);
-                }
-                if (purpose == TargetPurpose.Back)
-                {
-                    session.SendModuleMessage((ushort)MapServerToClientOpCode.M2C_ENTITY_REMOVE, new M2CEntityRemove
-                    {
-                        Serial = troop.Serial, PlayerId = troop.PlayerId, AreaId = AreaOf(to), Reason = EntityRemoveReason.Disappear
-                    });
+                    Send(session, purpose == TargetPurpose.Move ? TargetState(troop.Serial, purpose, targetSerial, false) : null, Stopped(troop.Serial, to));
                     return;
                 }
-                Send(session, purpose == TargetPurpose.Move ? TargetState(troop.Serial, purpose, targetSerial, false) : null, Stopped(troop.Serial, to));
-            }, null, due, Timeout.InfiniteTimeSpan);
+                lock (_lock)
+                    _map.Troops.Remove(troop);
+                session.SendModuleMessage((ushort)MapServerToClientOpCode.M2C_ENTITY_REMOVE, new M2CEntityRemove
+                {
+                    Serial = troop.Serial, PlayerId = troop.PlayerId, AreaId = AreaOf(to), Reason = EntityRemoveReason.Disappear
+                });
+            });
         }
 
         private static void Send(MapSession session, TargetStateData target, MovingStateData moving)
@@ -319,6 +310,29 @@ namespace Server
             {
                 (X, Y, _marching) = (at.x, at.y, false);
                 March++;
+            }
+
+            /// <summary>
+            /// Schedules the end of the march just begun: when it is due, unless the troop has been given
+            /// another command since (checked under <paramref name="gate"/>), the troop stops at the
+            /// march's end and <paramref name="arrived"/> runs.
+            /// </summary>
+            public void ScheduleArrival(object gate, Action arrived)
+            {
+                int march = March;
+                var to = _to;
+                Timer timer = null;
+                timer = new Timer(_ =>
+                {
+                    timer.Dispose();
+                    lock (gate)
+                    {
+                        if (March != march)
+                            return;
+                        Stop(to);
+                    }
+                    arrived();
+                }, null, TimeSpan.FromSeconds(UnityEngine.Vector2.Distance(_from, _to) / _speed), Timeout.InfiniteTimeSpan);
             }
 
             public TroopDataToClient ToClient(long now)

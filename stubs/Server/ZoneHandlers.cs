@@ -8,7 +8,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using Google.Protobuf;
@@ -184,25 +183,15 @@ namespace Server
         {
             long now = Now;
             var from = troop.PositionAt(now);
-            int march = troop.Start(from, to, _world.TroopSpeed, now);
+            troop.Start(from, to, _world.TroopSpeed, now);
             var moving = new MovingStateData { Serial = troop.Serial, Active = true, Speed = _world.TroopSpeed, CurPos = Pos(from) };
             moving.Paths.Add(new PathPosition { X = from.x, Y = from.y });
             moving.Paths.Add(new PathPosition { X = to.x, Y = to.y });
             Send(session, battlefield.ZoneId, Target(troop.Serial, purpose, targetSerial, true), moving);
             Log.Line("zone", $"#{session.Id} battlefield {battlefield.ZoneId} troop {troop.Serial} {purpose} to ({to.x:0.#}, {to.y:0.#}) target {targetSerial}");
 
-            Timer timer = null;
-            timer = new Timer(_ =>
-            {
-                timer.Dispose();
-                lock (_lock)
-                {
-                    if (troop.March != march)
-                        return;
-                    troop.Stop(to);
-                }
-                Send(session, battlefield.ZoneId, purpose == TargetPurpose.Attack ? null : Target(troop.Serial, purpose, targetSerial, false), Stopped(troop.Serial, to));
-            }, null, TimeSpan.FromSeconds(Vector2.Distance(from, to) / _world.TroopSpeed), Timeout.InfiniteTimeSpan);
+            troop.ScheduleArrival(_lock, () =>
+                Send(session, battlefield.ZoneId, purpose == TargetPurpose.Attack ? null : Target(troop.Serial, purpose, targetSerial, false), Stopped(troop.Serial, to)));
         }
 
         private static void Send(MapSession session, ulong zoneId, TargetStateData target, MovingStateData moving)
@@ -308,7 +297,7 @@ namespace Server
             [JsonProperty("name")] public string Name;
             [JsonProperty("x")] public float X;
             [JsonProperty("y")] public float Y;
-            [JsonProperty("soldierId")] public int SoldierId = 11;
+            [JsonProperty("soldierId")] public int SoldierId = 1;
             [JsonProperty("soldiers")] public int Soldiers = 500;
             /// <summary>The troop's leading heroes (an arena troop is named after its first).</summary>
             [JsonProperty("heroIds")] public List<uint> HeroIds = new List<uint>();

@@ -1,6 +1,9 @@
 // Stand-in for UnityEngine.Material (Unity engine): a shader and the values set on it. Values are
 // kept by property id and read back; keywords and the render queue are held. Nothing is drawn.
+// A ".mat" file under a Resources folder (its text: the shader's name) loads as a Material named after the file.
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
@@ -11,6 +14,16 @@ namespace UnityEngine
         readonly HashSet<string> m_Keywords = new HashSet<string>();
         readonly Dictionary<string, string> m_Tags = new Dictionary<string, string>();
         int m_RenderQueue = -1;
+
+        [ModuleInitializer]
+        internal static void Register()
+        {
+            Resources.Loaders.Add((path, type) =>
+            {
+                var file = type.IsAssignableFrom(typeof(Material)) ? Resources.FindFile(path, ".mat") : null;
+                return file == null ? null : new Material(Shader.Find(File.ReadAllText(file).Trim())) { name = Path.GetFileName(path) };
+            });
+        }
 
         public Material(Shader shader) { this.shader = shader; name = shader != null ? shader.name : ""; }
 
