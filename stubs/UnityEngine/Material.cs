@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Material (Unity engine): a shader and the values set on it. Values are
 // kept by property id and read back; keywords and the render queue are held. Nothing is drawn.
-// A ".mat" file under a Resources folder (its text: the shader's name) loads as a Material named after the file.
+// A material file (.mat: its shader's name) under a Resources folder loads as a Material of that shader.
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
@@ -18,11 +18,8 @@ namespace UnityEngine
         [ModuleInitializer]
         internal static void Register()
         {
-            Resources.Loaders.Add((path, type) =>
-            {
-                var file = type.IsAssignableFrom(typeof(Material)) ? Resources.FindFile(path, ".mat") : null;
-                return file == null ? null : new Material(Shader.Find(File.ReadAllText(file).Trim())) { name = Path.GetFileName(path) };
-            });
+            Resources.Loaders.Add((path, type) => type.IsAssignableFrom(typeof(Material)) && Resources.FindFile(path, ".mat") is string file
+                ? new Material(Shader.Find(File.ReadAllText(file).Trim())) { name = Path.GetFileName(path) } : null);
         }
 
         public Material(Shader shader) { this.shader = shader; name = shader != null ? shader.name : ""; }
