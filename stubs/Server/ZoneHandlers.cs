@@ -84,8 +84,14 @@ namespace Server
         private void GMInstruction(MapSession session, int rpcId, byte[] body)
         {
             var request = C2MGMInstruction.Parser.ParseFrom(body);
+            if (request.MethodName != "JoinBattlefield")
+            {
+                // a GM method the stand-in does not carry out is an unknown request: logged, unanswered
+                Log.Line("zone", $"#{session.Id} GM {request.MethodName} {string.Join(" ", request.Parameters)}: not carried out");
+                return;
+            }
             ulong zoneId = 0;
-            var battlefield = request.MethodName == "JoinBattlefield" && request.Parameters.Count > 0 && ulong.TryParse(request.Parameters[0], out zoneId)
+            var battlefield = request.Parameters.Count > 0 && ulong.TryParse(request.Parameters[0], out zoneId)
                 ? _world.Battlefields.FirstOrDefault(b => b.ZoneId == zoneId)
                 : null;
             Log.Line("zone", $"#{session.Id} GM {request.MethodName} {string.Join(" ", request.Parameters)}{(battlefield == null ? ": refused" : "")}");
