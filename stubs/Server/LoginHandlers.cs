@@ -154,8 +154,8 @@ namespace Server
                 {
                     Log.Line("map", $"#{other.Id} signed in elsewhere: kicked");
                     other.Character = null;
+                    // the client drops the link itself on the logout (closing it here first would have it reconnect)
                     other.SendEvent(MapServerToClientOpCode.M2C_Logout, -1, new EmptyMessage());
-                    other.Close();
                 }
 
             string reconnectToken = NewToken();
