@@ -34,15 +34,6 @@ public class AccountFlowTests : IDisposable
     readonly List<(FieldInfo, object)> _hooks;
     readonly ClientSystemBase _system;
 
-    static int FreePort()
-    {
-        var port = new TcpListener(IPAddress.Loopback, 0);
-        port.Start();
-        int number = ((IPEndPoint)port.LocalEndpoint).Port;
-        port.Stop();
-        return number;
-    }
-
     // The start up to the login window: UI, config pointing at the stand-in's login server, the script part, net and
     // login systems.
     public AccountFlowTests()
@@ -51,8 +42,8 @@ public class AccountFlowTests : IDisposable
         _hooks = new[] { typeof(MarsPlatform), typeof(FacebookPlatform), typeof(ApplePlatform), typeof(TelvezaPlatform), typeof(CyroRo.PageManager.MISANORLocalWebPageManager) }
             .SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.Static)).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)).Select(f => (f, f.GetValue(null))).ToList();
         var world = JObject.Parse(File.ReadAllText(Path.Combine(StandInEngine.ProjectRoot, "stubs/Server/world.json")));
-        world["login"]["port"] = FreePort();
-        world["servers"][0]["port"] = FreePort();
+        world["login"]["port"] = LoginFlowTests.FreePort();
+        world["servers"][0]["port"] = LoginFlowTests.FreePort();
         Console.SetOut(_serverOut = TextWriter.Synchronized(_serverLog));
         _standIn = Server.StandIn.Start(new Server.World(world));
 

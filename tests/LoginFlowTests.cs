@@ -64,7 +64,7 @@ public class LoginFlowTests : IDisposable
         system.AddSubSystem<LoginSystem>();
     }
 
-    static int FreePort()
+    internal static int FreePort()
     {
         var port = new TcpListener(IPAddress.Loopback, 0);
         port.Start();

@@ -70,8 +70,8 @@ public class MapFlowTests
         {
             StandInEngine.Init();
             var world = Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(StandInEngine.ProjectRoot, "stubs/Server/world.json")));
-            world["servers"][0]["port"] = FreePort();
-            world["login"]["port"] = FreePort();
+            world["servers"][0]["port"] = LoginFlowTests.FreePort();
+            world["login"]["port"] = LoginFlowTests.FreePort();
             _servers = Server.StandIn.Start(new Server.World(world));
             var net = WorldMap.StartMapSystems();
             _system = Object.FindObjectOfType<ClientSystemBase>();
@@ -190,15 +190,6 @@ public class MapFlowTests
             }
             Input.SetTouches();
             StandInEngine.RunFrames(3);
-        }
-
-        static int FreePort()
-        {
-            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            port.Start();
-            int free = ((System.Net.IPEndPoint)port.LocalEndpoint).Port;
-            port.Stop();
-            return free;
         }
 
         public void Dispose()

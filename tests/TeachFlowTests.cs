@@ -41,8 +41,8 @@ public class TeachFlowTests : IDisposable
     public TeachFlowTests()
     {
         var world = JObject.Parse(File.ReadAllText(Path.Combine(StandInEngine.ProjectRoot, "stubs/Server/world.json")));
-        world["login"]["port"] = FreePort();
-        world["servers"][0]["port"] = FreePort();
+        world["login"]["port"] = LoginFlowTests.FreePort();
+        world["servers"][0]["port"] = LoginFlowTests.FreePort();
         Console.SetOut(_out = TextWriter.Synchronized(_log));
         _standIn = Server.StandIn.Start(new Server.World(world));
         try
@@ -86,15 +86,6 @@ public class TeachFlowTests : IDisposable
         });
         Assert.True(Pump(() => _teach != null), Log());
         return system;
-    }
-
-    static int FreePort()
-    {
-        var port = new TcpListener(IPAddress.Loopback, 0);
-        port.Start();
-        int number = ((IPEndPoint)port.LocalEndpoint).Port;
-        port.Stop();
-        return number;
     }
 
     // the servers' threads write through the synchronized writer, which locks itself; reads take the same lock

@@ -138,9 +138,9 @@ public class ZoneFlowTests
         public Client()
         {
             var world = JObject.Parse(File.ReadAllText(System.IO.Path.Combine(StandInEngine.ProjectRoot, "stubs/Server/world.json")));
-            world["login"]["port"] = FreePort();
-            world["servers"][0]["port"] = FreePort();
-            world["chat"]["port"] = FreePort();
+            world["login"]["port"] = LoginFlowTests.FreePort();
+            world["servers"][0]["port"] = LoginFlowTests.FreePort();
+            world["chat"]["port"] = LoginFlowTests.FreePort();
             System.Console.SetOut(_serverOut = TextWriter.Synchronized(_serverLog));
             _standIn = Server.StandIn.Start(new Server.World(world));
 
@@ -188,15 +188,6 @@ public class ZoneFlowTests
             Assert.True(Wait(() => _standIn.Map.Sessions.Count == 1));
             // the link logged in as the world's character
             _standIn.Map.Sessions[0].Character = new Game.Protobuf.Types.LoginCharacterData { Id = 100001 };
-        }
-
-        static int FreePort()
-        {
-            var port = new TcpListener(IPAddress.Loopback, 0);
-            port.Start();
-            int number = ((IPEndPoint)port.LocalEndpoint).Port;
-            port.Stop();
-            return number;
         }
 
         void OnLog(string message, string stackTrace, LogType type) { lock (_log) _log.Add(type + " " + message); }
