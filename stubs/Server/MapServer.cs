@@ -40,6 +40,15 @@ namespace Server
             // the map server of the list (the client connects to the host and port listed for its map)
             var entry = world.Servers.FirstOrDefault() ?? new World.ServerEntry();
             EndPoint = new IPEndPoint(IPAddress.Parse(entry.Host), entry.Port);
+            // a GM command goes to the part that carries it out; the others are unknown requests: logged, unanswered
+            Register(MapServerOpCode.C2M_GMInstruction, (session, rpcId, body) =>
+            {
+                var request = Game.Protobuf.Types.C2MGMInstruction.Parser.ParseFrom(body);
+                if (GMCommands.TryGetValue(request.MethodName, out var command))
+                    command(session, rpcId, body);
+                else
+                    Log.Line("map", $"#{session.Id} GM {request.MethodName} {string.Join(" ", request.Parameters)}: not carried out");
+            });
         }
 
         public void Register(MapServerOpCode opCode, MapHandler handler)
@@ -47,7 +56,7 @@ namespace Server
             Register((ushort)opCode, handler);
         }
 
-        /// <summary>GM commands (C2M_GMInstruction's method name, any case) that a part answers itself; the others go to ZoneHandlers.</summary>
+        /// <summary>GM commands (C2M_GMInstruction's method name, any case) that a part carries out and answers.</summary>
         public readonly Dictionary<string, MapHandler> GMCommands = new Dictionary<string, MapHandler>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>Raised after a session's login is answered, for the parts that send what follows a login.</summary>

@@ -39,8 +39,7 @@ namespace Server
             var h = new ZoneHandlers(map.World.Get<ZoneWorld>("zone"));
             map.Register(MapServerOpCode.C2BZJoinZone, h.JoinZone);
             map.Register(MapServerOpCode.C2M_ZoneStageStartStage, h.StartStage);
-            map.Register(MapServerOpCode.C2M_GMInstruction, (session, rpcId, body) =>
-                (map.GMCommands.TryGetValue(C2MGMInstruction.Parser.ParseFrom(body).MethodName, out var command) ? command : h.GMInstruction)(session, rpcId, body));
+            map.GMCommands["JoinBattlefield"] = h.JoinBattlefield;
             map.Register(MapServerOpCode.C2BfEnterZone, h.EnterBattlefield);
             map.Register(MapServerOpCode.C2BfBattlefieldTroopMove, h.TroopMove);
             map.Register(MapServerOpCode.C2BfBattlefieldTroopReturn, h.TroopReturn);
@@ -80,16 +79,10 @@ namespace Server
 
         #region battlefield
 
-        /// <summary>The GM commands of these parts: "JoinBattlefield zoneId". Any other is refused.</summary>
-        private void GMInstruction(MapSession session, int rpcId, byte[] body)
+        /// <summary>GM "JoinBattlefield zoneId": the player is put in the world's battlefield of that id; refused for any other.</summary>
+        private void JoinBattlefield(MapSession session, int rpcId, byte[] body)
         {
             var request = C2MGMInstruction.Parser.ParseFrom(body);
-            if (request.MethodName != "JoinBattlefield")
-            {
-                // a GM method the stand-in does not carry out is an unknown request: logged, unanswered
-                Log.Line("zone", $"#{session.Id} GM {request.MethodName} {string.Join(" ", request.Parameters)}: not carried out");
-                return;
-            }
             ulong zoneId = 0;
             var battlefield = request.Parameters.Count > 0 && ulong.TryParse(request.Parameters[0], out zoneId)
                 ? _world.Battlefields.FirstOrDefault(b => b.ZoneId == zoneId)
