@@ -75,6 +75,7 @@ namespace ILScript.Game.City
             }
 
             SelectAreaId = areaId;
+            CommonUtility.Debug.Log($"Select building {areaId} ({_setups[areaId].Name})");
             MoveToBuilding(areaId, callback);
         }
 
