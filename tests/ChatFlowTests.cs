@@ -209,6 +209,14 @@ public class ChatFlowTests
         Assert.True(client.Logged("player 42 -> World 0: message 3 to 1 client(s)"));
     });
 
+    [Fact]
+    public void TheFriendListButtonOpensTheFriendListWithItsNewRoomButton() => InChat(client =>
+    {
+        LogIn(client);
+        client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == ChatBtnType.GoodFriendMenu).OnClick();
+        Assert.True(client.Until(() => client.Shown().OfType<ChatButtonWidget>().Any(b => b.mBtnInfo.type == ChatBtnType.RoomCreate)));
+    });
+
     // A chat client on a plain socket, logged in to the stand-in as the player given.
     sealed class Socketed : IDisposable
     {
