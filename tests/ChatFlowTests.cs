@@ -159,10 +159,10 @@ public class ChatFlowTests
         }
         finally
         {
+            NetTests.DropLinks();
             client.Server?.Dispose();
             client.Map?.Dispose();
             mapListener.Stop();
-            NetSystem.Release();
             typeof(NetSystem).GetField("_instance", Hidden).SetValue(null, null);
             typeof(NetSystem).GetField("_moduleManager", Hidden).SetValue(null, null);
             DropChat();

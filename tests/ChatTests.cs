@@ -260,8 +260,7 @@ public class ChatTests
         }
         finally
         {
-            NetSystem.Release();
-            NetTests.Pump(() => net._ServerList.All(c => !c.IsConnected));
+            NetTests.DropLinks();
             sockets.ForEach(s => s.Dispose());
             listener.Stop();
             typeof(NetSystem).GetField("_instance", Hidden).SetValue(null, null);

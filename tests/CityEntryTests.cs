@@ -49,6 +49,7 @@ public class CityEntryTests
         var log = new List<string>();
         Application.LogCallback onLog = (message, _, _) => { lock (log) log.Add(message); };
         var listener = new TcpListener(IPAddress.Loopback, 0);
+        Socket server = null;
         var windows = new List<BuiltInAsset>();
         Application.logMessageReceivedThreaded += onLog;
         try
@@ -74,7 +75,7 @@ public class CityEntryTests
             listener.Start();
             NetSystem.Connect(ServerConnectorType.MapServer, "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
             Assert.True(Run(() => listener.Pending()));
-            using var server = listener.AcceptSocket();
+            server = listener.AcceptSocket();
             Assert.True(Run(() => NetSystem.IsConnected(ServerConnectorType.MapServer)));
             lock (log) log.Clear();
             body(server, log);
@@ -82,9 +83,11 @@ public class CityEntryTests
         finally
         {
             LeaveCity();
+            // the link before the server's socket (NetTests.DropLinks)
+            NetTests.DropLinks();
+            server?.Dispose();
             Application.logMessageReceivedThreaded -= onLog;
             listener.Stop();
-            NetSystem.DisconnectAll();
             CityTests.City.RemoveBuiltins(windows);
         }
     }

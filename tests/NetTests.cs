@@ -130,6 +130,18 @@ public class NetTests : IDisposable
         return true;
     }
 
+    // Drops the client's links and runs frames until each link's loop has ended and its last calls have run. A link
+    // whose server closes first connects again at once, and its connect would come in the next test's first frame
+    // (here: taken for the test's own link, whose connect then clears the area the test's first reply set).
+    internal static void DropLinks()
+    {
+        var net = (NetSystemImp)typeof(NetSystem).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        net?.DisconnectAll();
+        var loop = typeof(ConnectorBase<ServerConnectorType>).GetField("_runTask", BindingFlags.Instance | BindingFlags.NonPublic);
+        Pump(() => net == null || net._ServerList.All(c => ((System.Threading.Tasks.Task)loop.GetValue(c)).IsCompleted));
+        StandInEngine.RunFrame();
+    }
+
     Packet ReadFrame() => ReadFrame(_server);
 
     internal static Packet ReadFrame(Socket server)
@@ -429,10 +441,8 @@ public class NetTests : IDisposable
         if (_root == null)
             return;
         _map.Detach();
-        // NetSystem.OnDestroy drops the link; the connector's last call (OnDisconnect) runs before the next test.
+        DropLinks();
         UnityEngine.Object.DestroyImmediate(_root);
-        Pump(() => Logged("disconnected from server"));
-        StandInEngine.RunFrame();
         _server.Dispose();
         EventNote.Remove<ServerConnectorType>((int)NetworkEvents.ConeccteComplete, OnConnected);
         Application.logMessageReceivedThreaded -= OnLog;
