@@ -68,10 +68,6 @@ public class LobbyChatTests
         // its view when the transition asks.
         typeof(RenderSystem).GetField("_hlodManager", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
             .SetValue(UnityEngine.Object.FindObjectOfType<RenderSystem>(), new HLODManager(ScriptableObject.CreateInstance<HLODGroupSetting>()));
-        // (before the singletons load, as an earlier test's start may have left them counted without their prefabs)
-        var singletons = typeof(SingletonBase).GetField("_totalInitCount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-        var counted = singletons.GetValue(null);
-        singletons.SetValue(null, 0);
         var camera = new GameObject("CitySceneCamera").AddComponent<CityCameraController>();
         camera.InitByEntry(null);
         try
@@ -85,7 +81,6 @@ public class LobbyChatTests
         {
             camera.ReleaseWithCallback();
             UnityEngine.Object.DestroyImmediate(camera.gameObject);
-            singletons.SetValue(null, counted);
         }
     });
 }

@@ -107,6 +107,8 @@ public class PatchTests
             asked.Clear();
             if (Main != null) UnityEngine.Object.DestroyImmediate(Main.gameObject);
             ClientSystemBase.ReleaseClientSystem();
+            // the start's count of singletons to load goes with it: a later city camera would take them as loaded
+            typeof(SingletonBase).GetField("_totalInitCount", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
             _inApp.hash = Hash;
             Caching.ClearAllCachedVersions("form.ab");
             Caching.currentCacheForWriting = _writing;
