@@ -83,7 +83,6 @@ public class CityEntryTests
         finally
         {
             LeaveCity();
-            // the link before the server's socket (NetTests.DropLinks)
             NetTests.DropLinks();
             server?.Dispose();
             Application.logMessageReceivedThreaded -= onLog;

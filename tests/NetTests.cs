@@ -130,9 +130,8 @@ public class NetTests : IDisposable
         return true;
     }
 
-    // Drops the client's links and runs frames until each link's loop has ended and its last calls have run. A link
-    // whose server closes first connects again at once, and its connect would come in the next test's first frame
-    // (here: taken for the test's own link, whose connect then clears the area the test's first reply set).
+    // Drops the client's links and runs frames until their loops end and their last calls have run. Left to its
+    // server's close, a link connects again at once, and that connect comes in the next test's first frame.
     internal static void DropLinks()
     {
         var net = (NetSystemImp)typeof(NetSystem).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
