@@ -130,6 +130,17 @@ public class NetTests : IDisposable
         return true;
     }
 
+    // Drops the client's links and runs frames until their loops end and their last calls have run. Left to its
+    // server's close, a link connects again at once, and that connect comes in the next test's first frame.
+    internal static void DropLinks()
+    {
+        var net = (NetSystemImp)typeof(NetSystem).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        net?.DisconnectAll();
+        var loop = typeof(ConnectorBase<ServerConnectorType>).GetField("_runTask", BindingFlags.Instance | BindingFlags.NonPublic);
+        Pump(() => net == null || net._ServerList.All(c => ((System.Threading.Tasks.Task)loop.GetValue(c)).IsCompleted));
+        StandInEngine.RunFrame();
+    }
+
     Packet ReadFrame() => ReadFrame(_server);
 
     internal static Packet ReadFrame(Socket server)
@@ -429,10 +440,8 @@ public class NetTests : IDisposable
         if (_root == null)
             return;
         _map.Detach();
-        // NetSystem.OnDestroy drops the link; the connector's last call (OnDisconnect) runs before the next test.
+        DropLinks();
         UnityEngine.Object.DestroyImmediate(_root);
-        Pump(() => Logged("disconnected from server"));
-        StandInEngine.RunFrame();
         _server.Dispose();
         EventNote.Remove<ServerConnectorType>((int)NetworkEvents.ConeccteComplete, OnConnected);
         Application.logMessageReceivedThreaded -= OnLog;
