@@ -5,7 +5,8 @@
 // friends, blocks, groups made or translations (answered with empty lists or logged only).
 // With it, the map server's chat parts from the same world key: the player's chat room rows
 // (M2C_Data_ChatRoom, sent after the map login is answered) and the players' profiles
-// (C2M_QueryPlayerProfile). Where the chat server is (30100) the login part answers.
+// (C2M_QueryPlayerProfile), a room row's reminder setting (C2M_ChatRoomSetSetting, answered with the
+// row). Where the chat server is (30100) the login part answers.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -78,6 +79,8 @@ namespace Server
         readonly List<ChatMessage> _messages = new List<ChatMessage>();
         readonly Action<string> _log;
         ulong _lastId;
+        /// <summary>The room rows whose reminder players turned off, by player and row index.</summary>
+        readonly HashSet<(uint, uint)> _remindOff = new HashSet<(uint, uint)>();
 
         sealed class Client
         {
@@ -113,6 +116,7 @@ namespace Server
                 return;
             map.Register(MapServerOpCode.C2M_QueryPlayerProfile, (session, rpcId, body) =>
                 session.SendEvent(MapServerToClientOpCode.M2C_QueryPlayerProfile, rpcId, Profiles(C2MQueryPlayerProfiles.Parser.ParseFrom(body))));
+            map.Register(MapServerOpCode.M2CSetChatRoomSetting, (session, rpcId, body) => session.Send(RemindSetting((uint)session.Character.Id, C2MChatRoomSetSetting.Parser.ParseFrom(body))));
             // the client makes its chat rooms at the chat login reply, each from its row
             map.LoggedIn += session => session.Send(ChatRoomRows((uint)session.Character.Id));
         }
@@ -349,12 +353,26 @@ namespace Server
                 Send(c, (ushort)ChatServerToClientOpCode.ChatMessage, message);
         }
 
+        /// <summary>A row's reminder set as asked: the row comes back as an M2C_Data_ChatRoom update.</summary>
+        public Packet RemindSetting(uint playerId, C2MChatRoomSetSetting setting)
+        {
+            lock (_remindOff)
+            {
+                if (setting.BSetting)
+                    _remindOff.Remove((playerId, setting.RoomIndex));
+                else
+                    _remindOff.Add((playerId, setting.RoomIndex));
+            }
+            return ChatRoomRows(playerId, setting.RoomIndex);
+        }
+
         /// <summary>
-        /// The map server's M2C_Data_ChatRoom first sync for a player: a row (reminder on, nothing read)
-        /// for each room the client opens: the world room, the player's country and guild rooms, the
-        /// groups the player is in and a private room with each other player the world file names.
+        /// The map server's M2C_Data_ChatRoom first sync for a player (or with a row index, the update of
+        /// that row alone): a row (its reminder setting, nothing read) for each room
+        /// the client opens: the world room, the player's country and guild rooms, the groups the player
+        /// is in and a private room with each other player the world file names.
         /// </summary>
-        public Packet ChatRoomRows(uint playerId)
+        public Packet ChatRoomRows(uint playerId, uint only = 0)
         {
             var me = _players.FirstOrDefault(p => p.id == playerId) ?? new ChatWorldPlayer { id = playerId };
             var rooms = new List<(RoomType, uint)> { (RoomType.World, 0), (RoomType.Country, me.country) };
@@ -363,20 +381,22 @@ namespace Server
             rooms.AddRange(_world.rooms.Where(r => r.type == RoomType.Group && r.members.Contains(playerId)).Select(r => (r.type, r.id)));
             rooms.AddRange(_players.Where(p => p.id != playerId).Select(p => (RoomType.Private, p.id)));
             var packet = new Packet((ushort)MapServerToClientOpCode.M2C_Data_ChatRoom);
-            packet.Write((byte)1);
+            var rows = Enumerable.Range(1, rooms.Count).Select(i => (uint)i).Where(i => only == 0 || i == only).ToList();
+            packet.Write((byte)(only == 0 ? 1 : 0));
             packet.Write((ushort)0);
             packet.Write((byte)0);
-            packet.Write((ushort)rooms.Count);
-            for (int i = 0; i < rooms.Count; i++)
-            {
-                packet.Write((uint)(i + 1));
-                packet.Write((uint)rooms[i].Item1);
-                packet.Write(rooms[i].Item2);
-                packet.Write((byte)1);
-                packet.Write(0UL);
-                packet.Write((byte)0);
-            }
-            _log($"player {playerId} chat room rows: {rooms.Count}");
+            packet.Write((ushort)rows.Count);
+            lock (_remindOff)
+                foreach (var i in rows)
+                {
+                    packet.Write(i);
+                    packet.Write((uint)rooms[(int)i - 1].Item1);
+                    packet.Write(rooms[(int)i - 1].Item2);
+                    packet.Write((byte)(_remindOff.Contains((playerId, i)) ? 0 : 1));
+                    packet.Write(0UL);
+                    packet.Write((byte)0);
+                }
+            _log(only == 0 ? $"player {playerId} chat room rows: {rows.Count}" : $"player {playerId} chat room row {only}: reminder {(_remindOff.Contains((playerId, only)) ? "off" : "on")}");
             return packet;
         }
 
