@@ -81,6 +81,11 @@ public class ChatFlowTests
                     request.ReadInt32();
                     ToMap(ChatServer.Reply((ushort)MapServerToClientOpCode.M2C_QueryPlayerProfile, Server.Profiles(request.ReadMessage<C2MQueryPlayerProfiles>())));
                 }
+                else if (request.Opcode == (ushort)MapServerOpCode.M2CSetChatRoomSetting)
+                {
+                    request.ReadInt32();
+                    ToMap(Server.RemindSetting(Me, request.ReadMessage<C2MChatRoomSetSetting>()));
+                }
             }
             return done();
         });
@@ -215,6 +220,60 @@ public class ChatFlowTests
         LogIn(client);
         client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == ChatBtnType.GoodFriendMenu).OnClick();
         Assert.True(client.Until(() => client.Shown().OfType<ChatButtonWidget>().Any(b => b.mBtnInfo.type == ChatBtnType.RoomCreate)));
+    });
+
+    [Fact]
+    public void TheBellTurnsTheRoomsReminderOffOnceTheMapServerSendsTheRowBack() => InChat(client =>
+    {
+        LogIn(client);
+        client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == ChatBtnType.MsgRemindOpen).OnClick();
+        Assert.True(client.Until(() => client.Shown().OfType<ChatButtonWidget>().Any(b => b.mBtnInfo.type == ChatBtnType.MsgRemindClose)));
+        Assert.True(client.Logged("player 42 chat room row 1: reminder off"));
+    });
+
+    [Fact]
+    public void TheStickerButtonOpensThePickerWithTheShippedEmoji() => InChat(client =>
+    {
+        var stickers = FormSystem.Table.EmojiStickerTable;
+        stickers.Deserialization(System.IO.File.ReadAllBytes(System.IO.Path.Combine(StandInEngine.ProjectRoot, "Assets/Res/Form/emoji_sticker.bytes")), null);
+        try
+        {
+            LogIn(client);
+            client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == ChatBtnType.PhizIcon).OnClick();
+            Assert.True(client.Until(() => client.Shown().OfType<ChatPhizButtonWidget>().Any(b => b.mBtnInfo.id == 1 && b.mBtnInfo.img == "\U0001F600")));
+        }
+        finally
+        {
+            stickers.Rows.Clear();
+            stickers.InitMap();
+        }
+    });
+
+    [Fact]
+    public void AddGroupInTheFriendListOpensThePlayerSelectionUpToTheShippedLimit() => InChat(client =>
+    {
+        var shipped = new GameEngine.Data.Client.CommonSettingsTable();
+        shipped.Deserialization(System.IO.File.ReadAllBytes(System.IO.Path.Combine(StandInEngine.ProjectRoot, "Assets/Res/Form/common_settings.bytes")), null);
+        var settings = FormSystem.Table.CommonSettingsTable;
+        Assert.True(shipped.TryGetData(309, out var limit));
+        settings.Rows.Add(limit);
+        settings.InitMap();
+        try
+        {
+            LogIn(client);
+            client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == ChatBtnType.GoodFriendMenu).OnClick();
+            Assert.True(client.Until(() => client.Shown().OfType<Text>().Any(t => t.data == FormSystem.GetString(300021))));
+            var label = client.Panel.rootElement.descendants().First(e => e.widget is Text t && t.data == FormSystem.GetString(300021));
+            while (!(label.widget is GestureDetector))
+                label = label.parent;
+            ((GestureDetector)label.widget).onTap();
+            Assert.True(client.Until(() => client.Shown().OfType<ChatTextWidget>().Any(t => t.mText == FormSystem.GetFormatString(300032, limit.Value))));
+        }
+        finally
+        {
+            settings.Rows.Remove(limit);
+            settings.InitMap();
+        }
     });
 
     // A chat client on a plain socket, logged in to the stand-in as the player given.
