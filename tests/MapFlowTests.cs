@@ -44,13 +44,25 @@ public class MapFlowTests
         Assert.Equal((650f, 610f), (Mathf.Round(troop.Transform.position.x), Mathf.Round(troop.Transform.position.z)));
     }
 
+    [Fact]
+    public void TheMapUnitsHUDsShowTheirNearLevelByTheShippedHLODGroups()
+    {
+        using var flow = new Flow();
+        SceneSystem.SwitchToScene(LoadSceneType.GameMap);
+        Assert.True(flow.Until(() => flow.Entry?.IsEnterProcessEnd == true && !SceneProcessorManager.IsLoading));
+        UIFramework.UISystem.LookAtPosOnNowScene(new Vector3(600f, 0f, 600f), true, true);
+        // the HUDs of the area's castles, the player's troop and the monster show their LOD0 widgets
+        string[] huds = { "TES_CastleHUD_Player", "TES_CastleHUD_Neighbour", "TES_TroopHUD_Player", "TES_NpcHUD_31" };
+        Assert.True(flow.Until(() => huds.All(h => GameObject.Find(h)?.transform.Cast<Transform>().Any(c => c.name.Contains("_LOD0_") && c.gameObject.activeInHierarchy) == true)));
+    }
+
     // The server stand-in on two free loopback ports with the world file, and the client logged in on
     // its map server as the world file's character, at the login scene: the systems the map rests on
     // (MapTests) kept across scene loads as BRASANOMain keeps them, the scene system with the chat step
     // as ClientSystemBase registers it, NetSystem's module manager with the map and entity modules on
     // the map server connection, the script assembly's module query, senders and map events, the world
-    // HUD and text managers set up after patching (HudTests), the game and battle settings, the HLOD
-    // levels of the UI and troop groups, a LeanTouch, the table rows the world file's units read, and
+    // HUD and text managers set up after patching (HudTests), the game and battle settings, the shipped HLOD
+    // groups, a LeanTouch, the table rows the world file's units read, and
     // the map entry's parts, the widgets and the settings handed to the loader.
     sealed class Flow : System.IDisposable
     {
@@ -86,19 +98,13 @@ public class MapFlowTests
                 "TroopTrailLineController", "CastleTeleportController", "WorldTouchUnitHintController", "WorldTouchController", "WorldUnitSelectionController" };
             CityTests.City.AddBuiltins(_added, entries.Select(e => "Assets/Res/Entry/" + e + ".prefab")
                 .Concat(System.IO.Directory.GetFiles(System.IO.Path.Combine(StandInEngine.ProjectRoot, "Assets/Res/MapObject/Widget")).Select(f => "Assets/Res/MapObject/Widget/" + System.IO.Path.GetFileName(f)))
-                .Concat(new[] { PlatformLoadSceneSetting.PATH, BattleSetting.PATH, "Assets/Res/UI/Widget/Widget_Head_Circle.prefab", "Assets/Res/UI/WndForm/WndForm_Transitions.prefab", "Assets/Res/Setting/HUD/HUDCanvasSetting.asset", "Assets/Res/MapObject/WorldText/WorldTextManager.prefab" }).ToArray());
+                .Concat(new[] { PlatformLoadSceneSetting.PATH, BattleSetting.PATH, HLODGroupSetting.PATH, "Assets/Res/UI/Widget/Widget_Head_Circle.prefab", "Assets/Res/UI/WndForm/WndForm_Transitions.prefab", "Assets/Res/Setting/HUD/HUDCanvasSetting.asset", "Assets/Res/MapObject/WorldText/WorldTextManager.prefab" }).ToArray());
 
             // The patch step has read the first bundle's table (no bundles besides the app's own).
             _requests = typeof(AssetLoader.AssetRequests).GetField("_instance", Hidden).GetValue(null);
             typeof(AssetLoader.AssetRequests).GetField("_runtimeAssetTable", Hidden).SetValue(_requests, new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
             Object.FindObjectOfType<ClientSystem.GameConfigImpl>().GameSetting = ScriptableObject.CreateInstance<GameSetting>();
-            var levels = ScriptableObject.CreateInstance<HLODGroupSetting>();
-            var ui = levels.AddHLODGroup(HLODGroupType.UI);
-            var troops = levels.AddHLODGroup(HLODGroupType.Troop);
-            for (int i = 0; i < 3; i++)
-                ui.AddLodSetting(0, 200);
-            troops.AddLodSetting(0, 200);
-            troops.AddLodSetting(0, 200);
+            var levels = (HLODGroupSetting)_added.Single(a => a.AssetPath == HLODGroupSetting.PATH).obj;
             typeof(RenderSystem).GetField("_hlodManager", Hidden).SetValue(_system.GetSubSystem<RenderSystem>(), new HLODManager(levels));
             typeof(ClientSystem.GameConfigImpl).GetProperty("BattleSetting").SetValue(Object.FindObjectOfType<ClientSystem.GameConfigImpl>(), _added.Single(a => a.AssetPath == BattleSetting.PATH).obj);
             var hud = Object.FindObjectOfType<WorldHUDManager>();
