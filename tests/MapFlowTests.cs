@@ -56,6 +56,26 @@ public class MapFlowTests
         Assert.True(flow.Until(() => huds.All(h => GameObject.Find(h)?.transform.Cast<Transform>().Any(c => c.name.Contains("_LOD0_") && c.gameObject.activeInHierarchy) == true)));
     }
 
+    [Fact]
+    public void AHeldPressOnThePlayersCastleDraggedToTheGroundOpensTheListOfTroopsToSend()
+    {
+        using var flow = new Flow();
+        SceneSystem.SwitchToScene(LoadSceneType.GameMap);
+        Assert.True(flow.Until(() => flow.Entry?.IsEnterProcessEnd == true && !SceneProcessorManager.IsLoading));
+        UIFramework.UISystem.LookAtPosOnNowScene(new Vector3(600f, 0f, 600f), true, true);
+        Assert.True(flow.Until(() => flow.Entry.UnitRoot.GetUnit(1) != null));
+        // held past the long press (a second) on the castle, a drag to the ground opens the list of
+        // troops to send there, with its script side
+        Vector2 castle = flow.Entry.cameraController.mainCamera.WorldToScreenPoint(new Vector3(600f, 0f, 600f));
+        Input.SetTouches(new Touch { fingerId = 0, position = castle, phase = TouchPhase.Began });
+        StandInEngine.RunFrame();
+        Input.SetTouches(new Touch { fingerId = 0, position = castle, phase = TouchPhase.Stationary });
+        StandInEngine.RunFrames(90);
+        flow.Drag(new Vector3(600f, 0f, 600f), new Vector3(580f, 0f, 580f));
+        Assert.True(flow.Until(() => UIFramework.UISystem.IsWndVisible("WndForm_BuildArmy_List")));
+        Assert.NotNull(GameObject.Find("WndForm_BuildArmy_List").GetComponent<UIFramework.ILUIWnd>().ILImp());
+    }
+
     // The server stand-in on two free loopback ports with the world file, and the client logged in on
     // its map server as the world file's character, at the login scene: the systems the map rests on
     // (MapTests) kept across scene loads as BRASANOMain keeps them, the scene system with the chat step
@@ -98,7 +118,7 @@ public class MapFlowTests
                 "TroopTrailLineController", "CastleTeleportController", "WorldTouchUnitHintController", "WorldTouchController", "WorldUnitSelectionController" };
             CityTests.City.AddBuiltins(_added, entries.Select(e => "Assets/Res/Entry/" + e + ".prefab")
                 .Concat(System.IO.Directory.GetFiles(System.IO.Path.Combine(StandInEngine.ProjectRoot, "Assets/Res/MapObject/Widget")).Select(f => "Assets/Res/MapObject/Widget/" + System.IO.Path.GetFileName(f)))
-                .Concat(new[] { PlatformLoadSceneSetting.PATH, BattleSetting.PATH, HLODGroupSetting.PATH, "Assets/Res/UI/Widget/Widget_Head_Circle.prefab", "Assets/Res/UI/WndForm/WndForm_Transitions.prefab", "Assets/Res/Setting/HUD/HUDCanvasSetting.asset", "Assets/Res/MapObject/WorldText/WorldTextManager.prefab" }).ToArray());
+                .Concat(new[] { PlatformLoadSceneSetting.PATH, BattleSetting.PATH, HLODGroupSetting.PATH, "Assets/Res/UI/Widget/Widget_Head_Circle.prefab", "Assets/Res/UI/WndForm/WndForm_Transitions.prefab", "Assets/Res/UI/WndForm/WndForm_BuildArmy_List.prefab", "Assets/Res/Setting/HUD/HUDCanvasSetting.asset", "Assets/Res/MapObject/WorldText/WorldTextManager.prefab" }).ToArray());
 
             // The patch step has read the first bundle's table (no bundles besides the app's own).
             _requests = typeof(AssetLoader.AssetRequests).GetField("_instance", Hidden).GetValue(null);
