@@ -34,6 +34,7 @@ public class LoginTests : IDisposable
     TcpListener _mapServer = new TcpListener(IPAddress.Loopback, 0);
     readonly List<string> _log = new List<string>();
     readonly BuiltInAsset _wnd = new BuiltInAsset { AssetPath = WndPath };
+    readonly BuiltInAsset _notice = new BuiltInAsset { AssetPath = "Assets/Res/UI/WndForm/WndForm_SystemWindows_Notice.prefab" };
     readonly List<BuiltInAsset> _builtins;
     GameConfigImpl _config;
     Socket _server;
@@ -156,6 +157,19 @@ public class LoginTests : IDisposable
         Assert.True(Pump(() => Logged("Open UI:WndForm_Bulletin")), string.Join("\n", _log));
         Assert.Equal("S3 Avalon", Text(wnd, "Load_Server"));
         Assert.Equal(new[] { "asset/announce/EnUs_Update.txt", "asset/announce/EnUs_Activity.txt" }, Asked().Where(p => p.Contains("_Update") || p.Contains("_Activity")));
+    }
+
+    [Fact]
+    public void TheDataRestoreButtonNoticesThatItIsNotInThisVersion()
+    {
+        FormSystem.Table.LanguageStringTable.Deserialization(File.ReadAllBytes(Path.Combine(StandInEngine.ProjectRoot, "Assets/Res/Form/EnUs/language_string.bytes")), null);
+        var wnd = OpenLoginWindow();
+        _notice.obj = PrefabLoader.Load(_notice.AssetPath);
+        _builtins.Add(_notice);
+
+        UITests.Click(wnd.transform.Find("Btn_DataRestore"));
+        Assert.True(Pump(() => UISystem.IsWndVisible("WndForm_SystemWindows_Notice")), string.Join("\n", _log));
+        Assert.Equal("Not in this version", Text(GameObject.Find("WndForm_SystemWindows_Notice").transform, "Msg"));
     }
 
     [Fact]
@@ -436,6 +450,7 @@ public class LoginTests : IDisposable
         var clock = System.Diagnostics.Stopwatch.StartNew();
         while (clock.ElapsedMilliseconds < 300) StandInEngine.RunFrame();
         _builtins?.Remove(_wnd);
+        _builtins?.Remove(_notice);
         AssetTable(null);
         Application.logMessageReceivedThreaded -= OnLog;
         _server?.Dispose();
