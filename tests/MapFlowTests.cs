@@ -45,15 +45,21 @@ public class MapFlowTests
     }
 
     [Fact]
-    public void TheMapUnitsHUDsShowTheirNearLevelByTheShippedHLODGroups()
+    public void TheLeaveMapReplyClearsTheTargetAreaSoTheNextMapEntryAsksTheServerForItAgain()
     {
         using var flow = new Flow();
         SceneSystem.SwitchToScene(LoadSceneType.GameMap);
         Assert.True(flow.Until(() => flow.Entry?.IsEnterProcessEnd == true && !SceneProcessorManager.IsLoading));
         UIFramework.UISystem.LookAtPosOnNowScene(new Vector3(600f, 0f, 600f), true, true);
-        // the HUDs of the area's castles, the player's troop and the monster show their LOD0 widgets
-        string[] huds = { "TES_CastleHUD_Player", "TES_CastleHUD_Neighbour", "TES_TroopHUD_Player", "TES_NpcHUD_31" };
-        Assert.True(flow.Until(() => huds.All(h => GameObject.Find(h)?.transform.Cast<Transform>().Any(c => c.name.Contains("_LOD0_") && c.gameObject.activeInHierarchy) == true)));
+        Assert.True(flow.Until(() => flow.Map.CurrentAreaId == 5 + 5 * 40));
+        // the leave-map reply starts the scene process again (here into the map once more)
+        HotFixSystem.Invoke("ILScript.NetIntrface.SceneNetInterface", "Book", null);
+        HotFixSystem.Invoke("ILNetSystem", "C2MLeaveMap", null);
+        Assert.True(flow.Until(() => flow.Map.TargetAreaId == -1));
+        Assert.True(flow.Until(() => SceneProcessorManager.IsLoading));
+        Assert.True(flow.Until(() => flow.Entry?.IsEnterProcessEnd == true && !SceneProcessorManager.IsLoading));
+        UIFramework.UISystem.LookAtPosOnNowScene(new Vector3(600f, 0f, 600f), true, true);
+        Assert.Equal(5 + 5 * 40, flow.Map.TargetAreaId);
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using Game.Module;
 using Game.Protobuf.Types;
 using Main.Game.Shared.OpCode;
 using NetInterface;
@@ -47,7 +48,8 @@ namespace ILScript.NetIntrface
 
         /// <summary>
         /// M2C_LeaveMap: the server has taken the player off the map and tells where the castle
-        /// stands (an M2CEnterMap body); the scene switch starts with it.
+        /// stands (an M2CEnterMap body); the scene switch starts with it. The map module's target
+        /// area goes with the map, so the next map entry asks the server for its area again.
         /// </summary>
         private class LeaveMapEvent : NetEvent
         {
@@ -75,6 +77,7 @@ namespace ILScript.NetIntrface
                     CommonUtility.Debug.LogError("M2C_LeaveMap error:" + _errorID);
                     return;
                 }
+                GetModule<MapModule>()?.ClearTargetBlock();
                 SceneSystem.StartLoadSceneProcess(_enterMap);
             }
         }
