@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using Game.Protobuf.Entity;
 using Game.Protobuf.Types;
 using Main.Game.Shared.OpCode;
@@ -38,8 +37,6 @@ public class CityEntryTests
         lock (log) return log.Any(m => m.Contains(text));
     }
 
-    static bool Run(Func<bool> until) => StandInEngine.RunUntil(() => { Thread.Sleep(1); return until(); }, 3000);
-
     // The start run in-process up to the login window (the patched bundles carry the script assembly and the
     // data), the map server's listener connected to, the script parts of other issues that the city entry reaches
     // stood in for; then the body, given the map server's socket and the log.
@@ -55,9 +52,9 @@ public class CityEntryTests
         try
         {
             run.Launch();
-            Assert.True(Run(() => run.AsksToDownload()));
+            Assert.True(PatchTests.Run(() => run.AsksToDownload()));
             run.Click("Confirm");
-            Assert.True(Run(() => ClientSystemBase.NowSystemFlow >= ClientSystemFlow.AllInitDone && UISystem.WndExist("WndForm_Authentication")));
+            Assert.True(PatchTests.Run(() => ClientSystemBase.NowSystemFlow >= ClientSystemFlow.AllInitDone && UISystem.WndExist("WndForm_Authentication")));
 
             var domain = HotFixSystem.HotfixDomain;
             domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(ScriptModuleQuery));
@@ -74,9 +71,9 @@ public class CityEntryTests
 
             listener.Start();
             NetSystem.Connect(ServerConnectorType.MapServer, "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
-            Assert.True(Run(() => listener.Pending()));
+            Assert.True(PatchTests.Run(() => listener.Pending()));
             server = listener.AcceptSocket();
-            Assert.True(Run(() => NetSystem.IsConnected(ServerConnectorType.MapServer)));
+            Assert.True(PatchTests.Run(() => NetSystem.IsConnected(ServerConnectorType.MapServer)));
             lock (log) log.Clear();
             body(server, log);
         }
@@ -123,13 +120,13 @@ public class CityEntryTests
             // through leaving the map: nothing loads until the leave-map reply comes.
             LoginSystem.EnterGame();
             Reply(server, MapServerToClientOpCode.M2C_PreparEnterGame);
-            Assert.True(Run(() => Logged(log, "Start Switch To:GameCity")));
+            Assert.True(PatchTests.Run(() => Logged(log, "Start Switch To:GameCity")));
             StandInEngine.RunFrames(10);
             Assert.Equal("^GameEntry", SceneManager.GetActiveScene().name);
 
             CityTests.ScriptBuildingManager.Last = null;
             Reply(server, MapServerToClientOpCode.M2C_LeaveMap, CastleAt(600, 600));
-            Assert.True(Run(() => Logged(log, "Update Progress Success") && CityTests.ScriptBuildingManager.Last?.Setting != null));
+            Assert.True(PatchTests.Run(() => Logged(log, "Update Progress Success") && CityTests.ScriptBuildingManager.Last?.Setting != null));
 
             // The city scene is loaded and its entry has handed the city's building slots to the script's
             // building manager; the windows the city opens are up, the login window's entry is gone.
@@ -154,9 +151,9 @@ public class CityEntryTests
 
             LoginSystem.EnterGame();
             Reply(server, MapServerToClientOpCode.M2C_PreparEnterGame);
-            Assert.True(Run(() => Logged(log, "Start Switch To:GameCity")));
+            Assert.True(PatchTests.Run(() => Logged(log, "Start Switch To:GameCity")));
             Reply(server, MapServerToClientOpCode.M2C_LeaveMap, CastleAt(600, 600));
-            Assert.True(Run(() => Logged(log, "Update Progress Success")));
+            Assert.True(PatchTests.Run(() => Logged(log, "Update Progress Success")));
 
             // The switch is logged as set up wrong and falls back to the default: the city's entry is made, but
             // no scene is loaded.

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Threading;
 using Main.Game.Shared.OpCode;
 using UIFramework;
 using UnityEngine;
@@ -29,13 +28,13 @@ public class LogoutFlowTests
             {
                 // The server's logout comes unasked (the character signed in elsewhere): the link is dropped, the player told.
                 CityEntryTests.Reply(server, MapServerToClientOpCode.M2C_Logout);
-                Assert.True(Run(() => UISystem.IsWndVisible("WndForm_SystemWindows")), Log());
+                Assert.True(PatchTests.Run(() => UISystem.IsWndVisible("WndForm_SystemWindows")), Log());
                 Assert.False(NetSystem.IsConnected(ServerConnectorType.MapServer));
                 UITests.Click(GameObject.Find("WndForm_SystemWindows").transform.Find("Confirm"));
 
-                Assert.True(Run(() => again != null), Log());
+                Assert.True(PatchTests.Run(() => again != null), Log());
                 Assert.True(first == null);
-                Assert.True(Run(() => ClientSystemBase.NowSystemFlow >= ClientSystemFlow.AllInitDone && UISystem.IsWndVisible("WndForm_Authentication")
+                Assert.True(PatchTests.Run(() => ClientSystemBase.NowSystemFlow >= ClientSystemFlow.AllInitDone && UISystem.IsWndVisible("WndForm_Authentication")
                     && SceneManager.GetActiveScene().name == "^GameEntry"), Log());
                 Assert.DoesNotContain("Scene Setting Dict Not Initialize", Log());
             }
@@ -47,6 +46,4 @@ public class LogoutFlowTests
             }
         });
     }
-
-    static bool Run(System.Func<bool> until) => StandInEngine.RunUntil(() => { Thread.Sleep(1); return until(); }, 3000);
 }

@@ -47,7 +47,7 @@ public class PatchTests
         return listener;
     }
 
-    static bool Run(Func<bool> until) => StandInEngine.RunUntil(() => { Thread.Sleep(1); return until(); }, 3000);
+    internal static bool Run(Func<bool> until) => StandInEngine.RunUntil(() => { Thread.Sleep(1); return until(); }, 3000);
 
     // What a patch test starts from: the bundles the patch server stand-in builds, a fresh AssetRequests as the
     // engine makes it at start ([RuntimeInitializeOnLoadMethod]) reading the in-app list just built, an older
