@@ -21,14 +21,12 @@ public class MapFlowTests
     {
         using var flow = new Flow();
         // Logged in as the world file's character, the switch to the map asks the map server to enter
-        // it; the reply loads the map entry's parts from Assets/Res/Entry.
+        // it; the reply loads the map entry's parts from Assets/Res/Entry. The camera looks at the castle:
+        // the server is asked for its area and answers with the area and the units the world file has in
+        // it, each made from the unit pool's templates, with its HUD.
         SceneSystem.SwitchToScene(LoadSceneType.GameMap);
-        Assert.True(flow.Until(() => flow.Entry?.IsEnterProcessEnd == true && !SceneProcessorManager.IsLoading));
+        flow.LookAtTheCastleOnceEntered();
         Assert.NotNull(flow.Entry.GetEntryComponent<WorldTouchController>());
-
-        // The camera looks at the castle: the server is asked for its area and answers with the area
-        // and the units the world file has in it, each made from the unit pool's templates, with its HUD.
-        UIFramework.UISystem.LookAtPosOnNowScene(new Vector3(600f, 0f, 600f), true, true);
         Assert.True(flow.Until(() => flow.Map.CurrentAreaId == 5 + 5 * 40 && flow.Entry.UnitRoot.GetUnit(31) != null));
         Assert.IsType<CastleUnit>(flow.Entry.UnitRoot.GetUnit(1));
         Assert.IsType<CastleUnit>(flow.Entry.UnitRoot.GetUnit(2));
@@ -49,16 +47,14 @@ public class MapFlowTests
     {
         using var flow = new Flow();
         SceneSystem.SwitchToScene(LoadSceneType.GameMap);
-        Assert.True(flow.Until(() => flow.Entry?.IsEnterProcessEnd == true && !SceneProcessorManager.IsLoading));
-        UIFramework.UISystem.LookAtPosOnNowScene(new Vector3(600f, 0f, 600f), true, true);
+        flow.LookAtTheCastleOnceEntered();
         Assert.True(flow.Until(() => flow.Map.CurrentAreaId == 5 + 5 * 40));
         // the leave-map reply starts the scene process again (here into the map once more)
         HotFixSystem.Invoke("ILScript.NetIntrface.SceneNetInterface", "Book", null);
         HotFixSystem.Invoke("ILNetSystem", "C2MLeaveMap", null);
         Assert.True(flow.Until(() => flow.Map.TargetAreaId == -1));
         Assert.True(flow.Until(() => SceneProcessorManager.IsLoading));
-        Assert.True(flow.Until(() => flow.Entry?.IsEnterProcessEnd == true && !SceneProcessorManager.IsLoading));
-        UIFramework.UISystem.LookAtPosOnNowScene(new Vector3(600f, 0f, 600f), true, true);
+        flow.LookAtTheCastleOnceEntered();
         Assert.Equal(5 + 5 * 40, flow.Map.TargetAreaId);
     }
 
@@ -67,8 +63,7 @@ public class MapFlowTests
     {
         using var flow = new Flow();
         SceneSystem.SwitchToScene(LoadSceneType.GameMap);
-        Assert.True(flow.Until(() => flow.Entry?.IsEnterProcessEnd == true && !SceneProcessorManager.IsLoading));
-        UIFramework.UISystem.LookAtPosOnNowScene(new Vector3(600f, 0f, 600f), true, true);
+        flow.LookAtTheCastleOnceEntered();
         Assert.True(flow.Until(() => flow.Entry.UnitRoot.GetUnit(1) != null));
         // held past the long press (a second) on the castle, a drag to the ground opens the list of
         // troops to send there, with its script side
@@ -197,6 +192,13 @@ public class MapFlowTests
             scenes.RegisterSceneComponentProcessor(new ChatSceneProcessor());
             typeof(SceneSystem).GetField("_nowLoadScene", Hidden).SetValue(scenes, LoadSceneType.GameEntry);
             StandInEngine.RunFrames(4);
+        }
+
+        // Once the map is entered (its scene switch done), the camera looks at the player's castle.
+        public void LookAtTheCastleOnceEntered()
+        {
+            Assert.True(Until(() => Entry?.IsEnterProcessEnd == true && !SceneProcessorManager.IsLoading));
+            UIFramework.UISystem.LookAtPosOnNowScene(new Vector3(600f, 0f, 600f), true, true);
         }
 
         // Runs frames (a millisecond apart, for the network threads) until the condition holds, at most the time given.
