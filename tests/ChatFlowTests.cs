@@ -24,20 +24,20 @@ using RoomType = Game.Protobuf.Types.RoomBaseData.Types.RoomType;
 
 public class ChatFlowTests
 {
-    const uint Me = 42, Ann = 31;
+    const uint Me = 42, Ann = 31, Bob = 32;
     const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
     static readonly DateTime T0 = new DateTime(2026, 12, 13, 8, 0, 0, DateTimeKind.Utc);
 
-    // The world file's chat key: the world room with Ann's two lines and the Raid group of Ann and me.
+    // The world file's chat key: the world room with Ann's two lines and my Raid group with Ann; Bob.
     static ChatWorld Chat() => new ChatWorld
     {
         rooms =
         {
             new ChatWorldRoom { type = RoomType.World, messages = { new ChatWorldMessage { id = 1, sender = Ann, text = "hello world", time = T0 },
                 new ChatWorldMessage { id = 2, sender = Ann, type = MessageInfo.Types.MsgType.SharePlace, text = "{\"shareTitle\":\"Camp\",\"shareCoordinateX\":620,\"shareCoordinateZ\":640,\"content\":\"our camp\"}", time = T0.AddMinutes(1) } } },
-            new ChatWorldRoom { type = RoomType.Group, id = 501, title = "Raid", owner = Ann, members = { Ann, Me } },
+            new ChatWorldRoom { type = RoomType.Group, id = 501, title = "Raid", owner = Me, members = { Me, Ann } },
         },
-        players = { new ChatWorldPlayer { id = Ann, name = "Ann" } },
+        players = { new ChatWorldPlayer { id = Ann, name = "Ann" }, new ChatWorldPlayer { id = Bob, name = "Bob" } },
     };
 
     // The world file with me as its character and the chat key given.
@@ -63,7 +63,8 @@ public class ChatFlowTests
         public void ToMap(Packet packet)
         {
             var bytes = packet.ToArray();
-            Map.Send(bytes.Array, bytes.Offset, bytes.Count, SocketFlags.None);
+            lock (Map)
+                Map.Send(bytes.Array, bytes.Offset, bytes.Count, SocketFlags.None);
         }
 
         /// <summary>Runs frames until done, answering as the map server meanwhile (profiles, heartbeats).</summary>
@@ -114,6 +115,7 @@ public class ChatFlowTests
     {
         StandInEngine.Init();
         var system = WorldMap.StartClientSystems(("ILScript.NetIntrface.NetInterfaceInit", typeof(NetInterfaceInit)), ("ILScript.UI.WndForm_ChatPanel", typeof(WndForm_ChatPanel)),
+            ("ILScript.UI.WndForm_SystemWindows_Notice", typeof(WndForm_SystemWindows_Notice)),
             ("ILNetSystem", typeof(ILNetSystem)));
         var added = new List<BuiltInAsset>();
         var client = new Client();
@@ -139,8 +141,9 @@ public class ChatFlowTests
             if (GameObject.Find("UIPerformanceManager") == null) UIPerformanceManager.Init();
             system.AddSubSystem<PerformanceSystem>();
             system.AddSubSystem<SafeAreaManager>();
+            system.AddSubSystem<TeachingSystem.TeachSystem>();
             Assert.True(StandInEngine.RunUntil(() => UISystem.IsReady, 100));
-            CityTests.City.AddBuiltins(added, "Assets/Res/UI/WndForm/WndForm_ChatPanel.prefab");
+            CityTests.City.AddBuiltins(added, "Assets/Res/UI/WndForm/WndForm_ChatPanel.prefab", "Assets/Res/UI/WndForm/WndForm_SystemWindows_Notice.prefab");
 
             system.AddSubSystem<LoginSystem>();
             system.AddSubSystem<SceneSystem>();
@@ -151,6 +154,7 @@ public class ChatFlowTests
             new ModuleQueryAdapter(modules);
 
             client.Server = new ChatServer(World(Chat()), null, line => { lock (client.ServerLog) client.ServerLog.Add(line); }, 0);
+            client.Server.ToMap = (player, packet) => { if (player == Me) client.ToMap(packet); };
             client.Server.Start();
             mapListener.Start();
             NetSystem.Connect(ServerConnectorType.MapServer, "127.0.0.1", ((IPEndPoint)mapListener.LocalEndpoint).Port);
@@ -249,32 +253,101 @@ public class ChatFlowTests
         }
     });
 
-    [Fact]
-    public void AddGroupInTheFriendListOpensThePlayerSelectionUpToTheShippedLimit() => InChat(client =>
+    // The player selection's and the room settings' common settings as shipped: most players selected (309), a group name's least and most characters (310, 311).
+    static void WithShippedGroupSettings(Action body)
     {
         var shipped = new GameEngine.Data.Client.CommonSettingsTable();
         shipped.Deserialization(System.IO.File.ReadAllBytes(System.IO.Path.Combine(StandInEngine.ProjectRoot, "Assets/Res/Form/common_settings.bytes")), null);
         var settings = FormSystem.Table.CommonSettingsTable;
-        Assert.True(shipped.TryGetData(309, out var limit));
-        settings.Rows.Add(limit);
+        var rows = new[] { 309, 310, 311 }.Select(id => shipped.GetData(id)).ToList();
+        settings.Rows.AddRange(rows);
         settings.InitMap();
         try
         {
-            LogIn(client);
-            client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == ChatBtnType.GoodFriendMenu).OnClick();
-            Assert.True(client.Until(() => client.Shown().OfType<Text>().Any(t => t.data == FormSystem.GetString(300021))));
-            var label = client.Panel.rootElement.descendants().First(e => e.widget is Text t && t.data == FormSystem.GetString(300021));
-            while (!(label.widget is GestureDetector))
-                label = label.parent;
-            ((GestureDetector)label.widget).onTap();
-            Assert.True(client.Until(() => client.Shown().OfType<ChatTextWidget>().Any(t => t.mText == FormSystem.GetFormatString(300032, limit.Value))));
+            body();
         }
         finally
         {
-            settings.Rows.Remove(limit);
+            settings.Rows.RemoveAll(rows.Contains);
             settings.InitMap();
         }
-    });
+    }
+
+    // A tap on the text shown, as the panel takes it: the first gesture detector from it up.
+    static void TapText(Client client, string text)
+    {
+        Assert.True(client.Until(() => client.Shown().OfType<Text>().Any(t => t.data == text)));
+        var e = client.Panel.rootElement.descendants().First(x => x.widget is Text t && t.data == text);
+        while (!(e.widget is GestureDetector))
+            e = e.parent;
+        ((GestureDetector)e.widget).onTap();
+    }
+
+    static bool InPicture(Unity.UIWidgets.widgets.Element e) => e != null && (e.widget is ChatPlayerPicWidget || InPicture(e.parent));
+
+    [Fact]
+    public void AddGroupInTheFriendListSelectsUpToTheShippedLimitAndMakesAGroupOfTheFriendsTickedThatTakesAMessage() => InChat(client => WithShippedGroupSettings(() =>
+    {
+        LogIn(client);
+        using var bob = new Socketed(client.Server, Bob);
+        // Ann and Bob are my friends (the friend list the chat server sends).
+        ChatNetManager.Instance.GetBuddyList().AddRange(new[] { Ann, Bob });
+        client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == ChatBtnType.GoodFriendMenu).OnClick();
+        TapText(client, FormSystem.GetString(300021));
+        Assert.True(client.Until(() => client.Shown().OfType<ChatTextWidget>().Any(t => t.mText == FormSystem.GetFormatString(300032, FormSystem.Table.CommonSettingsTable.GetData(309).Value))));
+
+        // Each friend's tick box in the selection, then the button that makes the group.
+        var list = client.Panel.rootElement.descendants().First(e => e.widget is ChatFriendListPanel);
+        foreach (var friend in new[] { Ann, Bob })
+        {
+            Assert.True(client.Until(() => list.descendants().Any(e => e.widget is ChatPlayerPicWidget p && p.mPlayerId == friend)));
+            var row = list.descendants().First(e => e.widget is ChatPlayerPicWidget p && p.mPlayerId == friend);
+            static bool Box(Unity.UIWidgets.widgets.Element e) => e.widget is GestureDetector g && g.onTap != null && !InPicture(e);
+            while (!row.descendants().Any(Box))
+                row = row.parent;
+            ((GestureDetector)row.descendants().First(Box).widget).onTap();
+        }
+        Assert.True(client.Until(() => client.Shown().OfType<ChatTextButtonWidget>().Any(b => b.mChatBtnClickInfo.type == ChatBtnType.RoomNewCreate)));
+        var make = client.Shown().OfType<ChatTextButtonWidget>().First(b => b.mChatBtnClickInfo.type == ChatBtnType.RoomNewCreate);
+        make.mOnClick(make.mChatBtnClickInfo);
+
+        // Group 502 of the three (its row came from the map server first): my client tells it who joined, and Bob gets that line.
+        var group = new RoomBaseData { Type = RoomType.Group, Id = 502 };
+        Assert.True(client.Until(() => client.Logged("player 42 -> Group 502: message 3 to 2 client(s)")));
+        Assert.Equal(new[] { Me, Ann, Bob }, bob.Next<RoomUpdateData>(ChatServerToClientOpCode.UpdaterRoomState).Room.Members);
+        Assert.Equal((MessageInfo.Types.MsgType.SystemGroupAddMebers, "42,31"), bob.Next<ChatMessage>(ChatServerToClientOpCode.ChatMessage) is var line ? (line.Msg.Type, line.Msg.Content) : default);
+        Assert.Equal(new[] { Me, Ann, Bob }, ChatNetManager.Instance.GetRoomAllData(group).roomInfo.Members);
+    }));
+
+    [Fact]
+    public void AGroupNameShorterThanTheSettingIsRefusedByTheClientAndALongEnoughOneRenamesTheGroup() => InChat(client => WithShippedGroupSettings(() =>
+    {
+        LogIn(client);
+        var raid = ChatNetManager.Instance.GetRoomAllData(new RoomBaseData { Type = RoomType.Group, Id = 501 });
+        // The friend list's group messages, Raid there, its settings.
+        client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == ChatBtnType.GoodFriendMenu).OnClick();
+        TapText(client, FormSystem.GetString(300024));
+        TapText(client, "Raid");
+        Assert.True(client.Until(() => client.Shown().OfType<ChatButtonWidget>().Any(b => b.mBtnInfo.type == ChatBtnType.MsgSetting)));
+        client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == ChatBtnType.MsgSetting).OnClick();
+        void Rename(string title)
+        {
+            Assert.True(client.Until(() => client.Shown().OfType<ChatButtonWidget>().Any(b => b.mBtnInfo.type == ChatBtnType.RoomEditTitle)));
+            client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == ChatBtnType.RoomEditTitle).OnClick();
+            Assert.True(client.Until(() => client.Shown().OfType<EditableText>().Any()));
+            var editor = client.Shown().OfType<EditableText>().Single();
+            editor.controller.text = title;
+            editor.onEditingComplete();
+        }
+
+        // One character, fewer than setting 310's two: the client's notice says so and the server hears nothing.
+        Rename("R");
+        Assert.True(client.Until(() => UISystem.IsWndVisible("WndForm_SystemWindows_Notice")));
+        Assert.Equal(string.Format(FormSystem.GetString(300545), 2), GameObject.Find("WndForm_SystemWindows_Notice").transform.Find("Msg").GetComponent<UnityEngine.UI.Text>().text);
+        Rename("Raid night");
+        Assert.True(client.Until(() => ChatNetManager.Instance.GetRoomNameByRoomIndex(raid.allRoomDatasIndex) == "Raid night"));
+        Assert.Equal(1, client.ServerLog.Count(l => l.Contains("renamed group 501")));
+    }));
 
     // A chat client on a plain socket, logged in to the stand-in as the player given.
     sealed class Socketed : IDisposable
@@ -341,12 +414,11 @@ public class ChatFlowTests
     [Fact]
     public void ARoomMessageGoesToTheRoomsMembersAndAPrivateOneToTheNamedPlayerEachWithTheSender() => WithServer(Chat(), server =>
     {
-        const uint Bob = 32;
         using var me = new Socketed(server, Me);
         using var ann = new Socketed(server, Ann);
         using var bob = new Socketed(server, Bob);
 
-        // Raid is Ann's and mine: both get the line, stamped with the next id and me as sender; Bob gets nothing.
+        // Raid is mine and Ann's: both get the line, stamped with the next id and me as sender; Bob gets nothing.
         me.Send(ChatServerOpCode.SendMessage, Say(RoomType.Group, 501, "raid at 8"));
         var mine = me.Next<ChatMessage>(ChatServerToClientOpCode.ChatMessage);
         Assert.Equal((3ul, Me, 1u, "raid at 8"), (mine.Id, mine.Sender.Id, mine.LocalTempId, mine.Msg.Content));
@@ -408,6 +480,41 @@ public class ChatFlowTests
     });
 
     [Fact]
+    public void PlayersAddedGetTheGroupItsMembersGetThemAndPlayersRemovedOrQuittingLeaveItAndLoseItsRowTheOwnerPassingOn() => WithServer(Chat(), server =>
+    {
+        var rows = new List<uint>();
+        server.ToMap = (player, _) => rows.Add(player);
+        using var me = new Socketed(server, Me);
+        using var ann = new Socketed(server, Ann);
+        using var bob = new Socketed(server, Bob);
+        var raid = new RoomBaseData { Type = RoomType.Group, Id = 501 };
+        RoomMemberUpdateData Members(Socketed who) => who.Next<RoomMemberUpdateData>(ChatServerToClientOpCode.UpdaterRoomMember);
+        void Is(RoomMemberUpdateData update, RoomMemberUpdateData.Types.UpdateType type, uint executor, uint owner, params uint[] players) =>
+            Assert.Equal((type, executor, owner, string.Join(",", players)), (update.Type, update.Executor.Id, update.Room.Owner, string.Join(",", update.Room.Members)));
+
+        // I add Bob and Ann (already in): Raid's members get Bob, Bob gets the room with the three of us.
+        me.Send(ChatServerOpCode.AddRoomMember, new RoomMemberChange { Room = raid, Members = { Bob, Ann } });
+        Is(Members(me), RoomMemberUpdateData.Types.UpdateType.Add, Me, 0, Bob);
+        Is(Members(ann), RoomMemberUpdateData.Types.UpdateType.Add, Me, 0, Bob);
+        var joined = bob.Next<RoomUpdateData>(ChatServerToClientOpCode.UpdaterRoomState);
+        Assert.Equal((RoomUpdateData.Types.UpdateType.Add, Me, "42,31,32"), (joined.Type, joined.Room.Owner, string.Join(",", joined.Room.Members)));
+
+        // I, the owner, quit: the next member (Ann) owns it; I leave it.
+        me.Send(ChatServerOpCode.QuitRoom, raid);
+        Is(Members(ann), RoomMemberUpdateData.Types.UpdateType.Remove, Me, Ann, Me);
+        Is(Members(bob), RoomMemberUpdateData.Types.UpdateType.Remove, Me, Ann, Me);
+        Assert.Equal(RoomUpdateData.Types.UpdateType.Leave, me.Next<RoomUpdateData>(ChatServerToClientOpCode.UpdaterRoomState).Type);
+
+        // Ann removes Bob: the owner stays (0); he leaves it, I hear nothing.
+        ann.Send(ChatServerOpCode.RemoveRoomMember, new RoomMemberChange { Room = raid, Members = { Bob } });
+        Is(Members(ann), RoomMemberUpdateData.Types.UpdateType.Remove, Ann, 0, Bob);
+        Assert.Equal(RoomUpdateData.Types.UpdateType.Leave, bob.Next<RoomUpdateData>(ChatServerToClientOpCode.UpdaterRoomState).Type);
+        Assert.True(me.NothingCame());
+        // The map server: Raid's row to Bob, then away from me and Bob.
+        Assert.Equal(new[] { Bob, Me, Bob }, rows);
+    });
+
+    [Fact]
     public void TappingAPlaceSharedInTheRoomHidesThePanelAndAsksToEnterTheWorldMapLookingAtIt() => InChat(client =>
     {
         LogIn(client);
@@ -416,7 +523,6 @@ public class ChatFlowTests
         typeof(SceneProcessorManager).GetField("sceneComponentProcessorList", Hidden).SetValue(scenes, new List<ISceneComponentProcessor>());
         // The shared place's card (not the sender's picture) in Ann's line.
         var share = client.Panel.rootElement.descendants().First(e => e.widget is ChatMsgTextWidget w && w.ChatMsgType == ChatMsgType.SharePlace);
-        static bool InPicture(Unity.UIWidgets.widgets.Element e) => e != null && (e.widget is ChatPlayerPicWidget || InPicture(e.parent));
         var card = share.descendants().First(e => e.widget is GestureDetector g && g.onTap != null && !InPicture(e));
         ((GestureDetector)card.widget).onTap();
 

@@ -2,7 +2,8 @@
 // the room and player lists, room history from the world file's "chat" rooms, a sent message
 // stamped and delivered to the room's logged-in clients (the sender included), a private message
 // to the named player and the sender, heartbeats. Each request is logged in one line. Plain: no
-// friends, blocks, groups made or translations (answered with empty lists or logged only).
+// friends or blocks (answered with empty lists or logged only). Group rooms made, changed and left,
+// and translation (the text as it was sent): ChatServer.Groups.cs.
 // With it, the map server's chat parts from the same world key: the player's chat room rows
 // (M2C_Data_ChatRoom, sent after the map login is answered) and the players' profiles
 // (C2M_QueryPlayerProfile), a room row's reminder setting (C2M_ChatRoomSetSetting, answered with the
@@ -66,7 +67,7 @@ namespace Server
         public DateTime time;
     }
 
-    public sealed class ChatServer : IDisposable
+    public sealed partial class ChatServer : IDisposable
     {
         /// <summary>Messages in one history page: the client asks for the page before when it gets fewer.</summary>
         public const int PageSize = 20;
@@ -114,6 +115,7 @@ namespace Server
             _listener = new TcpListener(IPAddress.Parse(_world.host), port < 0 ? _world.port : port);
             if (map == null)
                 return;
+            ToMap = (player, packet) => map.Sessions.Where(s => s.Character != null && (uint)s.Character.Id == player).ToList().ForEach(s => s.Send(packet));
             map.Register(MapServerOpCode.C2M_QueryPlayerProfile, (session, rpcId, body) =>
                 session.SendEvent(MapServerToClientOpCode.M2C_QueryPlayerProfile, rpcId, Profiles(C2MQueryPlayerProfiles.Parser.ParseFrom(body))));
             map.Register(MapServerOpCode.M2CSetChatRoomSetting, (session, rpcId, body) => session.Send(RemindSetting((uint)session.Character.Id, C2MChatRoomSetSetting.Parser.ParseFrom(body))));
@@ -265,6 +267,25 @@ namespace Server
                     case ChatServerOpCode.SendMessage:
                         Deliver(client, packet.ReadMessage<ChatMessage>());
                         break;
+                    case ChatServerOpCode.CreateRoom:
+                        CreateRoom(client, packet.ReadMessage<RoomInfo>());
+                        break;
+                    case ChatServerOpCode.AddRoomMember:
+                        AddMembers(client, packet.ReadMessage<RoomMemberChange>());
+                        break;
+                    case ChatServerOpCode.RemoveRoomMember:
+                        var removal = packet.ReadMessage<RoomMemberChange>();
+                        Leave(client, removal.Room, removal.Members);
+                        break;
+                    case ChatServerOpCode.QuitRoom:
+                        Leave(client, packet.ReadMessage<RoomBaseData>(), new[] { client.PlayerId });
+                        break;
+                    case ChatServerOpCode.ChangeRoomTitle:
+                        Rename(client, packet.ReadMessage<RoomEditTitle>());
+                        break;
+                    case ChatServerOpCode.Translate:
+                        Translate(client, packet.ReadMessage<C2Chat_Translate>());
+                        break;
                     default:
                         _log($"player {client.PlayerId} {opCode}: not served");
                         break;
@@ -368,36 +389,54 @@ namespace Server
 
         /// <summary>
         /// The map server's M2C_Data_ChatRoom first sync for a player (or with a row index, the update of
-        /// that row alone): a row (its reminder setting, nothing read) for each room
-        /// the client opens: the world room, the player's country and guild rooms, the groups the player
-        /// is in and a private room with each other player the world file names.
+        /// that row alone): a row (its reminder setting, nothing read) for each room the client opens.
         /// </summary>
         public Packet ChatRoomRows(uint playerId, uint only = 0)
         {
-            var me = _players.FirstOrDefault(p => p.id == playerId) ?? new ChatWorldPlayer { id = playerId };
-            var rooms = new List<(RoomType, uint)> { (RoomType.World, 0), (RoomType.Country, me.country) };
-            if (me.guild != 0)
-                rooms.Add((RoomType.Guild, me.guild));
-            rooms.AddRange(_world.rooms.Where(r => r.type == RoomType.Group && r.members.Contains(playerId)).Select(r => (r.type, r.id)));
-            rooms.AddRange(_players.Where(p => p.id != playerId).Select(p => (RoomType.Private, p.id)));
+            var packet = RowsPacket(playerId, only, out int count);
+            _log(only == 0 ? $"player {playerId} chat room rows: {count}" : $"player {playerId} chat room row {only}: reminder {(_remindOff.Contains((playerId, only)) ? "off" : "on")}");
+            return packet;
+        }
+
+        /// <summary>ChatRoomRows without its log line (a row sent as part of a group request), with the rows it holds.</summary>
+        Packet RowsPacket(uint playerId, uint only, out int count)
+        {
+            var rows = Rows(playerId).Where(r => r.mine && (only == 0 || r.index == only)).ToList();
             var packet = new Packet((ushort)MapServerToClientOpCode.M2C_Data_ChatRoom);
-            var rows = Enumerable.Range(1, rooms.Count).Select(i => (uint)i).Where(i => only == 0 || i == only).ToList();
             packet.Write((byte)(only == 0 ? 1 : 0));
             packet.Write((ushort)0);
             packet.Write((byte)0);
             packet.Write((ushort)rows.Count);
             lock (_remindOff)
-                foreach (var i in rows)
+                foreach (var row in rows)
                 {
-                    packet.Write(i);
-                    packet.Write((uint)rooms[(int)i - 1].Item1);
-                    packet.Write(rooms[(int)i - 1].Item2);
-                    packet.Write((byte)(_remindOff.Contains((playerId, i)) ? 0 : 1));
+                    packet.Write(row.index);
+                    packet.Write((uint)row.type);
+                    packet.Write(row.id);
+                    packet.Write((byte)(_remindOff.Contains((playerId, row.index)) ? 0 : 1));
                     packet.Write(0UL);
                     packet.Write((byte)0);
                 }
-            _log(only == 0 ? $"player {playerId} chat room rows: {rows.Count}" : $"player {playerId} chat room row {only}: reminder {(_remindOff.Contains((playerId, only)) ? "off" : "on")}");
+            count = rows.Count;
             return packet;
+        }
+
+        /// <summary>
+        /// The rows of a player's rooms by index: the world room, the player's country and guild rooms, a
+        /// private room with each other player the world file names, then each group room kept in its
+        /// order (those made later at the end), the player's (mine) where the player is a member; a group
+        /// made or left so changes no other row's index.
+        /// </summary>
+        List<(uint index, RoomType type, uint id, bool mine)> Rows(uint playerId)
+        {
+            var me = _players.FirstOrDefault(p => p.id == playerId) ?? new ChatWorldPlayer { id = playerId };
+            var rooms = new List<(RoomType, uint, bool)> { (RoomType.World, 0, true), (RoomType.Country, me.country, true) };
+            if (me.guild != 0)
+                rooms.Add((RoomType.Guild, me.guild, true));
+            rooms.AddRange(_players.Where(p => p.id != playerId).Select(p => (RoomType.Private, p.id, true)));
+            lock (_messages)
+                rooms.AddRange(_world.rooms.Where(r => r.type == RoomType.Group).Select(r => (r.type, r.id, r.members.Contains(playerId))));
+            return rooms.Select((r, i) => ((uint)i + 1, r.Item1, r.Item2, r.Item3)).ToList();
         }
 
         /// <summary>The map server's answer to C2M_QueryPlayerProfile: each asked player the world names, else Failed.</summary>
