@@ -141,13 +141,20 @@ static class Program
         int cut = path.LastIndexOf('/');
         var panel = target == null && cut > 0 ? wnd?.transform.Find(path.Substring(0, cut))?.GetComponent<UIWidgetsPanel>() : null;
         var widget = Widgets(panel).FirstOrDefault(x => x.seen == path.Substring(cut + 1)).e;
-        for (var e = widget; e != null; e = e.parent)
-            if (e.widget is GestureDetector tap)
+        // The tap goes to the topmost detector over the widget: from it up, a later child of a Stack
+        // (laid over it) before the element itself.
+        for (Element e = widget, from = null; e != null; from = e, e = e.parent)
+        {
+            var over = e.widget is Unity.UIWidgets.widgets.Stack && from != null
+                ? e.descendants().SkipWhile(x => x != from).Skip(from.descendants().Count()).LastOrDefault(x => x.widget is GestureDetector)
+                : null;
+            if ((over ?? e).widget is GestureDetector tap)
             {
                 tap.tap();
                 Frames(1);
                 return;
             }
+        }
         if (target == null || !target.gameObject.activeInHierarchy)
         {
             Console.WriteLine(wnd == null ? $"no open window {window}" : $"nothing shown at {path} in {window}");
