@@ -130,7 +130,7 @@ public class ChatFlowTests
         try
         {
             var settings = FormSystem.Table.CommonSettingsTable;
-            foreach (var (id, value) in new[] { (308, 20f), (313, 500f), (314, 20f) })
+            foreach (var (id, value) in new[] { (308, 20f), (312, 1f), (313, 500f), (314, 20f) })
                 settings.Rows.Add(new GameEngine.Data.Client.CommonSettings { Id = id, Value = value });
             settings.InitMap();
             FormSystem.Table.ContentSensitiveTable.Init();
@@ -276,6 +276,21 @@ public class ChatFlowTests
         }
     });
 
+    [Fact]
+    public void AddFriendOnAPlayersPageSendsTheRequestAndTheButtonTurnsPendingWhenTheSentListComesBack() => InChat(client =>
+    {
+        LogIn(client);
+        // A tap on Ann's face beside her line opens her page, whose left button offers Add friend.
+        var face = client.Shown().OfType<ChatPlayerPicWidget>().First(p => p.mBtnInfo?.type == ChatBtnType.PlayerPicFriendPage && p.mBtnInfo.data.playerId == Ann);
+        face.mOnClick(face.mBtnInfo);
+        ChatTextButtonWidget Left() => client.Shown().OfType<ChatTextButtonWidget>().FirstOrDefault(b => b.mBgPath != "Chat/Btn/Btn_Blue");
+        Assert.True(client.Until(() => Left()?.mChatBtnClickInfo.type == ChatBtnType.FriendPageAddFriend));
+        Left().mOnClick(Left().mChatBtnClickInfo);
+        Assert.True(client.Until(() => Left().mBgPath == "Chat/Btn/Btn_Gray"));
+        Assert.Equal(ChatBtnType.None, Left().mChatBtnClickInfo.type);
+        Assert.True(client.Logged("player 42 friend request to 31"));
+    });
+
     // A chat client on a plain socket, logged in to the stand-in as the player given.
     sealed class Socketed : IDisposable
     {
@@ -406,6 +421,74 @@ public class ChatFlowTests
         me.Send(ChatServerOpCode.SendMessage, Say(RoomType.World, 0, "hello"));
         Assert.Equal(3ul, ann.Next<ChatMessage>(ChatServerToClientOpCode.ChatMessage).Id);
     });
+
+    // The list a player asks for, as the stand-in sends it.
+    static List<uint> Asked(Socketed who, ChatServerOpCode ask, ChatServerToClientOpCode list)
+    {
+        who.Send(ask, new EmptyMessage());
+        return who.Next<ChatList>(list).PlayerList.ToList();
+    }
+
+    static void Changed(Socketed who, ChatServerToClientOpCode list, uint player, bool remove, uint requester = 0) =>
+        Assert.Equal(new ChatList { RequestId = requester, IsRemove = remove, PlayerList = { player } }, who.Next<ChatList>(list));
+
+    [Fact]
+    public void AFriendRequestWaitsInBothPlayersListsARefusalTakesItOutAndAnAcceptanceMakesThemFriendsBothWays()
+    {
+        var world = Chat();
+        world.players[0].invited.Add(Me);
+        WithServer(world, server =>
+        {
+            using var me = new Socketed(server, Me);
+            using var ann = new Socketed(server, Ann);
+            // Ann's request from the world file: in her sent list and my invite list.
+            Assert.Equal(new[] { Me }, Asked(ann, ChatServerOpCode.InquireHasSendInviteList, ChatServerToClientOpCode.HasSendInviteList));
+            Assert.Equal(new[] { Ann }, Asked(me, ChatServerOpCode.InquireFriendInviteList, ChatServerToClientOpCode.FriendInviteList));
+
+            // Refused: out of both lists, no friends.
+            var reply = new AddBuddyReply { Type = AddBuddyReply.Types.ReplyType.Refuse, TargetPlayer = new PlayerBaseData { Id = Ann } };
+            me.Send(ChatServerOpCode.ReplyFriend, reply);
+            Changed(me, ChatServerToClientOpCode.FriendInviteList, Ann, true);
+            Changed(ann, ChatServerToClientOpCode.HasSendInviteList, Me, true);
+            Assert.Empty(Asked(me, ChatServerOpCode.InquireFriendList, ChatServerToClientOpCode.FriendList));
+
+            // Asked again and accepted: each in the other's friend list, with me as the requester.
+            ann.Send(ChatServerOpCode.Friend, new PlayerBaseData { Id = Me });
+            Changed(ann, ChatServerToClientOpCode.HasSendInviteList, Me, false);
+            Changed(me, ChatServerToClientOpCode.FriendInviteList, Ann, false);
+            reply.Type = AddBuddyReply.Types.ReplyType.Approve;
+            me.Send(ChatServerOpCode.ReplyFriend, reply);
+            Changed(me, ChatServerToClientOpCode.FriendInviteList, Ann, true);
+            Changed(me, ChatServerToClientOpCode.FriendList, Ann, false, Me);
+            Changed(ann, ChatServerToClientOpCode.HasSendInviteList, Me, true);
+            Changed(ann, ChatServerToClientOpCode.FriendList, Me, false, Me);
+            Assert.Equal(new[] { Me }, Asked(ann, ChatServerOpCode.InquireFriendList, ChatServerToClientOpCode.FriendList));
+        });
+    }
+
+    [Fact]
+    public void UnfriendTakesBothOutOfEachOthersListsAndABlockIsOnTheBlockersListAlone()
+    {
+        var world = Chat();
+        world.players[0].friends.Add(Me);
+        WithServer(world, server =>
+        {
+            using var me = new Socketed(server, Me);
+            using var ann = new Socketed(server, Ann);
+            Assert.Equal(new[] { Ann }, Asked(me, ChatServerOpCode.InquireFriendList, ChatServerToClientOpCode.FriendList));
+            me.Send(ChatServerOpCode.Unfriend, new PlayerBaseData { Id = Ann });
+            Changed(me, ChatServerToClientOpCode.FriendList, Ann, true);
+            Changed(ann, ChatServerToClientOpCode.FriendList, Me, true);
+
+            me.Send(ChatServerOpCode.AddBlacklist, new PlayerBaseData { Id = Ann });
+            Changed(me, ChatServerToClientOpCode.Blacklist, Ann, false);
+            Assert.True(ann.NothingCame());
+            Assert.Empty(Asked(ann, ChatServerOpCode.InquireBlacklist, ChatServerToClientOpCode.Blacklist));
+            me.Send(ChatServerOpCode.RemoveBlacklist, new PlayerBaseData { Id = Ann });
+            Changed(me, ChatServerToClientOpCode.Blacklist, Ann, true);
+            Assert.Empty(Asked(me, ChatServerOpCode.InquireBlacklist, ChatServerToClientOpCode.Blacklist));
+        });
+    }
 
     [Fact]
     public void TappingAPlaceSharedInTheRoomHidesThePanelAndAsksToEnterTheWorldMapLookingAtIt() => InChat(client =>

@@ -1,8 +1,9 @@
 // Stand-in for the chat server (TCP, the Packet framing of Telveza.BaseServer.Net): the chat login,
 // the room and player lists, room history from the world file's "chat" rooms, a sent message
 // stamped and delivered to the room's logged-in clients (the sender included), a private message
-// to the named player and the sender, heartbeats. Each request is logged in one line. Plain: no
-// friends, blocks, groups made or translations (answered with empty lists or logged only).
+// to the named player and the sender, heartbeats, and each player's friends, friend requests and
+// blacklist (ChatServer.Friends.cs). Each request is logged in one line. Plain: no groups made or
+// translations (logged only).
 // With it, the map server's chat parts from the same world key: the player's chat room rows
 // (M2C_Data_ChatRoom, sent after the map login is answered) and the players' profiles
 // (C2M_QueryPlayerProfile), a room row's reminder setting (C2M_ChatRoomSetSetting, answered with the
@@ -43,6 +44,10 @@ namespace Server
         public uint country;
         public uint guild;
         public string guildName = "";
+        /// <summary>Friends (one side naming the other is enough), the players sent a friend request that waits, the players blocked; changed as requests come.</summary>
+        public List<uint> friends = new List<uint>();
+        public List<uint> invited = new List<uint>();
+        public List<uint> blacklist = new List<uint>();
     }
 
     public class ChatWorldRoom
@@ -66,7 +71,7 @@ namespace Server
         public DateTime time;
     }
 
-    public sealed class ChatServer : IDisposable
+    public sealed partial class ChatServer : IDisposable
     {
         /// <summary>Messages in one history page: the client asks for the page before when it gets fewer.</summary>
         public const int PageSize = 20;
@@ -250,10 +255,20 @@ namespace Server
                     case ChatServerOpCode.InquireFriendList:
                     case ChatServerOpCode.InquireBlacklist:
                     case ChatServerOpCode.InquireHasSendInviteList:
-                        // The world file holds no friends: each player list is empty.
-                        var list = opCode - ChatServerOpCode.InquireFriendInviteList + ChatServerToClientOpCode.FriendInviteList;
-                        _log($"player {client.PlayerId} {list}: empty");
-                        Send(client, (ushort)list, new ChatList());
+                        PlayerList(client, opCode - ChatServerOpCode.InquireFriendInviteList + ChatServerToClientOpCode.FriendInviteList);
+                        break;
+                    case ChatServerOpCode.Friend:
+                        Invite(client, packet.ReadMessage<PlayerBaseData>().Id);
+                        break;
+                    case ChatServerOpCode.ReplyFriend:
+                        ReplyInvite(client, packet.ReadMessage<AddBuddyReply>());
+                        break;
+                    case ChatServerOpCode.Unfriend:
+                        Unfriend(client, packet.ReadMessage<PlayerBaseData>().Id);
+                        break;
+                    case ChatServerOpCode.AddBlacklist:
+                    case ChatServerOpCode.RemoveBlacklist:
+                        Block(client, packet.ReadMessage<PlayerBaseData>().Id, opCode == ChatServerOpCode.AddBlacklist);
                         break;
                     case ChatServerOpCode.InquireUnreadPrivateList:
                         UnreadPrivates(client, packet.ReadMessage<InquireTime>());
