@@ -1,5 +1,6 @@
 // Stand-in for the Unity.UIWidgets.material members the chat widgets call (FlatButton, Colors,
 // MaterialUtils.materialTextSelectionControls).
+using System.Collections.Generic;
 using Unity.UIWidgets.foundation;
 using Unity.UIWidgets.painting;
 using Unity.UIWidgets.ui;
@@ -25,7 +26,7 @@ namespace Unity.UIWidgets.material
         public static readonly TextSelectionControls materialTextSelectionControls = new MaterialTextSelectionControls();
     }
 
-    /// <summary>A button: holds its child and calls onPressed when pressed.</summary>
+    /// <summary>A button: holds its child and calls onPressed when pressed, a tap on it as the real one's gesture detector takes it.</summary>
     public class FlatButton : SingleChildWidget
     {
         public readonly VoidCallback onPressed;
@@ -55,6 +56,11 @@ namespace Unity.UIWidgets.material
         public void press()
         {
             onPressed?.Invoke();
+        }
+
+        internal override IEnumerable<Widget> buildChildren(Element element)
+        {
+            return new[] { new GestureDetector(child: child, onTap: enabled ? press : null) };
         }
     }
 }
