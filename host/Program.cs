@@ -137,10 +137,18 @@ static class Program
     {
         GameObject wnd = GameObject.Find(window);
         Transform target = wnd == null || wnd.GetComponent<UIFramework.UIWnd>() == null ? null : wnd.transform.Find(path);
-        // Past a UIWidgets panel the path names a widget by what it shows; the panel's gestures take the tap.
-        int cut = path.LastIndexOf('/');
-        var panel = target == null && cut > 0 ? wnd?.transform.Find(path.Substring(0, cut))?.GetComponent<UIWidgetsPanel>() : null;
-        var widget = Widgets(panel).FirstOrDefault(x => x.seen == path.Substring(cut + 1)).e;
+        // Past a UIWidgets panel each part names a widget by what it shows, the first shown after the one
+        // the part before names (Friend requests/Btn_Allow); the panel's gestures take the tap.
+        int cut = path.IndexOf('/');
+        UIWidgetsPanel panel = null;
+        while (target == null && cut > 0 && (panel = wnd?.transform.Find(path.Substring(0, cut))?.GetComponent<UIWidgetsPanel>()) == null)
+            cut = path.IndexOf('/', cut + 1);
+        var shown = Widgets(panel).ToList();
+        int at = -1;
+        foreach (string name in path.Substring(cut + 1).Split('/'))
+            if (panel == null || (at = shown.FindIndex(at + 1, x => x.seen == name)) < 0)
+                break;
+        var widget = at < 0 ? null : shown[at].e;
         // The tap goes to the topmost detector over the widget: from it up, a later child of a Stack
         // (laid over it) before the element itself.
         for (Element e = widget, from = null; e != null; from = e, e = e.parent)

@@ -432,15 +432,23 @@ public class ChatFlowTests
     static void Changed(Socketed who, ChatServerToClientOpCode list, uint player, bool remove, uint requester = 0) =>
         Assert.Equal(new ChatList { RequestId = requester, IsRemove = remove, PlayerList = { player } }, who.Next<ChatList>(list));
 
-    [Fact]
-    public void AFriendRequestWaitsInBothPlayersListsARefusalTakesItOutAndAnAcceptanceMakesThemFriendsBothWays()
+    // The stand-in with Ann's lists seeded as given, and Ann and me logged in to it.
+    static void MeAndAnn(Action<ChatWorldPlayer> seed, Action<Socketed, Socketed> body)
     {
         var world = Chat();
-        world.players[0].invited.Add(Me);
+        seed(world.players[0]);
         WithServer(world, server =>
         {
             using var me = new Socketed(server, Me);
             using var ann = new Socketed(server, Ann);
+            body(me, ann);
+        });
+    }
+
+    [Fact]
+    public void AFriendRequestWaitsInBothPlayersListsARefusalTakesItOutAndAnAcceptanceMakesThemFriendsBothWays() =>
+        MeAndAnn(ann => ann.invited.Add(Me), (me, ann) =>
+        {
             // Ann's request from the world file: in her sent list and my invite list.
             Assert.Equal(new[] { Me }, Asked(ann, ChatServerOpCode.InquireHasSendInviteList, ChatServerToClientOpCode.HasSendInviteList));
             Assert.Equal(new[] { Ann }, Asked(me, ChatServerOpCode.InquireFriendInviteList, ChatServerToClientOpCode.FriendInviteList));
@@ -464,17 +472,11 @@ public class ChatFlowTests
             Changed(ann, ChatServerToClientOpCode.FriendList, Me, false, Me);
             Assert.Equal(new[] { Me }, Asked(ann, ChatServerOpCode.InquireFriendList, ChatServerToClientOpCode.FriendList));
         });
-    }
 
     [Fact]
-    public void UnfriendTakesBothOutOfEachOthersListsAndABlockIsOnTheBlockersListAlone()
-    {
-        var world = Chat();
-        world.players[0].friends.Add(Me);
-        WithServer(world, server =>
+    public void UnfriendTakesBothOutOfEachOthersListsAndABlockIsOnTheBlockersListAlone() =>
+        MeAndAnn(ann => ann.friends.Add(Me), (me, ann) =>
         {
-            using var me = new Socketed(server, Me);
-            using var ann = new Socketed(server, Ann);
             Assert.Equal(new[] { Ann }, Asked(me, ChatServerOpCode.InquireFriendList, ChatServerToClientOpCode.FriendList));
             me.Send(ChatServerOpCode.Unfriend, new PlayerBaseData { Id = Ann });
             Changed(me, ChatServerToClientOpCode.FriendList, Ann, true);
@@ -488,7 +490,6 @@ public class ChatFlowTests
             Changed(me, ChatServerToClientOpCode.Blacklist, Ann, true);
             Assert.Empty(Asked(me, ChatServerOpCode.InquireBlacklist, ChatServerToClientOpCode.Blacklist));
         });
-    }
 
     [Fact]
     public void TappingAPlaceSharedInTheRoomHidesThePanelAndAsksToEnterTheWorldMapLookingAtIt() => InChat(client =>
