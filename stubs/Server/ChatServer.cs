@@ -1,9 +1,9 @@
 // Stand-in for the chat server (TCP, the Packet framing of Telveza.BaseServer.Net): the chat login,
 // the room and player lists, room history from the world file's "chat" rooms, a sent message
 // stamped and delivered to the room's logged-in clients (the sender included), a private message
-// to the named player and the sender, heartbeats. Each request is logged in one line. Plain: no
-// friends or blocks (answered with empty lists or logged only). Group rooms made, changed and left,
-// and translation (the text as it was sent): ChatServer.Groups.cs.
+// to the named player and the sender, heartbeats, each player's friends, friend requests and
+// blacklist (ChatServer.Friends.cs), and group rooms made, changed and left and translation (the
+// text as it was sent; ChatServer.Groups.cs). Each request is logged in one line.
 // With it, the map server's chat parts from the same world key: the player's chat room rows
 // (M2C_Data_ChatRoom, sent after the map login is answered) and the players' profiles
 // (C2M_QueryPlayerProfile), a room row's reminder setting (C2M_ChatRoomSetSetting, answered with the
@@ -44,6 +44,10 @@ namespace Server
         public uint country;
         public uint guild;
         public string guildName = "";
+        /// <summary>Friends (one side naming the other is enough), the players sent a friend request that waits, the players blocked; changed as requests come.</summary>
+        public List<uint> friends = new List<uint>();
+        public List<uint> invited = new List<uint>();
+        public List<uint> blacklist = new List<uint>();
     }
 
     public class ChatWorldRoom
@@ -252,10 +256,20 @@ namespace Server
                     case ChatServerOpCode.InquireFriendList:
                     case ChatServerOpCode.InquireBlacklist:
                     case ChatServerOpCode.InquireHasSendInviteList:
-                        // The world file holds no friends: each player list is empty.
-                        var list = opCode - ChatServerOpCode.InquireFriendInviteList + ChatServerToClientOpCode.FriendInviteList;
-                        _log($"player {client.PlayerId} {list}: empty");
-                        Send(client, (ushort)list, new ChatList());
+                        PlayerList(client, opCode - ChatServerOpCode.InquireFriendInviteList + ChatServerToClientOpCode.FriendInviteList);
+                        break;
+                    case ChatServerOpCode.Friend:
+                        Invite(client, packet.ReadMessage<PlayerBaseData>().Id);
+                        break;
+                    case ChatServerOpCode.ReplyFriend:
+                        ReplyInvite(client, packet.ReadMessage<AddBuddyReply>());
+                        break;
+                    case ChatServerOpCode.Unfriend:
+                        Unfriend(client, packet.ReadMessage<PlayerBaseData>().Id);
+                        break;
+                    case ChatServerOpCode.AddBlacklist:
+                    case ChatServerOpCode.RemoveBlacklist:
+                        Block(client, packet.ReadMessage<PlayerBaseData>().Id, opCode == ChatServerOpCode.AddBlacklist);
                         break;
                     case ChatServerOpCode.InquireUnreadPrivateList:
                         UnreadPrivates(client, packet.ReadMessage<InquireTime>());
