@@ -111,7 +111,7 @@ public class ChatFlowTests
             UnityEngine.Object.DestroyImmediate(history.gameObject);
     }
 
-    static void InChat(Action<Client> body)
+    static void InChat(Action<Client> body, Action<ChatWorld> seed = null)
     {
         StandInEngine.Init();
         var system = WorldMap.StartClientSystems(("ILScript.NetIntrface.NetInterfaceInit", typeof(NetInterfaceInit)), ("ILScript.UI.WndForm_ChatPanel", typeof(WndForm_ChatPanel)),
@@ -153,7 +153,9 @@ public class ChatFlowTests
             typeof(NetSystem).GetField("_moduleManager", Hidden).SetValue(null, modules);
             new ModuleQueryAdapter(modules);
 
-            client.Server = new ChatServer(World(Chat()), null, line => { lock (client.ServerLog) client.ServerLog.Add(line); }, 0);
+            var chat = Chat();
+            seed?.Invoke(chat);
+            client.Server = new ChatServer(World(chat), null, line => { lock (client.ServerLog) client.ServerLog.Add(line); }, 0);
             client.Server.ToMap = (player, packet) => { if (player == Me) client.ToMap(packet); };
             client.Server.Start();
             mapListener.Start();
@@ -285,13 +287,12 @@ public class ChatFlowTests
 
     static bool InPicture(Unity.UIWidgets.widgets.Element e) => e != null && (e.widget is ChatPlayerPicWidget || InPicture(e.parent));
 
+    // Ann and Bob are my friends in the chat server's lists.
     [Fact]
     public void AddGroupInTheFriendListSelectsUpToTheShippedLimitAndMakesAGroupOfTheFriendsTickedThatTakesAMessage() => InChat(client => WithShippedGroupSettings(() =>
     {
         LogIn(client);
         using var bob = new Socketed(client.Server, Bob);
-        // Ann and Bob are my friends (the friend list the chat server sends).
-        ChatNetManager.Instance.GetBuddyList().AddRange(new[] { Ann, Bob });
         client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == ChatBtnType.GoodFriendMenu).OnClick();
         TapText(client, FormSystem.GetString(300021));
         Assert.True(client.Until(() => client.Shown().OfType<ChatTextWidget>().Any(t => t.mText == FormSystem.GetFormatString(300032, FormSystem.Table.CommonSettingsTable.GetData(309).Value))));
@@ -315,9 +316,10 @@ public class ChatFlowTests
         var group = new RoomBaseData { Type = RoomType.Group, Id = 502 };
         Assert.True(client.Until(() => client.Logged("player 42 -> Group 502: message 3 to 2 client(s)")));
         Assert.Equal(new[] { Me, Ann, Bob }, bob.Next<RoomUpdateData>(ChatServerToClientOpCode.UpdaterRoomState).Room.Members);
-        Assert.Equal((MessageInfo.Types.MsgType.SystemGroupAddMebers, "42,31"), bob.Next<ChatMessage>(ChatServerToClientOpCode.ChatMessage) is var line ? (line.Msg.Type, line.Msg.Content) : default);
+        var told = bob.Next<ChatMessage>(ChatServerToClientOpCode.ChatMessage);
+        Assert.Equal((MessageInfo.Types.MsgType.SystemGroupAddMebers, "42,31"), (told.Msg.Type, told.Msg.Content));
         Assert.Equal(new[] { Me, Ann, Bob }, ChatNetManager.Instance.GetRoomAllData(group).roomInfo.Members);
-    }));
+    }), chat => chat.players.ForEach(friend => friend.friends.Add(Me)));
 
     [Fact]
     public void AGroupNameShorterThanTheSettingIsRefusedByTheClientAndALongEnoughOneRenamesTheGroup() => InChat(client => WithShippedGroupSettings(() =>

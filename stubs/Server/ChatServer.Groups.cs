@@ -7,6 +7,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Game.Protobuf.Types;
 using Main.Game.Shared.OpCode;
 using Telveza.BaseServer.Net;
@@ -53,11 +54,21 @@ namespace Server
             Joined(client, room, added);
         }
 
+        /// <summary>
+        /// The milliseconds a joined room waits after its rows: the client reads the map and chat links on their
+        /// own threads and makes the room from its row (a room without one throws), so the row goes in first.
+        /// </summary>
+        const int RowLead = 100;
+
         /// <summary>Players who joined a group: each map session gets the room's row, then each client the room.</summary>
         void Joined(Client client, ChatWorldRoom room, List<uint> players)
         {
-            foreach (var player in players)
-                ToMap?.Invoke(player, RowsPacket(player, Row(player, room), out _));
+            if (ToMap != null)
+            {
+                foreach (var player in players)
+                    ToMap(player, RowsPacket(player, Row(player, room), out _));
+                Thread.Sleep(RowLead);
+            }
             SendTo(players, ChatServerToClientOpCode.UpdaterRoomState, new RoomUpdateData
                 { Type = RoomUpdateData.Types.UpdateType.Add, Room = Info(room), Executor = new PlayerBaseData { Id = client.PlayerId } });
         }
