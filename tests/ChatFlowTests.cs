@@ -196,18 +196,23 @@ public class ChatFlowTests
         Assert.Equal("hello world", Lines(client)[1].Item1);
     }
 
+    // Tapping the input field opens the editor; the typed line goes out on the send key.
+    static void TypeLine(Client client, string line)
+    {
+        var field = client.Panel.rootElement.descendants().First(e => e.widget is GestureDetector && e.children.SingleOrDefault()?.widget is Container c && c.child is Text);
+        ((GestureDetector)field.widget).onTap();
+        Assert.True(client.Until(() => client.Shown().OfType<EditableText>().Any()));
+        var editor = client.Shown().OfType<EditableText>().Single();
+        editor.controller.text = line;
+        editor.onEditingComplete();
+    }
+
     [Fact]
     public void AfterLoginThePanelShowsTheRoomHistoryAndALineTypedInItComesBackFromTheChatServer() => InChat(client =>
     {
         LogIn(client);
 
-        // Tapping the input field opens the editor; the typed line goes out on the send key.
-        var field = client.Panel.rootElement.descendants().First(e => e.widget is GestureDetector && e.children.SingleOrDefault()?.widget is Container c && c.child is Text);
-        ((GestureDetector)field.widget).onTap();
-        Assert.True(client.Until(() => client.Shown().OfType<EditableText>().Any()));
-        var editor = client.Shown().OfType<EditableText>().Single();
-        editor.controller.text = "hi all";
-        editor.onEditingComplete();
+        TypeLine(client, "hi all");
 
         // The chat server stamps it and sends it back into the world room, where the panel shows it under its id.
         Assert.True(client.Until(() => Lines(client).Contains(("hi all", 3ul))));
@@ -274,6 +279,25 @@ public class ChatFlowTests
             settings.Rows.Remove(limit);
             settings.InitMap();
         }
+    });
+
+    [Fact]
+    public void PrivateMessageOnThePlayerPageOfAFaceInTheRoomOpensThePrivateRoomAndALineTypedThereGoesToThatPlayer() => InChat(client =>
+    {
+        LogIn(client);
+        // Ann's face beside her line opens her player page; its Private message button's tap area lies over its label.
+        var face = client.Panel.rootElement.descendants().First(e => e.widget is ChatPlayerPicWidget p && p.mPlayerId == Ann);
+        ((GestureDetector)face.descendants().First(e => e.widget is GestureDetector).widget).onTap();
+        Assert.True(client.Until(() => client.Shown().OfType<ChatTextButtonWidget>().Any(b => b.mChatBtnClickInfo.type == ChatBtnType.PrivateMessage)));
+        var button = client.Panel.rootElement.descendants().First(e => e.widget is ChatTextButtonWidget b && b.mChatBtnClickInfo.type == ChatBtnType.PrivateMessage);
+        ((GestureDetector)button.descendants().Last(e => e.widget is GestureDetector).widget).onTap();
+
+        // The panel shows the private room with Ann; a line typed there goes to her and shows in it under its id.
+        Assert.True(client.Until(() => client.Shown().OfType<ChatMsgPanel>().Any(r => r.mRoomAllData.roomInfo.BaseData.Type == RoomType.Private && r.mGroupName == "Ann")));
+        Assert.Equal(Ann, client.Shown().OfType<ChatMsgPanel>().Single().mRoomAllData.roomInfo.BaseData.Id);
+        TypeLine(client, "hello Ann");
+        Assert.True(client.Until(() => Lines(client).Contains(("hello Ann", 3ul))));
+        Assert.True(client.Logged("player 42 -> Private 31: message 3 to 1 client(s)"));
     });
 
     // A chat client on a plain socket, logged in to the stand-in as the player given.
