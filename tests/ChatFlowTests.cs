@@ -207,9 +207,15 @@ public class ChatFlowTests
     {
         var field = client.Panel.rootElement.descendants().First(e => e.widget is GestureDetector && e.children.SingleOrDefault()?.widget is Container c && c.child is Text);
         ((GestureDetector)field.widget).onTap();
+        Type(client, line);
+    }
+
+    // Text typed into the editor shown, then its send key.
+    static void Type(Client client, string text)
+    {
         Assert.True(client.Until(() => client.Shown().OfType<EditableText>().Any()));
         var editor = client.Shown().OfType<EditableText>().Single();
-        editor.controller.text = line;
+        editor.controller.text = text;
         editor.onEditingComplete();
     }
 
@@ -341,10 +347,7 @@ public class ChatFlowTests
         {
             Assert.True(client.Until(() => client.Shown().OfType<ChatButtonWidget>().Any(b => b.mBtnInfo.type == ChatBtnType.RoomEditTitle)));
             client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == ChatBtnType.RoomEditTitle).OnClick();
-            Assert.True(client.Until(() => client.Shown().OfType<EditableText>().Any()));
-            var editor = client.Shown().OfType<EditableText>().Single();
-            editor.controller.text = title;
-            editor.onEditingComplete();
+            Type(client, title);
         }
 
         // One character, fewer than setting 310's two: the client's notice says so and the server hears nothing.
