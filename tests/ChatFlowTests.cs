@@ -244,8 +244,12 @@ public class ChatFlowTests
     {
         LogIn(client);
         client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == ChatBtnType.MsgRemindOpen).OnClick();
-        Assert.True(client.Until(() => client.Shown().OfType<ChatButtonWidget>().Any(b => b.mBtnInfo.type == ChatBtnType.MsgRemindClose)));
+        Assert.True(client.Until(() => !ModuleQueryAdapter.GetChatRoomSetting(1)));
         Assert.True(client.Logged("player 42 chat room row 1: reminder off"));
+        // The panel reads the row when it builds: the next line coming in shows the bell off.
+        using var ann = new Socketed(client.Server, Ann);
+        ann.Send(ChatServerOpCode.SendMessage, Say(RoomType.World, 0, "ding"));
+        Assert.True(client.Until(() => client.Shown().OfType<ChatButtonWidget>().Any(b => b.mBtnInfo.type == ChatBtnType.MsgRemindClose)));
     });
 
     [Fact]
