@@ -47,14 +47,8 @@ namespace Server
         }
 
         /// <summary>A change of one list to every logged-in client of a player.</summary>
-        void Change(uint player, ChatServerToClientOpCode list, uint changed, bool remove, uint requester = 0)
-        {
-            List<Client> to;
-            lock (_clients)
-                to = _clients.Where(c => c.PlayerId == player).ToList();
-            foreach (var c in to)
-                Send(c, (ushort)list, new ChatList { RequestId = requester, IsRemove = remove, PlayerList = { changed } });
-        }
+        void Change(uint player, ChatServerToClientOpCode list, uint changed, bool remove, uint requester = 0) =>
+            SendTo(new[] { player }, list, new ChatList { RequestId = requester, IsRemove = remove, PlayerList = { changed } });
 
         /// <summary>A friend request: in the sender's sent list and the receiver's invite list.</summary>
         void Invite(Client client, uint target)
