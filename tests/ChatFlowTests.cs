@@ -363,13 +363,19 @@ public class ChatFlowTests
         Assert.Equal(1, client.ServerLog.Count(l => l.Contains("renamed group 501")));
     }));
 
+    // A tap on a player's face beside a line, as its gesture detector takes it: the player's page opens.
+    static void TapFace(Client client, uint player)
+    {
+        var face = client.Panel.rootElement.descendants().First(e => e.widget is ChatPlayerPicWidget p && p.mPlayerId == player);
+        ((GestureDetector)face.descendants().First(e => e.widget is GestureDetector).widget).onTap();
+    }
+
     [Fact]
     public void AddFriendOnAPlayersPageSendsTheRequestAndTheButtonTurnsPendingWhenTheSentListComesBack() => InChat(client =>
     {
         LogIn(client);
         // A tap on Ann's face beside her line opens her page, whose left button offers Add friend.
-        var face = client.Shown().OfType<ChatPlayerPicWidget>().First(p => p.mBtnInfo?.type == ChatBtnType.PlayerPicFriendPage && p.mBtnInfo.data.playerId == Ann);
-        face.mOnClick(face.mBtnInfo);
+        TapFace(client, Ann);
         ChatTextButtonWidget Left() => client.Shown().OfType<ChatTextButtonWidget>().FirstOrDefault(b => b.mBgPath != "Chat/Btn/Btn_Blue");
         Assert.True(client.Until(() => Left()?.mChatBtnClickInfo.type == ChatBtnType.FriendPageAddFriend));
         Left().mOnClick(Left().mChatBtnClickInfo);
@@ -383,8 +389,7 @@ public class ChatFlowTests
     {
         LogIn(client);
         // Ann's face beside her line opens her player page; its Private message button's tap area lies over its label.
-        var face = client.Panel.rootElement.descendants().First(e => e.widget is ChatPlayerPicWidget p && p.mPlayerId == Ann);
-        ((GestureDetector)face.descendants().First(e => e.widget is GestureDetector).widget).onTap();
+        TapFace(client, Ann);
         Assert.True(client.Until(() => client.Shown().OfType<ChatTextButtonWidget>().Any(b => b.mChatBtnClickInfo.type == ChatBtnType.PrivateMessage)));
         var button = client.Panel.rootElement.descendants().First(e => e.widget is ChatTextButtonWidget b && b.mChatBtnClickInfo.type == ChatBtnType.PrivateMessage);
         ((GestureDetector)button.descendants().Last(e => e.widget is GestureDetector).widget).onTap();
