@@ -4,7 +4,7 @@
 // loaded again), and runs frames of the stand-in engine's player loop until the start-up flow reaches AllInitDone or
 // the frame limit (first argument).
 // Then it keeps running frames and takes the user's input from standard input, one command a line
-// (see README: click, tap, drag, type, pause, frames, show), until the input ends; then it quits as
+// (see README: click, tap, drag, pinch, type, pause, frames, show), until the input ends; then it quits as
 // the engine does.
 using System;
 using System.Collections.Concurrent;
@@ -92,10 +92,16 @@ static class Program
                 Type(w[1], w[2], string.Join(" ", w.Skip(3)));
                 break;
             case "tap" when w.Length == 3:
-                Touch(P(w[1], w[2]), P(w[1], w[2]), 0);
+                Touch(0, (P(w[1], w[2]), P(w[1], w[2])));
                 break;
             case "drag" when w.Length == 5:
-                Touch(P(w[1], w[2]), P(w[3], w[4]), 10);
+                Touch(10, (P(w[1], w[2]), P(w[3], w[4])));
+                break;
+            case "pinch" when w.Length == 4:
+                // two fingers 200 pixels apart about the point, their distance times the factor at the end
+                Vector2 at = P(w[1], w[2]), half = new Vector2(100f, 0f);
+                float factor = float.Parse(w[3]);
+                Touch(10, (at - half, at - half * factor), (at + half, at + half * factor));
                 break;
             case "type" when w.Length > 1:
                 string result = DebugConsole.Instance == null
@@ -115,7 +121,7 @@ static class Program
                 Show(w.Length > 1 ? w[1] : null);
                 break;
             default:
-                Console.WriteLine("unknown command (click <window> <path>, tap x y, drag x1 y1 x2 y2, type <line>, pause <s>, frames <n>, show [<path>])");
+                Console.WriteLine("unknown command (click <window> <path>, tap x y, drag x1 y1 x2 y2, pinch x y factor, type <line>, pause <s>, frames <n>, show [<path>])");
                 break;
         }
     }
@@ -200,20 +206,24 @@ static class Program
         Frames(1);
     }
 
-    // One finger: down at from, moved to to over the given frames, up, and gone the frame after.
-    static void Touch(Vector2 from, Vector2 to, int moves)
+    // Fingers (ids 0, 1, ...): each down at its from, moved to its to over the given frames, up, and gone the frame after.
+    static void Touch(int moves, params (Vector2 from, Vector2 to)[] fingers)
     {
-        Vector2 last = from;
-        void Set(Vector2 at, TouchPhase phase)
+        Vector2[] last = fingers.Select(f => f.from).ToArray();
+        void Set(float t, TouchPhase phase)
         {
-            Input.SetTouches(new Touch { fingerId = 0, position = at, rawPosition = at, deltaPosition = at - last, deltaTime = Time.deltaTime, tapCount = 1, phase = phase });
-            last = at;
+            Input.SetTouches(fingers.Select((f, id) =>
+            {
+                Vector2 at = Vector2.Lerp(f.from, f.to, t), delta = at - last[id];
+                last[id] = at;
+                return new Touch { fingerId = id, position = at, rawPosition = at, deltaPosition = delta, deltaTime = Time.deltaTime, tapCount = 1, phase = phase };
+            }).ToArray());
             Frames(1);
         }
-        Set(from, TouchPhase.Began);
+        Set(0f, TouchPhase.Began);
         for (int i = 1; i <= moves; i++)
-            Set(Vector2.Lerp(from, to, (float)i / moves), TouchPhase.Moved);
-        Set(to, TouchPhase.Ended);
+            Set((float)i / moves, TouchPhase.Moved);
+        Set(1f, TouchPhase.Ended);
         Input.SetTouches();
         Frames(1);
     }
