@@ -77,6 +77,35 @@ public class MapFlowTests
         Assert.NotNull(GameObject.Find("WndForm_BuildArmy_List").GetComponent<UIFramework.ILUIWnd>().ILImp());
     }
 
+    [Fact]
+    public void PinchedOutPastTheUIGroupsLastLevelTheRealmMapOpensAndPinchedBackInItCloses()
+    {
+        using var flow = new Flow();
+        SceneSystem.SwitchToScene(LoadSceneType.GameMap);
+        flow.LookAtTheCastleOnceEntered();
+        // two fingers about the screen's middle, their distance times the factor over 10 frames, lifted
+        void Pinch(float factor)
+        {
+            var middle = new Vector2(Screen.width / 2f, Screen.height / 2f);
+            for (int i = 0; i <= 10; i++)
+            {
+                var half = new Vector2(100f * Mathf.Lerp(1f, factor, i / 10f), 0f);
+                var phase = i == 0 ? TouchPhase.Began : TouchPhase.Moved;
+                Input.SetTouches(new Touch { fingerId = 0, position = middle - half, phase = phase }, new Touch { fingerId = 1, position = middle + half, phase = phase });
+                StandInEngine.RunFrame();
+            }
+            Input.SetTouches();
+            StandInEngine.RunFrames(3);
+        }
+        // drawn together, the fingers take the camera up past the UI group's last level (LOD2): the realm
+        // map opens, with its script side; drawn apart, they bring it down and the realm map closes
+        Pinch(0.3f);
+        Assert.True(flow.Until(() => UIFramework.UISystem.IsWndVisible("WndForm_RealmMap")));
+        Assert.NotNull(GameObject.Find("WndForm_RealmMap").GetComponent<UIFramework.ILUIWnd>().ILImp());
+        Pinch(3f);
+        Assert.True(flow.Until(() => !UIFramework.UISystem.IsWndVisible("WndForm_RealmMap")));
+    }
+
     // The server stand-in on two free loopback ports with the world file, and the client logged in on
     // its map server as the world file's character, at the login scene: the systems the map rests on
     // (MapTests) kept across scene loads as BRASANOMain keeps them, the scene system with the chat step
@@ -119,7 +148,7 @@ public class MapFlowTests
                 "TroopTrailLineController", "CastleTeleportController", "WorldTouchUnitHintController", "WorldTouchController", "WorldUnitSelectionController" };
             CityTests.City.AddBuiltins(_added, entries.Select(e => "Assets/Res/Entry/" + e + ".prefab")
                 .Concat(System.IO.Directory.GetFiles(System.IO.Path.Combine(StandInEngine.ProjectRoot, "Assets/Res/MapObject/Widget")).Select(f => "Assets/Res/MapObject/Widget/" + System.IO.Path.GetFileName(f)))
-                .Concat(new[] { PlatformLoadSceneSetting.PATH, BattleSetting.PATH, HLODGroupSetting.PATH, "Assets/Res/UI/Widget/Widget_Head_Circle.prefab", "Assets/Res/UI/WndForm/WndForm_Transitions.prefab", "Assets/Res/UI/WndForm/WndForm_BuildArmy_List.prefab", "Assets/Res/Setting/HUD/HUDCanvasSetting.asset", "Assets/Res/MapObject/WorldText/WorldTextManager.prefab" }).ToArray());
+                .Concat(new[] { PlatformLoadSceneSetting.PATH, BattleSetting.PATH, HLODGroupSetting.PATH, "Assets/Res/UI/Widget/Widget_Head_Circle.prefab", "Assets/Res/UI/WndForm/WndForm_Transitions.prefab", "Assets/Res/UI/WndForm/WndForm_BuildArmy_List.prefab", "Assets/Res/UI/WndForm/WndForm_RealmMap.prefab", "Assets/Res/Setting/HUD/HUDCanvasSetting.asset", "Assets/Res/MapObject/WorldText/WorldTextManager.prefab" }).ToArray());
 
             // The patch step has read the first bundle's table (no bundles besides the app's own).
             _requests = typeof(AssetLoader.AssetRequests).GetField("_instance", Hidden).GetValue(null);
