@@ -102,8 +102,12 @@ public class MapFlowTests
         Pinch(0.3f);
         Assert.True(flow.Until(() => UIFramework.UISystem.IsWndVisible("WndForm_RealmMap")));
         Assert.NotNull(GameObject.Find("WndForm_RealmMap").GetComponent<UIFramework.ILUIWnd>().ILImp());
+        var camera = flow.Entry.cameraController.MainCameraTransform;
+        float top = camera.position.y;
         Pinch(3f);
         Assert.True(flow.Until(() => !UIFramework.UISystem.IsWndVisible("WndForm_RealmMap")));
+        // from its own fingers' distance: the camera at a third of its height
+        Assert.Equal(top / 3f, camera.position.y, 1);
     }
 
     // The server stand-in on two free loopback ports with the world file, and the client logged in on

@@ -389,7 +389,8 @@ namespace BRASANO.Framework.Camera
 
         private void OnGesture(List<LeanFinger> fingers)
         {
-            if (ignoreUseInput || fingers.Count != 2) { _lastPinchDistance = 0f; return; }
+            // the frame a finger lifts ends the pinch too: the next one starts from its own fingers' distance
+            if (ignoreUseInput || fingers.Count != 2 || fingers[0].Up || fingers[1].Up) { _lastPinchDistance = 0f; return; }
             if (fingers[0].StartedOverGui || fingers[1].StartedOverGui) return;
             float distance = Vector2.Distance(fingers[0].ScreenPosition, fingers[1].ScreenPosition);
             if (_lastPinchDistance > 0f && distance > 0f)
