@@ -1,7 +1,9 @@
 // Stand-in for Firebase.Storage.FirebaseStorage (Firebase Cloud Storage SDK). No cloud bucket is
-// reached: objects live in this process, in one store shared by every reference.
+// reached: objects are files in one folder that every process on this machine reaches, so what one
+// client puts another gets: <folder>/<bucket>/<path>, the folder that the environment variable
+// FIREBASE_STORAGE_PATH names, or firebase-storage under the system's temp folder.
 using System;
-using System.Collections.Generic;
+using System.IO;
 
 namespace Firebase.Storage
 {
@@ -9,7 +11,8 @@ namespace Firebase.Storage
     {
         public static FirebaseStorage DefaultInstance { get; } = new FirebaseStorage();
 
-        internal readonly Dictionary<string, byte[]> Objects = new Dictionary<string, byte[]>();
+        internal readonly string Folder = Path.GetFullPath(Environment.GetEnvironmentVariable("FIREBASE_STORAGE_PATH") is string env && env.Length > 0
+            ? env : Path.Combine(Path.GetTempPath(), "firebase-storage"));
 
         public FirebaseApp App
         {

@@ -1,6 +1,8 @@
 // Stand-in for Firebase.Storage.StorageReference (Firebase Cloud Storage SDK): a path in a bucket;
-// bytes put under it can be got back from any reference to the same path.
+// bytes put under it can be got back from any reference to the same path, in any process (the file
+// <storage folder>/<bucket>/<path>).
 using System;
+using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -36,9 +38,9 @@ namespace Firebase.Storage
             return new StorageReference(_storage, Bucket, Path.TrimEnd('/') + "/" + pathString.Trim('/'));
         }
 
-        string Key
+        string ObjectFile
         {
-            get { return Bucket + Path; }
+            get { return _storage.Folder + "/" + Bucket + Path; }
         }
 
         public Task<StorageMetadata> PutBytesAsync(byte[] bytes, MetadataChange customMetadata = null,
@@ -47,8 +49,8 @@ namespace Firebase.Storage
         {
             if (cancelToken.IsCancellationRequested)
                 return Task.FromCanceled<StorageMetadata>(cancelToken);
-            lock (_storage.Objects)
-                _storage.Objects[Key] = (byte[])bytes.Clone();
+            Directory.CreateDirectory(System.IO.Path.GetDirectoryName(ObjectFile));
+            File.WriteAllBytes(ObjectFile, bytes);
             return Task.FromResult(new StorageMetadata(this, bytes.LongLength, customMetadata?.ContentType));
         }
 
@@ -57,21 +59,19 @@ namespace Firebase.Storage
         {
             if (cancelToken.IsCancellationRequested)
                 return Task.FromCanceled<byte[]>(cancelToken);
-            byte[] bytes;
-            lock (_storage.Objects)
-                _storage.Objects.TryGetValue(Key, out bytes);
+            byte[] bytes = File.Exists(ObjectFile) ? File.ReadAllBytes(ObjectFile) : null;
             if (bytes == null)
                 return Task.FromException<byte[]>(new StorageException(StorageException.ErrorObjectNotFound, "Object does not exist at location: " + Path));
             if (bytes.LongLength > maxDownloadSizeBytes)
                 return Task.FromException<byte[]>(new StorageException(StorageException.ErrorUnknown, "The maximum allowed buffer size was exceeded."));
-            return Task.FromResult((byte[])bytes.Clone());
+            return Task.FromResult(bytes);
         }
 
         public Task DeleteAsync()
         {
-            bool removed;
-            lock (_storage.Objects)
-                removed = _storage.Objects.Remove(Key);
+            bool removed = File.Exists(ObjectFile);
+            if (removed)
+                File.Delete(ObjectFile);
             return removed
                 ? Task.CompletedTask
                 : Task.FromException(new StorageException(StorageException.ErrorObjectNotFound, "Object does not exist at location: " + Path));
