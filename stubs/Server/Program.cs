@@ -4,7 +4,9 @@
 //
 //   dotnet run --project stubs/Server -- stubs/Server/world.json
 using System;
+using System.IO;
 using System.Threading;
+using Firebase.Storage;
 
 namespace Server
 {
@@ -19,6 +21,13 @@ namespace Server
             }
 
             var world = World.Load(args[0]);
+            // The objects the world's chat lines name (players' photos and voice clips), shipped beside the world
+            // file as storage/<bucket>/<path>: put into the storage stand-in, as the players put them.
+            var objects = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(args[0])), "storage");
+            if (Directory.Exists(objects))
+                foreach (var file in Directory.GetFiles(objects, "*", SearchOption.AllDirectories))
+                    FirebaseStorage.DefaultInstance.GetReferenceFromUrl("gs://" + Path.GetRelativePath(objects, file).Replace('\\', '/'))
+                        .PutBytesAsync(File.ReadAllBytes(file)).Wait();
             using (var servers = StandIn.Start(world))
             {
                 Console.WriteLine("login server on " + servers.Login.Prefix + ", map server on " + servers.Map.EndPoint);
