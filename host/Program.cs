@@ -176,12 +176,14 @@ static class Program
         Frames(1);
     }
 
-    // The widgets a shown UIWidgets panel holds, each with what it shows: its text, or its image's name.
+    // The widgets a shown UIWidgets panel holds, each with what it shows: its text, or its image's name (an image
+    // from memory, as a photo viewed full screen: its size).
     static IEnumerable<(Element e, string seen)> Widgets(UIWidgetsPanel panel) =>
         panel == null || panel.rootElement == null || !panel.isActiveAndEnabled ? Enumerable.Empty<(Element, string)>() : panel.rootElement.descendants().Select(e => (e, e.widget switch
         {
             Unity.UIWidgets.widgets.Text text => text.data == "" ? "\"\"" : text.data,
             Unity.UIWidgets.widgets.Image { image: FileImage file } => System.IO.Path.GetFileNameWithoutExtension(file.file),
+            Unity.UIWidgets.widgets.Image { image: MemoryImage memory } => $"image of {memory.bytes.Length} bytes",
             _ => null,
         }));
 
