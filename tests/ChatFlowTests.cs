@@ -653,4 +653,29 @@ public class ChatFlowTests
         var transit = (List<SceneTransitData>)typeof(SceneProcessorManager).GetField("sceneTransitDataList", Hidden).GetValue(scenes);
         Assert.Equal(new Vector3(620, 0, 640), transit.Single().CameraLookSetup.Position);
     });
+
+    [Fact]
+    public void APhotoLineReceivedBringsItsImageFromTheStorageStandInToTheRoomsFolderAndItsBubbleShowsIt() => InChat(client =>
+    {
+        LogIn(client);
+        // Ann's photo as she put it: under the server list's chat prefix, her map and player id.
+        ClientSystem.GameConfig.ServerSetting.ConnectSettings.Add(new ServerConnectList { ChatFirebasePrefix = "chat" });
+        var stored = ChatFirebase.GetStorageReference("1/31/1.png");
+        stored.PutBytesAsync(new byte[] { 1, 2, 3 }).Wait();
+        try
+        {
+            using var ann = new Socketed(client.Server, Ann);
+            var photo = Say(RoomType.World, 0, "{\"downLoadUrl\":\"/1/31/1.png\",\"localName\":\"/Chat/Server/1/31/World/0/1.png\",\"width\":64,\"height\":48}");
+            photo.Msg.Type = MessageInfo.Types.MsgType.Photo;
+            ann.Send(ChatServerOpCode.SendMessage, photo);
+
+            string file = Application.persistentDataPath + "/Chat/Server/1/31/World/0/1.png";
+            Assert.True(client.Until(() => client.Shown().OfType<Image>().Any(i => i.image is Unity.UIWidgets.painting.FileImage f && f.file == "file://" + file)));
+            Assert.Equal(new byte[] { 1, 2, 3 }, System.IO.File.ReadAllBytes(file));
+        }
+        finally
+        {
+            stored.DeleteAsync().Wait();
+        }
+    });
 }
