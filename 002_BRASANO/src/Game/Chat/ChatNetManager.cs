@@ -968,8 +968,7 @@ namespace Game.Chat
                             else
                             {
                                 byte[] bytes = task.Result;
-                                // The continuation may run off the main thread. The room folder is
-                                // created before the write.
+                                // The room folder is created before the write.
                                 new FileInfo(path).Directory.Create();
 
                                 System.IO.File.WriteAllBytes(path, bytes);
@@ -982,7 +981,7 @@ namespace Game.Chat
                                     }
                                 });
                             }
-                        });
+                        }, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
                     }
                 }
             }
@@ -2970,7 +2969,7 @@ namespace Game.Chat
                                 }
                             });
                         }
-                    });
+                    }, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
                 }
             }
         }
