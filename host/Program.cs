@@ -114,8 +114,11 @@ static class Program
             case "show":
                 Show(w.Length > 1 ? w[1] : null);
                 break;
+            case "hold" when w.Length >= 3:
+                Hold(w[1], string.Join(" ", w.Skip(2)));
+                break;
             default:
-                Console.WriteLine("unknown command (click <window> <path>, tap x y, drag x1 y1 x2 y2, type <line>, pause <s>, frames <n>, show [<path>])");
+                Console.WriteLine("unknown command (click <window> <path>, hold <window> <path>, tap x y, drag x1 y1 x2 y2, type <line>, pause <s>, frames <n>, show [<path>])");
                 break;
         }
     }
@@ -131,17 +134,29 @@ static class Program
         }
     }
 
-    // A pointer click as the input module delivers it: down, then up and click a frame later, each to
-    // the first handler from the object up.
-    static void Click(string window, string path)
+    // A finger held still past a UIWidgets panel (the path as for click): the long press goes to the topmost
+    // detector over the widget that takes one.
+    static void Hold(string window, string path)
     {
-        GameObject wnd = GameObject.Find(window);
-        Transform target = wnd == null || wnd.GetComponent<UIFramework.UIWnd>() == null ? null : wnd.transform.Find(path);
-        // Past a UIWidgets panel each part names a widget by what it shows, the first shown after the one
-        // the part before names (Friend requests/Btn_Allow); the panel's gestures take the tap.
+        var hold = Detector(GameObject.Find(window), path, x => x.onLongPress != null);
+        if (hold == null)
+        {
+            Console.WriteLine($"nothing held at {path} in {window}");
+            return;
+        }
+        hold.longPress();
+        Frames(1);
+    }
+
+    // Past a UIWidgets panel each part of the path names a widget by what it shows, the first shown after the
+    // one the part before names (Friend requests/Btn_Allow). A finger there goes to the topmost detector over
+    // that widget that takes its gesture: from it up, a later child of a Stack (laid over it) before the
+    // element itself.
+    static GestureDetector Detector(GameObject wnd, string path, Func<GestureDetector, bool> takes)
+    {
         int cut = path.IndexOf('/');
         UIWidgetsPanel panel = null;
-        while (target == null && cut > 0 && (panel = wnd?.transform.Find(path.Substring(0, cut))?.GetComponent<UIWidgetsPanel>()) == null)
+        while (cut > 0 && (panel = wnd?.transform.Find(path.Substring(0, cut))?.GetComponent<UIWidgetsPanel>()) == null)
             cut = path.IndexOf('/', cut + 1);
         var shown = Widgets(panel).ToList();
         int at = -1;
@@ -149,19 +164,30 @@ static class Program
             if (panel == null || (at = shown.FindIndex(at + 1, x => x.seen == name)) < 0)
                 break;
         var widget = at < 0 ? null : shown[at].e;
-        // The tap goes to the topmost detector over the widget: from it up, a later child of a Stack
-        // (laid over it) before the element itself.
         for (Element e = widget, from = null; e != null; from = e, e = e.parent)
         {
             var over = e.widget is Unity.UIWidgets.widgets.Stack && from != null
-                ? e.descendants().SkipWhile(x => x != from).Skip(from.descendants().Count()).LastOrDefault(x => x.widget is GestureDetector)
+                ? e.descendants().SkipWhile(x => x != from).Skip(from.descendants().Count()).LastOrDefault(x => x.widget is GestureDetector g && takes(g))
                 : null;
-            if ((over ?? e).widget is GestureDetector tap)
-            {
-                tap.tap();
-                Frames(1);
-                return;
-            }
+            if ((over ?? e).widget is GestureDetector found && takes(found))
+                return found;
+        }
+        return null;
+    }
+
+    // A pointer click as the input module delivers it: down, then up and click a frame later, each to
+    // the first handler from the object up.
+    static void Click(string window, string path)
+    {
+        GameObject wnd = GameObject.Find(window);
+        Transform target = wnd == null || wnd.GetComponent<UIFramework.UIWnd>() == null ? null : wnd.transform.Find(path);
+        // Past a UIWidgets panel the panel's gestures take the tap.
+        var tap = target == null ? Detector(wnd, path, _ => true) : null;
+        if (tap != null)
+        {
+            tap.tap();
+            Frames(1);
+            return;
         }
         if (target == null || !target.gameObject.activeInHierarchy)
         {

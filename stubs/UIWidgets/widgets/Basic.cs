@@ -312,5 +312,13 @@ namespace Unity.UIWidgets.widgets
             onTapUp?.Invoke(new TapUpDetails());
             onTap?.Invoke();
         }
+
+        /// <summary>A long press as the recognisers report it: the tap's down, the tap lost to the long press, then the long press.</summary>
+        public void longPress()
+        {
+            onTapDown?.Invoke(new TapDownDetails());
+            onTapCancel?.Invoke();
+            onLongPress?.Invoke();
+        }
     }
 }
