@@ -48,9 +48,7 @@ namespace Game.Chat
 
         private Widget CreateSliderButton(ChatBtnType type, float height)
         {
-            return new GestureDetector(
-                onTap: () => ClickBtn(type),
-                child: new Container(width: height, height: height));
+            return new ChatButtonWidget(ChatBtnSetting.GetInfo(type), Alignment.center, _ => ClickBtn(type), height, height);
         }
 
         private void ClickBtn(ChatBtnType type)
