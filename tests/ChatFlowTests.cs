@@ -402,6 +402,52 @@ public class ChatFlowTests
         Assert.True(client.Logged("player 42 -> Private 31: message 3 to 1 client(s)"));
     });
 
+    // The rooms of the room list, in its order.
+    static List<int> Rooms(Client client) => client.Shown().OfType<ChatGroupWidget>().Select(g => g.Room).ToList();
+
+    // A long press on a room in the room list, as its row's gesture detector takes it, then a tap on the button of its slider given.
+    static void Slide(Client client, int room, ChatBtnType button)
+    {
+        var row = client.Panel.rootElement.descendants().First(e => e.widget is ChatGroupWidget g && g.Room == room);
+        ((GestureDetector)row.descendants().First(e => e.widget is GestureDetector g && g.onLongPress != null).widget).onLongPress();
+        Assert.True(client.Until(() => client.Shown().OfType<ChatButtonWidget>().Any(b => b.mBtnInfo.type == button)));
+        client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == button).OnClick();
+    }
+
+    // A line of Ann's in Raid, older than the world room's, so that Raid is in the room list, after the world room.
+    static void RaidLine(ChatWorld chat) => chat.rooms[1].messages.Add(new ChatWorldMessage { id = 3, sender = Ann, text = "raid at 8", time = T0.AddMinutes(-1) });
+
+    static int Raid() => ChatNetManager.Instance.GetRoomAllData(new RoomBaseData { Type = RoomType.Group, Id = 501 }).allRoomDatasIndex;
+
+    [Fact]
+    public void PinOnARoomsSliderPutsTheRoomFirstInTheListAndItIsFirstAgainOnTheNextStart()
+    {
+        InChat(client =>
+        {
+            LogIn(client);
+            Assert.True(client.Until(() => Rooms(client).Count == 2 && Rooms(client)[1] == Raid()));
+            Slide(client, Raid(), ChatBtnType.PinningRoom);
+            Assert.True(client.Until(() => Rooms(client)[0] == Raid()));
+        }, RaidLine);
+        // The next start reads the pins the client kept: Raid first, its slider's unpin puts it back after the world room.
+        InChat(client =>
+        {
+            LogIn(client);
+            Assert.True(client.Until(() => Rooms(client).Count == 2 && Rooms(client)[0] == Raid()));
+            Slide(client, Raid(), ChatBtnType.RemovePinningRoom);
+            Assert.True(client.Until(() => Rooms(client)[1] == Raid()));
+        }, RaidLine);
+    }
+
+    [Fact]
+    public void DeleteOnARoomsSliderDropsTheRoomFromTheList() => InChat(client =>
+    {
+        LogIn(client);
+        Assert.True(client.Until(() => Rooms(client).Contains(Raid())));
+        Slide(client, Raid(), ChatBtnType.DelectRoomChannel);
+        Assert.True(client.Until(() => Rooms(client).Count == 1 && !Rooms(client).Contains(Raid())));
+    }, RaidLine);
+
     // A chat client on a plain socket, logged in to the stand-in as the player given.
     sealed class Socketed : IDisposable
     {
