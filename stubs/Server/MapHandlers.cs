@@ -283,6 +283,8 @@ namespace Server
             [JsonProperty("y")] public float Y;
             [JsonProperty("soldierId")] public int SoldierId;
             [JsonProperty("soldiers")] public int Soldiers;
+            /// <summary>The troop's leading heroes (a quest stage's troop is named after its first).</summary>
+            [JsonProperty("heroIds")] public List<uint> HeroIds = new List<uint>();
 
             // the march under way: from, to, speed, start time (ms); March counts the marches begun
             [JsonIgnore] public int March;
@@ -344,6 +346,7 @@ namespace Server
                     Soldier = new SoldierData { SoldierId = SoldierId, SoldierMax = Soldiers },
                     UnderAttackData = new UnderAttackData(), BuffState = new AllBuffStateData()
                 };
+                data.Heros.AddRange(HeroIds.Select(id => new HeroData { HeroId = id }));
                 if (_marching)
                 {
                     data.MovingState = new MovingStateData { Serial = Serial, Active = true, Speed = _speed, Progress = UnityEngine.Vector2.Distance(_from, at), CurPos = Pos(at) };

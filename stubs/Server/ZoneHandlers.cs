@@ -1,9 +1,10 @@
 // Stand-in for the zone, battlefield and PVP parts of the game's map server: joining a zone puts the
-// player on the zone's stage (its enter-stage message) and the stage start runs the zone; the GM
-// "JoinBattlefield" puts the player in a battlefield (its check-join message), entering it sends the
-// battlefield with its troops, and its troop commands are answered as the world map's are (the
-// player's own troop takes the asked target and marches there, MapHandlers.Troop); a PVP result query
-// answers the world's recorded battle.
+// player on the zone's stage (its enter-stage message), the stage start runs the zone and then sends
+// its units (the player's castle and troops, the enemies); the GM "JoinBattlefield" puts the player in
+// a battlefield (its check-join message), entering it sends the battlefield with its troops; the
+// troop commands of both are answered as the world map's are (the player's own troop takes the asked
+// target and marches there, MapHandlers.Troop; a zone troop called back goes to its castle); a PVP
+// result query answers the world's recorded battle.
 // Everything comes from the world file's "zone" key and the requests; nothing is fought out here.
 using System;
 using System.Collections.Generic;
@@ -24,7 +25,8 @@ namespace Server
 
         private readonly ZoneWorld _world;
         private readonly object _lock = new object();
-        // battlefield troop serial -> where it entered the battlefield (the world file's place)
+        // troop serial -> where a call back takes it: where it entered the battlefield (the world file's
+        // place), a zone troop's castle
         private readonly Dictionary<ulong, Vector2> _homes = new Dictionary<ulong, Vector2>();
 
         private ZoneHandlers(ZoneWorld world)
@@ -32,6 +34,9 @@ namespace Server
             _world = world ?? new ZoneWorld();
             foreach (var troop in _world.Battlefields.SelectMany(b => b.Troops))
                 _homes[troop.Serial] = new Vector2(troop.X, troop.Y);
+            foreach (var zone in _world.Zones.Where(z => z.Castle != null))
+                foreach (var troop in zone.Troops)
+                    _homes[troop.Serial] = new Vector2(zone.Castle.X, zone.Castle.Y);
         }
 
         public static void Register(LoginServer login, MapServer map)
@@ -40,11 +45,15 @@ namespace Server
             map.Register(MapServerOpCode.C2BZJoinZone, h.JoinZone);
             map.Register(MapServerOpCode.C2M_ZoneStageStartStage, h.StartStage);
             map.GMCommands["JoinBattlefield"] = h.JoinBattlefield;
+            map.Register(MapServerOpCode.C2BZZoneTroopMove, (s, r, b) => h.TroopMove(s, b, h._world.Zones, MapServerToClientOpCode.BZ2CZoneTroopMove));
+            map.Register(MapServerOpCode.C2BZZoneTroopReturn, (s, r, b) => h.TroopReturn(s, b, h._world.Zones, MapServerToClientOpCode.BZ2CZoneTroopReturn));
+            map.Register(MapServerOpCode.C2BZZoneTroopIdle, (s, r, b) => h.TroopIdle(s, b, h._world.Zones));
+            map.Register(MapServerOpCode.C2BZZoneTroopAttack, (s, r, b) => h.TroopAttack(s, b, h._world.Zones, MapServerToClientOpCode.BZ2CZoneTroopAttack));
             map.Register(MapServerOpCode.C2BfEnterZone, h.EnterBattlefield);
-            map.Register(MapServerOpCode.C2BfBattlefieldTroopMove, h.TroopMove);
-            map.Register(MapServerOpCode.C2BfBattlefieldTroopReturn, h.TroopReturn);
-            map.Register(MapServerOpCode.C2BfBattlefieldTroopIdle, h.TroopIdle);
-            map.Register(MapServerOpCode.C2BfBattlefieldTroopAttack, h.TroopAttack);
+            map.Register(MapServerOpCode.C2BfBattlefieldTroopMove, (s, r, b) => h.TroopMove(s, b, h._world.Battlefields, MapServerToClientOpCode.ZoneTroopMove));
+            map.Register(MapServerOpCode.C2BfBattlefieldTroopReturn, (s, r, b) => h.TroopReturn(s, b, h._world.Battlefields, MapServerToClientOpCode.ZoneTroopReturn));
+            map.Register(MapServerOpCode.C2BfBattlefieldTroopIdle, (s, r, b) => h.TroopIdle(s, b, h._world.Battlefields));
+            map.Register(MapServerOpCode.C2BfBattlefieldTroopAttack, (s, r, b) => h.TroopAttack(s, b, h._world.Battlefields, MapServerToClientOpCode.ZoneTroopAttack));
             map.Register(MapServerOpCode.C2BfTroopFollow, h.TroopFollow);
             map.Register(MapServerOpCode.C2M_PVPQueryResult, h.QueryPvpResult);
         }
@@ -69,10 +78,23 @@ namespace Server
         private void StartStage(MapSession session, int rpcId, byte[] body)
         {
             var request = C2MZoneStartStage.Parser.ParseFrom(body);
-            bool known = _world.Zones.Any(z => z.ZoneId == request.ZoneId);
-            session.SendEvent(MapServerToClientOpCode.M2C_ZoneStageStartStage, rpcId, new EmptyMessage(), known ? 0 : NotFound);
-            if (known)
-                session.SendModuleMessage((ushort)MapServerToClientOpCode.BZ2CRunZone, new BZ2CRunZone { ZoneId = request.ZoneId, IsRun = true });
+            var zone = _world.Zones.FirstOrDefault(z => z.ZoneId == request.ZoneId);
+            session.SendEvent(MapServerToClientOpCode.M2C_ZoneStageStartStage, rpcId, new EmptyMessage(), zone != null ? 0 : NotFound);
+            if (zone == null)
+                return;
+            session.SendModuleMessage((ushort)MapServerToClientOpCode.BZ2CRunZone, new BZ2CRunZone { ZoneId = request.ZoneId, IsRun = true });
+            // the running stage's units, one add each
+            var adds = new List<M2CEntityAdd>();
+            lock (_lock)
+            {
+                if (zone.Castle != null)
+                    adds.Add(new M2CEntityAdd { Castle = zone.Castle.ToClient() });
+                adds.AddRange(zone.Troops.Select(t => new M2CEntityAdd { Troop = t.ToClient(Now) }));
+                adds.AddRange(zone.Enemies.Select(e => new M2CEntityAdd { Npc = e.ToClient() }));
+            }
+            Log.Line("zone", $"#{session.Id} zone {zone.ZoneId} runs: {adds.Count} units");
+            foreach (var add in adds)
+                session.SendModuleMessage((ushort)MapServerToClientOpCode.BZ2CZoneEntityAddOrUpdate, new BZ2CZoneEntityAddOrUpdate { ZoneId = zone.ZoneId, EntityAdd = add });
         }
 
         #endregion
@@ -108,69 +130,73 @@ namespace Server
             session.SendModuleMessage((ushort)MapServerToClientOpCode.BfzoneEnter, reply, battlefield == null ? NotFound : 0);
         }
 
-        private void TroopMove(MapSession session, int rpcId, byte[] body)
+        #endregion
+
+        #region troop commands (zone and battlefield)
+
+        private void TroopMove(MapSession session, byte[] body, IEnumerable<FieldEntry> fields, MapServerToClientOpCode reply)
         {
             var request = C2BZZoneTroopMove.Parser.ParseFrom(body);
             var move = request.TroopMove;
-            int error = Command(session, request.ZoneId, move.EntitySerial, (battlefield, troop) => March(session, battlefield, troop, new Vector2(move.TargetX, move.TargetZ), TargetPurpose.Move, 0));
-            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneTroopMove, new BZ2CZoneTroopMove { ZoneId = request.ZoneId, Result = (uint)error });
+            int error = Command(session, fields, request.ZoneId, move.EntitySerial, (field, troop) => March(session, field, troop, new Vector2(move.TargetX, move.TargetZ), TargetPurpose.Move, 0));
+            session.SendModuleMessage((ushort)reply, new BZ2CZoneTroopMove { ZoneId = request.ZoneId, Result = (uint)error });
         }
 
-        /// <summary>A troop called back marches to where it entered the battlefield.</summary>
-        private void TroopReturn(MapSession session, int rpcId, byte[] body)
+        /// <summary>A troop called back marches home (_homes).</summary>
+        private void TroopReturn(MapSession session, byte[] body, IEnumerable<FieldEntry> fields, MapServerToClientOpCode reply)
         {
             var request = C2BZZoneTroopReturn.Parser.ParseFrom(body);
-            int error = Command(session, request.ZoneId, request.TroopReturn.EntitySerial, (battlefield, troop) => March(session, battlefield, troop, _homes[troop.Serial], TargetPurpose.Back, 0));
-            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneTroopReturn, new BZ2CZoneTroopReturn { ZoneId = request.ZoneId, Result = (uint)error });
+            int error = Command(session, fields, request.ZoneId, request.TroopReturn.EntitySerial, (field, troop) => March(session, field, troop, _homes[troop.Serial], TargetPurpose.Back, 0));
+            session.SendModuleMessage((ushort)reply, new BZ2CZoneTroopReturn { ZoneId = request.ZoneId, Result = (uint)error });
         }
 
-        private void TroopIdle(MapSession session, int rpcId, byte[] body)
+        private void TroopIdle(MapSession session, byte[] body, IEnumerable<FieldEntry> fields)
         {
             var request = C2BZZoneTroopIdle.Parser.ParseFrom(body);
-            Command(session, request.ZoneId, request.TroopIdle.EntitySerial, (battlefield, troop) =>
+            Command(session, fields, request.ZoneId, request.TroopIdle.EntitySerial, (field, troop) =>
             {
                 var at = troop.PositionAt(Now);
                 troop.Stop(at);
-                Send(session, battlefield.ZoneId, Target(troop.Serial, TargetPurpose.Move, 0, false), Stopped(troop.Serial, at));
+                Send(session, field, Target(troop.Serial, TargetPurpose.Move, 0, false), Stopped(troop.Serial, at));
             });
         }
 
-        private void TroopAttack(MapSession session, int rpcId, byte[] body)
+        private void TroopAttack(MapSession session, byte[] body, IEnumerable<FieldEntry> fields, MapServerToClientOpCode reply)
         {
             var request = C2BZZoneTroopAttack.Parser.ParseFrom(body);
             int error = 0;
             foreach (var serial in request.TroopAttack.EntitySerials)
-                error = Math.Max(error, ToTarget(session, request.ZoneId, serial, request.TroopAttack.TargetEntitySerial, TargetPurpose.Attack));
-            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneTroopAttack, new BZ2CZoneTroopAttack { ZoneId = request.ZoneId, Result = (uint)error });
+                error = Math.Max(error, ToTarget(session, fields, request.ZoneId, serial, request.TroopAttack.TargetEntitySerial, TargetPurpose.Attack));
+            session.SendModuleMessage((ushort)reply, new BZ2CZoneTroopAttack { ZoneId = request.ZoneId, Result = (uint)error });
         }
 
         private void TroopFollow(MapSession session, int rpcId, byte[] body)
         {
             var request = C2MTroopFollow.Parser.ParseFrom(body);
             var battlefield = _world.Battlefields.FirstOrDefault(b => b.Troops.Any(t => t.Serial == request.EntitySerial));
-            ToTarget(session, battlefield?.ZoneId ?? 0, request.EntitySerial, request.TargetEntitySerial, TargetPurpose.Move);
+            ToTarget(session, _world.Battlefields, battlefield?.ZoneId ?? 0, request.EntitySerial, request.TargetEntitySerial, TargetPurpose.Move);
         }
 
-        private int ToTarget(MapSession session, ulong zoneId, ulong serial, ulong targetSerial, TargetPurpose purpose)
+        private int ToTarget(MapSession session, IEnumerable<FieldEntry> fields, ulong zoneId, ulong serial, ulong targetSerial, TargetPurpose purpose)
         {
-            return Command(session, zoneId, serial, (battlefield, troop) =>
+            return Command(session, fields, zoneId, serial, (field, troop) =>
             {
-                var target = battlefield.Troops.FirstOrDefault(t => t.Serial == targetSerial);
+                var target = field.PositionOf(targetSerial, Now);
                 if (target != null)
-                    March(session, battlefield, troop, target.PositionAt(Now), purpose, targetSerial);
+                    March(session, field, troop, target.Value, purpose, targetSerial);
             });
         }
 
-        /// <summary>Runs the command on the session's own troop of that serial in the battlefield; the error of the reply.</summary>
-        private int Command(MapSession session, ulong zoneId, ulong serial, Action<BattlefieldEntry, MapHandlers.Troop> command)
+        /// <summary>Runs the command on the session's own troop of that serial in the zone or battlefield; the error of the reply.</summary>
+        private int Command(MapSession session, IEnumerable<FieldEntry> fields, ulong zoneId, ulong serial, Action<FieldEntry, MapHandlers.Troop> command)
         {
             lock (_lock)
             {
-                var battlefield = _world.Battlefields.FirstOrDefault(b => b.ZoneId == zoneId);
-                var troop = battlefield?.Troops.FirstOrDefault(t => t.Serial == serial);
+                var field = fields.FirstOrDefault(b => b.ZoneId == zoneId);
+                var troop = field?.Troops.FirstOrDefault(t => t.Serial == serial);
                 if (troop == null || session.Character == null || troop.PlayerId != session.Character.Id)
                     return (int)Main.Game.Shared.ErrorCode.ErrorCode.Map_NotFindTargetEntityById;
-                command(battlefield, troop);
+                command(field, troop);
                 return 0;
             }
         }
@@ -179,7 +205,7 @@ namespace Server
         /// As on the world map: the troop's target and its march from where it stands to the point; at
         /// the end of the march it stops there.
         /// </summary>
-        private void March(MapSession session, BattlefieldEntry battlefield, MapHandlers.Troop troop, Vector2 to, TargetPurpose purpose, ulong targetSerial)
+        private void March(MapSession session, FieldEntry field, MapHandlers.Troop troop, Vector2 to, TargetPurpose purpose, ulong targetSerial)
         {
             long now = Now;
             var from = troop.PositionAt(now);
@@ -187,23 +213,24 @@ namespace Server
             var moving = new MovingStateData { Serial = troop.Serial, Active = true, Speed = _world.TroopSpeed, CurPos = Pos(from) };
             moving.Paths.Add(new PathPosition { X = from.x, Y = from.y });
             moving.Paths.Add(new PathPosition { X = to.x, Y = to.y });
-            Send(session, battlefield.ZoneId, Target(troop.Serial, purpose, targetSerial, true), moving);
-            Log.Line("zone", $"#{session.Id} battlefield {battlefield.ZoneId} troop {troop.Serial} {purpose} to ({to.x:0.#}, {to.y:0.#}) target {targetSerial}");
+            Send(session, field, Target(troop.Serial, purpose, targetSerial, true), moving);
+            Log.Line("zone", $"#{session.Id} {field.Kind} {field.ZoneId} troop {troop.Serial} {purpose} to ({to.x:0.#}, {to.y:0.#}) target {targetSerial}");
 
             troop.ScheduleArrival(_lock, () =>
-                Send(session, battlefield.ZoneId, purpose == TargetPurpose.Attack ? null : Target(troop.Serial, purpose, targetSerial, false), Stopped(troop.Serial, to)));
+                Send(session, field, purpose == TargetPurpose.Attack ? null : Target(troop.Serial, purpose, targetSerial, false), Stopped(troop.Serial, to)));
         }
 
-        private static void Send(MapSession session, ulong zoneId, TargetStateData target, MovingStateData moving)
+        private static void Send(MapSession session, FieldEntry field, TargetStateData target, MovingStateData moving)
         {
             if (target != null)
-                session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneEntitySyncTargetState, new ZoneTargetState { ZoneId = zoneId, TargetStateData = target });
-            session.SendModuleMessage((ushort)MapServerToClientOpCode.ZoneEntitySyncMovingState, new ZoneMovingState { ZoneId = zoneId, MovingState = moving });
+                session.SendModuleMessage((ushort)field.TargetStateCode, new ZoneTargetState { ZoneId = field.ZoneId, TargetStateData = target });
+            session.SendModuleMessage((ushort)field.MovingStateCode, new ZoneMovingState { ZoneId = field.ZoneId, MovingState = moving });
         }
 
         private static TargetStateData Target(ulong serial, TargetPurpose purpose, ulong target, bool active)
         {
-            return new TargetStateData { Serial = serial, Active = active, TargetId = target, Purpose = purpose, IsAttacking = active && purpose == TargetPurpose.Attack };
+            // a troop marching to its target is not attacking yet (the client shows an attacking troop where it stands)
+            return new TargetStateData { Serial = serial, Active = active, TargetId = target, Purpose = purpose };
         }
 
         private static MovingStateData Stopped(ulong serial, Vector2 at)
@@ -256,20 +283,51 @@ namespace Server
             [JsonProperty("troopSpeed")] public float TroopSpeed = 10;
         }
 
-        public class ZoneEntry
+        /// <summary>A zone or a battlefield: its troops, and the codes of its entity messages.</summary>
+        public abstract class FieldEntry
         {
             [JsonProperty("zoneId")] public ulong ZoneId;
+            [JsonProperty("troops")] public List<MapHandlers.Troop> Troops = new List<MapHandlers.Troop>();
+            internal abstract string Kind { get; }
+            internal abstract MapServerToClientOpCode TargetStateCode { get; }
+            internal abstract MapServerToClientOpCode MovingStateCode { get; }
+
+            /// <summary>Where the unit of that serial stands now (null: none here).</summary>
+            internal virtual Vector2? PositionOf(ulong serial, long now) => Troops.FirstOrDefault(t => t.Serial == serial)?.PositionAt(now);
+        }
+
+        public class ZoneEntry : FieldEntry
+        {
             [JsonProperty("stageId")] public uint StageId;
             /// <summary>The stage scene that the client loads for the zone.</summary>
             [JsonProperty("stageMapId")] public string StageMapId;
+            /// <summary>The player's castle on the stage, where its troops go when called back.</summary>
+            [JsonProperty("castle")] public MapHandlers.Castle Castle;
+            [JsonProperty("enemies")] public List<MapHandlers.Monster> Enemies = new List<MapHandlers.Monster>();
+
+            internal override string Kind => "zone";
+            internal override MapServerToClientOpCode TargetStateCode => MapServerToClientOpCode.BZ2CZoneEntitySyncTargetState;
+            internal override MapServerToClientOpCode MovingStateCode => MapServerToClientOpCode.BZ2CZoneEntitySyncMovingState;
+
+            internal override Vector2? PositionOf(ulong serial, long now)
+            {
+                var enemy = Enemies.FirstOrDefault(e => e.Serial == serial);
+                if (enemy != null)
+                    return new Vector2(enemy.X, enemy.Y);
+                if (Castle != null && Castle.Serial == serial)
+                    return new Vector2(Castle.X, Castle.Y);
+                return base.PositionOf(serial, now);
+            }
         }
 
-        public class BattlefieldEntry
+        public class BattlefieldEntry : FieldEntry
         {
-            [JsonProperty("zoneId")] public ulong ZoneId;
             [JsonProperty("mySide")] public int MySide;
             [JsonProperty("running")] public bool Running = true;
-            [JsonProperty("troops")] public List<MapHandlers.Troop> Troops = new List<MapHandlers.Troop>();
+
+            internal override string Kind => "battlefield";
+            internal override MapServerToClientOpCode TargetStateCode => MapServerToClientOpCode.ZoneEntitySyncTargetState;
+            internal override MapServerToClientOpCode MovingStateCode => MapServerToClientOpCode.ZoneEntitySyncMovingState;
         }
 
         public class PvpEntry
