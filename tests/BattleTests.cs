@@ -325,17 +325,20 @@ public class BattleTests
         return root;
     }
 
-    // The zone keeps the selection and the location markers it loads in fields of its own.
+    // The zone keeps the selection and the location markers it loads in fields of its own; its UI
+    // controller reads the scene camera from the camera controller.
     internal sealed class Zone : ZoneEntry
     {
         protected override void LoadEntryElement()
         {
             _unitRoot = LoadUnits(this, entryComponentList, out _unitPool);
+            _cameraController = GetComponentInChildren<UnityEngine.Camera>().gameObject.AddComponent<BRASANO.Game.Camera.ZoneCameraController>();
             Hold(this, entryComponentList, new GameObject("ZoneMessageHandler").AddComponent<ZoneMessageHandler>());
             var markers = new GameObject("ZoneMarkController").AddComponent<ZoneMarkController>();
             markers.LocationMarkers = new GameObject[0];
             Keep("zoneMarkController", Hold(this, entryComponentList, markers));
             Keep("_selectionController", GetEntryComponent<WorldUnitSelectionController>());
+            Hold(this, entryComponentList, new GameObject("ZoneUIController").AddComponent<ZoneUIController>());
             HandleEntryComponentLoadEnd();
         }
 

@@ -7,6 +7,7 @@ using System.Reflection;
 using BRASANO.Game;
 using BRASANO.Game.Battlefield;
 using BRASANO.Game.Map;
+using BRASANO.Game.Zone;
 using Game.Module;
 using GameEngine.Data.Client;
 using Newtonsoft.Json.Linq;
@@ -22,18 +23,47 @@ using static MapTests;
 public class ZoneFlowTests
 {
     [Fact]
-    public void JoinZoneEntersTheZonesStageAndStartsIt()
+    public void JoinZoneEntersTheZonesStageStartsItPlacesItsUnitsAndATroopMoveMarchesTheTroop()
     {
         using var client = new Client();
-        NetSystem.C2BZ_JoinZone(1);
-        Assert.True(client.Wait(() => ScriptNet.Calls.Contains("C2MLeaveMap")), client.Log());
-        Assert.Equal(1UL, client.Zone.ZoneId);
-
-        client.Enter<BattleTests.Zone>(LoadSceneType.GameZone);
+        var zone = client.InStage();
         Assert.Equal("stage_zone_1", SceneManager.GetSceneAt(SceneManager.sceneCount - 1).name);
         Assert.True(UIFramework.UISystem.IsWndVisible("WndForm_QuestBattle"));
-        Assert.True(client.Wait(() => client.Zone.IsRunning), client.Log());
         Assert.Contains("C2M_ZoneStageStartStage 1", ScriptNet.Calls);
+
+        // The running stage's units, where the world file puts them: the player's castle and troop,
+        // and the enemy (in a quest stage a troop, the player's enemy).
+        Assert.IsType<CastleUnit>(zone.UnitRoot.GetUnit(1101));
+        var troop = Assert.IsType<TroopUnit>(zone.UnitRoot.GetUnit(1111));
+        Assert.Equal(new Vector3(40f, 0f, 20f), troop.Transform.position);
+        Assert.Equal(UnitRelationType.Enemy, zone.UnitRoot.GetUnit(1131).Relation);
+        Assert.Equal(new Vector3(80f, 0f, 40f), zone.UnitRoot.GetUnit(1131).Transform.position);
+
+        // A move of the troop goes to the map server; its answer sets the troop marching there.
+        zone.GetEntryComponent<ZoneMessageHandler>().MoveTroopTo(troop, new Vector3(60f, 0f, 10f));
+        Assert.True(client.Wait(() => troop.Info.State == UnitStateType.Move), client.Log());
+        Assert.True(client.Wait(() => troop.Transform.position.x > 40f), client.Log());
+    }
+
+    // What the stage's UI controller makes of the player's troop let go (the touch controller hands it
+    // the release): over ground a move there, over the enemy an attack (once the war frenzy question
+    // is confirmed), over its own castle a return; the map server stand-in logs the command it got.
+    [Theory]
+    [InlineData(0UL, "Move to (60, 10) target 0")]
+    [InlineData(1131UL, "Attack to (80, 40) target 1131")]
+    [InlineData(1101UL, "Recall to (20, 10) target 0")]
+    public void AStageTroopLetGoOverGroundTheEnemyOrItsCastleMovesAttacksOrReturns(ulong onto, string command)
+    {
+        using var client = new Client();
+        var zone = client.InStage();
+        var release = new WorldTouchController.TouchInfo { startUnit = (Unit)zone.UnitRoot.GetUnit(1111), targetUnit = (Unit)zone.UnitRoot.GetUnit(onto), currentPos = new Vector3(60f, 0f, 10f) };
+        zone.GetEntryComponent<ZoneUIController>().OnUnitUp(release);
+        if (onto == 1131)
+        {
+            Assert.True(client.Wait(() => UIFramework.UISystem.IsWndVisible("WndForm_SystemWindows")), client.Log());
+            UITests.Click(GameObject.Find("WndForm_SystemWindows").transform.Find("Confirm").GetComponent<UIButtonCustom>());
+        }
+        Assert.True(client.Wait(() => client.ServerLog().Contains("zone 1 troop 1111 " + command)), client.Log());
     }
 
     [Fact]
@@ -113,6 +143,10 @@ public class ZoneFlowTests
         // NetSystem.InitNetSystem makes the script's module query with the module manager; a frame of the set-up may run it
         public Player(ModuleManager manager) { }
         public static System.Type Real;
+        // the world file's character, the link's
+        public new ulong CharacterID() => 100001;
+        // the script's module query is asked for its statics on this type (they are not looked up on a base type)
+        public static new List<Game.Protobuf.Types.LocationMarkerPos> GetLocationMarkers() => BattleTests.Commander.GetLocationMarkers();
         public static void SetReturningSceneFromPVP(LoadSceneType scene) => Real.GetMethod("SetReturningSceneFromPVP").Invoke(null, new object[] { scene });
         public IUIData GenUIStageData(int stageId, bool isExtraTimes) => null;
         public static void SetReturningSceneFromZone(LoadSceneType scene) { }
@@ -153,7 +187,16 @@ public class ZoneFlowTests
             // the world file's troops are of the soldier the tables ship (soldier.bytes)
             FormSystem.Table.SoldierTable.Rows.Add(new Soldier { Id = 1, HumanModel = "soldier_01" });
             FormSystem.Table.SoldierTable.InitMap();
+            // the zone's troop and enemy: their heroes, the enemy's army; the stage's UI controller reads the game setting
+            FormSystem.Table.HeroTable.Rows.AddRange(new[] { new Hero { Id = 1, Energy = 100 }, new Hero { Id = 2, Energy = 100 } });
+            FormSystem.Table.HeroTable.InitMap();
+            FormSystem.Table.ArmyTable.Rows.Add(new Army { Id = 1 });
+            FormSystem.Table.ArmyTable.InitMap();
+            Object.FindObjectOfType<ClientSystem.GameConfigImpl>().GameSetting = ScriptableObject.CreateInstance<GameSetting>();
             _system = Object.FindObjectOfType<ClientSystemBase>();
+            // the signed-in player, for the units' relations
+            _system.AddSubSystem<UnitInfoSystem>();
+            UnitInfoSystem.SetPlayerInfo(100001);
             var domain = (ILRuntime.Runtime.Enviorment.AppDomain)typeof(HotFixSystem).GetField("appdomain", Hidden).GetValue(null);
             using (var dll = File.OpenRead(System.IO.Path.Combine(StandInEngine.ProjectRoot, HotFixSystem.DLL_PATH)))
                 domain.LoadAssembly(dll);
@@ -172,6 +215,8 @@ public class ZoneFlowTests
             var render = _system.GetSubSystem<RenderSystem>();
             typeof(RenderSystem).GetField("_chunkSpwner", Hidden).SetValue(render, render.gameObject.AddComponent<ChunkSpawner>());
             Assert.True(StandInEngine.RunUntil(() => UIFramework.UISystem.IsReady, 100));
+            // a window button's click (the system window's) runs on the UI performance manager
+            if (GameObject.Find("UIPerformanceManager") == null) UIFramework.UIPerformanceManager.Init();
 
             var manager = ChatTests.ManagerOf(ModuleType.BattleZoneModule, m => new BattleZoneModule(m, net), out Zone);
             var dict = (Dictionary<ModuleType, IModuleBase>)typeof(ModuleManager).GetField("_moduleDict", Hidden).GetValue(manager);
@@ -196,6 +241,17 @@ public class ZoneFlowTests
         public string Log() { lock (_log) return string.Join("\n", _log) + "\n" + ServerLog(); }
         public bool Wait(System.Func<bool> done) => NetTests.Pump(done);
 
+        /// <summary>Zone 1 joined and its stage entered, running, with its units placed.</summary>
+        public BattleTests.Zone InStage()
+        {
+            NetSystem.C2BZ_JoinZone(1);
+            Assert.True(Wait(() => ScriptNet.Calls.Contains("C2MLeaveMap")), Log());
+            Assert.Equal(1UL, Zone.ZoneId);
+            var zone = Enter<BattleTests.Zone>(LoadSceneType.GameZone);
+            Assert.True(Wait(() => Zone.IsRunning && zone.UnitRoot.GetUnit(1131) != null), Log());
+            return zone;
+        }
+
         /// <summary>The enter step of the switch from the city: the new entry's, then the client system's.</summary>
         public T Enter<T>(LoadSceneType scene) where T : GameBaseEntry
         {
@@ -204,6 +260,7 @@ public class ZoneFlowTests
             entry.UpdateTransitDataList((List<SceneTransitData>)typeof(ClientSystemBase).GetField("_transitDataList", Hidden).GetValue(_system));
             var entering = entry.EnterScene(LoadSceneType.GameCity, scene);
             Assert.True(StandInEngine.RunUntil(() => entering.IsCompleted, 10));
+            Assert.Null(entering.Exception);
             var system = _system.EnterScene(LoadSceneType.GameCity, scene);
             Assert.True(Wait(() => system.IsCompleted), Log());
             Assert.Null(system.Exception);
