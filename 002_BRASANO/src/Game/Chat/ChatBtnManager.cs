@@ -213,10 +213,6 @@ namespace Game.Chat
             {
                 ChatBtnType.PhotoAlbum,
                 new ChatBtnInfo(){type=ChatBtnType.PhotoAlbum,img = "Chat/Btn/Btn_ChatPhoto" }
-            },
-            {
-                ChatBtnType.RoomNewCreate,
-                new ChatBtnInfo(){type=ChatBtnType.RoomNewCreate,img = "Chat/Btn/Btn_Allow" }
             }
             };
         /// <summary>

@@ -332,7 +332,7 @@ namespace Game.Chat
         CancelRecord,
         PlayVoice,
         // Names other widgets use for the buttons above.
-        RoomCreate = RoomNewCreate,
+        RoomCreate = CloseFriendListPage,
         SendGroupTitle = SendGroupTitleEditText,
         GroupMemberTipsClose = BackToGroupListFriend,
     }
