@@ -232,11 +232,24 @@ public class ChatFlowTests
     });
 
     [Fact]
-    public void TheFriendListButtonOpensTheFriendListWithItsNewRoomButton() => InChat(client =>
+    public void TheFriendListsTitleBarButtonIsItsCloseButtonAndClosesItSendingNothing() => InChat(client =>
     {
         LogIn(client);
         client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == ChatBtnType.GoodFriendMenu).OnClick();
-        Assert.True(client.Until(() => client.Shown().OfType<ChatButtonWidget>().Any(b => b.mBtnInfo.type == ChatBtnType.RoomCreate)));
+        Assert.True(client.Until(() => client.Shown().OfType<ChatFriendListPanel>().Any()));
+        // The list's title bar holds its one button, drawn as the close button.
+        var close = client.Panel.rootElement.descendants().First(e => e.widget is ChatFriendListPanel).descendants().Select(e => e.widget).OfType<ChatButtonWidget>().First();
+        Assert.Equal("Chat/Btn/Btn_Close", close.mBtnInfo.img);
+        int heard;
+        lock (client.ServerLog)
+            heard = client.ServerLog.Count;
+        close.OnClick();
+        Assert.True(client.Until(() => !client.Shown().OfType<ChatFriendListPanel>().Any()));
+        // The chat server takes a client's requests in order: a line typed next is the first it hears.
+        TypeLine(client, "still here");
+        Assert.True(client.Until(() => client.Logged("message 3")));
+        lock (client.ServerLog)
+            Assert.Equal(new[] { "player 42 -> World 0: message 3 to 1 client(s)" }, client.ServerLog.Skip(heard));
     });
 
     [Fact]
@@ -253,7 +266,7 @@ public class ChatFlowTests
     });
 
     [Fact]
-    public void TheStickerButtonOpensThePickerWithTheShippedEmoji() => InChat(client =>
+    public void TheStickerButtonOpensThePickerWithTheShippedEmojiAndTheStickerOnItsTabGoesOutAsAStickerMessage() => InChat(client =>
     {
         var stickers = FormSystem.Table.EmojiStickerTable;
         stickers.Deserialization(System.IO.File.ReadAllBytes(System.IO.Path.Combine(StandInEngine.ProjectRoot, "Assets/Res/Form/emoji_sticker.bytes")), null);
@@ -262,6 +275,16 @@ public class ChatFlowTests
             LogIn(client);
             client.Shown().OfType<ChatButtonWidget>().First(b => b.mBtnInfo.type == ChatBtnType.PhizIcon).OnClick();
             Assert.True(client.Until(() => client.Shown().OfType<ChatPhizButtonWidget>().Any(b => b.mBtnInfo.id == 1 && b.mBtnInfo.img == "\U0001F600")));
+
+            // The second tab's button shows the shipped sticker (row 2); picked, it goes to the room as a Sticker message naming its row.
+            using var ann = new Socketed(client.Server, Ann);
+            client.Shown().OfType<ChatPhizButtonWidget>().First(b => b.mBtnInfo.id == 0 && b.mBtnInfo.page == 2).OnClick();
+            Assert.True(client.Until(() => client.Shown().OfType<ChatPhizButtonWidget>().Any(b => b.mBtnInfo.id == 2)));
+            client.Shown().OfType<ChatPhizButtonWidget>().First(b => b.mBtnInfo.id == 2).OnClick();
+            Assert.True(client.Until(() => client.Logged("player 42 -> World 0: message 3")));
+            var sent = ann.Next<ChatMessage>(ChatServerToClientOpCode.ChatMessage);
+            Assert.Equal((MessageInfo.Types.MsgType.Sticker, "2"), (sent.Msg.Type, sent.Msg.Content));
+            Assert.True(client.Until(() => client.Shown().OfType<ChatMsgTextWidget>().Any(w => w.ChatMsgType == ChatMsgType.Sticker && w.msgId == 3)));
         }
         finally
         {
