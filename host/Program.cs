@@ -150,11 +150,12 @@ static class Program
                 break;
         var widget = at < 0 ? null : shown[at].e;
         // The tap goes to the topmost detector over the widget: from it up, a later child of a Stack
-        // (laid over it) before the element itself.
+        // (laid over it: a tap area showing no text or image of its own, not a button beside it)
+        // before the element itself.
         for (Element e = widget, from = null; e != null; from = e, e = e.parent)
         {
             var over = e.widget is Unity.UIWidgets.widgets.Stack && from != null
-                ? e.descendants().SkipWhile(x => x != from).Skip(from.descendants().Count()).LastOrDefault(x => x.widget is GestureDetector)
+                ? e.descendants().SkipWhile(x => x != from).Skip(from.descendants().Count()).LastOrDefault(x => x.widget is GestureDetector && !x.descendants().Any(d => d.widget is Unity.UIWidgets.widgets.Text || d.widget is Unity.UIWidgets.widgets.Image))
                 : null;
             if ((over ?? e).widget is GestureDetector tap)
             {
