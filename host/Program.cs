@@ -156,8 +156,8 @@ static class Program
 
     // Past a UIWidgets panel each part of the path names a widget by what it shows, the first shown after the
     // one the part before names (Friend requests/Btn_Allow). A finger there goes to the topmost detector over
-    // that widget that takes its gesture: from it up, a later child of a Stack (laid over it) before the
-    // element itself.
+    // that widget that takes its gesture: from it up, a later child of a Stack (laid over it: a tap area showing
+    // no text or image of its own, not a button beside it) before the element itself.
     static GestureDetector Detector(GameObject wnd, string path, Func<GestureDetector, bool> takes)
     {
         int cut = path.IndexOf('/');
@@ -173,7 +173,7 @@ static class Program
         for (Element e = widget, from = null; e != null; from = e, e = e.parent)
         {
             var over = e.widget is Unity.UIWidgets.widgets.Stack && from != null
-                ? e.descendants().SkipWhile(x => x != from).Skip(from.descendants().Count()).LastOrDefault(x => x.widget is GestureDetector g && takes(g))
+                ? e.descendants().SkipWhile(x => x != from).Skip(from.descendants().Count()).LastOrDefault(x => x.widget is GestureDetector g && takes(g) && !x.descendants().Any(d => d.widget is Unity.UIWidgets.widgets.Text || d.widget is Unity.UIWidgets.widgets.Image))
                 : null;
             if ((over ?? e).widget is GestureDetector found && takes(found))
                 return found;
