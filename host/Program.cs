@@ -4,8 +4,8 @@
 // loaded again), and runs frames of the stand-in engine's player loop until the start-up flow reaches AllInitDone or
 // the frame limit (first argument).
 // Then it keeps running frames and takes the user's input from standard input, one command a line
-// (see README: click, tap, drag, type, pause, frames, show), until the input ends; then it quits as
-// the engine does.
+// (see README: click, tap, drag, key, type, pause, frames, show), until the input ends or the game quits
+// (Application.Quit); then it quits as the engine does.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -64,7 +64,7 @@ static class Program
                 lines.Add(line);
             lines.CompleteAdding();
         }) { IsBackground = true }.Start();
-        while (!lines.IsCompleted)
+        while (!lines.IsCompleted && !StandInEngine.QuitRequested)
         {
             if (!lines.TryTake(out string line, (int)(StandInEngine.FrameTime * 1000)))
             {
@@ -97,6 +97,9 @@ static class Program
             case "drag" when w.Length == 5:
                 Touch(P(w[1], w[2]), P(w[3], w[4]), 10);
                 break;
+            case "key" when w.Length == 2:
+                Key(Enum.Parse<KeyCode>(w[1]));
+                break;
             case "type" when w.Length > 1:
                 string result = DebugConsole.Instance == null
                     ? "no debug console (EnableDebugConsole is off)"
@@ -115,7 +118,7 @@ static class Program
                 Show(w.Length > 1 ? w[1] : null);
                 break;
             default:
-                Console.WriteLine("unknown command (click <window> <path>, tap x y, drag x1 y1 x2 y2, type <line>, pause <s>, frames <n>, show [<path>])");
+                Console.WriteLine("unknown command (click <window> <path>, tap x y, drag x1 y1 x2 y2, key <KeyCode>, type <line>, pause <s>, frames <n>, show [<path>])");
                 break;
         }
     }
@@ -124,7 +127,7 @@ static class Program
 
     static void Frames(int n)
     {
-        for (int i = 0; i < n; i++)
+        for (int i = 0; i < n && !StandInEngine.QuitRequested; i++)
         {
             Thread.Sleep(1); // as in the start-up loop
             StandInEngine.RunFrame();
@@ -197,6 +200,15 @@ static class Program
         }
         field.enterText(line);
         field.performAction();
+        Frames(1);
+    }
+
+    // A key (KeyCode name, e.g. Escape): down for one frame, up the next.
+    static void Key(KeyCode key)
+    {
+        Input.SetKey(key, true);
+        Frames(1);
+        Input.SetKey(key, false);
         Frames(1);
     }
 
