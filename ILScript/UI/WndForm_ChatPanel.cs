@@ -33,5 +33,15 @@ namespace ILScript.UI
         public override void NotifyUIEvent(int ev, object data = null)
         {
         }
+
+        /// <summary>
+        /// Opened with the city or the map and closed only with them: the back key is not this
+        /// window's (the default would hide it; the panel's pages take it first, as a back-button
+        /// observer ahead of the windows) and goes on to the next.
+        /// </summary>
+        protected override bool OnClickBackButton()
+        {
+            return false;
+        }
     }
 }

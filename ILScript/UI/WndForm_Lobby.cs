@@ -33,5 +33,14 @@ namespace ILScript.UI
         public override void NotifyUIEvent(int ev, object data = null)
         {
         }
+
+        /// <summary>
+        /// Opened with the city or the map and closed only with them: the back key is not this
+        /// window's (the default would hide it) and goes on to the next.
+        /// </summary>
+        protected override bool OnClickBackButton()
+        {
+            return false;
+        }
     }
 }
