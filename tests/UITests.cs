@@ -68,7 +68,7 @@ public class UITests
         return () => { foreach (var (f, value) in kept) f.SetValue(null, value); };
     }
 
-    static void Back()
+    internal static void Back()
     {
         Input.SetKey(KeyCode.Escape, true);
         StandInEngine.RunFrame();
