@@ -4,8 +4,8 @@
 // loaded again), and runs frames of the stand-in engine's player loop until the start-up flow reaches AllInitDone or
 // the frame limit (first argument).
 // Then it keeps running frames and takes the user's input from standard input, one command a line
-// (see README: click, hold, tap, drag, pinch, type, pause, frames, show), until the input ends; then it quits as
-// the engine does.
+// (see README: click, hold, tap, drag, pinch, key, type, pause, frames, show), until the input ends or the game quits
+// (Application.Quit); then it quits as the engine does.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -64,7 +64,7 @@ static class Program
                 lines.Add(line);
             lines.CompleteAdding();
         }) { IsBackground = true }.Start();
-        while (!lines.IsCompleted)
+        while (!lines.IsCompleted && !StandInEngine.QuitRequested)
         {
             if (!lines.TryTake(out string line, (int)(StandInEngine.FrameTime * 1000)))
             {
@@ -103,6 +103,9 @@ static class Program
                 float factor = float.Parse(w[3]);
                 Touch(10, (at - half, at - half * factor), (at + half, at + half * factor));
                 break;
+            case "key" when w.Length == 2:
+                Key(Enum.Parse<KeyCode>(w[1]));
+                break;
             case "type" when w.Length > 1:
                 string result = DebugConsole.Instance == null
                     ? "no debug console (EnableDebugConsole is off)"
@@ -124,7 +127,7 @@ static class Program
                 Hold(w[1], string.Join(" ", w.Skip(2)));
                 break;
             default:
-                Console.WriteLine("unknown command (click <window> <path>, hold <window> <path>, tap x y, drag x1 y1 x2 y2, pinch x y factor, type <line>, pause <s>, frames <n>, show [<path>])");
+                Console.WriteLine("unknown command (click <window> <path>, hold <window> <path>, tap x y, drag x1 y1 x2 y2, pinch x y factor, key <KeyCode>, type <line>, pause <s>, frames <n>, show [<path>])");
                 break;
         }
     }
@@ -133,7 +136,7 @@ static class Program
 
     static void Frames(int n)
     {
-        for (int i = 0; i < n; i++)
+        for (int i = 0; i < n && !StandInEngine.QuitRequested; i++)
         {
             Thread.Sleep(1); // as in the start-up loop
             StandInEngine.RunFrame();
@@ -231,6 +234,15 @@ static class Program
         }
         field.enterText(line);
         field.performAction();
+        Frames(1);
+    }
+
+    // A key (KeyCode name, e.g. Escape): down for one frame, up the next.
+    static void Key(KeyCode key)
+    {
+        Input.SetKey(key, true);
+        Frames(1);
+        Input.SetKey(key, false);
         Frames(1);
     }
 
