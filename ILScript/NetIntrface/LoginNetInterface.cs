@@ -26,7 +26,7 @@ namespace ILScript.NetIntrface
     }
 
     /// <summary>
-    /// M2C_PlayerLogin: keeps the tokens and the character, asks for the chat server, then enters the game.
+    /// M2C_PlayerLogin: keeps the tokens and the character (also as the map's user), asks for the chat server, then enters the game.
     /// A refused login drops the link and its tokens.
     /// </summary>
     public class PlayerLoginEvent : NetEvent
@@ -65,6 +65,8 @@ namespace ILScript.NetIntrface
             LoginNetInterface.LogoutAsked = false;
             // kept first: RecordLogin's purchase set-up asks the module query for the character
             ILLoginSystem.Character = character;
+            // the map's units tell the player's own (troops, castle) by it
+            BRASANO.Game.Map.UnitInfoSystem.InitUserInfo(character.Id, character.GuildId, character.CountryId);
             LoginSystem.UpdateToken(_reply.EncryptedAccessToken, _reply.ReconnectToken);
             ClientPlayerData.RecordLogin(ClientSystem.GameConfig.ServerInfo.NowSelectMapId, character.Id, character.Name, _reply.EncryptedAccessToken, _reply.ReconnectToken);
             NetSystem.Send(MapServerOpCode.C2M_ChatInfoRequest, new EmptyMessage());
