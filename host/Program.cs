@@ -4,7 +4,7 @@
 // loaded again), and runs frames of the stand-in engine's player loop until the start-up flow reaches AllInitDone or
 // the frame limit (first argument).
 // Then it keeps running frames and takes the user's input from standard input, one command a line
-// (see README: click, tap, drag, type, pause, frames, show), until the input ends; then it quits as
+// (see README: click, tap, drag, hold, type, pause, frames, show), until the input ends; then it quits as
 // the engine does.
 using System;
 using System.Collections.Concurrent;
@@ -97,6 +97,9 @@ static class Program
             case "drag" when w.Length == 5:
                 Touch(P(w[1], w[2]), P(w[3], w[4]), 10);
                 break;
+            case "hold" when (w.Length == 3 || w.Length == 5) && float.TryParse(w[1], out _):
+                Touch(P(w[1], w[2]), P(w[^2], w[^1]), w.Length == 5 ? 10 : 0, (int)(1.2f / StandInEngine.FrameTime));
+                break;
             case "type" when w.Length > 1:
                 string result = DebugConsole.Instance == null
                     ? "no debug console (EnableDebugConsole is off)"
@@ -115,7 +118,7 @@ static class Program
                 Show(w.Length > 1 ? w[1] : null);
                 break;
             default:
-                Console.WriteLine("unknown command (click <window> <path>, tap x y, drag x1 y1 x2 y2, type <line>, pause <s>, frames <n>, show [<path>])");
+                Console.WriteLine("unknown command (click <window> <path>, tap x y, drag x1 y1 x2 y2, hold x y [x2 y2], type <line>, pause <s>, frames <n>, show [<path>])");
                 break;
         }
     }
@@ -132,11 +135,11 @@ static class Program
     }
 
     // A pointer click as the input module delivers it: down, then up and click a frame later, each to
-    // the first handler from the object up.
+    // the first handler from the object up. The window may also be a shown HUD canvas (DefaultCanvas_1).
     static void Click(string window, string path)
     {
         GameObject wnd = GameObject.Find(window);
-        Transform target = wnd == null || wnd.GetComponent<UIFramework.UIWnd>() == null ? null : wnd.transform.Find(path);
+        Transform target = wnd == null || wnd.GetComponent<UIFramework.UIWnd>() == null && wnd.GetComponent<Canvas>() == null ? null : wnd.transform.Find(path);
         // Past a UIWidgets panel each part names a widget by what it shows, the first shown after the one
         // the part before names (Friend requests/Btn_Allow); the panel's gestures take the tap.
         int cut = path.IndexOf('/');
@@ -200,8 +203,9 @@ static class Program
         Frames(1);
     }
 
-    // One finger: down at from, moved to to over the given frames, up, and gone the frame after.
-    static void Touch(Vector2 from, Vector2 to, int moves)
+    // One finger: down at from, held still for the given frames, moved to to over the given frames, up,
+    // and gone the frame after.
+    static void Touch(Vector2 from, Vector2 to, int moves, int held = 0)
     {
         Vector2 last = from;
         void Set(Vector2 at, TouchPhase phase)
@@ -211,6 +215,8 @@ static class Program
             Frames(1);
         }
         Set(from, TouchPhase.Began);
+        for (int i = 0; i < held; i++)
+            Set(from, TouchPhase.Stationary);
         for (int i = 1; i <= moves; i++)
             Set(Vector2.Lerp(from, to, (float)i / moves), TouchPhase.Moved);
         Set(to, TouchPhase.Ended);
