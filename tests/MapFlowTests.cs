@@ -11,6 +11,7 @@ using Lean.Touch;
 using Main.Game.Shared.OpCode;
 using Telveza.BaseServer.Net;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 using static MapTests;
 
@@ -40,6 +41,36 @@ public class MapFlowTests
         Assert.True(flow.Until(() => troop.Info.State == UnitStateType.Move));
         Assert.True(flow.Until(() => troop.Info.State != UnitStateType.Move, 5000));
         Assert.Equal((650f, 610f), (Mathf.Round(troop.Transform.position.x), Mathf.Round(troop.Transform.position.z)));
+    }
+
+    [Fact]
+    public void ASelectedMarchingTroopsIdleButtonStopsItAndItsReturnButtonSendsItHomeToTheCastle()
+    {
+        using var flow = new Flow();
+        SceneSystem.SwitchToScene(LoadSceneType.GameMap);
+        flow.LookAtTheCastleOnceEntered();
+        Assert.True(flow.Until(() => flow.Entry.UnitRoot.GetUnit(11) != null));
+        var troop = (TroopUnit)flow.Entry.UnitRoot.GetUnit(11);
+        // dragged, the troop marches and is selected: its button bar shows the marching group
+        flow.Drag(new Vector3(630f, 0f, 610f), new Vector3(680f, 0f, 610f));
+        Widget_TroopFunc bar = null;
+        Assert.True(flow.Until(() => (bar = Object.FindObjectsOfType<CommonTroopFuncHUD>().FirstOrDefault(h => h.GetData()?.Id == 11)?.GetComponentInChildren<Widget_TroopFunc>()) != null && bar.BtnSelfMove_Idle.gameObject.activeInHierarchy));
+
+        // Idle (the bar's actions are handed to it a few frames after its group, through the scheduled
+        // loads of its widget): the server stops the troop where it stands; the bar switches to the idle group
+        StandInEngine.RunFrames(10);
+        ExecuteEvents.Execute(bar.BtnSelfMove_Idle.gameObject, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
+        Assert.True(flow.Until(() => troop.Info.State == UnitStateType.Idle && bar.BtnSelfIdle_Return.gameObject.activeInHierarchy));
+        Assert.False(bar.BtnSelfMove_Idle.gameObject.activeInHierarchy);
+        float x = troop.Transform.position.x;
+        Assert.True(x < 679f);
+        StandInEngine.RunFrames(30);
+        Assert.Equal(x, troop.Transform.position.x);
+
+        // Return: the troop marches to its castle (serial 1) and goes into it (leaves the map)
+        ExecuteEvents.Execute(bar.BtnSelfIdle_Return.gameObject, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
+        Assert.True(flow.Until(() => troop.Info.State == UnitStateType.Move && troop.Info.TargetId == 1));
+        Assert.True(flow.Until(() => flow.Entry.UnitRoot.GetUnit(11) == null, 6000));
     }
 
     [Fact]
