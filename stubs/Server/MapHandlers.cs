@@ -133,6 +133,7 @@ namespace Server
                 var at = troop.PositionAt(Now);
                 troop.Stop(at);
                 Send(session, TargetState(troop.Serial, TargetPurpose.Move, 0, false), Stopped(troop.Serial, at));
+                Log.Line("map", $"#{session.Id} troop {troop.Serial} stopped at ({at.x:0.#}, {at.y:0.#})");
             });
             session.SendModuleMessage((ushort)MapServerToClientOpCode.M2C_TroopIdle, new M2CTroopIdle { ErrorCode = error });
         }

@@ -132,6 +132,7 @@ namespace Server
                 var at = troop.PositionAt(Now);
                 troop.Stop(at);
                 Send(session, battlefield.ZoneId, Target(troop.Serial, TargetPurpose.Move, 0, false), Stopped(troop.Serial, at));
+                Log.Line("zone", $"#{session.Id} battlefield {battlefield.ZoneId} troop {troop.Serial} stopped at ({at.x:0.#}, {at.y:0.#})");
             });
         }
 
