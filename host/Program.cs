@@ -135,11 +135,12 @@ static class Program
     }
 
     // A pointer click as the input module delivers it: down, then up and click a frame later, each to
-    // the first handler from the object up. The window may also be a shown HUD canvas (DefaultCanvas_1).
+    // the first handler from the object up. The window may also be a shown object on a canvas (a HUD canvas,
+    // DefaultCanvas_1, or a HUD on it).
     static void Click(string window, string path)
     {
         GameObject wnd = GameObject.Find(window);
-        Transform target = wnd == null || wnd.GetComponent<UIFramework.UIWnd>() == null && wnd.GetComponent<Canvas>() == null ? null : wnd.transform.Find(path);
+        Transform target = wnd == null || wnd.GetComponent<UIFramework.UIWnd>() == null && wnd.GetComponentInParent<Canvas>() == null ? null : wnd.transform.Find(path);
         // Past a UIWidgets panel each part names a widget by what it shows, the first shown after the one
         // the part before names (Friend requests/Btn_Allow); the panel's gestures take the tap.
         int cut = path.IndexOf('/');
