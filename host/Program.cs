@@ -92,19 +92,22 @@ static class Program
                 Type(w[1], w[2], string.Join(" ", w.Skip(3)));
                 break;
             case "tap" when w.Length == 3:
-                Touch(0, (P(w[1], w[2]), P(w[1], w[2])));
+                Touch(0, 0, (P(w[1], w[2]), P(w[1], w[2])));
                 break;
             case "drag" when w.Length == 5:
-                Touch(10, (P(w[1], w[2]), P(w[3], w[4])));
+                Touch(10, 0, (P(w[1], w[2]), P(w[3], w[4])));
                 break;
             case "pinch" when w.Length == 4:
                 // two fingers 200 pixels apart about the point, their distance times the factor at the end
                 Vector2 at = P(w[1], w[2]), half = new Vector2(100f, 0f);
                 float factor = float.Parse(w[3]);
-                Touch(10, (at - half, at - half * factor), (at + half, at + half * factor));
+                Touch(10, 0, (at - half, at - half * factor), (at + half, at + half * factor));
                 break;
             case "key" when w.Length == 2:
                 Key(Enum.Parse<KeyCode>(w[1]));
+                break;
+            case "hold" when (w.Length == 3 || w.Length == 5) && float.TryParse(w[1], out _):
+                Touch(w.Length == 5 ? 10 : 0, (int)(1.2f / StandInEngine.FrameTime), (P(w[1], w[2]), P(w[^2], w[^1])));
                 break;
             case "type" when w.Length > 1:
                 string result = DebugConsole.Instance == null
@@ -127,7 +130,7 @@ static class Program
                 Hold(w[1], string.Join(" ", w.Skip(2)));
                 break;
             default:
-                Console.WriteLine("unknown command (click <window> <path>, hold <window> <path>, tap x y, drag x1 y1 x2 y2, pinch x y factor, key <KeyCode>, type <line>, pause <s>, frames <n>, show [<path>])");
+                Console.WriteLine("unknown command (click <window> <path>, hold <window> <path>, tap x y, drag x1 y1 x2 y2, hold x y [x2 y2], pinch x y factor, key <KeyCode>, type <line>, pause <s>, frames <n>, show [<path>])");
                 break;
         }
     }
@@ -185,11 +188,12 @@ static class Program
     }
 
     // A pointer click as the input module delivers it: down, then up and click a frame later, each to
-    // the first handler from the object up.
+    // the first handler from the object up. The window may also be a shown object on a canvas (a HUD canvas,
+    // DefaultCanvas_1, or a HUD on it).
     static void Click(string window, string path)
     {
         GameObject wnd = GameObject.Find(window);
-        Transform target = wnd == null || wnd.GetComponent<UIFramework.UIWnd>() == null ? null : wnd.transform.Find(path);
+        Transform target = wnd == null || wnd.GetComponent<UIFramework.UIWnd>() == null && wnd.GetComponentInParent<Canvas>() == null ? null : wnd.transform.Find(path);
         // Past a UIWidgets panel the panel's gestures take the tap.
         var tap = target == null ? Detector(wnd, path, _ => true) : null;
         if (tap != null)
@@ -246,8 +250,9 @@ static class Program
         Frames(1);
     }
 
-    // Fingers (ids 0, 1, ...): each down at its from, moved to its to over the given frames, up, and gone the frame after.
-    static void Touch(int moves, params (Vector2 from, Vector2 to)[] fingers)
+    // Fingers (ids 0, 1, ...): each down at its from, held still for the given frames, moved to its to over the given
+    // frames, up, and gone the frame after.
+    static void Touch(int moves, int held, params (Vector2 from, Vector2 to)[] fingers)
     {
         Vector2[] last = fingers.Select(f => f.from).ToArray();
         void Set(float t, TouchPhase phase)
@@ -261,6 +266,8 @@ static class Program
             Frames(1);
         }
         Set(0f, TouchPhase.Began);
+        for (int i = 0; i < held; i++)
+            Set(0f, TouchPhase.Stationary);
         for (int i = 1; i <= moves; i++)
             Set((float)i / moves, TouchPhase.Moved);
         Set(1f, TouchPhase.Ended);
