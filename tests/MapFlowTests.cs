@@ -114,17 +114,10 @@ public class MapFlowTests
         using var flow = new Flow();
         SceneSystem.SwitchToScene(LoadSceneType.GameMap);
         flow.LookAtTheCastleOnceEntered();
-        // two fingers about the screen's middle, their distance times the factor over 10 frames, lifted
+        // two fingers about the screen's middle (MarchTests), their distance times the factor, lifted
         void Pinch(float factor)
         {
-            var middle = new Vector2(Screen.width / 2f, Screen.height / 2f);
-            for (int i = 0; i <= 10; i++)
-            {
-                var half = new Vector2(100f * Mathf.Lerp(1f, factor, i / 10f), 0f);
-                var phase = i == 0 ? TouchPhase.Began : TouchPhase.Moved;
-                Input.SetTouches(new Touch { fingerId = 0, position = middle - half, phase = phase }, new Touch { fingerId = 1, position = middle + half, phase = phase });
-                StandInEngine.RunFrame();
-            }
+            MarchTests.Map.Pinch(200f, 200f * factor);
             Input.SetTouches();
             StandInEngine.RunFrames(3);
         }

@@ -84,7 +84,7 @@ public class MarchTests
 
         // Fingers pinched together to a quarter of their distance: the camera would go to 400 up,
         // it stops at 220 while the fingers are down, over the same ground point.
-        map.Pinch(400f, 100f);
+        Map.Pinch(400f, 100f);
         Assert.Equal(220f, camera.position.y, 2);
         Assert.Equal((300f, 300f), (MathF.Round(camera.position.x), MathF.Round(camera.position.z)));
         // Lifted: back to the top of the height range, 200, at the top level: the lobby shows the
@@ -97,7 +97,7 @@ public class MarchTests
 
         // Spread apart to forty times their distance: down to 8 at most, then back up to 10; the
         // lobby is back at the normal view.
-        map.Pinch(10f, 400f);
+        Map.Pinch(10f, 400f);
         Assert.Equal(8f, camera.position.y, 2);
         Input.SetTouches();
         Assert.True(StandInEngine.RunUntil(() => camera.position.y == 10f, 300));
@@ -112,7 +112,7 @@ public class MarchTests
     // the UI controller, the touch hints (their rings and icons as plain objects), the touch controller
     // and a LeanTouch in the scene; the game setting, the HLOD manager its preload makes, and the map
     // module held by NetSystem's module manager (ModuleManager would make the script modules too).
-    sealed class Map : IDisposable
+    internal sealed class Map : IDisposable
     {
         public readonly WorldMap World = WorldMap.Open();
         readonly GameObject _touch = new GameObject("LeanTouch", typeof(LeanTouch));
@@ -192,7 +192,7 @@ public class MarchTests
 
         // Two fingers set down on either side of the screen centre the first distance apart, moved
         // over the next frames to the second distance apart, and lifted.
-        public void Pinch(float from, float to)
+        internal static void Pinch(float from, float to)
         {
             var centre = new Vector2(Screen.width / 2f, Screen.height / 2f);
             for (int i = 0; i <= 8; i++)
