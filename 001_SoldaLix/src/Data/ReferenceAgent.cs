@@ -35,7 +35,7 @@ namespace SoldaLix.Data
             switch (Type)
             {
                 case eReferenceType.AverageTransforms:
-                    foreach (var t in AverageTransforms)
+                    foreach (var t in AverageTransforms ?? Array.Empty<Transform>())
                     {
                         objstr += (t == null) ? "null" : t.name + ",";
                     }
