@@ -54,8 +54,7 @@ namespace SoldaLix.Data
         }
 
         /// <summary>
-        /// The last remaining entry is never removed; length is not updated here, so Length can be
-        /// stale until Size is read.
+        /// The last remaining entry is never removed; length is updated here after removal.
         /// </summary>
         public void RemoveAt(int index)
         {
@@ -67,6 +66,7 @@ namespace SoldaLix.Data
                 weis.RemoveAt(index);
                 references = refs.ToArray();
                 weights = weis.ToArray();
+                length = Mathf.Min(references.Length, weights.Length);
             }
         }
 
@@ -134,7 +134,7 @@ namespace SoldaLix.Data
         }
 
         /// <summary>
-        /// Cached value that only Size and the first read update.
+        /// Cached value that only Size, RemoveAt and the first read update.
         /// </summary>
         public int Length
         {
