@@ -55,7 +55,7 @@ namespace SoldaLix.Data
         }
 
         /// <summary>
-        /// At least one entry always remains; the cached length is not updated.
+        /// At least one entry always remains; the cached length is updated.
         /// </summary>
         public void RemoveAt(int index)
         {
@@ -67,6 +67,7 @@ namespace SoldaLix.Data
                 weis.RemoveAt(index);
                 references = refs.ToArray();
                 weights = weis.ToArray();
+                length = Mathf.Min(references.Length, weights.Length);
             }
         }
 
