@@ -85,11 +85,11 @@ namespace SoldaLix.Data.TimelineDatas
 
         /// <summary>
         /// Each id keeps its own cached segment, so several callers can evaluate the same track at
-        /// different times. The cache is not serialized and not reset by Clone, so a shallow copy
-        /// shares it.
+        /// different times. The cache is not serialized and not reset by a shallow Clone, so a
+        /// shallow copy shares it.
         /// </summary>
         [NonSerialized]
-        readonly Dictionary<int, EvalCurveData> evalMap = new Dictionary<int, EvalCurveData>();
+        Dictionary<int, EvalCurveData> evalMap = new Dictionary<int, EvalCurveData>();
         private float Evaluate(FloatKey[] keys, int milliseconds, int id = 0)
         {
             if (keys.Length == 0) return 0;
@@ -152,7 +152,10 @@ namespace SoldaLix.Data.TimelineDatas
             FloatTimelineData cloned = (FloatTimelineData)this.MemberwiseClone();
 
             if (deepClone)
+            {
                 cloned.x = FloatKey.CloneList(this.x);
+                cloned.evalMap = new Dictionary<int, EvalCurveData>();
+            }
 
             return cloned;
         }
