@@ -154,9 +154,9 @@ namespace SoldaLix.Data.TimelineDatas
             }
             else
             {
-                // When the time is before every key, from is null here, so to is null too and the
-                // empty result is returned even if keys exist.
-                to = from;
+                // When the time is before every key, to is the first key, if any, and from is
+                // set to it below.
+                to = list.Length > 0 ? list[0] : null;
             }
 
             if (to == null && from == null)
