@@ -12,11 +12,11 @@ namespace SoldaLix.Data.TimelineDatas
     public class XYZWTimelineData : TimelineDataBase
     {
         /// <summary>
-        /// Created eagerly and readonly, so unlike the XYZ version it is never null after
+        /// Created eagerly, so unlike the XYZ version it is never null after
         /// construction.
         /// </summary>
         [NonSerialized]
-        readonly Dictionary<int, EvalXYZWCurveData> evalMap = new Dictionary<int, EvalXYZWCurveData>();
+        Dictionary<int, EvalXYZWCurveData> evalMap = new Dictionary<int, EvalXYZWCurveData>();
 
         public bool separateXYZW = false;
         public FloatKey[] x = new FloatKey[] { };
@@ -327,6 +327,7 @@ namespace SoldaLix.Data.TimelineDatas
                 clone.y = FloatKey.CloneList(y);
                 clone.z = FloatKey.CloneList(z);
                 clone.w = FloatKey.CloneList(w);
+                clone.evalMap = new Dictionary<int, EvalXYZWCurveData>();
             }
 
             return clone;
