@@ -116,13 +116,12 @@ namespace SoldaLix.Data
         public TimelineRuntimeData Clone()
         {
             var go = (TimelineRuntimeData) MemberwiseClone();
-            // This clears and reassigns fields on the current object rather than on go, which
-            // keeps the originals and shares the dictionary.
-            bindingTransformsAgentMap.Clear();
-            referenceAgentDeliverTransforms = ReferenceAgent.CloneArray(referenceAgentDeliverTransforms);
-            referenceAgentPlayer = referenceAgentPlayer?.Clone();
-            referenceAgentCamera = referenceAgentCamera?.Clone();
-            referenceAgentDeliverAverage = referenceAgentDeliverAverage?.Clone();
+            // The copy gets its own empty map and its own copies of the agents.
+            go.bindingTransformsAgentMap = new Dictionary<ReferenceDictKey, ReferenceAgent[]>();
+            go.referenceAgentDeliverTransforms = ReferenceAgent.CloneArray(referenceAgentDeliverTransforms);
+            go.referenceAgentPlayer = referenceAgentPlayer?.Clone();
+            go.referenceAgentCamera = referenceAgentCamera?.Clone();
+            go.referenceAgentDeliverAverage = referenceAgentDeliverAverage?.Clone();
             return go;
         }
     }
