@@ -371,6 +371,7 @@ namespace SoldaLix.Data.Timelines
         case eRotationReferenceTarget.BindingTransforms:
 
           var bTrans = Playback.GetBindingTransforms(reference.binderId);
+          if (bTrans == null) { return null; }
           ReferenceAgent[] agents;
 
           if (!BindingTransformsAgents.TryGetValue(reference.Key, out agents))
