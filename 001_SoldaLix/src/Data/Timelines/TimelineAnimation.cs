@@ -60,9 +60,14 @@ namespace SoldaLix.Data.Timelines
         [NonSerialized] int actualDuration;
 
         /// <summary>
-        /// Number of loop starts already issued for the active span.
+        /// Number of loop starts already issued for the active span of the target being
+        /// evaluated; each target keeps its own count in loopCountsDT or loopCountOT.
         /// </summary>
         [NonSerialized] int loopCount;
+
+        [NonSerialized] int[] loopCountsDT;
+
+        [NonSerialized] int loopCountOT;
 
         [NonSerialized] float crossFadeDur;
 
@@ -277,6 +282,14 @@ namespace SoldaLix.Data.Timelines
         /// </summary>
         public override void Reset()
         {
+            loopCount = 0;
+            loopCountOT = 0;
+            if (loopCountsDT != null)
+                Array.Clear(loopCountsDT, 0, loopCountsDT.Length);
+            m_activeOT = false;
+            if (m_activesDT != null)
+                Array.Clear(m_activesDT, 0, m_activesDT.Length);
+
             if (Playback == null || Playback.AnimationPlayer == null)
                 return;
 
@@ -379,9 +392,9 @@ namespace SoldaLix.Data.Timelines
                 }
             }
 
-            // The play call uses the new clip when the timeline enters and the saved previous
-            // state when it leaves.
-            if (stateChanged && (currentActiveState || resetMode))
+            // The play call uses the new clip when the timeline enters or restarts while active
+            // (a loop or fast forward), and the saved previous state when it leaves.
+            if ((stateChanged && (currentActiveState || resetMode)) || (currentActiveState && resetMode))
             {
                 if (legacy)
                 {
@@ -400,7 +413,7 @@ namespace SoldaLix.Data.Timelines
                     }
                     // Seeks into the clip when activation happens mid-clip, for example because of
                     // a delay or a jump. At 2300 ms into a 1000 ms clip this gives 0.3.
-                    if (timedAsMsOff % actualDuration > 0)
+                    if (actualDuration > 0 && timedAsMsOff % actualDuration > 0)
                     {
                         float remapTime = (timedAsMsOff % actualDuration) / (float)actualDuration;
                         Playback.AnimationPlayer.SetNormalizeTime(animation, name, remapTime);
@@ -422,7 +435,7 @@ namespace SoldaLix.Data.Timelines
                         }
                     }
 
-                    if (timedAsMsOff % actualDuration > 0)
+                    if (actualDuration > 0 && timedAsMsOff % actualDuration > 0)
                     {
                         float remapTime = (timedAsMsOff % actualDuration) / (float)actualDuration;
                         Playback.AnimationPlayer.SetNormalizeTime(animator, hash, remapTime);
@@ -454,17 +467,24 @@ namespace SoldaLix.Data.Timelines
             if (Playback == null || Playback.AnimationPlayer == null)
                 return;
 
+            if (loopCountsDT == null || loopCountsDT.Length != count)
+                loopCountsDT = new int[count];
+
             for (int i = 0; i < count; i++)
             {
                 // Example: with 100 ms and target index 3, that target sees the time 300 ms
                 // earlier.
                 var timedTime = milliseconds - timeOffsetEachObject * i;
 
+                loopCount = loopCountsDT[i];
                 m_activesDT[i] = Evaluate(m_activesDT[i], timedTime, legacy ? animationsDT[i] : null, legacy? null : animatorsDT[i], legacy ? currentDTNames[i] : null, legacy ? 0 : currentDTHashes[i], legacy ? previousDTNames[i] : null, legacy ? 0 : previousDTHashes[i]);
+                loopCountsDT[i] = loopCount;
             }
 
             // The other-node target gets no per-object delay.
+            loopCount = loopCountOT;
             m_activeOT = Evaluate(m_activeOT, milliseconds, legacy ? animationOT : null, legacy ? null : animatorOT, legacy ? currentOTName : null, legacy ? 0 : currentOTHash, legacy ? previousOTName : null, legacy ? 0 : previousOTHash);
+            loopCountOT = loopCount;
         }
 
         void SetAllSpeed(float speed)
