@@ -367,7 +367,7 @@ namespace SoldaLix.Data.Timelines
                         Evaluate(false, 0, agent, audioID, milliseconds);
                     }
                 }
-                else if (audioID != 0)
+                else if (audioID != -1)
                 {
                     Playback.AudioPlayer.Stop(audioID);
                 }
