@@ -197,9 +197,9 @@ namespace SoldaLix.Data.Timelines
             base.SetAssoicatedData(playback, node);
             // The camera state is recorded before any override so that Rollback can later restore
             // it.
-            this.Playback.CameraPlayer.RecordState();
+            this.Playback.CameraPlayer?.RecordState();
             if (overrideCullingMask)
-                this.Playback.CameraPlayer.SetCullingMask(this.Playback.Id, (int)this.cullingMask);
+                this.Playback.CameraPlayer?.SetCullingMask(this.Playback.Id, (int)this.cullingMask);
         }
 
         public override void Evaluate(int milliseconds)
