@@ -144,7 +144,7 @@ namespace SoldaLix.Data.Timelines
                             // index is sent.
                             if (deliverTransfromIndex < 0)
                             {
-                                int limit = this.DeliverTransforms.Length;
+                                int limit = this.DeliverTransforms != null ? this.DeliverTransforms.Length : 0;
                                 args = new DeliverTransformsEventArgs() { eventBinderId = eventBinderId, length = limit, data = this.DeliverTransforms };
                             }
                             else
