@@ -276,9 +276,9 @@ namespace SoldaLix.Data.Timelines
             // keep the clone from driving this track's instances.
             var tmp = (TimelinePrefab)MemberwiseClone();
             tmp.referenceAgent = null;
-            // childAgents is still the original's dictionary after MemberwiseClone, so clearing it
-            // also empties the source's cache.
-            tmp.childAgents?.Clear();
+            // childAgents is still the original's dictionary after MemberwiseClone, so the clone
+            // drops it and builds its own cache.
+            tmp.childAgents = null;
             tmp.spawnObject = null;
             tmp.spawnObjects = null;
 
@@ -721,6 +721,7 @@ namespace SoldaLix.Data.Timelines
             spawnObject = null;
             cachedParticleSystem = null;
             referenceAgent = null;
+            childAgents?.Clear();
             waitDeliverTransformsChildLoaded = false;
             waitDeliverPositionChildLoaded = false;
             base.Reset();
@@ -747,16 +748,15 @@ namespace SoldaLix.Data.Timelines
                 var tmpObj = Playback.SpawnObject(prefabInfo, posVal, rotVal, parenting ? DeliverTransforms[i] : null);
                 if (tmpObj)
                 {
-                    // A root without a child is not stored, so it is never evaluated; the pool
-                    // instance stays spawned but isn't tracked.
+                    // A root without a child is stored too; its child is set up once it loads.
+                    spawnObjects[i] = tmpObj;
                     if (tmpObj.childCount > 0)
                     {
                         tmpObj.GetChild(0).gameObject.SetActive(false);
-                        spawnObjects[i] = tmpObj;
-
-                        if (Scale != null)
-                            spawnObjects[i].localScale = scaleVal;
                     }
+
+                    if (Scale != null)
+                        spawnObjects[i].localScale = scaleVal;
                 }
             }
 
@@ -782,9 +782,9 @@ namespace SoldaLix.Data.Timelines
                 {
                     ++childCount;
                     var child = spawnObj.GetChild(0);
-                    // The child starts active only when the track begins at time 0; otherwise
-                    // Evaluate activates it when its range begins.
-                    child.gameObject.SetActive(BeginTime == 0);
+                    // The child starts active when the track begins at time 0 or its range has
+                    // already begun; otherwise Evaluate activates it when its range begins.
+                    child.gameObject.SetActive(BeginTime == 0 || activeStates[i]);
 
                     cachedParticleSystems[i] = child.GetComponent<CachedParticleSystems>();
                     cachedParticleSystems[i]?.SwitchToParticleProperty(particleProperty);
@@ -816,7 +816,7 @@ namespace SoldaLix.Data.Timelines
             if (spawnObject && spawnObject.childCount > 0)
             {
                 var child = spawnObject.GetChild(0);
-                child.gameObject.SetActive(BeginTime == 0);
+                child.gameObject.SetActive(BeginTime == 0 || activeState);
 
                 cachedParticleSystem = child.GetComponent<CachedParticleSystems>();
                 // The particle layer comes from the node in Node mode and from this track's own
