@@ -216,6 +216,8 @@ namespace SoldaLix.Data.Timelines
             }
             else
             {
+                if (m_parameters_indexOT == null)
+                    return;
                 for (int j = 0; j < parameters.Length; j++)
                 {
                     var animatorParameter = parameters[j].parameter;
