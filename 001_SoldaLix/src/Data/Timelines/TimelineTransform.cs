@@ -579,6 +579,7 @@ namespace SoldaLix.Data.Timelines
 						// This mode drives a single slot; start values are kept from the other
 						// node's transform when it exists.
 						var control_count = 1;
+						ArrayUtil.CreateOrResize(ref this.controlledObjects, control_count);
 						ArrayUtil.CreateOrResize(ref this.controlledObjects_StartPosition, control_count);
 						ArrayUtil.CreateOrResize(ref this.controlledObjects_StartRotation, control_count);
 						ArrayUtil.CreateOrResize(ref this.controlledObjects_StartScale, control_count);
@@ -588,6 +589,7 @@ namespace SoldaLix.Data.Timelines
 						ArrayUtil.CreateOrResize(ref this.activeStates, control_count);
 
 						var otherTransform = otherAgent.Transform;
+						this.controlledObjects[0] = otherTransform;
 						if (otherTransform)
 						{
 							this.controlledObjects_StartPosition[0] = otherTransform.position;
@@ -803,9 +805,9 @@ namespace SoldaLix.Data.Timelines
 							case MaterialColorTimelineData.PropertyType.Vector:
 								{
 									var value = matColor.Evaluate(milliseconds - BeginTime);
-									// Vector properties are written via SetColor, converting the
-									// evaluated value to a Color.
-									propBlock.SetColor(matColor.materialPropertyName, (Color)value);
+									// Vector properties are written via SetVector, without color
+									// space conversion.
+									propBlock.SetVector(matColor.materialPropertyName, (Vector4)value);
 								}
 								break;
 							case MaterialColorTimelineData.PropertyType.Float:
