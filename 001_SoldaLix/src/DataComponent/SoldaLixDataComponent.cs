@@ -139,7 +139,7 @@ namespace SoldaLix.DataComponent
             {
                 id = Random.Range(int.MinValue, int.MaxValue);
             }
-            while (Nodes.FindIndex(n => n.Data.id == id) != -1 || id == 0);
+            while (Nodes.FindIndex(n => n != null && n.Data.id == id) != -1 || id == 0);
 
             return id;
         }
