@@ -34,7 +34,7 @@ public static class EncodeMP3
             // Each 16-bit sample takes two bytes in platform byte order.
             byteArr.CopyTo(bytesData, i * 2);
         }
-        File.WriteAllBytes(path, ConvertWavToMp3(bytesData, bitRate));
+        File.WriteAllBytes(path, WavToMp3.ConvertWavToMp3(clip, bitRate));
     }
 
     private static byte[] ConvertWavToMp3(byte[] wavFile, int bitRate)
