@@ -102,13 +102,16 @@ namespace SoldaLix.NodeData
             NodeAveragePosition cloned = (NodeAveragePosition)clonedObject;
 
             // A new array with copied blots keeps the clone from sharing link lists with this
-            // node; offsets and weights are not copied here.
+            // node; offsets and weights are copied into new arrays as well.
             cloned.referenceNodes = new NodeBlot[this.referenceNodes.Length];
 
             for (int i = 0; i < this.referenceNodes.Length; i++)
             {
                 cloned.referenceNodes[i] = new NodeBlot(this.referenceNodes[i]);
             }
+
+            cloned.offsets = (Vector3[])this.offsets.Clone();
+            cloned.weights = (float[])this.weights.Clone();
         }
 
         /// <summary>
