@@ -122,9 +122,14 @@ namespace SoldaLix.NodeData
                 }
 
                 // The element type comes from the first item, e.g. Transform gives a Transform[];
-                // a later item of another type makes SetValue throw. An empty list gives an empty
-                // object[].
+                // a later item of another type widens it to their common base type. An empty list
+                // gives an empty object[].
                 Type objectType = appendList.Count > 0 && appendList[0] != null ? appendList[0].GetType() : typeof(object);
+                for (int i = 1; i < appendList.Count; i++)
+                {
+                    while (appendList[i] != null && !objectType.IsInstanceOfType(appendList[i]))
+                        objectType = objectType.BaseType;
+                }
                 array = Array.CreateInstance(objectType, appendList.Count);
                 for (int i = 0; i < array.Length; i++)
                 {
