@@ -77,9 +77,9 @@ namespace SoldaLix.NodeData
 					return 0;
 
 				// Counter is zero-based, so the value is passes run over maxCount; with maxCount 4
-				// after the second pass, (1 + 1) / 4 = 0.5. Uses the serialized maxCount, not the
-				// value read from maxCountNode.
-				return (counter + 1.0f) / maxCount;
+				// after the second pass, (1 + 1) / 4 = 0.5. Uses the value read from maxCountNode
+				// once Parse has run, else the serialized maxCount.
+				return (counter + 1.0f) / (actulMaxCount == int.MinValue ? maxCount : actulMaxCount);
 			}
 
 			protected set => base.Progress = value;
