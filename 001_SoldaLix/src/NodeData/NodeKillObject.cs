@@ -145,7 +145,7 @@ namespace SoldaLix.NodeData
 		{
 			// Objects are collected here when no emission stop ran, as when waitParticlesDead is
 			// off.
-			if (deliverTransforms == null)
+			if (deliverTransforms == null || !waitParticlesDead || updateFrame < 1)
 				GetObjectsOfTypeNonAlloc(ref deliverTransforms);
 			Playback.RecycleObjects(deliverTransforms, StopBehavior);
 			ClearDeliverData();
