@@ -425,10 +425,10 @@ namespace SoldaLix.NodeData
             isDeliverDataCamera = this.DeliverData is ICameraPlayer;
             this.transformCount = this.GetObjectsOfTypeNonAlloc(ref transforms);
 
-            if (fromNode.Count > 0 && referAgentsFrom == null)
+            if (referAgentsFrom == null)
                 referAgentsFrom = new List<ReferenceAgent>();
 
-            if (toNode.Count > 0 && referAgentsTo == null)
+            if (referAgentsTo == null)
                 referAgentsTo = new List<ReferenceAgent>();
 
             ConvertNodeToReferenceAgent(referAgentsFrom, fromNode);
@@ -489,15 +489,14 @@ namespace SoldaLix.NodeData
                     lineRenderers[i] = null;
 
                 var from = referAgentsFrom.Count == 0 ? this.Playback.CameraPlayer.Position : referAgentsFrom[0].Position;
+                var to = referAgentsTo[0].Position;
+
+                ArrayUtil.CreateOrAppendIfLess(ref toValueHolders, 1);
+                toValueHolders[0] = new ValueHolder(to);
 
                 if (HasAnyCurve())
                 {
                     ArrayUtil.CreateOrResizeIfLess(ref maxDistance, transformCount);
-
-                    var to = referAgentsTo[0].Position;
-
-                    ArrayUtil.CreateOrAppendIfLess(ref toValueHolders, 1);
-                    toValueHolders[0] = new ValueHolder(to);
 
                     if (maxDistance[0] == null)
                         maxDistance[0] = new Distance(from, to);
@@ -705,7 +704,7 @@ namespace SoldaLix.NodeData
                             toValueHolders[i].Set(actualPosition);
                             moveDone[i] = true;
                             doneCount++;
-                            this.Playback.RunCloneNodes(this, moveFailedNode, transforms[i], true);
+                            this.Playback.RunCloneNodes(this, moveFailedNode, toValueHolders[i], true);
                             runFailedCount++;
                             transforms[i] = null;
                         }
@@ -792,16 +791,13 @@ namespace SoldaLix.NodeData
 
         float GetProgressByDistance(Vector3 fromPoint, Vector3 toPoint, Distance distance, Vector3 current)
         {
-            // Without curves there is no cached distance, so speed mode passes progress 0 and
-            // SetLinePos draws every point at from.
-            if (distance == null)
-                return 0;
-
+            // Without curves there is no cached distance, so the segment length is measured
+            // directly.
             // The head is projected onto the from-to segment and clamped to its ends, so sideways
             // curve offsets do not change progress and the result stays in 0..1.
             current = ClosestPointBetweenTwoPoint(fromPoint, toPoint, current);
 
-            var d = distance.Get(fromPoint, toPoint);
+            var d = distance != null ? distance.Get(fromPoint, toPoint) : Vector3.Distance(fromPoint, toPoint);
             var c = Vector3.Distance(current, fromPoint);
 
             // A zero-length line reports full progress instead of dividing by zero.
@@ -842,7 +838,7 @@ namespace SoldaLix.NodeData
             }
 
             // A non-negative layer is written onto the spawned roots before they are recycled.
-            if (layer >= 0)
+            if (layer >= 0 && this.lineTransforms != null)
             {
                 for (int i = 0; i < this.lineTransforms.Length; i++)
                 {
