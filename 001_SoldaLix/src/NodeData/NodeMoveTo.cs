@@ -66,9 +66,9 @@ namespace SoldaLix.NodeData
 		[NonSerialized]
 		Vector3[] positions;
 		[NonSerialized]
-		readonly List<ReferenceAgent> referAgentsFrom = new List<ReferenceAgent>();
+		List<ReferenceAgent> referAgentsFrom = new List<ReferenceAgent>();
 		[NonSerialized]
-		readonly List<ReferenceAgent> referAgentsTo = new List<ReferenceAgent>();
+		List<ReferenceAgent> referAgentsTo = new List<ReferenceAgent>();
 		[NonSerialized]
 		Distance[] maxDistance;
 		[NonSerialized]
@@ -244,6 +244,7 @@ namespace SoldaLix.NodeData
 						maxDistance[0].Set(fromPosition, toPosition);
 				}
 
+				startPositions[0] = fromPosition;
 				positions[0] = fromPosition;
 				// The camera also jumps to the start point at once.
 				Playback.CameraPlayer.SetPosition(Playback.Id, fromPosition);
@@ -434,8 +435,8 @@ namespace SoldaLix.NodeData
 				over = OverOrReached(position, to, dir);
 				if (!over)
 				{
-					// The rotation looks from the target back toward the current position.
-					Quaternion rot = Quaternion.LookRotation(position - to);
+					// The rotation looks from the current position toward the target.
+					Quaternion rot = Quaternion.LookRotation(to - position);
 					// Position and rotation are only written while the target has not been
 					// reached, so the camera is not moved on the step that passes the target.
 					cam.SetPositionAndRotation(Playback.Id, position + GetCurveOffset(from, to, distance, position), rot);
@@ -620,7 +621,15 @@ namespace SoldaLix.NodeData
 
 			// Only a move by speed can still have unfinished slots here, because a move by time
 			// reaches t >= 1 once the duration has run out.
-			if (moveBy == MoveBy.Speed)
+			if (moveBy == MoveBy.Speed && isDeliverDataCamera)
+			{
+				if (!moveDone[0])
+				{
+					Playback.RunCloneNodes(this, moveFailedNode, Playback.CameraPlayer, true);
+					++runFailedCount;
+				}
+			}
+			else if (moveBy == MoveBy.Speed)
 			{
 				int count = 0;
 				for (int i = 0; i < transformCount; ++i)
@@ -654,10 +663,17 @@ namespace SoldaLix.NodeData
 		{
 			base.Reset(resetForClone);
 
-			// A clone gets a new list so that it does not share this one with the node it was
-			// cloned from.
+			// A clone gets new lists and arrays so that it does not share them with the node it
+			// was cloned from.
 			if (resetForClone)
+			{
 				failedTransforms = new List<UnityEngine.Transform>();
+				referAgentsFrom = new List<ReferenceAgent>();
+				referAgentsTo = new List<ReferenceAgent>();
+				startPositions = null;
+				positions = null;
+				maxDistance = null;
+			}
 			else
 				failedTransforms.Clear();
 
