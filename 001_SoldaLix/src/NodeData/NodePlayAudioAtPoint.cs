@@ -55,8 +55,8 @@ namespace SoldaLix.NodeData
             {
                 // Only the first connected node is read; other connections on this blot are
                 // ignored.
-                Playback.TryGetNode(this, anotherPositionNode.First(), out Node node);
-                object obj = node.GetOutputData(this);
+                bool nodeFound = Playback.TryGetNode(this, anotherPositionNode.First(), out Node node);
+                object obj = nodeFound && node != null ? node.GetOutputData(this) : null;
                 if (obj != null)
                 {
                     // Collections are averaged into a single point; a single value or transform is
