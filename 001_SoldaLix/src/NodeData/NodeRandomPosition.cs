@@ -314,7 +314,7 @@ namespace SoldaLix.NodeData
         }
 
         /// <summary>
-        /// m_value survives a reset, so a play without randomEverytime reuses the previous offset.
+        /// m_value is cleared on reset, so each play draws a fresh offset.
         /// </summary>
         internal override void Reset(bool resetForClone)
         {
@@ -325,6 +325,7 @@ namespace SoldaLix.NodeData
                 m_positions.Clear();
             m_valueHolder = null;
             m_deliverPositions = null;
+            m_value = null;
         }
     }
 }
