@@ -77,9 +77,8 @@ namespace SoldaLix.NodeData
                     RotateTransform(transforms[i]);
                 ++count;
             }
-            // count always reaches transformCount, so this sets IsDone on the first Update,
-            // whatever isTrue is.
-            if (count == transformCount || isTrue)
+            // The node keeps spinning until isTrue, whatever count reaches.
+            if (isTrue)
                 IsDone = true;
         }
 
