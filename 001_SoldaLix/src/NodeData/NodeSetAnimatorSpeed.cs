@@ -7,7 +7,7 @@ using SoldaLix.Playback;
 namespace SoldaLix.NodeData
 {
     /// <summary>
-    /// Applies the playback speed to the Animators of the delivered transforms, once or every frame
+    /// Applies the manual or playback speed to the Animators of the delivered transforms, once or every frame
     /// for the set duration.
     /// </summary>
     [Serializable]
@@ -75,7 +75,7 @@ namespace SoldaLix.NodeData
                 // Speed is set only when playback controls Animator speed. Otherwise nothing
                 // changes, yet the node still finishes as usual.
                 if (Playback.ControlAnimatorSpeed)
-                    Playback.AnimationPlayer.SetSpeed(animator, Playback.Speed);
+                    Playback.AnimationPlayer.SetSpeed(animator, applySpeedMode == eApplySpeedMode.Manual ? speed : Playback.Speed);
             }
             if (updateMode == eUpdateMode.Once || TimeLocal >= m_duration)
                 IsDone = true;
