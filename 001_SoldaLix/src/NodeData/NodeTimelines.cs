@@ -263,10 +263,9 @@ namespace SoldaLix.NodeData
                     }
             if (anotherPositionNode.Count > 0)
             {
-                // Only the first linked node is read. The TryGetNode result is not checked before
-                // node is used.
+                // Only the first linked node is read. A node that cannot be found is skipped.
                 Playback.TryGetNode(this, anotherPositionNode.First(), out var node);
-                var obj = node.GetOutputData(this);
+                var obj = node?.GetOutputData(this);
                 if (obj != null)
                 {
                     if (obj is ValueHolder valueHolder)
@@ -293,7 +292,7 @@ namespace SoldaLix.NodeData
             if (anotherRotationNode.Count > 0)
             {
                 Playback.TryGetNode(this, anotherRotationNode.First(), out var node);
-                var obj = node.GetOutputData(this);
+                var obj = node?.GetOutputData(this);
                 if (obj != null)
                 {
                     if (obj is ValueHolder valueHolder)
