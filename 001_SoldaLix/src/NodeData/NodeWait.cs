@@ -63,8 +63,8 @@ namespace SoldaLix.NodeData
         #region static
         /// <summary>
         /// Checks the inputs under the Any or All rule. A bool input passes when true. Any other
-        /// input passes when its node IsDone. In All mode an unfinished non-bool node or an
-        /// unresolved link still counts, so only a false bool input can hold an All wait. With no
+        /// input passes when its node IsDone. In All mode an unresolved link still counts, so only
+        /// a false bool input or an unfinished non-bool node can hold an All wait. With no
         /// links it returns true.
         /// </summary>
         public static bool IsTrue(IGrapePlayback currentPlayback, Node currentNode, NodeBlot booleanNodeBlot, eWaitMode waitMode)
@@ -104,7 +104,7 @@ namespace SoldaLix.NodeData
                     {
                         if (waitMode == eWaitMode.All)
                         {
-                            trueCount++;
+                            return false;
                         }
                     }
                 }
