@@ -71,7 +71,9 @@ public class ParticleSpriteSystem : MonoBehaviour
             if (m_atlas != atlas)
             {
                 m_atlas = atlas;
-                UpdateSpriteInfo();
+                // Forgetting the name makes the avatar dirty, so the next update looks the sprite
+                // up in the new atlas and rebuilds its particle.
+                m_spriteName = null;
             }
         }
 
@@ -149,15 +151,15 @@ public class ParticleSpriteSystem : MonoBehaviour
     {
         bool rebuild = false;
 
-        // A changed avatar count hands the atlas to every avatar again.
+        // A changed avatar count forces a rebuild, and every avatar is handed the current atlas.
         if (forceUpdate || m_avatarCount != avatars.Count)
         {
             m_avatarCount = avatars.Count;
-            for (int i = 0; i < m_avatarCount; i++)
-            {
-                avatars[i].SetAtlas(m_atlas);
-            }
             rebuild = true;
+        }
+        for (int i = 0; i < m_avatarCount; i++)
+        {
+            avatars[i].SetAtlas(m_atlas);
         }
 
         if (forceUpdate || m_particles == null || m_particles.Length != m_avatarCount)
