@@ -80,7 +80,13 @@ namespace SoldaLix.Playback
         /// </summary>
         static void Recycle(GrapePlayer grapePlayer)
         {
+            if (IsRecycled(grapePlayer))
+            {
+                return;
+            }
             grapePlayer.Owner = null;
+            grapePlayer.Playback.OnStop -= grapePlayer.forwardedOnStop;
+            grapePlayer.forwardedOnStop = null;
             grapePlayer.OnStop = null;
             grapePlayer.Playback.Release();
             GrapePlaybackManager.Unregister(grapePlayer.Playback);
@@ -144,6 +150,9 @@ namespace SoldaLix.Playback
 
         public event GrapeStopEventHandler OnStop;
 
+        // The handlers last passed on to Playback.OnStop, kept so exactly that set can be removed.
+        private GrapeStopEventHandler forwardedOnStop;
+
         public object Owner { get; set; }
 
         /// <summary>
@@ -177,8 +186,9 @@ namespace SoldaLix.Playback
             // Each handler is removed before it is added so repeated Play calls do not subscribe
             // it more than once. OnStop is passed as it stands now, so handlers added after Play
             // are not forwarded until the next Play.
-            Playback.OnStop -= OnStop;
-            Playback.OnStop += OnStop;
+            Playback.OnStop -= forwardedOnStop;
+            forwardedOnStop = OnStop;
+            Playback.OnStop += forwardedOnStop;
             Playback.AfterFullyStop -= AfterFullyStop;
             Playback.AfterFullyStop += AfterFullyStop;
             Playback.Asset = Asset;
@@ -194,7 +204,7 @@ namespace SoldaLix.Playback
         {
             if (AutoRecycle)
             {
-                Playback.OnStop -= OnStop;
+                Playback.OnStop -= forwardedOnStop;
                 Playback.AfterFullyStop -= AfterFullyStop;
                 Playback.UnbindAllEvents();
                 Playback.UnbindAllTransforms();
