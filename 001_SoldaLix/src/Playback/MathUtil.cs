@@ -24,14 +24,12 @@ namespace SoldaLix.Playback
                 case LookRotation2DAxis.X:
                     target.x = source.x;
                     var delta1 = (target - source).normalized;
-                    // With the axis flattened, an atan2 of y over x is taken. For X and Y that is
-                    // the same pair of components even though one of them was just set equal to
-                    // the source.
-                    return Quaternion.Euler(Mathf.Atan2(delta1.y, delta1.x) * Mathf.Rad2Deg, 0f, 0f);
+                    // With the axis flattened, an atan2 of the two remaining components is taken.
+                    return Quaternion.Euler(Mathf.Atan2(-delta1.y, delta1.z) * Mathf.Rad2Deg, 0f, 0f);
                 case LookRotation2DAxis.Y:
                     target.y = source.y;
                     var delta2 = (target - source).normalized;
-                    var angle = Mathf.Atan2(delta2.y, delta2.x) * Mathf.Rad2Deg;
+                    var angle = Mathf.Atan2(delta2.x, delta2.z) * Mathf.Rad2Deg;
                     return Quaternion.Euler(0f, angle, 0f);
                 case LookRotation2DAxis.Z:
                     target.z = source.z;
