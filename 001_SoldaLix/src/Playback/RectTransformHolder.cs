@@ -97,9 +97,9 @@ namespace SoldaLix.Playback
                 if (rectTransform)
                 {
                     var canvas = rectTransform.GetComponentInParent<Canvas>();
-                    // GetComponentInParent returns null when there is no Canvas above, and this
-                    // line would then throw.
-                    if (canvas.renderMode == RenderMode.ScreenSpaceOverlay)
+                    // GetComponentInParent returns null when there is no Canvas above, and the
+                    // render mode check is then skipped.
+                    if (canvas != null && canvas.renderMode == RenderMode.ScreenSpaceOverlay)
                     {
                         // Only a warning; anchors are still created in ScreenSpaceOverlay mode.
                         Debug.LogWarning($"Please set canvas render mode to {RenderMode.ScreenSpaceCamera} or {RenderMode.WorldSpace}!");
