@@ -284,7 +284,7 @@ namespace SoldaLix.Playback
         private void UpdatePosition(Transform instance, Anchor hardpoint)
         {
             // ガード
-            if (instance == null || spriteRenderer == null)
+            if (instance == null || spriteRenderer == null || spriteRenderer.sprite == null)
             {
                 return;
             }
