@@ -37,7 +37,6 @@ namespace SoldaLix.Playback
             {
                 instance.m_transform = cameraTransform;
                 instance.m_camera = camera;
-                instance.m_transform = camera.transform;
                 instance.m_position = cameraTransform.position;
                 instance.m_rotation = cameraTransform.rotation;	
                 // Captures the state only if nothing is recorded yet. Switching cameras mid-effect
