@@ -234,8 +234,9 @@ namespace SoldaLix.Playback
                     System.Collections.Generic.IEnumerator<float> RecycleDelay()
                     {
                         yield return delayTime;
+                        if (!pools.TryGetValue(instanceID, out var pool)) yield break;
                         cps?.Revert();
-                        pools[instanceID].RecycleObject(transform);
+                        pool.RecycleObject(transform);
                     }
                 }
                 else
@@ -288,10 +289,10 @@ namespace SoldaLix.Playback
                     while (pool.IdleCount > 0)
                     {
                         var t = pool.DequeueIdle();
+                        totalIdle--;
                         if (t != null)
                         {
                             expired.Enqueue(t);
-                            totalIdle--;
                         }
                     }
                 }
@@ -307,9 +308,10 @@ namespace SoldaLix.Playback
                     foreach (var pool in pools.Values)
                     {
                         var t = pool.DequeueIdle();
+                        if (ReferenceEquals(t, null)) continue;
+                        totalIdle--;
                         if (t == null) continue;
                         expired.Enqueue(t);
-                        totalIdle--;
                         count--;
                         if (count <= 0) break;
                         if (totalIdle <= 0) break;
