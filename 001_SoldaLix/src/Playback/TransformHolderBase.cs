@@ -39,8 +39,8 @@ namespace SoldaLix.Playback
         }
 
         /// <summary>
-        /// Builds both lookup tables on first use only; ChildrenIsSet stays true even when Root is
-        /// missing, so a Root assigned afterwards is never scanned unless the flag is reset.
+        /// Builds both lookup tables on first use only; ChildrenIsSet stays false while Root is
+        /// missing, so a Root assigned afterwards is scanned on the next lookup.
         /// </summary>
         protected virtual void SetupChildren()
         {
@@ -88,9 +88,9 @@ namespace SoldaLix.Playback
                     // transform even when it was not stored.
                     ForEachActionOnSetupChildren(key, child);
                 }
-            }
 
-            ChildrenIsSet = true;
+                ChildrenIsSet = true;
+            }
         }
 
         static readonly List<Transform> alloc_GetChildren = new List<Transform>();
@@ -129,6 +129,11 @@ namespace SoldaLix.Playback
             }
 
             SetupChildren();
+
+            if (children == null)
+            {
+                return null;
+            }
 
             Transform result;
 
