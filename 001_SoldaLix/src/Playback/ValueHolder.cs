@@ -21,11 +21,8 @@ namespace SoldaLix.Playback
         public ValueHolder(UnityEngine.Object value)
         {
             this.obj = value;
-            // This records the runtime type, e.g. Material, and not UnityEngine.Object, while
-            // Set(UnityEngine.Object) records the base type. Values built here therefore fall
-            // through ToObject's Object branch and return null, and they never equal a Set-created
-            // holder. value must not be null, or GetType throws.
-            ValueType = value.GetType();
+            // This records the base type UnityEngine.Object, as Set(UnityEngine.Object) does.
+            ValueType = typeof(UnityEngine.Object);
         }
 
         public ValueHolder(string value)
