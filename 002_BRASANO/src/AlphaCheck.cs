@@ -249,8 +249,8 @@ public class AlphaCheck : MonoBehaviour
 	/// <returns></returns>
 	private static float NormalizedSpriteWidth(Sprite sprite)
 	{
-        // A null sprite yields 0, which pulls Min toward 0 and lowers the threshold, even though
-        // the loop below skips null sprites.
+        // A null sprite yields 0; LoadSprites leaves null sprites out of its statistics when any
+        // non-null sprite exists.
         if (sprite != null)
         {
             return sprite.textureRect.width / sprite.rect.width;
@@ -305,10 +305,11 @@ public class AlphaCheck : MonoBehaviour
 
         // Min, Max and Average throw on an empty sprites array, so the array must hold at least
         // one entry.
-        Vector2 minSpriteMeasurements = new Vector2(sprites.Min(NormalizedSpriteWidth),  sprites.Min(NormalizedSpriteHeight));
-        Vector2 maxSpriteMeasurements = new Vector2(sprites.Max(NormalizedSpriteWidth),  sprites.Max(NormalizedSpriteHeight));
-        Vector2 medianSpriteMeasurements  = new Vector2(GetMedian(sprites.ToList().ConvertAll(NormalizedSpriteWidth).ToArray()), GetMedian(sprites.ToList().ConvertAll(NormalizedSpriteHeight).ToArray()));
-        Vector2 averageSpriteMeasurements = new Vector2(sprites.Average(NormalizedSpriteWidth),          sprites.Average(NormalizedSpriteHeight));
+        Sprite[] measuredSprites = sprites.Any(s => s != null) ? sprites.Where(s => s != null).ToArray() : sprites;
+        Vector2 minSpriteMeasurements = new Vector2(measuredSprites.Min(NormalizedSpriteWidth),  measuredSprites.Min(NormalizedSpriteHeight));
+        Vector2 maxSpriteMeasurements = new Vector2(measuredSprites.Max(NormalizedSpriteWidth),  measuredSprites.Max(NormalizedSpriteHeight));
+        Vector2 medianSpriteMeasurements  = new Vector2(GetMedian(measuredSprites.ToList().ConvertAll(NormalizedSpriteWidth).ToArray()), GetMedian(measuredSprites.ToList().ConvertAll(NormalizedSpriteHeight).ToArray()));
+        Vector2 averageSpriteMeasurements = new Vector2(measuredSprites.Average(NormalizedSpriteWidth),          measuredSprites.Average(NormalizedSpriteHeight));
 
         // The threshold is the midpoint of the smallest and largest magnitudes plus
         // thresholdOffset: min 1.2 and max 1.6 give 1.4, and with offset 0.115 the threshold is
