@@ -939,7 +939,7 @@ namespace AssetLoader
 
 
             AssetBundleMgr.RuntimeBundleInfo info = null;
-            if (method == LoadAssetMethodType.AssetBundle)
+            if (method == LoadAssetMethodType.AssetBundle && _runtimeAssetTable != null)
             {
                 var bundleName = _runtimeAssetTable.GetAssetAssetBundleName(path);
                 if (!String.IsNullOrEmpty(bundleName))
@@ -1023,6 +1023,17 @@ namespace AssetLoader
                 while (_runtimeAssetTable == null)
                 {
                     yield return null;
+                }
+
+                // A request made before the table arrived has no bundle yet; it is looked up now.
+                if (request.RuntimeBundleInfo == null)
+                {
+                    var bundleName = _runtimeAssetTable.GetAssetAssetBundleName(request.Path);
+                    if (!String.IsNullOrEmpty(bundleName))
+                    {
+                        request.RuntimeBundleInfo = _bundleMgr.GetBundleInfo(bundleName);
+                        request.RuntimeBundleInfo?.AddRefAsset(request);
+                    }
                 }
 
                 AssetBundleMgr.AssetBundleRequest bundleRequest = null;
