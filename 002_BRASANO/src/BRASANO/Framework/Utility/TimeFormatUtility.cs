@@ -30,23 +30,23 @@ namespace BRASANO.Framework.Utility
                     {
                         if (t.Days >= 30)
                         {
-                            return "1 mounth";
+                            return $"{t.Days / 30} mounth";
                         }
                         if (t.Days >= 7)
                         {
-                            return "1 week";
+                            return $"{t.Days / 7} week";
                         }
                         if (t.Days > 0)
                         {
-                            return "1 day";
+                            return $"{t.Days} day";
                         }
                         if (t.Hours > 0)
                         {
-                            return "1 hour";
+                            return $"{t.Hours} hour";
                         }
                         if (t.Minutes > 0)
                         {
-                            return "1 minute";
+                            return $"{t.Minutes} minute";
                         }
                         return $"{t.Seconds} sec";
                     }
