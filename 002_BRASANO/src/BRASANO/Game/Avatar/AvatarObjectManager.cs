@@ -224,7 +224,35 @@ namespace BRASANO.Game.Avatar
                 //这里就已经退出了Avatar了，之后就不会调用Avatar的ExitAction了
                 RecycleAvatarObject(_idToAvatarContentDic[id].Value.Avatar);
                 _idToAvatarContentDic.Remove(id);
+                RemoveControllerNodes(id);
             }
+        }
+
+        private void RemoveControllerNodes(int instanceId)
+        {
+            List<LinkedListNode<IAvatarController>> nodeList;
+            if (!_idToControllerNodeList.TryGetValue(instanceId, out nodeList))
+            {
+                return;
+            }
+
+            for (int i = 0; i < nodeList.Count; i++)
+            {
+                var nowController = nodeList[i];
+                if (_resumeControllerNode == nowController)
+                {
+                    _resumeControllerNode = nowController.Next;
+                }
+
+                _controllerLinkList.Remove(nowController);
+                _controllerNodePool.Enqueue(nowController);
+            }
+
+            nodeList.Clear();
+            // The list is cleared before it goes back to the pool so a later AddUpdate starts
+            // empty.
+            _controllerNodeListPool.Return(nodeList);
+            _idToControllerNodeList.Remove(instanceId);
         }
         #endregion
 
@@ -476,32 +504,7 @@ namespace BRASANO.Game.Avatar
                 return;
             }
 
-            int instanceId = avatarObjectData.RootTransform.GetInstanceID();
-            if (!_idToControllerNodeList.ContainsKey(instanceId))
-            {
-                return;
-            }
-
-            var nodeList = _idToControllerNodeList[instanceId];
-            for (int i = 0; i < nodeList.Count; i++)
-            {
-                var nowController = nodeList[i];
-
-                if (_resumeControllerNode != null && _resumeControllerNode == nowController)
-                {
-                    _resumeControllerNode = nowController.Next;
-                }
-
-                _controllerLinkList.Remove(nowController);
-
-                _controllerNodePool.Enqueue(nowController);
-            }
-
-            nodeList.Clear();
-            // The list is cleared before it goes back to the pool so a later AddUpdate starts
-            // empty.
-            _controllerNodeListPool.Return(nodeList);
-            _idToControllerNodeList.Remove(instanceId);
+            RemoveControllerNodes(avatarObjectData.RootTransform.GetInstanceID());
         }
         #endregion
     }
