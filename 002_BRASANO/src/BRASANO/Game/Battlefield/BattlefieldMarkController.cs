@@ -57,10 +57,9 @@ public class BattlefieldMarkController : MonoBehaviour, IGameEntryComponent
         for (int i = 0; i < locationMarkers.Count; ++i)
         {
             var locationMarker = locationMarkers[i];
-            // Only the first LocationMarkers.Length entries are considered, but Location is used
-            // as a 1-based slot, so an entry with Location above the array length still indexes
-            // past the end.
-            if (i < LocationMarkers.Length && locationMarker.Location > 0)
+            // Only the first LocationMarkers.Length entries are considered, and Location is used
+            // as a 1-based slot, so an entry with Location above the array length is skipped.
+            if (i < LocationMarkers.Length && locationMarker.Location > 0 && locationMarker.Location <= LocationMarkers.Length)
             {
                 LocationMarkers[locationMarker.Location - 1].SetActive(true);        
                 LocationMarkers[locationMarker.Location - 1].transform.position = new Vector3(locationMarker.PosX, 0, locationMarker.PosY);
