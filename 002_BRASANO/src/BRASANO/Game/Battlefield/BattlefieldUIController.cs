@@ -784,7 +784,7 @@ namespace BRASANO.Game.Battlefield
 
             void DelayAttack()
             {
-                foreach (var unit in selectUnit)
+                foreach (var unit in _tempUnit)
                 {
                     touchToNetworkEvent.TroopAttack(unit, targetUnit);
                 }
