@@ -64,14 +64,16 @@ namespace BRASANO.Game.City
             _ilBuildingManagerIns = HotFixSystem.Invoke(ILBuildingManagerType, "NewObject", null, _cityCamraController) as ILMonoWarp;
             _ilBuildingManagerType = HotFixSystem.LoadedTypes(ILBuildingManagerType);
 
-            // The callback may run later. The wait below is only for RenderSystem loading, so Init
-            // can receive a null setting if the setting has not arrived yet.
+            // The callback may run later. The wait below covers both RenderSystem loading and the
+            // arrival of the setting, so Init runs after the setting callback.
+            bool settingLoaded = false;
             SettingLoaderAdapt.LoadSetting<CityBuildingSettingData>("Assets/Res/Setting/City/CityBuildingSettingData.asset",
                 (obj) =>
                 {
                     _cityBuildSetting = obj as CityBuildingSettingData;
+                    settingLoaded = true;
                 });
-            await new WaitUntil(() => { return !RenderSystem.IsLoading; });
+            await new WaitUntil(() => { return !RenderSystem.IsLoading && settingLoaded; });
 
             //点的位置信息
             InvokeILBuildingManagerMethod(ILMethod.Init, _cityBuildSetting);
