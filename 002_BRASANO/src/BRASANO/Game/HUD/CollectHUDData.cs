@@ -42,9 +42,9 @@ namespace BRASANO.Game.HUD
             RelationType = collectInfo.Relation;
             Name = collectInfo.Name;
             Position = collectInfo.Position;
-            // Writes the backing field directly instead of the property, so SetField is skipped
-            // and no change notice is raised for CollectHoldId.
-            _collectHoldId = collectInfo.CollectingTroopSerial;
+            // Writes through the property, so SetField runs
+            // and a change notice is raised for CollectHoldId.
+            CollectHoldId = collectInfo.CollectingTroopSerial;
         }
         //--------------新战
         public override HUDCreateRule GetHUDCreateRule()
