@@ -92,12 +92,14 @@ namespace BRASANO.Game.HUD
         #endregion
 
         /// <summary>
-        /// Only the group for the current relation is switched on, and nothing here switches a
-        /// group off. If the relation changes, the group turned on earlier stays visible. Relations
-        /// other than Self, Guild and Neutral change nothing.
+        /// Every group is switched off first, then only the group for the current relation is
+        /// switched on. Relations other than Self, Guild and Neutral leave every group hidden.
         /// </summary>
         protected void SetRallyFuncGroupByRelation(UnitRelationType relationType)
         {
+            RallyFunc_LOD0.ChangeGroupRallyLeaderActive(false);
+            RallyFunc_LOD0.ChangeGroupRallyMemberActive(false);
+            RallyFunc_LOD0.ChangeGroupBtnRallyNeutralActive(false);
             switch (relationType)
             {
                 case UnitRelationType.Self:
