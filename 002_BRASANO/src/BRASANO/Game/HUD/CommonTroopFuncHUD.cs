@@ -116,6 +116,7 @@ namespace BRASANO.Game.HUD
         /// </summary>
         protected void SetMapFuncGroupByRelationAndState(UnitRelationType relationType, UnitStateType stateType)
         {
+            TroopFunc_LOD0.ChangeActive(true);
             switch (relationType)
             {
                 case UnitRelationType.Self:
@@ -163,6 +164,7 @@ namespace BRASANO.Game.HUD
         /// </summary>
         protected void SetStageFuncGroupByRelationAndState(UnitRelationType relationType, UnitStateType stateType)
         {
+            TroopFunc_LOD0.ChangeActive(true);
             switch (relationType)
             {
                 case UnitRelationType.Self:
@@ -170,8 +172,7 @@ namespace BRASANO.Game.HUD
                     {
                         case UnitStateType.Idle:
                             {
-                                // Nothing here turns the widget back on; only InitComponent
-                                // activates it.
+                                // The widget is turned back on the next time a group is set.
                                 TroopFunc_LOD0.ChangeActive(false);
                             }
                             break;
