@@ -188,7 +188,7 @@ namespace BRASANO.Game.HUD
         private void HandleIsSelectedChange(RallyHUDData data)
         {
             // Opens the info panel only when the rally status is not None. HandleRallyStatusChange
-            // tests against Wait instead, so which one ran last decides the result.
+            // uses the same rule.
             ActiveCommonHUD<CommonTroopInfoHUD>(data.IsSelected && data.RallyStatus != RallyDef.RallyStatus.None);
             ActiveCommonHUD<CommonTroopNameHUD>(!data.IsSelected && !data.IsInBattle && data.State != UnitStateType.Idle);
             ActiveCommonHUD<CommonTroopTimeHUD>(data.State == UnitStateType.Move && data.IsSelected);
@@ -239,8 +239,8 @@ namespace BRASANO.Game.HUD
         private void HandleRallyStatusChange(RallyHUDData data)
         {
             ChangeArmyStatus(data.State, data.RallyStatus);
-            // This check uses Wait, while HandleIsSelectedChange uses None.
-            ActiveCommonHUD<CommonTroopInfoHUD>(data.IsSelected && data.RallyStatus != RallyDef.RallyStatus.Wait);
+            // This check uses None, the same as HandleIsSelectedChange.
+            ActiveCommonHUD<CommonTroopInfoHUD>(data.IsSelected && data.RallyStatus != RallyDef.RallyStatus.None);
         }
 
         /// <summary>
