@@ -268,9 +268,8 @@ namespace BRASANO.Game.HUD
             TroopAliveCount = troopUnitInfo.Troop.AliveCount;
             PathRemainingTime = troopUnitInfo.PathInfo.RemainingTime;
             TroopTargetPurpose = troopUnitInfo.TargetPurpose;
-            // Position is read and then dropped; this type never sets Position, so its marker
-            // takes no position from here.
-            _ = troopUnitInfo.Position;
+            // Position is taken from the info so the marker follows the troop.
+            Position = troopUnitInfo.Position;
             IsQuestStage = troopUnitInfo.IsQuestStage;
             // Each init clears the lose animation flag and the collect countdown, so stale values
             // from earlier use do not carry over.
