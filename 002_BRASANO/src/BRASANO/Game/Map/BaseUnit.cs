@@ -16,8 +16,10 @@ namespace BRASANO.Game.Map
         public override void Init(T info)
         {
             base.Init(info);
-            _collider = gameObject.GetComponent<SphereCollider>() ?? gameObject.AddComponent<SphereCollider>();
-            _hlodElement = gameObject.GetComponent<HLODElement>() ?? gameObject.AddComponent<HLODElement>();
+            _collider = gameObject.GetComponent<SphereCollider>();
+            if (_collider == null) _collider = gameObject.AddComponent<SphereCollider>();
+            _hlodElement = gameObject.GetComponent<HLODElement>();
+            if (_hlodElement == null) _hlodElement = gameObject.AddComponent<HLODElement>();
         }
 
         /// <summary>
