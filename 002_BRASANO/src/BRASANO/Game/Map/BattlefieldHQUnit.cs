@@ -49,7 +49,8 @@ namespace BRASANO.Game.Map
 
             // Reuses a collider already on the object, so calling Init again on a pooled object
             // does not stack colliders.
-            _collider = gameObject.GetComponent<SphereCollider>() ?? gameObject.AddComponent<SphereCollider>();
+            _collider = gameObject.GetComponent<SphereCollider>();
+            if (_collider == null) _collider = gameObject.AddComponent<SphereCollider>();
             // The effect controller is kept across Init calls and built only once per object.
             _effectController = _effectController ?? new CityEffectController(new BattlefieldHQEffectProvider(this));
         }
@@ -150,6 +151,7 @@ namespace BRASANO.Game.Map
             }
 
             Info.UpdateGuildInfo(guildConfig);
+            RefreshVisibleObj();
         }
 
         public void OnCountryChange(uint countryId)
