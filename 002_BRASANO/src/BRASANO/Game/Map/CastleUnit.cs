@@ -114,7 +114,9 @@ namespace BRASANO.Game.Map
             // the controller is only created once.
             base.Init(info);
 
-            _collider = gameObject.GetComponent<SphereCollider>() ?? gameObject.AddComponent<SphereCollider>();
+            _collider = gameObject.GetComponent<SphereCollider>();
+            if (_collider == null)
+                _collider = gameObject.AddComponent<SphereCollider>();
             _effectController = _effectController ?? new CastleEffectController(new CastleEffectProvider(this));
         }
 
