@@ -139,7 +139,7 @@ namespace BRASANO.Game.Map
         /// <summary>
         /// Relation is decided by priority: self, then own guild, then hostility toward a target we
         /// own or whose rally is ours or our guild's, then same country, then neutral. A castle
-        /// with a target that matches neither hostile case keeps its previous relation.
+        /// with a target that matches neither hostile case gets the same-country or neutral relation.
         /// </summary>
         protected override void RefreshRelation()
         {
@@ -153,6 +153,7 @@ namespace BRASANO.Game.Map
             }
             else if (TargetInfo != null)
             {
+                Relation = UnitInfoSystem.CheckIsInSelfCountry(Country) ? UnitRelationType.Allies : UnitRelationType.Neutral;
                 // The as-cast only runs after the type check, so it yields a non-null
                 // TroopUnitInfo here.
                 if (TargetInfo.Type == UnitType.Troop && UnitInfoSystem.CheckIsSelf(((TargetInfo as TroopUnitInfo)).PlayerId))
@@ -316,11 +317,10 @@ namespace BRASANO.Game.Map
         public void Update(DefendTroopHeroData defendTroopHeroData)
         {
             Hero.Update(defendTroopHeroData);
-            // This reads MainSetting.Id before the null check below, so a null MainSetting throws
-            // here.
-            HUDData.MainHeroSettingId = Hero.MainSetting.Id;
+            // MainSetting.Id is read only after the null check below.
             if (Hero.MainSetting != null)
             {
+                HUDData.MainHeroSettingId = Hero.MainSetting.Id;
                 EnergyMax = Hero.MainSetting.Energy;
             }
         }
