@@ -48,7 +48,11 @@ namespace BRASANO.Game.Map
         {
             base.Init(info);
             // Reuses an existing collider on the object and only adds one when none is present.
-            _collider = gameObject.GetComponent<SphereCollider>() ?? gameObject.AddComponent<SphereCollider>();
+            _collider = gameObject.GetComponent<SphereCollider>();
+            if (_collider == null)
+            {
+                _collider = gameObject.AddComponent<SphereCollider>();
+            }
         }
 
         public override void OnUserInfoChange()
