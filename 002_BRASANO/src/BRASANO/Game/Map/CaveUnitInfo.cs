@@ -26,8 +26,8 @@ namespace BRASANO.Game.Map
         private DateTime _collectingEndTime;
         
         /// <summary>
-        /// Kept as a float so the progress division yields a fraction; it is set only by Update, so
-        /// it stays 0 after construction until the first update arrives.
+        /// Kept as a float so the progress division yields a fraction; it is set from the snapshot
+        /// and refreshed by Update.
         /// </summary>
         private float _collectTotalTicks = 0;
         
@@ -69,6 +69,7 @@ namespace BRASANO.Game.Map
             CollectingTroopSerial = serverInfo.CollectingTroopSerial;
             _collectingStartTime = serverInfo.CollectingStartTime.ToDateTime();
             _collectingEndTime = serverInfo.CollectingEndTime.ToDateTime();
+            _collectTotalTicks = (_collectingEndTime - _collectingStartTime).Ticks;
 
             RefreshRelation();
             _hudData?.InitByInfo(this);
@@ -108,7 +109,7 @@ namespace BRASANO.Game.Map
                 return 0;
             }
             
-            // Guards the division when no update has arrived yet or start equals end.
+            // Guards the division when start equals end.
             if (_collectTotalTicks == 0)
             {
                 return 0;
