@@ -73,10 +73,12 @@ namespace BRASANO.Game.Map
         {
             _IdToContentList.Clear();
             _contentList.Clear();
-            // This empties the prefilled buckets too, so a later Add or GetContentCount throws
-            // KeyNotFoundException on the missing key. The per-id lists are dropped without being
-            // returned to the pool.
-            _keyToContentList.Clear();
+            // The prefilled buckets are emptied but kept, so later lookups by key still find them.
+            // The per-id lists are dropped without being returned to the pool.
+            foreach (var bucket in _keyToContentList.Values)
+            {
+                bucket.Clear();
+            }
         }
 
         public int GetContentCount(HUDCreateProcessState processState, HUDCreateRule createRule)
