@@ -87,8 +87,10 @@ namespace BRASANO.Game.Map
       base.Init(info);
       // Components are reused if present, so running Init again on a pooled object adds no
       // duplicates.
-      _collider = gameObject.GetComponent<SphereCollider>() ?? gameObject.AddComponent<SphereCollider>();
-      HLODElement = gameObject.GetComponentInChildren<HLODElement>() ?? gameObject.AddComponent<HLODElement>();
+      SphereCollider existingCollider = gameObject.GetComponent<SphereCollider>();
+      _collider = existingCollider != null ? existingCollider : gameObject.AddComponent<SphereCollider>();
+      HLODElement existingHLOD = gameObject.GetComponentInChildren<HLODElement>();
+      HLODElement = existingHLOD != null ? existingHLOD : gameObject.AddComponent<HLODElement>();
       // The controller is created once and kept across later Init calls.
       _effectController = _effectController ?? new FortressEffectController(new FortressEffectProvider(this));
     }
