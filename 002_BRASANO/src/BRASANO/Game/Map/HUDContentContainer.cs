@@ -30,9 +30,10 @@ namespace BRASANO.Game.Map
         {
             _IdToContent.Clear();
             _contentList.Clear();
-            // Clearing also empties the prefilled buckets, so Add and GetContentCount throw until
-            // a new container is built.
-            _keyToContentList.Clear();
+            // Clearing empties each prefilled bucket but keeps its key, so Add and GetContentCount
+            // keep working.
+            foreach (var list in _keyToContentList.Values)
+                list.Clear();
         }
 
         public int GetContentCount(HUDCreateProcessState processState, HUDCreateRule createRule)
