@@ -114,7 +114,7 @@ namespace BRASANO.Game.Map
                 T hudTran = PerformanceSystem.InstantiateObj(prefab);
                 hudTran.transform.SetParent(pool.transform, false);
                 hudTran.gameObject.SetActive(false);
-                _typeTohudPool[typeof(T).Name].Enqueue(hudTran);
+                _typeTohudPool[hudTran.GetType().Name].Enqueue(hudTran);
             }
         }
 
