@@ -75,13 +75,14 @@ namespace BRASANO.Game.Map
 
 		/// <summary>
 		/// Effects are stopped all at once here rather than per type. Pooled guild objects are
-		/// queued without being deactivated, so they stay visible until they are reused.
+		/// hidden before they are queued.
 		/// </summary>
 		private void ClearGuildMark()
 		{
 			_effectController.StopAllMarkEffects();
 			foreach (var kv in _activeGuildMark)
 			{
+				kv.Value.Go.SetActive(false);
 				_guildPool.Enqueue(kv.Value.Go);
 				RecycleMarkHud(kv.Value.markHUD);
 			}
@@ -180,6 +181,7 @@ namespace BRASANO.Game.Map
 				go = _guildPool.Dequeue();
 			}
 
+			go.SetActive(true);
 			var goTrans = go.transform;
 			goTrans.localPosition = new Vector3(markerData.X, 0, markerData.Y);
 			var activeData = new GuildMarkActiveData();
@@ -231,6 +233,7 @@ namespace BRASANO.Game.Map
 		{
 			if (_activeGuildMark.TryGetValue(markType, out var activeData))
 			{
+				activeData.Go.SetActive(false);
 				_guildPool.Enqueue(activeData.Go);
 				RecycleMarkHud(activeData.markHUD);
 				_activeGuildMark.Remove(markType);
