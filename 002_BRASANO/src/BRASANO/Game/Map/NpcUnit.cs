@@ -101,8 +101,10 @@ namespace BRASANO.Game.Map
 
             // The existing components are reused when present, so re-initialising a pooled object
             // does not stack duplicate colliders or HLOD elements.
-            _collider = gameObject.GetComponent<SphereCollider>() ?? gameObject.AddComponent<SphereCollider>();
-            HLODElement = gameObject.GetComponentInChildren<HLODElement>() ?? gameObject.AddComponent<HLODElement>();
+            _collider = gameObject.GetComponent<SphereCollider>();
+            if (_collider == null) _collider = gameObject.AddComponent<SphereCollider>();
+            var hlodElement = gameObject.GetComponentInChildren<HLODElement>();
+            HLODElement = hlodElement != null ? hlodElement : gameObject.AddComponent<HLODElement>();
             // The effect and knock controllers are created only once and survive repeated Init
             // calls on the same object.
             _effectController = _effectController ?? new NpcEffectController(new NpcEffectProvider(this));
