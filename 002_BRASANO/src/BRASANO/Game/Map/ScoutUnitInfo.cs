@@ -321,7 +321,7 @@ namespace BRASANO.Game.Map
         {
             PathInfo.Update(state);
 
-            HUDData.PathRemainingTime = PathInfo.RemainingTime;
+            HUDData.PathRemainingTime = PathInfo.RemainingTime / 1000;
             // Reading Position here also fires the position callback, through OnPositionChange.
             HUDData.Position = Position;
 
@@ -330,7 +330,7 @@ namespace BRASANO.Game.Map
         public void UpdateMovingProgress(MovingProgressData state)
         {
             PathInfo.Update(state);
-            HUDData.PathRemainingTime = PathInfo.RemainingTime;
+            HUDData.PathRemainingTime = PathInfo.RemainingTime / 1000;
             RefreshState();
         }
         public void UpdateTargetState(TargetStateData state)
