@@ -421,7 +421,7 @@ namespace BRASANO.Game.Map
         public void UpdateMovingState(MovingStateData state)
         {
             PathInfo.Update(state);
-            HUDData.PathRemainingTime = PathInfo.RemainingTime;
+            HUDData.PathRemainingTime = PathInfo.RemainingTime / 1000;
             // Reading Position here also raises the position-changed event when the position has
             // moved.
             HUDData.Position = Position;
@@ -432,7 +432,7 @@ namespace BRASANO.Game.Map
         public void UpdateMovingProgress(MovingProgressData state)
         {
             PathInfo.Update(state);
-            HUDData.PathRemainingTime = PathInfo.RemainingTime;
+            HUDData.PathRemainingTime = PathInfo.RemainingTime / 1000;
 
             RefreshState();
         }
