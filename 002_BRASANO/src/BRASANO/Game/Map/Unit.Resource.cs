@@ -51,7 +51,11 @@ namespace BRASANO.Game.Map
             base.Init(info);
             // Reuses a collider already on the object so repeated Init calls never stack a second
             // one.
-            _collider = gameObject.GetComponent<SphereCollider>() ?? gameObject.AddComponent<SphereCollider>();
+            _collider = gameObject.GetComponent<SphereCollider>();
+            if (_collider == null)
+            {
+                _collider = gameObject.AddComponent<SphereCollider>();
+            }
         }
         public override UnitRelationType Relation
         {
