@@ -339,7 +339,7 @@ namespace BRASANO.Game.Map
             {
                 // 這些直接添加
                 case 0:
-                    if (SpecialStatusSet.Add(buffId))
+                    if (SpecialStatusSet.Add(buffId) || !_buffTimeDict.ContainsKey(buffId))
                     {
                         // Records the earliest time this visual may be removed, so a quick Remove
                         // still shows it for the minimum time.
@@ -457,7 +457,10 @@ namespace BRASANO.Game.Map
             switch (buffData.ParticleGroup)
             {
                 case 0:
-                    SpecialStatusSet.Remove(buffId);
+                    if (!BuffStateDict.ContainsKey(buffId))
+                    {
+                        SpecialStatusSet.Remove(buffId);
+                    }
                     break;
                 case 1:
                     // Called when the deferred time is up, so the slot switches to the list's
