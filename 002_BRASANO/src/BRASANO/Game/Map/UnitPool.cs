@@ -39,6 +39,10 @@ namespace BRASANO.Game.Map
         /// which would hand the same object to two callers.
         /// </summary>
         HashSet<int> _idInPool = new HashSet<int>();
+        /// <summary>
+        /// How many times each unit has been handed out again from a queue.
+        /// </summary>
+        Dictionary<IUnit, int> _reuseCount = new Dictionary<IUnit, int>();
 
         /// <summary>
         /// Parking spot for pooled units, far from the playable map, so they cannot be seen even
@@ -101,6 +105,8 @@ namespace BRASANO.Game.Map
                 // Must leave the id set together with the queue, or a later RecycleUnit of this
                 // unit would be silently ignored.
                 _idInPool.Remove(unit.Transform.gameObject.GetInstanceID());
+                _reuseCount.TryGetValue(unit, out int reuse);
+                _reuseCount[unit] = reuse + 1;
             }
             if (unit == null)
             {
@@ -306,9 +312,12 @@ namespace BRASANO.Game.Map
         /// <param name="delayTime">延迟多少秒回收</param>
         public void RecycleUnitDelay(IUnit unit, float delayTime)
         {
-            // The unit is passed as the schedule payload. If it is created again before the delay
-            // ends, it can be pulled back into the pool while in use.
-            ScheduleManager.Instance.Schedule(delayTime, DoRecycleDelay, this, unit);
+            // The unit is passed with its reuse count, so a unit handed out again before the delay
+            // ends is left with its new owner.
+            int reuse = 0;
+            if (unit != null)
+                _reuseCount.TryGetValue(unit, out reuse);
+            ScheduleManager.Instance.Schedule(delayTime, DoRecycleDelay, this, new Tuple<IUnit, int>(unit, reuse));
         }
 
         /// <summary>
@@ -316,9 +325,12 @@ namespace BRASANO.Game.Map
         /// </summary>
         bool DoRecycleDelay(int key, float deltaTime, object obj)
         {
-            if (obj != null)
+            Tuple<IUnit, int> pending = obj as Tuple<IUnit, int>;
+            if (pending != null && pending.Item1 != null)
             {
-                RecycleUnit(obj as IUnit);
+                _reuseCount.TryGetValue(pending.Item1, out int reuse);
+                if (reuse == pending.Item2)
+                    RecycleUnit(pending.Item1);
             }
             //不需要重复执行
             return false;
