@@ -77,12 +77,16 @@ namespace BRASANO.Game.PVP
 
 				PVPTickData tickData = _pvpData.TickData[_nowIndex];
 				// Tick numbers in the data may have gaps; a tick with no record just advances the
-				// counter. Only one record is consumed per step, so two records with the same tick
-				// number would be processed one tick apart.
-				if (_tick == tickData.Tick)
+				// counter. Every record with the current tick number is consumed in the same step.
+				while (_tick == tickData.Tick)
 				{
 					ProcessTick(tickData);
 					_nowIndex++;
+					if (_nowIndex >= _pvpData.TickData.Count)
+					{
+						break;
+					}
+					tickData = _pvpData.TickData[_nowIndex];
 				}
 
 				_tick++;
