@@ -56,9 +56,9 @@ namespace BRASANO.Game.Zone
             for (int i = 0; i < locationMarkers.Count; i++)
             {
                 var iter = locationMarkers[i];
-                // The check compares the loop index i, not Location, against the array length.
+                // The check compares Location against the array length.
                 // Location must also be 1 or more.
-                if (i < LocationMarkers.Length && iter.Location > 0)
+                if (iter.Location <= LocationMarkers.Length && iter.Location > 0)
                 {
                     LocationMarkers[iter.Location - 1].SetActive(true);
                     LocationMarkers[iter.Location - 1].transform.position = new Vector3(iter.PosX, 0, iter.PosY);
