@@ -333,9 +333,10 @@ public class BattleSetting : ScriptableObject
         }
 
         int soldierType;
-        // Reads the two characters after the last underscore, e.g. "X_03" gives type 3; a failed
-        // parse leaves 0. Substring throws if fewer than two characters follow.
-        int.TryParse(avatarName.Substring(avatarName.LastIndexOf("_") + 1, 2), out soldierType);
+        // Reads up to two characters after the last underscore, e.g. "X_03" gives type 3; a failed
+        // parse leaves 0.
+        int start = avatarName.LastIndexOf("_") + 1;
+        int.TryParse(avatarName.Substring(start, Mathf.Min(2, avatarName.Length - start)), out soldierType);
         // Types outside the default soldier table fall back to the hero default after logging.
         if (soldierType >= Avatar_Default_Soldiers.Length || soldierType < 0)
         {
