@@ -27,8 +27,8 @@ namespace Brivario.Map
             ReferenceCollector referenceCollector = GameObject.Find("NavData").GetComponent<ReferenceCollector>();
             TextAsset asset = referenceCollector.Get<TextAsset>(tempFilePath);
             TiledNavMesh tiledNavMesh = new TiledNavMesh();        
-            // The whole asset is parsed as one message, with no prefix skipped.
-            tiledNavMesh.MergeFrom(asset.bytes);
+            // The 8-byte time stamp written by Save is skipped; the rest is parsed as one message.
+            tiledNavMesh.MergeFrom(asset.bytes, 8, asset.bytes.Length - 8);
             NavMeshProtocolConvert protocolConvert = new NavMeshProtocolConvert();
             tileMesh = protocolConvert.ConvertToNav(path, tiledNavMesh);
         }
