@@ -1,6 +1,7 @@
 using System.IO;
 using UnityEngine;
 using System.Text;
+using System.Globalization;
 using System.Collections.Generic;
 using SharpNav;
 using SharpNav.Geometry;
@@ -87,7 +88,7 @@ namespace Brivario.Map
 
             foreach (Vector3 v in mesh.vertices)
             {
-                stringBuilder.AppendFormat("v {0} {1} {2}\n", v.x, v.y, v.z);
+                stringBuilder.AppendFormat(CultureInfo.InvariantCulture, "v {0} {1} {2}\n", v.x, v.y, v.z);
             }
             foreach (Vector3 v in mesh.normals)
             {
@@ -95,12 +96,12 @@ namespace Brivario.Map
                 // X and Y of each normal are negated after rotation while Z is kept, so exported
                 // normals do not match the vertex positions, which are written unrotated and
                 // unflipped.
-                stringBuilder.AppendFormat("vn {0} {1} {2}\n", -normal.x, -normal.y, normal.z);
+                stringBuilder.AppendFormat(CultureInfo.InvariantCulture, "vn {0} {1} {2}\n", -normal.x, -normal.y, normal.z);
             }
             foreach (var v in mesh.uv)
             {
                 var d = (Vector3)v;
-                stringBuilder.AppendFormat("vt {0} {1}\n", d.x, d.y);
+                stringBuilder.AppendFormat(CultureInfo.InvariantCulture, "vt {0} {1}\n", d.x, d.y);
             }
             for (int material = 0; material < mesh.subMeshCount; material++)
             {
