@@ -177,9 +177,9 @@ namespace Brivario.Map.Protocol
                 Pos1 = ProtocolToVector3(protocol.Pos1),
                 Radius = protocol.Raduis,
                 Poly = protocol.Poly,
-                Flags = (OffMeshConnectionFlags) protocol.Flags.ToByteArray()[0],
-                Side = (BoundarySide) protocol.Side.ToByteArray()[0],
-                Tag = (BoundarySide) protocol.Tag.ToByteArray()[0],
+                Flags = (OffMeshConnectionFlags) ByteStringToObject(protocol.Flags),
+                Side = (BoundarySide) ByteStringToObject(protocol.Side),
+                Tag = ByteStringToObject(protocol.Tag),
             };
         }
 
@@ -441,7 +441,26 @@ namespace Brivario.Map.Protocol
 
         private ByteString objToByteString(object obj)
         {
+            if (obj == null)
+            {
+                return ByteString.Empty;
+            }
+
             return ByteString.CopyFrom(ObjectToByteArray(obj));
+        }
+
+        private object ByteStringToObject(ByteString bytes)
+        {
+            if (bytes == null || bytes.IsEmpty)
+            {
+                return null;
+            }
+
+            BinaryFormatter formatter = new BinaryFormatter();
+            using (MemoryStream memoryStream = new MemoryStream(bytes.ToByteArray()))
+            {
+                return formatter.Deserialize(memoryStream);
+            }
         }
 
         /// <summary>
