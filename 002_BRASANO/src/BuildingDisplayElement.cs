@@ -104,9 +104,14 @@ public class BuildingDisplayElement : MonoBehaviour
         climateType = setClimateType;
         _IsFirstInitSuc = true;
 
-        // Find returns null when no entry matches the climate, and the next lines read from that
-        // result.
+        // Find returns null when no entry matches the climate; the build is then skipped and left
+        // unmarked.
         climateDecorateData = _buildingDisplayData.climateDecorateList.Find(x => x.climateType == setClimateType);
+        if (climateDecorateData == null)
+        {
+            _IsFirstInitSuc = false;
+            return;
+        }
         InitObjList();
         // Decorates are set before ground objects; each list is grown to fit and any spare objects
         // are hidden.
