@@ -155,8 +155,12 @@ public class BuildingDisplayManager : IAssetHolder, IBuildingDisplayEventExtensi
             var queue = item.Value;
             while (queue.Count > 0)
             {
-                var obj = queue.Dequeue().gameObject;
-                Object.Destroy(obj);
+                var element = queue.Dequeue();
+                if (element == null)
+                {
+                    continue;
+                }
+                Object.Destroy(element.gameObject);
             }
         }
     }
