@@ -170,8 +170,8 @@ public class ButtonEvent_Trigger : EmptyGraphic, IPointerClickHandler, IDragHand
     //檢查範圍
     bool CheckOnAllowDragArea(RectTransform rect, Vector2 screenPoint, Camera cam)
     {
-        //檢查rect與cam是否為空
-        if (rect == null || cam == null)
+        //檢查rect是否為空
+        if (rect == null)
             return false;
         
         // GetWorldCorners fills bottom-left, top-left, top-right, bottom-right, the order read
@@ -180,10 +180,10 @@ public class ButtonEvent_Trigger : EmptyGraphic, IPointerClickHandler, IDragHand
             
         for (int i = 0; i < _cacheRectCornerWorldPoint.Length; i++)
         {
-            _cacheRectCornerScreenPoint[i] = cam.WorldToScreenPoint(_cacheRectCornerWorldPoint[i]);
+            _cacheRectCornerScreenPoint[i] = RectTransformUtility.WorldToScreenPoint(cam, _cacheRectCornerWorldPoint[i]);
         }
 
-        // These shortcuts come after the null check, so a null camera gives false even with
+        // These shortcuts come after the null check, so a null rect gives false even with
         // Everything.
         if (AllowDragArea == DragArea.Nothing)
             return false;
