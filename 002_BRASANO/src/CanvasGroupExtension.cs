@@ -45,6 +45,7 @@ public static class CanvasGroupExtension
         {
             return;
         }
+        canvasGroup.DOKill();
         if (duration <= 0)
         {
             canvasGroup.alpha = 1;
