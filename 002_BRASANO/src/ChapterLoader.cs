@@ -144,9 +144,9 @@ public class ChapterLoader
 
     public void AddChapterGameObject( string name , GameObject chapterPrefabObject )
     {
-        // This skips any name already contained in a held instance's name, so it can refuse a
-        // chapter that is not loaded yet.
-        if ( _chapterPrefabs.Find( chapterPrefab => chapterPrefab.name.Contains( name ) ) == null )
+        // This skips a name already held by an instance (named with the "(Clone)" that
+        // instantiating adds), so each chapter is instantiated only once.
+        if ( _chapterPrefabs.Find( chapterPrefab => chapterPrefab.name == name + "(Clone)" ) == null )
         {
             // The new instance is parented under the container, and each add reapplies which
             // chapters are shown.
