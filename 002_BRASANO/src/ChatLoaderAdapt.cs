@@ -36,12 +36,12 @@ public class ChatLoaderAdapt : AssetLoader.IAssetLoaderAdapt
         get { return _instance._resourceFont; }
     }
     /// <summary>
-    /// Reports false while chat bundles are still downloading and only reflects the load worker
+    /// Reports true while chat bundles are still downloading and only reflects the load worker
     /// once downloading has finished.
     /// </summary>
     public static bool IsLoading
     {
-        get { if(!_instance._bundleLoadingDone) return false;
+        get { if(!_instance._bundleLoadingDone) return true;
               return _instance.LoadWorkerBusy;
             }
     }
@@ -247,7 +247,9 @@ public class ChatLoaderAdapt : AssetLoader.IAssetLoaderAdapt
     protected override void DoLoaderInit(object initData)
     {
         _instance = this;
-        _bundleLoadingDone = false;
+        // No download has started until PatchDone, so until then IsLoading reflects only the
+        // load worker (the start waits on it for the resource font).
+        _bundleLoadingDone = true;
     }
 
     protected override int MaxLoadingCount()
