@@ -93,8 +93,10 @@ namespace CipherStream
 
         public override void Write(byte[] array, int offset, int count)
         {
-            Cipher(array, offset, count, Position);
-            base.Write(array, offset, count);
+            var copy = new byte[count];
+            Buffer.BlockCopy(array, offset, copy, 0, count);
+            Cipher(copy, 0, count, Position);
+            base.Write(copy, 0, count);
         }
         #endregion
     }
@@ -163,8 +165,10 @@ namespace CipherStream
 
         public override void Write(byte[] array, int offset, int count)
         {
-            Cipher(array, offset, count, Position);
-            base.Write(array, offset, count);
+            var copy = new byte[count];
+            Buffer.BlockCopy(array, offset, copy, 0, count);
+            Cipher(copy, 0, count, Position);
+            base.Write(copy, 0, count);
         }
 
         protected override void Dispose(bool disposing)
