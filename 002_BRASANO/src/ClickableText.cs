@@ -88,6 +88,10 @@ public class ClickableText : Text, IPointerClickHandler
         // follow the glyph quads used in OnPopulateMesh, not the raw string.
         removeSpceText = removeSpceText.Replace("\n", string.Empty);
         string removeRichTagString = _richTagRegex.Replace(removeSpceText, String.Empty);
+        // Phrases as displayed, with spaces and newlines kept, for the click callbacks.
+        // Singleline lets a phrase span a newline, so the phrases pair up with the matches below.
+        MatchCollection displayMatches = Regex.Matches(_richTagRegex.Replace(text, String.Empty), _clickContentRegex.ToString(), RegexOptions.Singleline);
+        int matchCount = 0;
 
         _stringBuilder.Length = 0;
         _clickableInfoList.Clear();
@@ -105,7 +109,9 @@ public class ClickableText : Text, IPointerClickHandler
             startIndex = _stringBuilder.Length;
             // Empty click content gives EndIndex one below StartIndex, so no rect is built for it.
             endIndex = _stringBuilder.Length + value.Length - 1;
-            _clickableInfoList.Add(new ClickableTextInfo(value, startIndex, endIndex));
+            string displayValue = matchCount < displayMatches.Count ? displayMatches[matchCount].Groups[1].Value : value;
+            matchCount++;
+            _clickableInfoList.Add(new ClickableTextInfo(displayValue, startIndex, endIndex));
             _stringBuilder.Append(value);
             preMatchEndIndex = match.Index + match.Length;
         }
