@@ -10,7 +10,7 @@ namespace ClientSystem
         private Camera _camera;
 
         private System.Action<RenderTexture> _onCaptured;
-        private bool _oneFrameCaptured;
+        private bool _oneFrameCaptured = true;
 
         /// <summary>
         /// 初始化
@@ -40,8 +40,8 @@ namespace ClientSystem
             // Blits first so the screen output is unchanged whether or not a capture happens.
             Graphics.Blit(source, destination);
 
-            // Starts true only after a capture, so if CaptureOneFrame has not been called yet
-            // _onCaptured may still be null here.
+            // Starts true, so nothing is captured until CaptureOneFrame has armed a capture
+            // and set _onCaptured.
             if (_oneFrameCaptured) return;
             
             int width = _camera.pixelWidth;
