@@ -111,7 +111,7 @@ public class ClimateSetHandler : MonoBehaviour
         // x maps to world Z and y to world X; with gridArea 8, cell (1, 2) centres at X 20, Z 12.
         offsetZ = gridHalf + x * gridArea;
         detectionTransform.position = new Vector3(gridHalf + y * gridArea, 100, offsetZ);
-        var center = detectCollider.bounds.center;
+        var center = detectionTransform.position;
         // The cube is rotated 90 degrees about X so its forward points down; the cast starts at
         // height 100 and reaches 1000 units.
         var hitBox = Physics.BoxCastAll(center, detectionTransform.localScale / 2,
@@ -170,8 +170,8 @@ public class ClimateSetHandler : MonoBehaviour
 
     private void InitDetectCollider()
     {
-        // The cube's collider is disabled so casts do not hit the probe itself; its bounds still
-        // give the cast centre.
+        // The cube's collider is disabled so casts do not hit the probe itself; its transform
+        // position gives the cast centre.
         var detection = GameObject.CreatePrimitive(PrimitiveType.Cube);
         detectionTransform = detection.transform;
         detectionTransform.eulerAngles = new Vector3(90, 0, 0);
