@@ -212,8 +212,8 @@ public abstract class ConnectorBase<TServerType> where TServerType : Enum
         {
             if (addrList.Count == 0)
             {
-                // The count resets only in DoConnect, so with a max of 3 the fourth empty address
-                // list ends the loop.
+                // The count resets in DoConnect and when data arrives, so with a max of 3 the fourth
+                // empty address list in a row ends the loop.
                 if (++_retryCount > _retryMaxCount)
                 {
                     RunInUnity(OnMaxRetryExceeded);
@@ -295,6 +295,10 @@ public abstract class ConnectorBase<TServerType> where TServerType : Enum
             }
             
             _sendEvent.Reset();
+
+            // A dropped connection also drops its address, so reconnects are counted, and delayed
+            // after a link on which nothing arrived.
+            addrList.RemoveAt(0);
         }
 
         UnityEngine.Debug.Log("disconnected from server");
@@ -320,6 +324,7 @@ public abstract class ConnectorBase<TServerType> where TServerType : Enum
                 recvLen         += count;
 
                 _idleTime       = DateTime.UtcNow.Ticks;
+                _retryCount     = 0;
 
                 int offset      = 0;
                 bool lastPacket = false;
