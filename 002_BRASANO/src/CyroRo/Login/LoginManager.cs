@@ -664,8 +664,8 @@ namespace CyroRo.Login
         /// <summary>
         /// Routes a platform token according to the mode set by the last Login, Bind, UnBind or
         /// LoginExistAccount call. The mode is reset to None after one dispatch, so a second token
-        /// without a new request only logs an error. Bind always sends NO_REPLACE here, whatever
-        /// SNS_Bind_Option holds.
+        /// without a new request only logs an error. Bind sends the option held in
+        /// SNS_Bind_Option.
         /// </summary>
         public static void RequestDispatcherSns(PlatformDefinition platformID, string token)
         {
@@ -675,7 +675,7 @@ namespace CyroRo.Login
                     RequestHashedAccountIdBySnsV2(platformID, token); break;
 
                 case eSNS_Request_Mode.Bind:
-                    RequestBindPlatform(platformID, token, BindOption.NO_REPLACE); break;
+                    RequestBindPlatform(platformID, token, SNS_Bind_Option); break;
 
                 case eSNS_Request_Mode.UnBind:
                     RequestUnBindPlatform(platformID, token); break;
