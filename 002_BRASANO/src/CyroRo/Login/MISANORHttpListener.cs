@@ -204,7 +204,9 @@ namespace CyroRo.Login
                 output.WriteAsync(buffer, 0, buffer.Length).ContinueWith((task) =>
                 {
                     output.Close();
+                    response.Close();
                 });
+                return;
             }
             else if (IsLocalURLAction(strAction))
             {
