@@ -8,7 +8,7 @@ namespace CyroRo.Login.Platform
     public abstract class BaseLoginAgent
     {
         /// <summary>
-        /// Set before doInitialize runs, so a failed initialization is never retried on a later
+        /// Set only when doInitialize succeeds, so a failed initialization is retried on a later
         /// Login.
         /// </summary>
         private bool _initialized = false;
@@ -34,16 +34,16 @@ namespace CyroRo.Login.Platform
         /// <returns>初始化不成功回傳 false， 否則回傳 true 。</returns>
         protected bool Initialize(params object[] args)
         {
-            // A second call is rejected, so doInitialize runs at most once per instance.
+            // A call after a successful initialization is rejected, so doInitialize succeeds at most once per instance.
             if (_initialized)
             {
                 Debug.LogWarning("Should not come here!");
                 return false;
             }
 
-            _initialized = true;
+            _initialized = doInitialize(args);
 
-            return doInitialize(args);
+            return _initialized;
         }
 
         /// <summary>
@@ -53,8 +53,8 @@ namespace CyroRo.Login.Platform
         /// <returns>引動不成功回傳 false， 否則回傳 true 。</returns>
         public bool Login(params object[] args)
         {
-            // The first Login initializes lazily with no arguments; any later Login skips this,
-            // even if that initialization failed.
+            // Login initializes lazily with no arguments until an initialization succeeds;
+            // later Logins then skip this.
             if (!_initialized && !Initialize(new object[] { }))
             {
                 return false;

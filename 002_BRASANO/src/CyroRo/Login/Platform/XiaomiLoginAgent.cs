@@ -20,8 +20,8 @@ namespace CyroRo.Login.Platform
         /// <returns>初始化成功回傳 true， 失敗回傳 false。</returns>
         protected override bool doInitialize(params object[] args)
         {
-            // CB_init must be assigned before the first Login, otherwise initialization fails and
-            // is not retried.
+            // CB_init must be assigned before Login, otherwise initialization fails until a later
+            // Login finds it set.
             if (CB_init == null)
             {
                 Debug.LogError(string.Format("XiaomiPlatform::doInitialize: CB_init == null"));
