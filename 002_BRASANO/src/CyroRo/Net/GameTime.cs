@@ -44,9 +44,8 @@ namespace CyroRo.Net
         // 取server時間(轉換)
         public DateTime serverTime2ClientTime(int time)
         {
-            // Uses the last synced server time, not the current one, so results drift by the time
-            // elapsed since sync.
-            return DateTime.Now.AddSeconds(time-serverTime);
+            // Uses the current adjusted server time, so results stay aligned with the local clock.
+            return DateTime.Now.AddSeconds(time-getAdjustTime());
         }
 
         public static GameTime instance
