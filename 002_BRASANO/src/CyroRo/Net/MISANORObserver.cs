@@ -84,12 +84,13 @@ namespace CyroRo.Net
 
         public void ObsUpdate(MISANORSubject subject, eSubjectKind notifyKind, ArrayList args)
         {
-            // The count is read once, so callbacks attached during this loop are not called in the
+            // The callbacks are copied once, so callbacks attached during this loop are not called in the
             // current notification.
-            int _end_idx = _obs_cbs.Count;
+            cbOpUpdate[] _cbs = _obs_cbs.ToArray();
+            int _end_idx = _cbs.Length;
             for (int i = 0; i < _end_idx; ++i)
             {
-                _obs_cbs[i](subject, notifyKind, args);
+                _cbs[i](subject, notifyKind, args);
             }
         }
 
