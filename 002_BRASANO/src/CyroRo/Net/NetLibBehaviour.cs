@@ -196,12 +196,15 @@ namespace CyroRo.Net
 
         /// <summary>
         /// A duplicate fID is ignored with a warning, and the data already registered stays in
-        /// place.
+        /// place; one whose removal is still queued is replaced by the new data.
         /// </summary>
         public void IkRegInvoke(RegInvokeData args)
         {
 			string fID = args.fID;
-			if (_ikMap.ContainsKey (fID)) {
+			if (_ikRmList.Remove (fID)) {
+				_ikRemove (fID);
+				_ikAdd (fID, args);
+			} else if (_ikMap.ContainsKey (fID)) {
 				Debug.LogWarning ("already has Invoke Function, fID=" + fID);
 			} else {
 				_ikAdd (fID, args);
@@ -275,10 +278,10 @@ namespace CyroRo.Net
                 if (nowMs - data.passTime >= data.ptime)
                 {
                     data.passTime = nowMs;
-                    data.ikfunc(data.args);
 					if (data.beOnce) {
 						IkUnRegInvoke (data.fID);
 					}
+                    data.ikfunc(data.args);
                     iIterCount--;
                     if(iIterCount <= 0)
                     {
