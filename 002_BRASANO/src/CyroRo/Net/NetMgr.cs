@@ -481,6 +481,16 @@ namespace CyroRo.Net
 				jd = JsonMapper.ToObject(str);
 			} catch (Exception ex) {
 				Debug.LogError(string.Format("Exception:{0},\ndata: {1}", ex.ToString(), str));
+				PassKey = _passKey;
+				bool result = false;
+				if (handler != null)
+				{
+					result = handler.OnNetworkError(NetErrorType.UNKNOWN_REPLY, "Illegal Reply Data!");
+				}
+				if (!result)
+				{
+					_netMain.NetworkErrorHandle(NetErrorType.UNKNOWN_REPLY, "Illegal Reply Data!");
+				}
 				return;
 			}
 			if(jd.Contains("error"))
