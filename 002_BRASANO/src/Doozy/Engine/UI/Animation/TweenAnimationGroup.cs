@@ -24,6 +24,7 @@ namespace Doozy.Engine.UI.Animation
         private Vector3 _cacheOriginalScale;
         private float   _cacheOriginalAlpha;
         private Color   _cacheOriginalColor;
+        private Vector2 _cacheOriginalSize;
         
         public bool MoveEnabled   => _animation.Move.Enabled;
         public bool RotateEnabled => _animation.Rotate.Enabled;
@@ -68,6 +69,7 @@ namespace Doozy.Engine.UI.Animation
             _cacheOriginalPosition = _rectTransform.anchoredPosition3D;
             _cacheOriginalRotation = _rectTransform.localRotation.eulerAngles;
             _cacheOriginalScale    = _rectTransform.localScale;
+            _cacheOriginalSize     = _rectTransform.sizeDelta;
             // Requires a CanvasGroup on the same object; without one this line throws and
             // construction fails. A Graphic is optional and only guards colour.
             _cacheOriginalAlpha    = _canvasGroup.alpha;
@@ -233,17 +235,16 @@ namespace Doozy.Engine.UI.Animation
                 _canvasGroup.alpha = _cacheOriginalAlpha;
             }
             
-            // Colour and size derive their start from the current value rather than a cached one,
-            // so calling this twice in a row can move them further each time, unlike move, rotate,
+            // Colour and size derive their start from the cached values, like move, rotate,
             // scale and fade.
             if (ColorEnabled && _graphic != null)
             {
-                _graphic.color = UIAnimator.GetAnimationColorFrom(_animation, _graphic.color);
+                _graphic.color = UIAnimator.GetAnimationColorFrom(_animation, _cacheOriginalColor);
             }
             
             if (SizeEnabled)
             {
-                _rectTransform.sizeDelta = UIAnimator.GetAnimationSizeFrom(_animation, _rectTransform.sizeDelta);
+                _rectTransform.sizeDelta = UIAnimator.GetAnimationSizeFrom(_animation, _cacheOriginalSize);
             }
         }
 
