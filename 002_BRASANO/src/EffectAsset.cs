@@ -430,6 +430,11 @@ public class EffectAsset : MonoBehaviour
             CommonUtility.Debug.LogWarning(_gameObjectName + ": 沒有被控制器使用", LOG_TAG);
         }
 
+        if (_waitEndCoroutine != null)
+        {
+            StopCoroutine(_waitEndCoroutine);
+        }
+
         StopEmit();
         _waitEndCoroutine = StartCoroutine(WaitForPureParticlesEnd(onEnds));
     }
