@@ -427,7 +427,7 @@ public class FormSystem : ISubClientSystem, IAssetHolder
 
     public static void PreloadAsset()
     {
-        _instance.InitTable();
+        _instance.StartCoroutine(_instance.InitTable());
     }
 
     /// <summary>
