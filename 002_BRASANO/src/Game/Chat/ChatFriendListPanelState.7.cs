@@ -255,6 +255,7 @@ namespace Game.Chat
                         // Rows are matched back to their PlayerSortData by display name, because
                         // the arrays being sorted hold only strings.
                         var tempPlayerData = sortData.Find(data1 => data1.Name == data);
+                        sortData.Remove(tempPlayerData);
                         var tempType = GetPlayerSelectType(tempPlayerData.Id);
                         roomWidgetsList.Add(GetRoomPlayerWidget(height * 0.155f, width, tempPlayerData, tempType));
                     }
@@ -275,6 +276,7 @@ namespace Game.Chat
                     roomWidgetsList.Add(GetRoomTitleWidget(height * 0.054f, width, tempStrIndex.ToString()));
                 }
                 var tempPlayerData = sortData.Find(data => data.Name == str);
+                sortData.Remove(tempPlayerData);
                 var tempType = GetPlayerSelectType(tempPlayerData.Id);
                 roomWidgetsList.Add(GetRoomPlayerWidget(height * 0.155f, width,tempPlayerData, tempType));
             }
@@ -287,6 +289,7 @@ namespace Game.Chat
                     roomWidgetsList.Add(GetRoomTitleWidget(height * 0.054f, width, tempStrIndex.ToString()));
                 }
                 var tempPlayerData = sortData.Find(data => data.Name == str);
+                sortData.Remove(tempPlayerData);
                 var tempType = GetPlayerSelectType(tempPlayerData.Id);
                 roomWidgetsList.Add(GetRoomPlayerWidget(height * 0.155f, width, tempPlayerData, tempType));
             }
@@ -299,6 +302,7 @@ namespace Game.Chat
                     roomWidgetsList.Add(GetRoomTitleWidget(height * 0.054f, width, tempStrIndex.ToString()));
                 }
                 var tempPlayerData = sortData.Find(data => data.Name == str);
+                sortData.Remove(tempPlayerData);
                 var tempType = GetPlayerSelectType(tempPlayerData.Id);
                 roomWidgetsList.Add(GetRoomPlayerWidget(height * 0.155f, width, tempPlayerData, tempType));
             }
@@ -318,6 +322,7 @@ namespace Game.Chat
                         roomWidgetsList.Add(GetRoomTitleWidget(height * 0.054f, width, "其他"));
                     }
                     var tempPlayerData = sortData.Find(data1 => data1.Name == data);
+                    sortData.Remove(tempPlayerData);
                     var tempType = GetPlayerSelectType(tempPlayerData.Id);
                     roomWidgetsList.Add(GetRoomPlayerWidget(height * 0.155f, width, tempPlayerData, tempType));
                 }
