@@ -485,12 +485,10 @@ namespace Game.Chat
             }
             ChatBtnClickInfo clickInfo = new ChatBtnClickInfo() { type = btnType, data = widget.mChatPanelTransData };
             // clickInfo.data is the same object as widget.mChatPanelTransData and is not a copy.
-            // Setting bSwitchState here also sets it on the shared data, so with two switches in
-            // one panel the later build overwrites the earlier one's value before either is
-            // tapped.
-            clickInfo.data.bSwitchState = bSwitch;
+            // bSwitchState is set on the shared data when this switch is tapped, so each switch
+            // sends its own value.
             return new FlatButton(
-                onPressed: () => { widget.mOnClick.Invoke(clickInfo); },
+                onPressed: () => { clickInfo.data.bSwitchState = bSwitch; widget.mOnClick.Invoke(clickInfo); },
                 padding: EdgeInsets.zero,
                 child: new Container(
                     padding: EdgeInsets.zero,
