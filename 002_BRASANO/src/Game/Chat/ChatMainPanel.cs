@@ -59,12 +59,17 @@ namespace Game.Chat
 
         /// <summary>
         /// Copies the render texture into one cached RGBA32 texture so pixels can be read on the
-        /// CPU. The cache is created once at the first size and never resized, so a later render
-        /// texture of a different size is read into the old dimensions.
+        /// CPU. The cache is created at the first size and recreated whenever the render texture
+        /// size changes.
         /// </summary>
         Texture2D toTexture2D(RenderTexture rTex)
         {
             if (null == rTex) return null;
+            if (null != _cacheTexture2D && (_cacheTexture2D.width != rTex.width || _cacheTexture2D.height != rTex.height))
+            {
+                Destroy(_cacheTexture2D);
+                _cacheTexture2D = null;
+            }
             if (null == _cacheTexture2D)
                 _cacheTexture2D = new Texture2D(rTex.width, rTex.height, TextureFormat.RGBA32, false);
             // ReadPixels reads from whatever render texture is active, so this must be set before
