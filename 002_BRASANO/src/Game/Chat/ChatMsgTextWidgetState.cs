@@ -13,6 +13,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using Color = Unity.UIWidgets.ui.Color;
 using Rect = Unity.UIWidgets.ui.Rect;
+using Path = System.IO.Path;
 
 /// <summary>
 /// 聊天信息文字控件
