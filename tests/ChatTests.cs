@@ -175,14 +175,15 @@ public class ChatTests
         Assert.False(ModuleQueryAdapter.GetChatRoomState(1));
         Assert.True(ModuleQueryAdapter.GetChatRoomShowRemind());
 
-        // The panel's queue hands over each room's entry and the three messages once; a sender's name comes with
-        // the profile (the map server's reply to the profile query the message queued).
+        // The panel's queue waits for the senders' profiles (the map server's replies to the profile queries the
+        // messages queued), then hands over each room's entry and the three messages once, names and all.
+        Assert.Empty(chat.GetReceiveTextMsgList());
+        chat.SetPlayerData(new M2CQueryPlayerProfile { CharacterId = Bob, Name = "Bob" });
+        chat.SetPlayerData(new M2CQueryPlayerProfile { CharacterId = Ann, Name = "Ann" });
         var shown = chat.GetReceiveTextMsgList();
         Assert.Equal(3, shown.Count(m => m.chatMsgType == ChatMsgType.SystemRoom));
         Assert.Equal(new ulong[] { 11, 12, 40 }, shown.Where(m => m.chatMsgType == ChatMsgType.Text).Select(m => m.id).OrderBy(id => id));
         Assert.Empty(chat.GetReceiveTextMsgList());
-        Assert.Equal("", chat.GetPlayerName(Bob));
-        chat.SetPlayerData(new M2CQueryPlayerProfile { CharacterId = Bob, Name = "Bob" });
         Assert.Equal("Bob", chat.GetPlayerName(Bob));
 
         // Reading Trade up to 12 clears its unread mark.
@@ -359,10 +360,11 @@ public class ChatTests
         Assert.Equal(new ulong[] { 90, 91 }, chat.GetRoomAllDataByRoomIndex(trade).chatReceiveMsgDatas.Select(m => m.id));
         Assert.False(chat.LocalFakeMsgs.ContainsKey(2));
 
-        // After logout the rooms come back in another order: the pending message is read back from disk, the
-        // blocked one goes to Trade by its room id.
+        // After logout and the next login the rooms come back in another order: the pending message is read back
+        // from disk, the blocked one goes to Trade by its room id.
         ChatNetManager.Clear();
         chat.UpdateRoomInfo(Group(502, "Trade"));
+        LogIn(chat, server);
         chat.UnreadPrivateListResponse(Reply(ChatServerToClientOpCode.UnreadPrivateList, new ChatPlayerList()));
         Assert.Equal(("hello", true, Me), (chat.LocalFakeMsgs[1].msg, chat.LocalFakeMsgs[1].sender.self, chat.LocalFakeMsgs[1].sender.id));
         var black = chat.GetReceiveTextMsgList().Single(m => m.bBlackMsg);
@@ -452,8 +454,10 @@ public class ChatTests
         trade.nowShowData.Add(shown);
         trade.msgUid = 20;
 
-        // Scrolled to the top, the panel gets the page before it: 11 and 12, a minute apart.
+        // Scrolled to the top, the panel gets the page before it: 11 and 12, a minute apart, and their sender's
+        // profile.
         chat.ChatMessageResponse(Reply(ChatServerToClientOpCode.MessageHistory, Page(502, 12, 11)));
+        chat.SetPlayerData(new M2CQueryPlayerProfile { CharacterId = Bob, Name = "Bob" });
         var layout = Activator.CreateInstance(typeof(ChatNetManager).Assembly.GetType("Game.Chat.ChatMainLayoutState"), true);
         layout.GetType().GetMethod("UpdateMsgData", Hidden).Invoke(layout, null);
 

@@ -224,10 +224,11 @@ namespace Game.Chat
                 }
 
                 //如果有找到要更新ID，會被加入要發送的封包請求列表
-                if (updateId != 0 && !_waitUpdateUids.Contains(updateId) && !IsMine(updateId))
+                if (updateId != 0 && !IsMine(updateId))
                 {
                     needUpdate = true;
-                    _waitUpdateUids.Add(updateId);
+                    if (!_waitUpdateUids.Contains(updateId))
+                        _waitUpdateUids.Add(updateId);
                 }
             }
             //如果有要更新ID的話，先都回傳空陣列，等背景都收到資訊回應才能取得。
@@ -311,8 +312,10 @@ namespace Game.Chat
                 }
 
                 // A private room is restored only when its history file exists. If the file is
-                // missing, FileMode.Open throws rather than returning null.
-                FileStream fs = new FileStream(roomPath + "_" + history.roomUid.ToString(), FileMode.Open);
+                // missing, fs stays null and the entry is skipped.
+                FileStream fs = File.Exists(roomPath + "_" + history.roomUid.ToString())
+                    ? new FileStream(roomPath + "_" + history.roomUid.ToString(), FileMode.Open)
+                    : null;
                 CommonUtility.Debug.LogWarning("read privateRoomFile "+history.roomUid.ToString());
                 if (fs == null)
                 {
