@@ -451,10 +451,10 @@ namespace Game.Chat
       var controls = MaterialUtils.materialTextSelectionControls;
       controls.SetText(FormSystem.GetString(300126), FormSystem.GetString(300127), FormSystem.GetString(300125), FormSystem.GetString(300128));
 
-      // The bar is told ChatBtnType.SelectShareGroup, which is the same click type the group rows
-      // send.
+      // The bar is told ChatBtnType.SharePageSendMsg, the editor's send button, so it hands over the
+      // typed text as onEditingComplete below does.
       return ChatWidgetProvider.ProvideInputBarWidget(mInputTextMaxLen, mEditableTextHeight,
-      ChatBtnType.SelectShareGroup, widget.mOnClick, new EditableText(
+      ChatBtnType.SharePageSendMsg, widget.mOnClick, new EditableText(
                                                           controller: widget.mTextEditingController,
                                                           focusNode: widget.mFocusNode,
                                                           style: new TextStyle(true, fontSize: ChatPanelInfo.FitHeight * ChatPanelInfo.FontSize * ChatPanelInfo.FontSizeMultiple),
