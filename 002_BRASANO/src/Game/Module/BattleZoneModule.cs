@@ -274,7 +274,7 @@ namespace Game.Module
 			// flag is only set after a start or successful join has stored the zone id.
 			if (res.ZoneId == ZoneId)
 			{
-				_isRunning = true;
+				_isRunning = res.IsRun;
 				EventNote.Invoke(11010, res.IsRun);
 			}
 		}
