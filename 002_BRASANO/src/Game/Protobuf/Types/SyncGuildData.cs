@@ -370,7 +370,9 @@ namespace Game.Protobuf.Types {
       }
       // Map entries from the other message are added one by one and replace existing values on
       // equal keys; keys found only in this message are kept.
-      occupySecond_.Add(other.occupySecond_);
+      foreach (var entry in other.occupySecond_) {
+        occupySecond_[entry.Key] = entry.Value;
+      }
       if (other.GuildId != 0) {
         GuildId = other.GuildId;
       }
