@@ -228,6 +228,7 @@ namespace Game.Shared.Buff
             }
 
             var liBuff = GetStaticBuffObj(buffId);
+            var isHeld = liBuff != null;
             if (liBuff == null)
             {
                 // Creating the object already inserts it into the dictionary and registers it with
@@ -240,10 +241,11 @@ namespace Game.Shared.Buff
                 }
             }
 
-            // Returns 0 when there is nothing to replace: the group is 0, the group has no live
+            // A buff already held takes the refresh branch. For a new one, CheckGroupReplace
+            // returns 0 when there is nothing to replace: the group is 0, the group has no live
             // buff, or the existing buff has a higher Tier. In that last case the new buff is
             // still added and takes over the group entry, so both buffs stay live.
-            var oldBuffId = CheckGroupReplace(buffData);
+            var oldBuffId = isHeld ? buffId : CheckGroupReplace(buffData);
             if (oldBuffId == 0)
             {
                 AddBuffData(liBuff, buffData);
@@ -286,6 +288,7 @@ namespace Game.Shared.Buff
             }
 
             var liBuff = GetStaticBuffObj(buffId);
+            var isHeld = liBuff != null;
             if (liBuff == null)
             {
                 liBuff = GenStaticBuffObj(buffData, dueTime);
@@ -295,7 +298,7 @@ namespace Game.Shared.Buff
                 }
             }
 
-            var oldBuffId = CheckGroupReplace(buffData);
+            var oldBuffId = isHeld ? buffId : CheckGroupReplace(buffData);
             if (oldBuffId == 0)
             {
                 AddBuffData(liBuff, buffData);
