@@ -422,9 +422,9 @@ namespace Game.Shared.Buff
             GetNonStackDict(attrType, _nonStackBuffStatus);
             foreach (var group in _observeGroups)
             {
-                // Observed groups are added with their own observed groups too, so a value can be
-                // counted more than once when the sets overlap.
-                attr += group.GetGroupStackAttr(attrType);
+                // The observed set is already flattened, so each observed group adds only the
+                // stacking values of its own containers.
+                attr += group.GetStackAttr(attrType);
                 group.GetGroupNonStackDict(attrType, _nonStackBuffStatus);
             }
 
