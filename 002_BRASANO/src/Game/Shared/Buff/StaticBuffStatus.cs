@@ -107,13 +107,13 @@ namespace Game.Shared.Buff
             int iValueType = (int)valueType;
             float value = BuffTypeMapping.GetAttributeTypeValue(valueType, order.Dynamic, out bool isPercent);
 
-            // The fast cache gets the single value once, not value * count, even when count is
-            // above one.
-            _fastCache.AddAttr(valueType, value);
+            // The fast cache gets the same amount as the tables below: value * count for
+            // stackable buffs, the single value once per non-stackable buff id.
 
             // 若此buff為增益Buff
             if (buffData.ExtraStacksLimit > 0)
             {
+                _fastCache.AddAttr(valueType, value * count);
                 if (!_status.ContainsKey(iValueType))
                 {
                     _status.Add(iValueType, 0);
@@ -141,6 +141,7 @@ namespace Game.Shared.Buff
                 if (!nonStackStatus.ContainsKey(buffId))
                 {
                     nonStackStatus.Add(buffId, value);
+                    _fastCache.AddAttr(valueType, value);
                 }
             }
 
@@ -175,10 +176,10 @@ namespace Game.Shared.Buff
                 _status.Add((int)valueType, 0);
             }
             float value = BuffTypeMapping.GetAttributeTypeValue(valueType, order.Dynamic, out bool isPercent);
-            _fastCache.RollbackAttr(valueType, value);
             // 若此buff為增益Buff
             if (buffData.ExtraStacksLimit > 0)
             {
+                _fastCache.RollbackAttr(valueType, value * count);
                 // The total can fall below zero; only a small positive leftover is removed, never
                 // a negative one.
                 _status[iValueType] -= value * count;
@@ -196,6 +197,10 @@ namespace Game.Shared.Buff
 
                     // Removes the whole entry for this buff id no matter what count is, mirroring
                     // AddAttr storing it once.
+                    if (nonStackStatus.TryGetValue(buffId, out float storedValue))
+                    {
+                        _fastCache.RollbackAttr(valueType, storedValue);
+                    }
                     nonStackStatus.Remove(buffId);
                     if (nonStackStatus.Count == 0)
                     {
