@@ -32,7 +32,7 @@ namespace GameEngine.Data.Client {
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { },
           new pbr::GeneratedClrTypeInfo(null, new pbr::GeneratedClrTypeInfo[] {
-            new pbr::GeneratedClrTypeInfo(typeof(global::GameEngine.Data.Client.ChapterMissionSource), global::GameEngine.Data.Client.ChapterMissionSource.Parser, new[]{ "Id", "MissionName", "MissionDetail", "Mission", "FinalMission" }, null, null, null)
+            new pbr::GeneratedClrTypeInfo(typeof(global::GameEngine.Data.Client.ChapterMissionSource), global::GameEngine.Data.Client.ChapterMissionSource.Parser, new[]{ "Id", "MissionName", "MissionDetail", "Mission", "GoalMission" }, null, null, null)
           }));
     }
     #endregion
