@@ -74,9 +74,8 @@ namespace GameEngine.Data.Client
             // After sorting, the last row holds the highest level.
             uint max = template.Count == 0 ? 0 : template[template.Count - 1].level;
             
-            // The result is never below the argument passed in, so an unknown id returns the
-            // argument itself.
-            if (max<labelid)
+            // An unknown id returns the argument itself.
+            if (template.Count == 0 && max<labelid)
             {
                 max = labelid;
             }
