@@ -219,6 +219,7 @@ public class GameSetting : ScriptableObject
         }
 
         var memSetting = NowMemSetting;
+        _nowMemorySettingIndex = MemoryMappingGameSetting.IndexOf(memSetting);
         if (memSetting != null)
         {
             UnityEngine.UI.Extensions.UIParticleSystem.MaxCount = memSetting.UIParticleMax;
