@@ -137,6 +137,8 @@ public class HotFixSystem : ISubClientSystem, IAssetHolder
         {
             Debug.LogError("加载热更DLL失败，请确保已经通过编译过热更DLL");
             Debug.LogError("Exception:" + e);
+            ReleaseDll();
+            return;
         }
 
         //這裡要先初始化 ILRunner，否則後續的 method / event registerd 後
