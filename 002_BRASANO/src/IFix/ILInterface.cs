@@ -103,7 +103,7 @@
                 AsyncTaskMethodBuilder parameter_9 = default(AsyncTaskMethodBuilder);
                 parameter_9.AwaitUnsafeOnCompleted<TaskAwaiter<float>, ILFixInterfaceBridge>(ref  parameter_8, ref  parameter_1);
                 TaskAwaiter<float> parameter_10 = default(TaskAwaiter<float>);
-                AsyncTaskMethodBuilder parameter_11 = default(AsyncTaskMethodBuilder);
+                AsyncTaskMethodBuilder<float> parameter_11 = default(AsyncTaskMethodBuilder<float>);
                 parameter_11.AwaitUnsafeOnCompleted<TaskAwaiter<float>, ILFixInterfaceBridge>(ref  parameter_10, ref  parameter_1);
                 TaskAwaiter<HttpListenerContext> parameter_12 = default(TaskAwaiter<HttpListenerContext>);
                 AsyncVoidMethodBuilder parameter_13 = default(AsyncVoidMethodBuilder);
