@@ -67,9 +67,11 @@ namespace ILScript.UI
                 mOnNotifyOpenWndList_0.Invoke(this.instance, wndList);
             }
 
+            bool isInvokingToString;
+
             /// <summary>
-            /// Unlike the other adapters this has no re-entry flag, so a script ToString that calls
-            /// back into this object recurses without end.
+            /// Uses a re-entry flag, so a script ToString that calls back into this object falls
+            /// back to the type name.
             /// </summary>
             public override string ToString()
             {
@@ -77,7 +79,15 @@ namespace ILScript.UI
                 m = instance.Type.GetVirtualMethod(m);
                 if (m == null || m is ILMethod)
                 {
-                    return instance.ToString();
+                    if (!isInvokingToString)
+                    {
+                        isInvokingToString = true;
+                        string res = instance.ToString();
+                        isInvokingToString = false;
+                        return res;
+                    }
+                    else
+                        return instance.Type.FullName;
                 }
                 else
                     return instance.Type.FullName;
