@@ -22,11 +22,11 @@ public abstract class IUIData
 
     internal static void RemoveGlobalSubjectRef(IUIDataObserver observer)
     {
-        // Detaches the observer from every subject. RemoveObserver re-enters here, but the later
-        // Remove call still drops the mapping entry.
+        // Detaches the observer from every subject. RemoveObserver edits the mapping entry, so a copy
+        // is walked, and the later Remove call still drops the mapping entry.
         if (ms_GlobalObserverMapping.ContainsKey(observer))
         {
-            List<IUIData> subjectList = ms_GlobalObserverMapping[observer];
+            List<IUIData> subjectList = new List<IUIData>(ms_GlobalObserverMapping[observer]);
             for (int index = 0; index < subjectList.Count; ++index)
             {
                 if(subjectList[index] != null)
@@ -51,8 +51,14 @@ public abstract class IUIData
     {
         if (m_ObserverList.Remove(observer))
         {
-            // Removing an observer from one subject also detaches it from every other subject.
-            RemoveGlobalSubjectRef(observer);
+            // Removing an observer from one subject drops only this subject from its mapping entry.
+            List<IUIData> subjectList;
+            if (ms_GlobalObserverMapping.TryGetValue(observer, out subjectList))
+            {
+                subjectList.Remove(this);
+                if (subjectList.Count == 0)
+                    ms_GlobalObserverMapping.Remove(observer);
+            }
         }
     }
 
