@@ -169,9 +169,9 @@ public class ImageAdvanced : UnityEngine.UI.Image, IMeshModifier
         vh.SetUIVertex(vertex, 2);
 
         vh.PopulateUIVertex(ref vertex, 3);
-        // This corner's y is negative padding, not the positive inset the first vertex uses, so
-        // the bottom edge is not level in uv1 when bottom padding is nonzero.
-        vertex.uv1 = new Vector2(1 - uv1Padding.z, -uv1Padding.y);
+        // This corner's y uses the same positive inset as the first vertex, so the bottom edge
+        // stays level in uv1.
+        vertex.uv1 = new Vector2(1 - uv1Padding.z, 0 + uv1Padding.y);
         vh.SetUIVertex(vertex, 3);
     }
 
