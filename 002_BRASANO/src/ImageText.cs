@@ -64,6 +64,7 @@ public class LangImageData
 
         public List<LangImageData> LangImageData = new List<LangImageData>();
         SimpleIconRecorder ImageTextRecorder;
+        LanguageType? m_LoadedLang;
         protected override void Awake()
     {
             ImageTextRecorder = new SimpleIconRecorder(gameObject.name, gameObject);
@@ -97,6 +98,7 @@ public class LangImageData
             var data = GetImageData(langType);
             if (data == null)
                 return;
+            m_LoadedLang = langType;
 
             // The load is asynchronous, so the layout below is applied before the new sprite
             // arrives.
@@ -118,16 +120,19 @@ public class LangImageData
     }
 
     /// <summary>
-    /// Overridden empty, so the base enable logic never runs for this image.
+    /// Runs the base enable logic and reloads the sprite of the last language set.
     /// </summary>
     protected override void OnEnable()
     {
+        base.OnEnable();
+        if (m_LoadedLang.HasValue)
+            SetToLanguage(m_LoadedLang.Value);
     }
     protected override void OnDisable()
     {
         base.OnDisable();
-            // Releases what was loaded through the recorder; re-enabling does not load again, as
-            // OnEnable is empty.
+            // Releases what was loaded through the recorder; re-enabling loads it again in
+            // OnEnable.
             ImageTextLoaderAdapt.Release(ImageTextRecorder);
         }
 
