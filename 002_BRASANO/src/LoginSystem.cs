@@ -107,9 +107,14 @@ public class LoginSystem : ISubClientSystem
 
     private void OnApplicationFocus(bool hasFocus)
     {
-        // Seconds since the last pause callback; while _pauseSec is still 0 this is the time since
-        // startup, so a first focus event can already trigger ReturnLogin once startup exceeds
-        // FocusToLoginSec.
+        // Seconds since the last pause callback or focus loss; while _pauseSec is still 0 this is the
+        // time since startup, so a first focus event can already trigger ReturnLogin once startup
+        // exceeds FocusToLoginSec.
+        if (!hasFocus)
+        {
+            _pauseSec = Time.realtimeSinceStartupAsDouble;
+            return;
+        }
         double sec = Time.realtimeSinceStartupAsDouble - _pauseSec;
         //防止config未讀取時寫入GameSetting而報錯
         if (ClientSystem.GameConfig.GameSetting == null)
@@ -169,6 +174,7 @@ public class LoginSystem : ISubClientSystem
             // choose the login request once the link is up.
             _AccountToken = accessToken;
             _SessionToken = String.Empty;
+            _gmLoginCharacterId = 0;
             MapHost = host;
             //跟中GS
             UISystem.LoadWnd("WndForm_LoadingShort", true, new LoadingShortUIData()
@@ -189,10 +195,11 @@ public class LoginSystem : ISubClientSystem
 
     public static void MarsLogin(string sessionToken)
     {
-        // The account token is emptied so OnConnectServer takes a session-token path rather than
-        // the token login.
+        // The account token and character id are emptied so OnConnectServer takes a session-token
+        // path rather than the token or character-id login.
         _AccountToken = string.Empty;
         _SessionToken = sessionToken;
+        _gmLoginCharacterId = 0;
         CommonUtility.Debug.Log("MarsLoginResult");
 
         //先斷開但不通知
