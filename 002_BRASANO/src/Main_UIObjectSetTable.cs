@@ -778,7 +778,7 @@ public class Main_UIObjectSetTable
             case UnitRelationType.Allies:
                 return "Status_Bg_4";
             case UnitRelationType.Enemy:
-                return "Status_Bg_4";
+                return "Status_Bg_3";
             default:
                 return "Status_Bg_2";
         }
