@@ -264,6 +264,14 @@ namespace MapEditor.TileEditor
                 // Removes the previous overlay plane so repeated enabling does not stack planes.
                 DestroyImmediate(_tempGameobject);
             }
+            if (null != _texture)
+            {
+                DestroyImmediate(_texture);
+            }
+            if (null != _tempMaterial)
+            {
+                DestroyImmediate(_tempMaterial);
+            }
             
             // Objects with a numeric name get the small texture; any other name gets one pixel per
             // position up to the bound.
