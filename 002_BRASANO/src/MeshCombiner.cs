@@ -76,6 +76,7 @@ public class MeshCombiner
             {
                 for (var s = 0; s < childMesh.sharedMesh.subMeshCount; s++)
                 {
+                    if (childRenderer.sharedMaterials[s] == null) continue;
                     List<CombineInstance> list;
                     if (!_combineInstance.TryGetValue(childRenderer.sharedMaterials[s], out list))
                     {
@@ -122,6 +123,7 @@ public class MeshCombiner
                 var rot = childRenderer.transform.rotation;
                 for (var s = 0; s < childMesh.sharedMesh.subMeshCount; s++)
                 {
+                    if (childRenderer.sharedMaterials[s] == null) continue;
                     List<CombineInstance> list;
                     if (!_combineInstance.TryGetValue(childRenderer.sharedMaterials[s], out list))
                     {
