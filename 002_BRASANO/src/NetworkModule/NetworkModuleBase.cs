@@ -165,6 +165,10 @@ namespace NetworkModule
                 // A first sync clears the module data before the packet is queued or applied, so
                 // IsFirstSyncCompleted is false again until this sync finishes.
                 this.Clear();
+                // Older packets still being unpacked or queued are replaced by this sync.
+                this._nowDelayProcessPacket = null;
+                this._delayProcessPacketQueue.Clear();
+                this._waitModuleSyncPackQueue.Clear();
             }
 
             if (_usingWaitFirstSyncPack)
