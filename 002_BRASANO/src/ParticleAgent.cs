@@ -290,7 +290,7 @@ public class ParticleAgent : MonoBehaviour
             // they move under normal simulation.
             if ( Approximately(particle.remainingLifetime, particle.startLifetime) )
             {
-                if (wrapper.Exist)
+                if (wrapper.Exist && (this.pointType == PointType.BakedPoint || (bool)wrapper.transform))
                 {
                     Vector3 position;
                     Vector3 rotation;
