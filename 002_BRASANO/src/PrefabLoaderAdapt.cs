@@ -107,7 +107,7 @@ public class PrefabLoaderAdapt : AssetLoader.IAssetLoaderAdapt
             GameObject gameObj = obj as GameObject;
             if (gameObj != null)
             {
-                chapterLoader.AddChapterGameObject(gameObj.name, gameObj);
+                chapterLoader.AddChapterGameObject(name, gameObj);
             }
         });
     }
