@@ -149,7 +149,7 @@ public class QualityFilterData : ScriptableObject
                 SystemInfo.graphicsDeviceVendor == filterData.graphicsDeviceVendor)
             {
                 //纯数字纯名称的适用modelcode空匹配情况
-                var modelName = filterData.modelPrefix != null ? graphicsDeviceName.Replace(filterData.modelPrefix, "") : graphicsDeviceName;
+                var modelName = !string.IsNullOrEmpty(filterData.modelPrefix) ? graphicsDeviceName.Replace(filterData.modelPrefix, "") : graphicsDeviceName;
                 Debug.LogFormat("GPU Model Name:" + modelName);
                 if(modelName.Length ==0)
                 {
