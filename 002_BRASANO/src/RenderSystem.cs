@@ -118,10 +118,26 @@ public class RenderSystem : ISubClientSystem, IAssetHolder
 	protected override void DoSystemInit(object initData)
 	{
 		// The newest initialised system becomes the shared instance that all static members use.
+		// Camera state set before init is carried over from the instance being replaced.
+		var previous = _instance;
 		_instance = null;
 		_instance = this;
 		_enablePostProcess = false;
 		_nowUIBlurVisible = false;
+		if (!ReferenceEquals(previous, null) && !ReferenceEquals(previous, this))
+		{
+			_mainCam = previous._mainCam;
+			_uiBlurProfile = previous._uiBlurProfile;
+			_nowPostProcessLayer = previous._nowPostProcessLayer;
+			_nowPostProcessVolume = previous._nowPostProcessVolume;
+			_nowCamDefaultPostProfile = previous._nowCamDefaultPostProfile;
+			if (_nowPostProcessLayer != null && _nowPostProcessVolume != null)
+			{
+				_nowPostProcessVolume.profile = _nowCamDefaultPostProfile;
+				_nowPostProcessLayer.enabled = _enablePostProcess;
+				_nowPostProcessVolume.enabled = _enablePostProcess;
+			}
+		}
 	}
 
 	public override void EnterFlow(ClientSystemFlow flow)
