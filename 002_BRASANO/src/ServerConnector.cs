@@ -105,7 +105,7 @@ public class ServerConnector : ConnectorBase<ServerConnectorType>
         var _sendOPCode = Convert.ToUInt16(sendOpCode);
         var _reciveOPCode = Convert.ToUInt16(responseOpCode);
 
-        if (GetReponseIndex(_sendOPCode) <= -1)
+        if (GetReponseIndex(_reciveOPCode) <= -1)
         {
             OnWaitResponseExist();
             _waitResponseList.Add(new SendPackTemp(_sendOPCode, _reciveOPCode, rpcId, WaitResponseTimeoutSecond));
@@ -150,7 +150,7 @@ public class ServerConnector : ConnectorBase<ServerConnectorType>
         var _sendOPCode = Convert.ToUInt16(sendOpCode);
         var _reciveOPCode = Convert.ToUInt16(responseOpCode);
 
-        if (GetReponseIndex(_sendOPCode) <= -1)
+        if (GetReponseIndex(_reciveOPCode) <= -1)
         {
             OnWaitResponseExist();
             _waitResponseList.Add(new SendPackTemp(_sendOPCode, _reciveOPCode, rpcId, WaitResponseTimeoutSecond));
@@ -195,7 +195,7 @@ public class ServerConnector : ConnectorBase<ServerConnectorType>
         var _sendOPCode = Convert.ToUInt16(sendOpCode);
         var _reciveOPCode = Convert.ToUInt16(responseOpCode);
 
-        if (GetReponseIndex(_sendOPCode) <= -1)
+        if (GetReponseIndex(_reciveOPCode) <= -1)
         {
             OnWaitResponseExist();
             _waitResponseList.Add(new SendPackTemp(_sendOPCode, _reciveOPCode, rpcId, WaitResponseTimeoutSecond));
