@@ -118,10 +118,10 @@ public class SkillAreaEffectElement : MonoBehaviour
         obj.localEulerAngles = new Vector3(0, v, 0);
 
         //扇形縮放方向
-        if (sectorScaleDirection > 0 || radius < 1)
+        if (sectorScaleDirection > 0 || radius < 1 || obj.localScale.z < 1)
         {
             var scale = obj.localScale;
-            scale.z = sectorScaleDirection <= 0 ? radius : sectorScaleDirection * radius;
+            scale.z = sectorScaleDirection <= 0 ? Mathf.Min(radius, 1) : sectorScaleDirection * radius;
             obj.localScale = scale;
         }
 
