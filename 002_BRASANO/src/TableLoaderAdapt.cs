@@ -58,6 +58,7 @@ public class TableLoaderAdapt : IAssetLoaderAdapt
     {
         foreach (var path in _instance._preloadAsset)
             _instance.Release(path, false);
+        _instance._preloadAsset.Clear();
 
         // Collecting first lets Resources.UnloadUnusedAssets find the tables that are no longer
         // referenced.
