@@ -75,7 +75,7 @@ namespace TeachingSystem
         //Zone士兵隊伍的教學
         public static bool IsExectingZoneGroup
         {
-            get { return IsTeachGroupExecting(CheckUsingZoneGroup); }
+            get { return _instance != null && _instance._teachingSetting != null && IsTeachGroupExecting(CheckUsingZoneGroup); }
         }
 
         //確認在放教學的過程中，最後一個強制教學是否完成了(或是該群組已經不會再觸發了，例如是前置步驟被走過了)
@@ -496,6 +496,7 @@ namespace TeachingSystem
         /// </summary>
         void ExecuteNextGroup()
         {
+            CancelInvoke("StartExecuteNowTeachingGroup");
             // The current group is removed first so the queue holds only groups not yet started.
             if (_nowExecuteGroup != null)
             {
@@ -550,6 +551,7 @@ namespace TeachingSystem
         [IFix.Core.IDTag(1)]
         void ExecuteGroup(int groupId)
         {
+            CancelInvoke("StartExecuteNowTeachingGroup");
             //指定教學執行，清除其他執行中
             _waitExecuteGroup.Clear();       
             // Explicitly playing a group clears the queue, so only this group runs and the teach
@@ -786,6 +788,7 @@ namespace TeachingSystem
         /// </summary>
         void ResetTeachingGroup(HashSet<int> finishGroupIDs)
         {
+            CancelInvoke("StartExecuteNowTeachingGroup");
             _toNextStep = false;
             _teachingGroupList.Clear();
             _nowExecuteGroup = null;
