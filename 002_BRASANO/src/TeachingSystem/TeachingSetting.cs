@@ -196,6 +196,13 @@ namespace TeachingSystem
         {
             StepType = copy.StepType;
             FreeActionEndEvent = copy.FreeActionEndEvent;
+            GameEventUseArg = copy.GameEventUseArg;
+            LockActionEndEvent = copy.LockActionEndEvent;
+            FinishGroup = copy.FinishGroup;
+            ShowGuideFrame = copy.ShowGuideFrame;
+            CustomGuideFrameSize = copy.CustomGuideFrameSize;
+            GuideFramePosition = copy.GuideFramePosition;
+            SkipInExecuteError = copy.SkipInExecuteError;
             GameEventID = copy.GameEventID;
             GameEventArg = copy.GameEventArg;
             NpcModelType = copy.NpcModelType;
