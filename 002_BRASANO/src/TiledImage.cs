@@ -7,6 +7,7 @@ public class TiledImage : RawImage
     protected override void OnRectTransformDimensionsChange()
     {
         base.OnRectTransformDimensionsChange();
+        if (this.texture == null) return;
         var s = this.rectTransform.sizeDelta;
         if (this.canvas != null)
         {
