@@ -88,6 +88,7 @@ public class TrailLineGroup : MonoBehaviour
     public void ModifyLength(float newLength)
     {
         newLength = Mathf.Clamp(newLength, 0, MaxLength);
+        float requestedLength = newLength;
 
         for (int i = _trails.Count - 1; i >= 0; i--)
         {
@@ -104,9 +105,9 @@ public class TrailLineGroup : MonoBehaviour
             }
         }
 
-        // After the loop this holds the leftover budget, which is zero unless rounding leaves a
-        // small remainder, not the requested length.
-        NowLength = newLength;
+        // After the loop newLength holds the leftover budget, so the clamped requested length is
+        // stored instead.
+        NowLength = requestedLength;
     }
 
     /// <summary>
@@ -128,6 +129,7 @@ public class TrailLineGroup : MonoBehaviour
             var dir = newPoints[i - 1] - newPoints[i];
             var length = Vector3.Distance(newPoints[i - 1], newPoints[i]);
             var trail = GetTrailLine();
+            trail.SetColor(LineColor);
             trail.SetLength(length);
             trail.SetMaxLength(length);
             trail.transform.position = newPoints[i];
