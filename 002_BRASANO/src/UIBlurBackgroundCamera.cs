@@ -36,10 +36,6 @@ public class UIBlurBackgroundCamera : GaussianBlurCameraEffect
 
     protected override void OnRenderImage(RenderTexture sourceTexture, RenderTexture destTexture)
     {
-        if (FinalRenderTexture == null)
-        {
-            return;
-        }
         // 如果有指定的 Shader
         if (CurShader != null)
         {
