@@ -420,15 +420,15 @@ public class UIButtonCustom : UIComponentBase<UIButtonCustom>, IPointerDownHandl
         #region Click events Filtering
         if (behavior.BehaviorType == UIButtonBehaviorType.OnClick)
         {
-            // Clicks closer together than ClickInterval in Time.time are dropped without updating
+            // Clicks closer together than ClickInterval in Time.unscaledTime are dropped without updating
             // the stamp, so only accepted clicks restart the window. With ClickInterval 0.5 and a
             // click accepted at 10.0, a click at 10.3 is dropped (0.3 < 0.5) and one at 10.6 is
             // accepted and becomes the new stamp.
-            if (Time.time - _lastClickTime < ClickInterval)
+            if (Time.unscaledTime - _lastClickTime < ClickInterval)
             {
                 yield break;
             }
-            _lastClickTime = Time.time;
+            _lastClickTime = Time.unscaledTime;
         }
         else
         {
