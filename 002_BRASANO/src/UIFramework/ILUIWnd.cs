@@ -258,6 +258,10 @@ namespace UIFramework
             if (oldMethod != null)
             {
                 oldMethod.Time = time;
+                if (_waitRemoveMethods.Remove(oldMethod))
+                {
+                    oldMethod.ElapsedTime = 0;
+                }
                 return;
             }
 
@@ -314,23 +318,27 @@ namespace UIFramework
             }
 
 
-            // Entries that are due are collected and removed after the loop, since _invokeMethods
-            // cannot change during foreach. A script method that registers or cancels a call while
-            // it runs would change the list mid-loop.
-            foreach (var data in _invokeMethods)
+            // Entries that are due are collected and removed after the loop. The loop runs over a
+            // copy, so a script method may register or cancel a call while it runs.
+            foreach (var data in _invokeMethods.ToList())
             {
+                if (!_invokeMethods.Contains(data))
+                {
+                    continue;
+                }
+
                 data.ElapsedTime += Time.deltaTime;
 
                 if (data.ElapsedTime >= data.Time)
                 {
+                    _waitRemoveMethods.Add(data);
+
                     using (var ctx = HotFixSystem.BeginInvoke(data.Method))
                     {
                         // The script instance is pushed as `this` for the instance method.
                         ctx.PushObject(_wndImp);
                         ctx.Invoke();
                     }
-
-                    _waitRemoveMethods.Add(data);
                 }
             }
 
