@@ -14,11 +14,11 @@ namespace SoldaLix.Data.TimelineDatas
         public bool separateXY;
 
         /// <summary>
-        /// One cache of curve segments per caller id; it is not serialized and not cleared by
-        /// Clone, and a shallow clone shares this dictionary.
+        /// One cache of curve segments per caller id; it is not serialized and not cleared by a
+        /// shallow Clone, and a shallow clone shares this dictionary.
         /// </summary>
         [NonSerialized]
-        private readonly Dictionary<int, EvalXYCurveData> evalMap = new Dictionary<int, EvalXYCurveData>();
+        private Dictionary<int, EvalXYCurveData> evalMap = new Dictionary<int, EvalXYCurveData>();
 
         /// <summary>
         /// Getter returns a sorted copy that must be assigned back; the setter sorts the given list
@@ -241,7 +241,7 @@ namespace SoldaLix.Data.TimelineDatas
         }
 
         /// <summary>
-        /// MemberwiseClone shares evalMap, and also the key arrays unless deepClone is set.
+        /// MemberwiseClone shares evalMap and the key arrays unless deepClone is set.
         /// </summary>
         public XYTimelineData Clone(bool deepClone)
         {
@@ -250,6 +250,7 @@ namespace SoldaLix.Data.TimelineDatas
             {
                 clone.x = FloatKey.CloneList(x);
                 clone.y = FloatKey.CloneList(y);
+                clone.evalMap = new Dictionary<int, EvalXYCurveData>();
             }
 
             return clone;

@@ -285,7 +285,7 @@ namespace SoldaLix.Data.TimelineDatas
         public XYZTimelineData Clone(bool deepClone)
         {
             // A shallow copy shares the key arrays and the evalMap cache with the original. A deep
-            // copy replaces only the key arrays.
+            // copy gets its own key arrays and its own cache.
             XYZTimelineData clone = (XYZTimelineData)this.MemberwiseClone();
 
             if (deepClone)
@@ -293,6 +293,7 @@ namespace SoldaLix.Data.TimelineDatas
                 clone.x = FloatKey.CloneList(x);
                 clone.y = FloatKey.CloneList(y);
                 clone.z = FloatKey.CloneList(z);
+                clone.evalMap = null;
             }
 
             return clone;
