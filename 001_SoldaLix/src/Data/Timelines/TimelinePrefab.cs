@@ -677,10 +677,10 @@ namespace SoldaLix.Data.Timelines
                                 break;
                             case MaterialColorTimelineData.PropertyType.Vector:
                                 {
-                                    // Vector properties are stored through SetColor, so the four
-                                    // components go in as a colour.
+                                    // Vector properties are stored through SetVector, without
+                                    // colour space conversion.
                                     var color = ((XYZWTimelineData)materialColor).Evaluate(milliseconds - BeginTime, 0);
-                                    matPropBlock.SetColor(materialColor.materialPropertyName, color);
+                                    matPropBlock.SetVector(materialColor.materialPropertyName, color);
                                 }
                                 break;
                             case MaterialColorTimelineData.PropertyType.Float:
