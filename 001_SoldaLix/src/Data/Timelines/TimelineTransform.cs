@@ -872,6 +872,7 @@ namespace SoldaLix.Data.Timelines
 
 			// assign to null for working states.
 			referenceAgent = null;
+			childAgents?.Clear();
 		}
 
 		void SetupObjectsWithDeliverTransforms(ReferenceAgent[] agents, Transform[] controlledObjects)
