@@ -167,6 +167,27 @@ public class SoldaLixTests
     }
 
     [Fact]
+    public void ATransformTimelineMovesTheTransformOfAnOtherNode()
+    {
+        // The timelines node takes what node 3 outputs (the transform bound under "target") as
+        // its other transform, which the timeline moves along x from 0 to 4.
+        var asset = NewTimelinesAsset("OtherTransform");
+        var move = AddMoveX(asset, 0f, 4f, 200);
+        move.resetPosition = false;
+        move.refer = eTransformRefer.OtherTransform;
+        move.otherNodeId = 3;
+        AddNode<DC.NodeBindingTransforms>(asset, 3).data.binderId = TargetId;
+        asset.GetComponentInChildren<DC.NodeTimelines>(true).data.otherTransformNode.connectedNodes.Add(3);
+
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(asset, stops);
+        var target = BindNewTarget(player);
+        player.Play();
+        Assert.True(StandInEngine.RunUntil(() => stops.Count > 0, 100));
+        Assert.Equal(4f, target.position.x, 3);
+    }
+
+    [Fact]
     public void ANodeWhoseStartFailsOnAMissingLinkSkipsItsUpdateAndThePlaybackStillEnds()
     {
         // The timelines node reads its other position from node 99, which the asset lacks, and
