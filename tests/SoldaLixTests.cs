@@ -188,6 +188,32 @@ public class SoldaLixTests
     }
 
     [Fact]
+    public void ALoopedClipStartsAgainOnceItsLengthHasPassed()
+    {
+        // A looped 100 ms legacy clip played for 350 ms on what is bound under "target".
+        var clip = new AnimationClip { name = "Swing", length = 0.1f, legacy = true };
+        var asset = NewTimelinesAsset("LoopedClip");
+        var swing = AddTimeline<DC.TimelineAnimation>(asset, 1, 0, 350).data;
+        swing.refer = eTransformRefer.BindingTransforms;
+        swing.binderId = TargetId;
+        swing.loop = true;
+        swing.clipInfo = new AnimationClipInfo(clip, null);
+
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(asset, stops);
+        var animation = BindNewTarget(player).gameObject.AddComponent<Animation>();
+        animation.AddClip(clip, "Swing");
+
+        // The stand-in does not advance clips, so the clip is put near its end by hand; past
+        // 100 ms it starts again.
+        player.Play();
+        StandInEngine.RunFrame();
+        animation["Swing"].time = 0.09f;
+        Assert.True(StandInEngine.RunUntil(() => player.CurrentSeconds >= 0.15f, 20));
+        Assert.InRange(animation["Swing"].time, 0f, 0.05f);
+    }
+
+    [Fact]
     public void ANodeWhoseStartFailsOnAMissingLinkSkipsItsUpdateAndThePlaybackStillEnds()
     {
         // The timelines node reads its other position from node 99, which the asset lacks, and
