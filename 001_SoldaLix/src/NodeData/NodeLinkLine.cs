@@ -869,12 +869,18 @@ namespace SoldaLix.NodeData
             base.Reset(resetForClone);
 
             // A clone drops its arrays instead of recycling them, since the source instance still
-            // owns the spawned objects.
+            // owns the spawned objects; Start builds the clone its own lists and arrays.
             if (resetForClone)
             {
                 lineRenderers = null;
                 lineTransforms = null;
                 moveDone = null;
+                referAgentsFrom = null;
+                referAgentsTo = null;
+                startPositions = null;
+                positions = null;
+                maxDistance = null;
+                toValueHolders = null;
             }
             else
             {
