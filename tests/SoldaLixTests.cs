@@ -496,4 +496,27 @@ public class SoldaLixTests
         Assert.Equal(6, hits);
         Assert.Equal(2, dones);
     }
+
+    [Fact]
+    public void AnAllWaitHoldsItsNextNodesUntilItsLinkedNodeHasFinished()
+    {
+        // Start -> wait (2, All, on node 3) -> hit (4); start -> a 300 ms delay (3).
+        var asset = NewAsset("Wait");
+        var wait = AddNode<DC.NodeWait>(asset, 2);
+        AddNode<DC.NodeDelayTime>(asset, 3).data.delayTime = 300;
+        AddNode<DC.NodeBindingEvents>(asset, 4).data.binderId = HitId;
+        asset.GetComponentInChildren<DC.NodeStart>(true).data.nextNodes.connectedNodes.AddRange(new[] { 2, 3 });
+        wait.data.waitMode = SoldaLix.NodeData.NodeWait.eWaitMode.All;
+        wait.data.booleanNode.connectedNodes.Add(3);
+        wait.data.nextNodes.connectedNodes.Add(4);
+
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(asset, stops);
+        var hitTimes = new List<float>();
+        player.BindEvent(HitId, (sender, e) => hitTimes.Add(player.CurrentSeconds));
+        player.Play();
+        Assert.True(StandInEngine.RunUntil(() => stops.Count > 0, 100));
+        Assert.Single(hitTimes);
+        Assert.InRange(hitTimes[0], 0.3f, 0.55f);
+    }
 }
