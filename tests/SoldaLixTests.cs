@@ -519,4 +519,37 @@ public class SoldaLixTests
         Assert.Single(hitTimes);
         Assert.InRange(hitTimes[0], 0.3f, 0.55f);
     }
+
+    [Fact]
+    public void ALinkLineWithoutASourceLinkRunsFromTheDeliveredObjectToItsTargetAndOnToItsSuccess()
+    {
+        // Start -> a line (2) from what the start delivers (the player) to "target" (node 3),
+        // drawn over 200 ms; its success branch raises the hit (4).
+        var prefab = StandInEngine.CreateAssetObject("Line");
+        prefab.AddComponent<LineRenderer>().positionCount = 2;
+        var asset = NewAsset("Line");
+        var line = AddNode<DC.NodeLinkLine>(asset, 2).data;
+        AddNode<DC.NodeBindingTransforms>(asset, 3).data.binderId = TargetId;
+        AddNode<DC.NodeBindingEvents>(asset, 4).data.binderId = HitId;
+        asset.GetComponentInChildren<DC.NodeStart>(true).data.nextNodes.connectedNodes.Add(2);
+        line.lineRendererPrefab = new PrefabInfo(prefab) { assetPath = "Effects/Line.prefab" };
+        line.moveDuration = 200;
+        line.lifetime = 300;
+        line.toNode.connectedNodes.Add(3);
+        line.moveSuccedNode.connectedNodes.Add(4);
+
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(asset, stops);
+        BindNewTarget(player).position = new Vector3(4f, 0f, 0f);
+        int hits = 0;
+        player.BindEvent(HitId, (sender, e) => hits++);
+
+        player.Play();
+        StandInEngine.RunFrames(3);
+        var drawn = player.Playback.spawnedObjects[0].GetComponentInChildren<LineRenderer>();
+        Assert.InRange(drawn.GetPosition(1).x, 0.1f, 3.9f);
+        Assert.True(StandInEngine.RunUntil(() => stops.Count > 0, 100));
+        Assert.True(stops[0].completed);
+        Assert.Equal(1, hits);
+    }
 }
