@@ -786,8 +786,7 @@ namespace BRASANO.Game.Map
             return true;
         }
         /// <summary>
-        /// Only troops are counted for the Npc command check, but the attack order goes to every
-        /// unit in selectUnit.
+        /// Only troops are counted for the Npc command check, and only troops get the attack order.
         /// </summary>
         void HandleTroopAttack(List<Unit> selectUnit, IUnit targetUnit)
         {
@@ -826,13 +825,13 @@ namespace BRASANO.Game.Map
             }
             System.Action attack = () =>
             {
-                foreach (Unit unit in selectUnit)
+                foreach (IUnit unit in _tempUnit)
                 {
                     touchToNetworkEvent.TroopAttack(unit, targetUnit);
                 }
             };
             // When a confirmation is shown, the attack runs later from the callback, using the
-            // same list. _selectUnit may be rebuilt by the next release before the player
+            // same list. _tempUnit may be rebuilt by the next attack before the player
             // confirms.
             if (CheckCastleIsWarFrenzyWithCallBack(targetUnit, attack))
                 attack();
