@@ -59,7 +59,8 @@ namespace BRASANO.Game.Map
 
             // Reuses a collider already on the object so repeated Init calls do not stack
             // colliders.
-            _collider = this.gameObject.GetComponent<SphereCollider>() ?? this.gameObject.AddComponent<SphereCollider>();
+            _collider = this.gameObject.GetComponent<SphereCollider>();
+            if (_collider == null) _collider = this.gameObject.AddComponent<SphereCollider>();
             // The effect controller is built once and kept across re-initialisation of a pooled
             // object.
             _effectController = _effectController ?? new CityEffectController(new BattlefieldCityEffectProvider(this));

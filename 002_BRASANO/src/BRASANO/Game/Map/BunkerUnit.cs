@@ -58,7 +58,8 @@ namespace BRASANO.Game.Map
         {
             base.Init(info);
 
-            _collider = gameObject.GetComponent<SphereCollider>() ?? gameObject.AddComponent<SphereCollider>();
+            _collider = gameObject.GetComponent<SphereCollider>();
+            if (_collider == null) _collider = gameObject.AddComponent<SphereCollider>();
             _effectController = _effectController ?? new CityEffectController(new BunkerEffectProvider(this));
         }
 

@@ -58,7 +58,8 @@ namespace BRASANO.Game.Map
         public override void Init(CityUnitInfo info)
         {
             base.Init(info);
-            _collider = gameObject.GetComponent<SphereCollider>() ?? gameObject.AddComponent<SphereCollider>();
+            _collider = gameObject.GetComponent<SphereCollider>();
+            if (_collider == null) _collider = gameObject.AddComponent<SphereCollider>();
             // Reuses an existing controller so a pooled unit that is initialised again keeps a
             // single controller.
             _effectController = _effectController ?? new CityEffectController(new CityEffectProvider(this));

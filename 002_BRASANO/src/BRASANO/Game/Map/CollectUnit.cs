@@ -47,7 +47,8 @@ namespace BRASANO.Game.Map
         {
             base.Init(info);
             // Reuses an existing collider so a second one is never added to the same object.
-            _collider = base.gameObject.GetComponent<SphereCollider>() ?? base.gameObject.AddComponent<SphereCollider>();
+            _collider = base.gameObject.GetComponent<SphereCollider>();
+            if (_collider == null) _collider = base.gameObject.AddComponent<SphereCollider>();
         }
 
         public override void OnUserInfoChange()

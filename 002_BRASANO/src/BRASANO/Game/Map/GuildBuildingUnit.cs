@@ -62,7 +62,8 @@ namespace BRASANO.Game.Map
             base.Init(info);
             // Reuse a collider already on the object so that a repeated Init does not stack
             // colliders.
-            _collider = gameObject.GetComponent<SphereCollider>() ?? gameObject.AddComponent<SphereCollider>();
+            _collider = gameObject.GetComponent<SphereCollider>();
+            if (_collider == null) _collider = gameObject.AddComponent<SphereCollider>();
             // Keep the existing effect controller across re-Init so its effect registration is not
             // duplicated.
             _effectController = _effectController ?? new GuildBuildingController(new GuildBuildingEffectProvider(this));

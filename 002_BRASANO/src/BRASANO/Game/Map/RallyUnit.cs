@@ -109,8 +109,10 @@ namespace BRASANO.Game.Map
 
             // Components are reused if they are present, so Init can run again on a pooled object
             // without adding duplicates.
-            _collider = gameObject.GetComponent<SphereCollider>() ?? gameObject.AddComponent<SphereCollider>();
-            HLODElement = gameObject.GetComponentInChildren<HLODElement>() ?? gameObject.AddComponent<HLODElement>();
+            _collider = gameObject.GetComponent<SphereCollider>();
+            if (_collider == null) _collider = gameObject.AddComponent<SphereCollider>();
+            HLODElement = gameObject.GetComponentInChildren<HLODElement>();
+            if (HLODElement == null) HLODElement = gameObject.AddComponent<HLODElement>();
 
             // The controllers are created only once and kept across re-initialisation of a pooled
             // unit.

@@ -107,8 +107,10 @@ namespace BRASANO.Game.Map
 
             // Reuses an existing collider or HLOD element, so repeated Init calls on a pooled
             // object add no duplicates.
-            _collider = gameObject.GetComponent<SphereCollider>() ?? gameObject.AddComponent<SphereCollider>();
-            HLODElement = gameObject.GetComponentInChildren<HLODElement>() ?? gameObject.AddComponent<HLODElement>();
+            _collider = gameObject.GetComponent<SphereCollider>();
+            if (_collider == null) _collider = gameObject.AddComponent<SphereCollider>();
+            HLODElement = gameObject.GetComponentInChildren<HLODElement>();
+            if (HLODElement == null) HLODElement = gameObject.AddComponent<HLODElement>();
             // The effect controller is created once and kept across re-inits of the same object.
             _effectController = _effectController ?? new ScoutEffectController(new ScoutEffectProvider(this));
         }

@@ -111,8 +111,10 @@ namespace BRASANO.Game.Map
         public override void Init(TroopUnitInfo info)
         {
             base.Init(info);
-            this._collider = this.gameObject.GetComponent<SphereCollider>() ?? this.gameObject.AddComponent<SphereCollider>();
-            this.HLODElement = this.gameObject.GetComponentInChildren<HLODElement>() ?? this.gameObject.AddComponent<HLODElement>();
+            this._collider = this.gameObject.GetComponent<SphereCollider>();
+            if (this._collider == null) this._collider = this.gameObject.AddComponent<SphereCollider>();
+            this.HLODElement = this.gameObject.GetComponentInChildren<HLODElement>();
+            if (this.HLODElement == null) this.HLODElement = this.gameObject.AddComponent<HLODElement>();
             this.effectController = this.effectController ?? new TroopEffectController(new TroopEffectProvider(this));
             this._knockController = this._knockController ?? new KnockController();
         }
