@@ -209,6 +209,7 @@ namespace BRASANO.Game.Map
                 StartCoroutine(PlayOccupiedEffect());
 
             Info.UpdateGuildInfo(guildConfig);
+            RefreshVisibleObj();
         }
 
 

@@ -152,6 +152,7 @@ namespace BRASANO.Game.Map
             }
 
             Info.UpdateGuildInfo(guildConfig);
+            RefreshVisibleObj();
         }
 
         public void OnCountryChange(uint countryId)

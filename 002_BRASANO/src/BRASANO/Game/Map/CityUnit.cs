@@ -174,6 +174,7 @@ namespace BRASANO.Game.Map
                 StartCoroutine(PlayOccupiedEffect(3));
             }
             Info.UpdateGuildInfo(guildConfig);
+            RefreshVisibleObj();
         }
 
         public void OnCountryChange(uint countryId)

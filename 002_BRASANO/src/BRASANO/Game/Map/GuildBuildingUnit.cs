@@ -178,6 +178,7 @@ namespace BRASANO.Game.Map
             }
 
             Info.UpdateGuildInfo(guildConfig);
+            RefreshVisibleObj();
         }
 
         public void OnCountryChange(uint countryId)
