@@ -78,6 +78,17 @@ public class MapTests
     }
 
     [Fact]
+    public void ACastleWhoseDefendersLoseTheirHeroesTakesTheChange()
+    {
+        OnWorldMap(map =>
+        {
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Castle = Castle(1001, 42, 310, 290) });
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_DEFEND_TROOP_HERO_CHANGE, new DefendTroopHeroData { Serial = 1001 });
+            Assert.False(Assert.IsType<CastleUnit>(map.UnitRoot.GetUnit(1001)).Info.Hero.HasHero);
+        });
+    }
+
+    [Fact]
     public void ASecondAddReplacesTheUnitRemovesOfAnUnknownIdOrThePlayersCastleChangeNothingAndATroopMarchesAlongItsPath()
     {
         StandInEngine.Init();
