@@ -90,7 +90,7 @@ public class ScoutHUDData : MapHUDDataBase, IScoutFuncHUDData
         GuildName = unitInfo.GuildName;
         // HeroId is cast to int, so the narrowing follows C# unchecked rules.
         MainHeroSettingId = (int)unitInfo.HeroId;
-        PathRemainingTime = unitInfo.PathInfo.RemainingTime;
+        PathRemainingTime = unitInfo.PathInfo.RemainingTime / 1000;
     }
 
     public override HUDCreateRule GetHUDCreateRule()

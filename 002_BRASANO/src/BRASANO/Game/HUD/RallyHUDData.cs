@@ -204,7 +204,7 @@ namespace BRASANO.Game.HUD
             TroopHpPercentage = rallyInfo.Troop.HpPercentage;
             AngerPercentage = rallyInfo.AngerPercentage;
             TroopAliveCount = rallyInfo.Troop.AliveCount;
-            PathRemainingTime = rallyInfo.PathInfo.RemainingTime;
+            PathRemainingTime = rallyInfo.PathInfo.RemainingTime / 1000;
 
             RallyStatus = rallyInfo.RallyStatus;
             // The lose animation is reset on every initialisation.

@@ -266,7 +266,7 @@ namespace BRASANO.Game.HUD
             TroopHpPercentage = troopUnitInfo.Troop.HpPercentage;
             AngerPercentage = troopUnitInfo.AngerPercentage;
             TroopAliveCount = troopUnitInfo.Troop.AliveCount;
-            PathRemainingTime = troopUnitInfo.PathInfo.RemainingTime;
+            PathRemainingTime = troopUnitInfo.PathInfo.RemainingTime / 1000;
             TroopTargetPurpose = troopUnitInfo.TargetPurpose;
             // Position is taken from the info so the marker follows the troop.
             Position = troopUnitInfo.Position;
