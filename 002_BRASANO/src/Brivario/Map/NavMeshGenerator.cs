@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using CommonUtility;
@@ -59,7 +60,7 @@ namespace Brivario.Map
                     // Only the translation is applied to vertices, while normals below get the
                     // rotation and no translation. Scale is ignored for both.
                     var realPos = vertex + target[i].position;
-                    stringBuilder.AppendFormat("v {0} {1} {2}\n", realPos.x, realPos.y, realPos.z);
+                    stringBuilder.AppendFormat(CultureInfo.InvariantCulture, "v {0} {1} {2}\n", realPos.x, realPos.y, realPos.z);
                     vertexNum++;
                 }
             }
@@ -71,7 +72,7 @@ namespace Brivario.Map
                 {
                     var newnormal = rotation * normal;
                     // X and Y of the normal are negated and Z is kept.
-                    stringBuilder.AppendFormat("vn {0} {1} {2}\n", -newnormal.x, -newnormal.y, newnormal.z);
+                    stringBuilder.AppendFormat(CultureInfo.InvariantCulture, "vn {0} {1} {2}\n", -newnormal.x, -newnormal.y, newnormal.z);
                 }
             }
 
@@ -82,7 +83,7 @@ namespace Brivario.Map
                     // The cast widens the UV to a Vector3 with z = 0, and only x and y are
                     // written.
                     var tmpUV = (Vector3)uv;
-                    stringBuilder.AppendFormat("vt {0} {1}\n", tmpUV.x, tmpUV.y);
+                    stringBuilder.AppendFormat(CultureInfo.InvariantCulture, "vt {0} {1}\n", tmpUV.x, tmpUV.y);
                 }
             }
 
@@ -148,7 +149,7 @@ namespace Brivario.Map
             var model = new StringBuilder();
             foreach (var vertex in mesh.vertices)
             {
-                model.AppendFormat("v {0} {1} {2}\n", vertex.x, vertex.y, vertex.z);
+                model.AppendFormat(CultureInfo.InvariantCulture, "v {0} {1} {2}\n", vertex.x, vertex.y, vertex.z);
             }
 
             foreach (var normal in mesh.normals)
@@ -156,14 +157,14 @@ namespace Brivario.Map
                 // default(Quaternion) has all components zero, not identity. The normals written
                 // here therefore do not keep the mesh's own normal directions.
                 var newnormal = default(Quaternion) * normal;
-                model.AppendFormat("vn {0} {1} {2}\n",
+                model.AppendFormat(CultureInfo.InvariantCulture, "vn {0} {1} {2}\n",
                     -newnormal.x, -newnormal.y, newnormal.z);
             }
 
             foreach (var uv in mesh.uv)
             {
                 var tmpUV = (Vector3)uv;
-                model.AppendFormat("vt {0} {1}\n", tmpUV.x, tmpUV.y);
+                model.AppendFormat(CultureInfo.InvariantCulture, "vt {0} {1}\n", tmpUV.x, tmpUV.y);
             }
 
             for (var submeshIndex = 0; submeshIndex < mesh.subMeshCount; submeshIndex++)
@@ -204,7 +205,7 @@ namespace Brivario.Map
             for (int i = 0; i < meshVerts.Length; i++)
             {
                 num++;
-                obj.AppendFormat("v {0} {1} {2}\n", meshVerts[i].x, meshVerts[i].y, meshVerts[i].z);
+                obj.AppendFormat(CultureInfo.InvariantCulture, "v {0} {1} {2}\n", meshVerts[i].x, meshVerts[i].y, meshVerts[i].z);
             }
 
             var vertices = obstacle.vertices;
@@ -215,7 +216,7 @@ namespace Brivario.Map
                 // forms on top of it. CutMeshWithHeight later drops everything above the cut
                 // height.
                 Vector3 newVec3 = vertices[i] + new Vector3(0, 5, 0);
-                obj.AppendFormat("v {0} {1} {2}\n", newVec3.x, newVec3.y, newVec3.z);
+                obj.AppendFormat(CultureInfo.InvariantCulture, "v {0} {1} {2}\n", newVec3.x, newVec3.y, newVec3.z);
             }
 
             for (var index = 0; index < tris.Length; index += 3)
