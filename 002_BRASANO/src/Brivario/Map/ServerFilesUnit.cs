@@ -14,8 +14,9 @@ namespace Brivario.Map
         {
             NavMeshProtocolConvert protocolConvert = new NavMeshProtocolConvert();
             TiledNavMesh tiledNavMesh = new TiledNavMesh();
-            // Parses every byte of the file as a single message.
-            tiledNavMesh.MergeFrom(File.ReadAllBytes(path));
+            // The 8-byte time stamp written by Save is skipped; the rest is parsed as one message.
+            byte[] bytes = File.ReadAllBytes(path);
+            tiledNavMesh.MergeFrom(bytes, 8, bytes.Length - 8);
             tileMesh = protocolConvert.ConvertToNav(path, tiledNavMesh);
         }
     }
