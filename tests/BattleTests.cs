@@ -86,6 +86,21 @@ public class BattleTests
     }
 
     [Fact]
+    public void AReplayWithTwoRecordsOfOneTickPlaysBothAndReachesItsEnd()
+    {
+        InArena(arena =>
+        {
+            var replay = new M2CLoadPVPData { PlayerId = 42, TickRate = 10, Troops = { HeroTroop(201, 43, 180, 130) } };
+            replay.TickData.Add(new PVPTickData { Tick = 1, Soldier = { new SoldierData { Serial = 201, SoldierId = 11, SoldierMax = 500, DeadCount = 100 } } });
+            replay.TickData.Add(new PVPTickData { Tick = 1, Soldier = { new SoldierData { Serial = 201, SoldierId = 11, SoldierMax = 500, DeadCount = 200 } } });
+            EventNote.Invoke(EventNoteDefine.EVENT_PVP_PLAY, new PVPPlayData { ReplayData = replay });
+            var enemy = Assert.IsType<TroopUnit>(arena.UnitRoot.GetUnit(201));
+            Assert.True(StandInEngine.RunUntil(() => Commander.ReplayEnds == 1, 100));
+            Assert.Equal(300, enemy.Info.Troop.AliveCount);
+        });
+    }
+
+    [Fact]
     public void BattlefieldEntryPutsTroopsCityAndHeadquartersOnTheFieldAndCityScoreAndRunReachThem()
     {
         InScene<Field, BattlefieldZoneModule>(ModuleType.BattlefieldZoneModule, (m, net) => new BattlefieldZoneModule(m, net), LoadSceneType.GameBattlefield, ScenTransitOperation.ToBattlefieldCloseUIAndInit, (field, module) =>
