@@ -149,9 +149,10 @@ namespace Game.Chat
                         int stroke = StrokeLookup.Instance.GetStroke(str[0]);
                         if (strokeList[i] ==  stroke)
                         {
-                            // Find returns the first entry with this exact name, so friends with
-                            // identical names resolve to the same Id.
+                            // Each found entry is removed, so friends with identical names
+                            // resolve to their own Ids.
                             PlayerSortData sortData = sortList.Find(data => data.Name == str);
+                            sortList.Remove(sortData);
                             widgetList.Add(GetPlayerDataWidget(height * 0.14f,width,sortData.Id));
                         }
                     }
@@ -169,6 +170,7 @@ namespace Game.Chat
                         chars.Add(c);
                     }
                     PlayerSortData sortData = sortList.Find(data => data.Name == str);
+                    sortList.Remove(sortData);
                     widgetList.Add(GetPlayerDataWidget(height * 0.14f,width,sortData.Id));
                 }
                 //添加小写字母组件
@@ -180,6 +182,7 @@ namespace Game.Chat
                         chars.Add(c);
                     }
                     PlayerSortData sortData = sortList.Find(data => data.Name == str);
+                    sortList.Remove(sortData);
                     widgetList.Add(GetPlayerDataWidget(height * 0.14f,width,sortData.Id));
                 }
                 //添加数字组件
@@ -191,6 +194,7 @@ namespace Game.Chat
                         chars.Add(c);
                     }
                     PlayerSortData sortData = sortList.Find(data => data.Name == str);
+                    sortList.Remove(sortData);
                     widgetList.Add(GetPlayerDataWidget(height * 0.14f,width,sortData.Id));
                 }
                 bool haveChinese = false;
@@ -205,6 +209,7 @@ namespace Game.Chat
                             haveChinese = true;
                         }
                         PlayerSortData sortData = sortList.Find(data => data.Name == str);
+                        sortList.Remove(sortData);
                         widgetList.Add(GetPlayerDataWidget(height * 0.14f,width,sortData.Id));
                     }
                 }
