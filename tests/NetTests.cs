@@ -348,6 +348,24 @@ public class NetTests : IDisposable
         Assert.True(Logged("MapServer heartbeat timeout"));
     }
 
+    [Fact]
+    public void ALinkTheServerDropsBeforeSendingAnythingCountsAsATrySoTheConnectorGivesUp()
+    {
+        ConnectMapServer();
+        NetSystem.SetServerConnectRetryMaxCount(ServerConnectorType.MapServer, 1);
+        try
+        {
+            // One try allowed: the link closed with nothing sent ends the loop instead of connecting again at once.
+            _server.Close();
+            Assert.True(Pump(() => !NetSystem.IsConnected(ServerConnectorType.MapServer)), string.Join("\n", _log));
+            Assert.False(_listener.Pending());
+        }
+        finally
+        {
+            SetStatic(typeof(NetSystem), "_reconnectFailedTypes", new HashSet<ServerConnectorType>());
+        }
+    }
+
     // A module pack as the map server sends the chat room rows: [first sync][removed ids][main data: none][rows].
     void SendRooms(bool firstSync, uint[] removed, params (uint row, ulong lastRead)[] rows)
     {
