@@ -249,6 +249,24 @@ public class PlatformTests : IDisposable
         Assert.Equal((6, 36), ((int)Requests().Last()["keys"][0], (int)Requests().Last()["cmds"][0]["cmd"]));
     }
 
+    [Fact]
+    public void AnUnreadableBatchReplyLeavesNoWaitForANewPasskey()
+    {
+        StartSdk();
+        var agent = (LoginManagerNetworkAgent)LoginManager.network_agent;
+        agent.SetConnSession("sess-1");
+        agent.SetConnPasskey(5);
+
+        // The bind's reply is no JSON: the bind sent again goes out under the same key.
+        _rows[50] = "{";
+        void Bind() => LoginManager.RequestBindPlatform(PlatformDefinition.MobileMail, "m-5,Player@Mail.example", LoginManager.BindOption.NO_REPLACE);
+        Bind();
+        Assert.True(NetTests.Pump(() => Requests().Count == 2 && !NetCmdProxy.ncp_netMgr.IsWaitingNewPassKey));
+        Bind();
+        Assert.True(NetTests.Pump(() => Requests().Count == 3));
+        Assert.Equal(5, (int)Requests().Last()["keys"][0]);
+    }
+
     public void Dispose()
     {
         _service.Close();
