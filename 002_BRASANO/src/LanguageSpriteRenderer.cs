@@ -88,12 +88,15 @@ public class LanguageSpriteRenderer : MonoBehaviour
     void Awake()
     {
         ImageTextRecorder = new SimpleIconRecorder(gameObject.name, gameObject);
+    }
+
+    void OnEnable()
+    {
         SwitchToLanguage(FormSystem.Type);
     }
 
     /// <summary>
-    /// Awake does not run again on re-enable, so this component does not reload sprites after this
-    /// release.
+    /// Releases the loaded sprites; OnEnable loads them again on re-enable.
     /// </summary>
     void OnDisable()
     {
