@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using EnhancedUI.EnhancedScroller;
 using ILScript.UI;
 using UnityEngine;
@@ -79,6 +80,8 @@ namespace UIFramework
             if (oldMethod != null)
             {
                 oldMethod.Time = time;
+                if (_waitRemoveMethods.Remove(oldMethod))
+                    oldMethod.ElapsedTime = 0;
                 return;
             }
             var method = _type == null ? null : _type.GetMethod(methodName, 0, false);
@@ -102,17 +105,19 @@ namespace UIFramework
             {
                 return;
             }
-            foreach (var data in _invokeMethods)
+            foreach (var data in _invokeMethods.ToList())
             {
+                if (!_invokeMethods.Contains(data))
+                    continue;
                 data.ElapsedTime += Time.deltaTime;
                 if (data.ElapsedTime >= data.Time)
                 {
+                    _waitRemoveMethods.Add(data);
                     using (var ctx = HotFixSystem.BeginInvoke(data.Method))
                     {
                         ctx.PushObject(_controllerImp);
                         ctx.Invoke();
                     }
-                    _waitRemoveMethods.Add(data);
                 }
             }
             foreach (var data in _waitRemoveMethods)
