@@ -187,6 +187,8 @@ public class HotFixTests
         public override void DoUpdate() => Updates++;
         void Tick() => Ticks++;
         void TickBy(int n) => Ticks += n;
+        void Again() { Ticks++; Invoke("Again", 0); }
+        void Chain() { Ticks++; Invoke("Tick", 0); }
         protected override void InitUIWnd(IUIData data) { }
         protected override void DoDestroy() { }
         public override void ModuleNotify(int ev, IModuleNotifyData data = null) { }
@@ -299,6 +301,21 @@ public class HotFixTests
             wnd.gameObject.SetActive(true);
             Frames(wnd, 1);
             Assert.Equal(3, script.Ticks);
+        });
+    }
+
+    [Fact]
+    public void AScriptWindowsTimedCallCanNameAnotherCallOrItselfAgainWhileItRuns()
+    {
+        InScriptWindow((wnd, script, log) =>
+        {
+            // Chain names Tick for a later frame; Again names itself each time it runs.
+            wnd.RegisterInvoke("Chain", 0);
+            Frames(wnd, 2);
+            Assert.Equal(2, script.Ticks);
+            wnd.RegisterInvoke("Again", 0);
+            Frames(wnd, 3);
+            Assert.Equal(5, script.Ticks);
         });
     }
 }
