@@ -269,6 +269,32 @@ public class TeachTests
     }
 
     [Fact]
+    public void SkippingTheTutorialWhileAGroupWaitsOutItsStartDelayLeavesNoStepToRun()
+    {
+        var assets = new List<BuiltInAsset>();
+        var window = StartTeaching(assets);
+        var log = new List<string>();
+        Application.LogCallback onLog = (text, _, _) => log.Add(text);
+        Application.logMessageReceived += onLog;
+        try
+        {
+            // Group 11 waits 0.2 s after its trigger before its first step; the player skips within that time.
+            ((TeachingSetting)assets[0].obj).GetGroup(11).Trigger.TriggerDelayTime = 0.2f;
+            EnterCity();
+            Assert.True(StandInEngine.RunUntil(() => TeachSystem.IsTeaching(), 100));
+            TeachSystem.SkipTeach();
+            StandInEngine.RunFrames(15);
+            Assert.Empty(window.Shown);
+            Assert.DoesNotContain(log, line => line.Contains("Exception"));
+        }
+        finally
+        {
+            Application.logMessageReceived -= onLog;
+            StopTeaching(assets);
+        }
+    }
+
+    [Fact]
     public void ATaskGuideShowsEachStepHasTheScriptSideActAndEndsAndOneWithWrongParametersHiddenOrRefusedByTheScriptDoesNotRun()
     {
         var assets = new List<BuiltInAsset>();
