@@ -214,7 +214,7 @@ public class SoldaLixTests
     }
 
     [Fact]
-    public void ANodeWhoseStartFailsOnAMissingLinkSkipsItsUpdateAndThePlaybackStillEnds()
+    public void ANodeWhoseLinkIsMissingStartsWithoutItAndUpdatesUntilThePlaybackEnds()
     {
         // The timelines node reads its other position from node 99, which the asset lacks, and
         // raises "tick" (node 3) on each of its updates.
@@ -243,14 +243,9 @@ public class SoldaLixTests
             Application.logMessageReceived -= onLog;
         }
         Assert.True(stops[0].completed);
-        Assert.Contains(errors, m => m.Contains("Start 時遇到錯誤"));
-        Assert.Equal(0, ticks);
-
-        // With the link gone, the same node updates every frame of its 200 ms.
-        timelines.data.anotherPositionNode.connectedNodes.Clear();
-        player.Play(true);
-        Assert.True(StandInEngine.RunUntil(() => stops.Count > 1, 100));
-        Assert.True(stops[1].completed);
+        // The missing node is skipped: Start does not fail, and the node updates every frame of
+        // its 200 ms.
+        Assert.DoesNotContain(errors, m => m.Contains("Start 時遇到錯誤"));
         Assert.InRange(ticks, 5, 9);
     }
 
