@@ -168,7 +168,7 @@ namespace Game.Data {
       }
       // Entries from other overwrite entries with the same key; existing values are not merged
       // field by field. Keys found only in this map are kept.
-      groupDict_.Add(other.groupDict_);
+      groupDict_.MergeFrom(other.groupDict_);
       // Proto3 rule: a 0 in other never clears the current value.
       if (other.LastForceTeachingGroup != 0) {
         LastForceTeachingGroup = other.LastForceTeachingGroup;
