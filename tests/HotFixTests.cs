@@ -139,6 +139,18 @@ public class HotFixTests
     }
 
     [Fact]
+    public void AScriptDllThatDoesNotLoadLeavesTheBridgeNotReady()
+    {
+        // Bytes that are no assembly: the load fails with its error and, as without the dll, the start keeps waiting.
+        WithHotFix(BundledAsset(HotFixSystem.DLL_PATH, new byte[] { 1, 2, 3 }), (hotfix, log) =>
+        {
+            Assert.True(StandInEngine.RunUntil(() => log.Exists(line => line.StartsWith("Exception:")), 100));
+            StandInEngine.RunFrames(hotfix._updateFrames + 1);
+            Assert.False(HotFixSystem.IsReady);
+        });
+    }
+
+    [Fact]
     public void TheCoreSystemTakesEachFlowAndTheSettingsUpdateCadenceAndAFailingScriptCallGivesNull()
     {
         WithHotFix(DllAsset(), (hotfix, log) =>
