@@ -310,6 +310,16 @@ public class ChatTests
         Assert.All(inquiries, i => Assert.Equal(InquireChatMsg.Types.InquireAction.Before, i.Act));
     }));
 
+    [Fact]
+    public void APrivateRoomListedOnDiskWithoutItsHistoryFileIsSkippedAndTheLoginStillAsksForTheLists() => Run(chat => WithServers(false, (server, _) =>
+    {
+        string dir = Application.persistentDataPath + ChatPanelInfo.PlayerServerIDPath;
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(dir + "PrivateIds", "{\"roomUid\":42}\n");
+        chat.SendChatRoomListRequest(DateTime.Now, false);
+        Assert.Equal((ushort)ChatServerOpCode.InquireFriendList, NextRequest(server).opCode);
+    }));
+
     // The map-up login: the chat player is then the character, and the country and guild rooms are made. The
     // six list inquiries go out, then (the manager's Update runs each frame) the new rooms' history inquiry.
     static void LogIn(ChatNetManager chat, Socket server)
