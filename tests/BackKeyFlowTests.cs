@@ -19,6 +19,8 @@ public class BackKeyFlowTests
     [Fact]
     public void AfterTheTutorialTheBackKeyClosesTheOpenChatPageBeforeTheGameAsksToQuitWhoseQuestionTakesItAsCancel()
     {
+        // No chat session (the chat managers) or chat history on disk from an earlier test.
+        ChatFlowTests.DropChat();
         string chatFiles = Application.persistentDataPath + "/Chat";
         if (Directory.Exists(chatFiles))
             Directory.Delete(chatFiles, true);
