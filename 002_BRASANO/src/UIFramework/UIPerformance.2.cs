@@ -256,12 +256,13 @@ namespace UIFramework
                 {
                     // Starting a routine under a name this object already uses stops the old run
                     // first, so each object runs at most one routine per name.
-                    StopCoroutine(findNameAndCoroutine.Coroutine);
+                    var oldCoroutine = findNameAndCoroutine.Coroutine;
                     findNameAndCoroutine.Coroutine = null;
+                    StopCoroutine(oldCoroutine);
                 }
 
-                // The old run's wait routine can still fire when it is stopped and remove this new
-                // entry by name, because the new run reuses the same name.
+                // The old run's wait routine can still fire when it is stopped, but it only removes
+                // an entry that still holds the routine it waited on.
                 findNameAndCoroutine.Coroutine = StartCoroutine(enumerator);
 
                 StartCoroutine(WaitFinishToStopCoroutine(goCoroutine.GameObject, findNameAndCoroutine.Name,
@@ -338,6 +339,12 @@ namespace UIFramework
         System.Collections.IEnumerator WaitFinishToStopCoroutine(GameObject gameObject, string coroutineName, Coroutine coroutine)
         {
             yield return coroutine;
+            GameObjectCoroutine goCoroutine = _gameObjetcCoroutineList.Find((c) => c.GameObject == gameObject);
+            NameAndCoroutine entry = goCoroutine?.NameAndCoroutines.Find((c) => c.Name == coroutineName);
+            if (entry != null && entry.Coroutine != coroutine)
+            {
+                yield break;
+            }
             StopCoroutine(gameObject, coroutineName);
         }
     }
