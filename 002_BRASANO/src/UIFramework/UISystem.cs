@@ -303,7 +303,7 @@ namespace UIFramework
         public override void EnterFlow(ClientSystemFlow flow)
         {
             // The sorting-layer asset can only be read after patching. Until its callback runs,
-            // _sortingLayerSetting is null and GetOrder cannot be used.
+            // _sortingLayerSetting is null and GetOrder keeps the window's current order.
             if (flow == ClientSystemFlow.PatchDone)
             {
                 _sortingLayerSetting = null;
@@ -724,6 +724,10 @@ namespace UIFramework
                 var withAnimation = isShow;
 
                 InitWndAction(wnd, uiData, isShow, withAnimation);
+                if (callBack != null)
+                {
+                    callBack(wnd);
+                }
             }
             else
             {
@@ -774,6 +778,7 @@ namespace UIFramework
 
                 if (go == null)
                 {
+                    EnableLoadingShort(false);
                     return;
                 }
                 // This strips Unity's "(Clone)" suffix, so the object name matches the window ID.
@@ -965,6 +970,8 @@ namespace UIFramework
 
         private int GetOrder(string eWndFormID, int oriOrder, bool isRepeatOpen)
         {
+            if (_sortingLayerSetting == null)
+                return oriOrder;
             string layerName = _sortingLayerSetting.GetSortingLayerName(eWndFormID);
             int layerStart = 0;
             if (!_sortingLayerToStartOrder.TryGetValue(layerName, out layerStart))
@@ -1009,6 +1016,8 @@ namespace UIFramework
 
         private void ReturnOrder(string eWndFormID, int oriOrder)
         {
+            if (_sortingLayerSetting == null)
+                return;
             string layerName = _sortingLayerSetting.GetSortingLayerName(eWndFormID);
             int layerStart = 0;
             if (!_sortingLayerToStartOrder.TryGetValue(layerName, out layerStart))
