@@ -96,7 +96,7 @@ namespace UIFramework
             else if (type == typeof(float))
             {
                 float result;
-                float.TryParse(data.Value, out result);
+                float.TryParse(data.Value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out result);
                 return (T)Convert.ChangeType(result, type);
             }
             else if (type == typeof(string))
