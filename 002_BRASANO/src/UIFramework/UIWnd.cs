@@ -221,7 +221,7 @@ namespace UIFramework
         /// <summary>
         /// Opening registers with the system, activates, then calls DoOpen before animating;
         /// closing calls DoClose and closes children before the out animation. Without animation
-        /// the open path never calls NotifySystemWndInFinish, while the close path notifies at
+        /// the open path calls NotifySystemWndInFinish and the close path notifies at
         /// once.
         /// </summary>
         public void _SetVisible(bool visible, IUIData uiData = null, bool withAnimation = true)
@@ -262,6 +262,10 @@ namespace UIFramework
 
                     // When the animation does play, OnUIViewIn sends the finish notice instead.
                     UISystem.AddWaitInAnimationFinish(WndID, GetDisplayAnimationTime(true));
+                }
+                else
+                {
+                    NotifySystemWndInFinish();
                 }
             }
             else
