@@ -163,7 +163,7 @@ namespace UIFramework
                 CameraTexture = cameraTexture;
             }
 
-            public void InvokeOnTransitionEnd() => OnTransitionEnd();
+            public void InvokeOnTransitionEnd() => OnTransitionEnd?.Invoke();
         }
     }
 }
