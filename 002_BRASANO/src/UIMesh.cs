@@ -129,6 +129,8 @@ public class UIMesh : MaskableGraphic
 
                 m_indice.AddRange(m_mesh.triangles);
             }
+
+            SetVerticesDirty();
         }
     }
 
