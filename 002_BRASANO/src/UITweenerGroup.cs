@@ -71,7 +71,7 @@ public class UITweenerGroup : MonoBehaviour, IUJTweenObj
                 Object tTarget = events.GetPersistentTarget(i);
                 // Only types deriving directly from UITweener match, so a target derived from a
                 // UITweener subclass is not collected.
-                if (tTarget.GetType().BaseType == typeof(UITweener))
+                if (tTarget != null && tTarget.GetType().BaseType == typeof(UITweener))
                 {
                     tweens.Add((UITweener)tTarget);
                 }
