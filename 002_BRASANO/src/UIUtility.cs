@@ -284,6 +284,7 @@ public class UIUtility
         tenNumImage.gameObject.SetActive(isTen);
         midTenNumImage.gameObject.SetActive(isMidTen);
         unitNumImage.gameObject.SetActive(isUnit);
+        unitNumImage.enabled = true;
 
         if (isTen)
             UISystem.LoadImage(AssetUtility.GetPICTextNumIconPath(tenNum), tenNumImage, true);
