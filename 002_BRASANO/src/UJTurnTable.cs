@@ -74,8 +74,8 @@ public class UJTurnTable : MonoBehaviour
         {
             curState = RollState.SpeedDown;
 
-            // The wheel rotates clockwise, so the angle is turned into a positive offset that
-            // eases toward endAngle.
+            // The wheel rotates clockwise, so its angle (0 to 360) eases down toward the
+            // negative endAngle from where it stands.
             tempAngle = GetTempAngle();
         }
 
@@ -142,7 +142,7 @@ public class UJTurnTable : MonoBehaviour
 
     private float GetTempAngle()
     {
-        return (360f - RollPanel.eulerAngles.z) % 360f;
+        return RollPanel.eulerAngles.z % 360f;
     }
 
     private int GetRandomID()
