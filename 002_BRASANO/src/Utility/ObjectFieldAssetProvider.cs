@@ -132,9 +132,7 @@ namespace Utility
 
         public void ClearObjectCache()
         {
-            IsLoading = false;
-            IsLoaded = false;
-            _obj = null;
+            Unload();
         }
 
         public override bool keepWaiting
