@@ -208,8 +208,8 @@ public class VfxLoaderAdapt : AssetLoader.IAssetLoaderAdapt
     }
 
     /// <summary>
-    /// A missing prefab is reported as spawned with a default effect instead of being cancelled;
-    /// the default may still be null if its own load has not finished.
+    /// A missing prefab is replaced by a new instance of a default effect; the request is cancelled
+    /// if that default has not finished loading.
     /// </summary>
     private void OnEffectAssetLoaded(VFXInstQueueData queueData)
     {
@@ -222,17 +222,28 @@ public class VfxLoaderAdapt : AssetLoader.IAssetLoaderAdapt
             {
                 // Script effects fall back to the skill default; everything else falls back to the
                 // attack default.
-                queueData.OnEffectSpawned?.Invoke(_defaultSkillVfx);
+                SpawnDefaultEffect(queueData, _defaultSkillVfx);
             }
             else
             {
-                queueData.OnEffectSpawned?.Invoke(_defaultAttackVfx);
+                SpawnDefaultEffect(queueData, _defaultAttackVfx);
             }
         }
         else
         {
             AddToInstQueue(queueData);
         }
+    }
+
+    private void SpawnDefaultEffect(VFXInstQueueData queueData, EffectAsset defaultVfx)
+    {
+        if (defaultVfx == null)
+        {
+            queueData.OnCancelled?.Invoke();
+            return;
+        }
+
+        AddToInstQueue(new VFXInstQueueData(queueData.EffectName, defaultVfx.gameObject, queueData.OnEffectSpawned, queueData.OnCancelled));
     }
 
     private void AddToInstQueue(VFXInstQueueData queueData)
