@@ -104,11 +104,11 @@ public class WayPoint : MonoBehaviour
             }
         }
 
-        // Sets the field directly, unlike UpdateGroup, so the other point's name and its
-        // neighbours keep their old group.
+        // Spreads this group through UpdateGroup, so the other point's name and its
+        // neighbours take the new group too.
         if (groupName != wayPoint.groupName)
         { 
-            wayPoint.groupName = groupName;
+            wayPoint.UpdateGroup(groupName);
         }
     }
 
