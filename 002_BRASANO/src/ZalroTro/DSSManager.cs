@@ -63,6 +63,7 @@ namespace ZalroTro
         public const int UPLOAD_ERROR_MOVE_FILE_FAIL = 9;
         public const int UPLOAD_ERROR_FILE_SIZE_LIMIT = 10;       //上传文件大小超限（高于307200）
         public const int UPLOAD_ERROR_COMBINE_DOWNLOAD_KEY_FAIL = 11;       //图片消息下载key组成错误
+        public const int UPLOAD_ERROR_NETWORK_FAIL = 12;       //network or HTTP error
 
         private void Awake()
         {
@@ -131,10 +132,11 @@ namespace ZalroTro
                 yield return new WaitForSeconds(0.1f);
             }
 
-            // A transport error is only logged, so no result message is sent to the platform.
+            // A transport error is logged and reported to the platform as a failure.
             if (false == string.IsNullOrEmpty(helper.error))
             {
                 Debug.LogError(helper.error);
+                ZalroTro.Platform.MarsPlatform.MsgProcessImagePersonalUploadResult(new[] { "0", UPLOAD_ERROR_NETWORK_FAIL.ToString() });
             }
             else
             {
@@ -194,6 +196,7 @@ namespace ZalroTro
             if (false == string.IsNullOrEmpty(helper.error))
             {
                 Debug.LogError(helper.error);
+                ZalroTro.Platform.MarsPlatform.MsgProcessImageMessageUploadResult(new[] { "0", UPLOAD_ERROR_NETWORK_FAIL.ToString() });
             }
             else
             {
