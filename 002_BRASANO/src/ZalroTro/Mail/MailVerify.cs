@@ -105,7 +105,7 @@ namespace ZalroTro.Mail
             get
             {
                 int bindEmailFailCountLimit = 5;
-                return Mathf.Max(BindFailCount - bindEmailFailCountLimit, 0);
+                return Mathf.Max(bindEmailFailCountLimit - BindFailCount, 0);
             }
         }
         public string EmailAddress { get; set; }

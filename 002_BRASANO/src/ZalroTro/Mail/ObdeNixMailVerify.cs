@@ -117,9 +117,9 @@ namespace ZalroTro.Mail
             get
             {
                 int fuckIdleCount = 5;
-                // Only failures beyond 5 count here. For example, 7 failures give 2 and 3 failures
+                // Attempts left out of 5. For example, 3 failures give 2 and 7 failures
                 // give 0.
-                return Mathf.Max(BindFailCount - fuckIdleCount, 0);
+                return Mathf.Max(fuckIdleCount - BindFailCount, 0);
             }
         }
 
