@@ -110,6 +110,7 @@ namespace ZalroTro.UjRandom
             List<T> tmpList = new List<T>(0);
             int tmpBak, i;
 
+            list = new List<T>(list);
             i = list.Count;
             for (int j = 0; j < i; j++)
             {
