@@ -70,7 +70,8 @@ public class TeachTests
         public readonly List<string> Calls = new List<string>();
         public void TriggerEnterScene(string sceneName) { }
         public void TriggerClipEnd(string clipName) { }
-        public void TriggerWndInFinish(string wndFormName) { }
+        public readonly List<string> InFinished = new List<string>();
+        public void TriggerWndInFinish(string wndFormName) => InFinished.Add(wndFormName);
         public void TriggerLockActionEndEvent(TeachLockActionEndEvent ev) { }
         public void TriggerFreeActionEndEvent(TeachFreeActionEndEvent ev) { }
         public void TriggerCloseEvent(TeachingCloseEvent ev, ITeachingCloseEventArg arg = null) { }
@@ -191,6 +192,29 @@ public class TeachTests
             Assert.True(TeachSystem.IsTeachGroupFinished(11));
             Assert.True(TeachSystem.IsLastForceTeachingFinished);
             Assert.False(window.Visible);
+        }
+        finally
+        {
+            StopTeaching(assets);
+        }
+    }
+
+    [Fact]
+    public void AWindowOpenedWithoutItsAnimationDuringATutorialTellsTheTeachWindowItIsIn()
+    {
+        var assets = new List<BuiltInAsset> { Window<RecordingWindow>("WndForm_Bag") };
+        var window = StartTeaching(assets);
+        try
+        {
+            EnterCity();
+            Assert.True(StandInEngine.RunUntil(() => window.Shown.Count == 1, 100));
+            UIWnd bag = null;
+            UISystem.LoadWnd("WndForm_Bag", false, null, wnd => bag = wnd);
+            Assert.True(StandInEngine.RunUntil(() => bag != null, 100));
+
+            // A script window shown at once, with no in animation.
+            bag._SetVisible(true, null, false);
+            Assert.Equal(new[] { "WndForm_Bag" }, window.InFinished.Where(wnd => wnd == "WndForm_Bag"));
         }
         finally
         {

@@ -273,6 +273,55 @@ public class UITests
     }
 
     [Fact]
+    public void LoadingAWindowThatIsAlreadyLoadedShowsItAndHandsItToTheCallback()
+    {
+        StartUISystem();
+        try
+        {
+            // Loaded hidden, as the start does; then asked for with a callback, as a guide step opens a window.
+            UISystem.LoadWnd("WndForm_SystemWindows");
+            Assert.True(StandInEngine.RunUntil(() => UISystem.WndExist("WndForm_SystemWindows"), 100));
+            UIWnd handed = null;
+            UISystem.LoadWnd("WndForm_SystemWindows", true, new UISystemWindowsData("Notice", "Saved", "OK", _ => { }), wnd => handed = wnd);
+            StandInEngine.RunFrame();
+            Assert.Same(Wnd<WndForm_SystemWindows>(), handed);
+            Assert.True(handed.Visible);
+        }
+        finally
+        {
+            ClientSystemBase.ReleaseClientSystem();
+        }
+    }
+
+    [Fact]
+    public void AViewAnimationStartedAgainUnderItsNameWhileTheLastRunGoesOnRunsToItsOwnEnd()
+    {
+        StartUISystem();
+        var view = new GameObject("View");
+        try
+        {
+            var steps = new int[2];
+            System.Collections.IEnumerator Run(int run, int frames)
+            {
+                for (int i = 0; i < frames; i++) { steps[run]++; yield return null; }
+            }
+            UIPerformanceManager.StartCoroutine(view, "UIView_In", Run(0, 100));
+            StandInEngine.RunFrame();
+            // Shown again mid-animation: the first run stops and the second one goes on to its end.
+            UIPerformanceManager.StartCoroutine(view, "UIView_In", Run(1, 10));
+            StandInEngine.RunFrames(20);
+            Assert.Equal(2, steps[0]);
+            Assert.Equal(10, steps[1]);
+        }
+        finally
+        {
+            UIPerformanceManager.StopAllCoroutine(view);
+            Object.DestroyImmediate(view);
+            ClientSystemBase.ReleaseClientSystem();
+        }
+    }
+
+    [Fact]
     public void TheLongLoadingBarEasesForwardToEachTargetNeverBackCountsAsDoneFrom094AndHidingReleasesTheBackground()
     {
         InUISystemWithPatchedWindow("WndForm_LoadingLong", () =>
