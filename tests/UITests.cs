@@ -534,4 +534,80 @@ public class UITests
             ClientSystemBase.ReleaseClientSystem();
         }
     }
+
+    [Fact]
+    public void TheTurnTableSlowsDownFromWhereTheSpinLeftItTurningOnClockwiseToTheChosenSlot()
+    {
+        StandInEngine.Init();
+        var go = new GameObject("TurnTable");
+        try
+        {
+            var table = go.AddComponent<UJTurnTable>();
+            table.RollPanel = new GameObject("RollPanel").transform;
+            table.RollPanel.SetParent(go.transform);
+            bool done = false;
+            table.callBack = () => done = true;
+            table.StartTurnWheel(6, UJTurnTable.RollType.Ten);
+            // A frame turns the wheel clockwise by at most 50 degrees (1500 a second) of spin plus
+            // under 50 of easing; none turns it back or jumps it round.
+            float last = table.RollPanel.eulerAngles.z;
+            for (int i = 0; i < 600 && !done; i++)
+            {
+                StandInEngine.RunFrame();
+                float now = table.RollPanel.eulerAngles.z;
+                Assert.InRange(Mathf.Repeat(last - now, 360f), 0f, 100f);
+                last = now;
+            }
+            Assert.True(done);
+            // Slot 6 of 14 is at -154.29 degrees.
+            Assert.InRange(Mathf.DeltaAngle(last, -6 * 360f / 14f), -1f, 1f);
+        }
+        finally
+        {
+            Object.DestroyImmediate(go);
+        }
+    }
+
+    [Fact]
+    public void AMeshGivenToAShownUIMeshIsDrawnInPlaceOfTheOldOne()
+    {
+        StandInEngine.Init();
+        var go = new GameObject("UIMesh", typeof(RectTransform));
+        try
+        {
+            var ui = go.AddComponent<UIMesh>();
+            var triangle = new Mesh { vertices = new[] { new Vector3(0, 0), new Vector3(0, 0.5f), new Vector3(0.5f, 0.5f) }, uv = new Vector2[3], triangles = new[] { 0, 1, 2 } };
+            var quad = new Mesh { vertices = new[] { new Vector3(0, 0), new Vector3(0, 0.5f), new Vector3(0.5f, 0.5f), new Vector3(0.5f, 0) }, uv = new Vector2[4], triangles = new[] { 0, 1, 2, 2, 3, 0 } };
+            ui.mesh = triangle;
+            StandInEngine.RunFrame();
+            Canvas.ForceUpdateCanvases();
+            Assert.Equal(3, ui.builtMesh.Count);
+            ui.mesh = quad;
+            StandInEngine.RunFrame();
+            Canvas.ForceUpdateCanvases();
+            Assert.Equal(6, ui.builtMesh.Count);
+        }
+        finally
+        {
+            Object.DestroyImmediate(go);
+        }
+    }
+
+    [Fact]
+    public void AWindowFloatFieldWrittenWithADotReadsTheSameOnADeviceWhoseCultureUsesAComma()
+    {
+        var db = new UIWndFieldDataBase();
+        var fields = (List<UIWndFieldData>)typeof(UIWndFieldDataBase).GetField("_fields", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(db);
+        fields.Add(new UIWndFieldData("Speed", "0.5", "Float"));
+        var culture = System.Globalization.CultureInfo.CurrentCulture;
+        try
+        {
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            Assert.Equal(0.5f, db.GetFieldValue<float>("Speed"));
+        }
+        finally
+        {
+            System.Globalization.CultureInfo.CurrentCulture = culture;
+        }
+    }
 }
