@@ -181,6 +181,48 @@ public class MapTests
         });
     }
 
+    [Fact]
+    public void AnEffectWhosePrefabIsMissingPlaysACopyOfTheDefaultEffectUnderItsOwnName()
+    {
+        StandInEngine.Init();
+        var system = WorldMap.StartClientSystems();
+        var added = new List<BuiltInAsset>();
+        var defaultPath = AssetUtility.GetMapEffectPath("fx_default");
+        CityTests.City.AddBuiltins(added, defaultPath, AssetUtility.GetMapEffectPath("heroskill_9999_a01"));
+        var troop = new GameObject("Troop");
+        var requester = new Requester();
+        var requests = typeof(AssetRequests).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        var table = typeof(AssetRequests).GetField("_runtimeAssetTable", BindingFlags.NonPublic | BindingFlags.Instance);
+        try
+        {
+            // The default effects are loaded once patching is done (its bundle table read: no bundle
+            // holds the effect below); then a unit plays an effect that was not shipped.
+            table.SetValue(requests, new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
+            system.GetSubSystem<VfxLoaderAdapt>().EnterFlow(ClientSystemFlow.PatchDone);
+            StandInEngine.RunFrames(2);
+            EffectSystem.RegisterEffectRequester(requester);
+            var setup = EffectSystem.GetEffectSetupData();
+            setup.SetSelfTransform(troop.transform);
+            EffectSystem.PlayEffect(requester, "fx_not_shipped", setup, EffectSystem.PlayAction.ForcePlay);
+
+            Assert.True(StandInEngine.RunUntil(() => troop.transform.childCount > 0, 50));
+            var played = troop.GetComponentInChildren<EffectAsset>();
+            Assert.NotSame(AssetRequests.GetCachedObj(defaultPath), played.gameObject);
+            Assert.Equal("fx_not_shipped", played.EffectName);
+        }
+        finally
+        {
+            table.SetValue(requests, null);
+            CityTests.City.RemoveBuiltins(added);
+            Object.DestroyImmediate(troop);
+            WorldMap.StopClientSystems();
+        }
+    }
+
+    class Requester : IEffectRequester
+    {
+    }
+
     // The world map opened on a fresh engine for the body, closed after it.
     static void OnWorldMap(System.Action<WorldMap> body)
     {
