@@ -221,6 +221,36 @@ public class PlatformTests : IDisposable
     }
 
     [Fact]
+    public void AnImageUploadThatFailsOverHttpGetsAFailureResultWithAnErrorCode()
+    {
+        StartSdk();
+        var personal = new List<string[]>();
+        var message = new List<string[]>();
+        MarsPlatform.doMsgProcessImagePersonalUploadResult = args => personal.Add(args);
+        MarsPlatform.doMsgProcessImageMessageUploadResult = args => message.Add(args);
+        try
+        {
+            // The upload URLs lead to the account service, which answers a form it cannot read with HTTP 400.
+            var dss = DSSManager.Instance;
+            dss.SessionKey = "dss-1";
+            dss.UploadPersionalImageURL = dss.UploadMessageImageURL = _service.Prefixes.Single() + "upload.php";
+            dss.UploadPersonalImage("avatar", "", "", new byte[16]);
+            dss.UploadMessageImage(new byte[16], new byte[8]);
+            Assert.True(NetTests.Pump(() => personal.Count > 0 && message.Count > 0));
+
+            var failure = new[] { "0", DSSManager.UPLOAD_ERROR_NETWORK_FAIL.ToString() };
+            Assert.Equal(failure, personal.Single());
+            Assert.Equal(failure, message.Single());
+        }
+        finally
+        {
+            MarsPlatform.doMsgProcessImagePersonalUploadResult = MarsPlatform.doMsgProcessImageMessageUploadResult = null;
+            DSSManager.Untouch();
+            StandInEngine.RunFrame();
+        }
+    }
+
+    [Fact]
     public void ABatchReplyWithoutANewPasskeyHoldsLaterBatchesPastTheWaitLimitUntilAPasskeyComes()
     {
         StartSdk();
