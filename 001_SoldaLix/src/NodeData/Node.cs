@@ -894,22 +894,22 @@ namespace SoldaLix.NodeData
 
             ArrayUtil.CreateOrResize<T>(ref array, numObjects);
             var j = 0;
-            if(this.DeliverData is object[] objArr2)
+            if(this.DeliverData is object[] sourceArray)
             {
                 for(int i = 0; i < Count; i++)
                 {
-                    if(objArr2[i] is T result)
+                    if(sourceArray[i] is T result)
                     {
                         array[j] = result;
                         j++;
                     }
                 }
             }
-            else if(this.DeliverData is System.Collections.IList list2)
+            else if(this.DeliverData is System.Collections.IList sourceList)
             {
                 for(int i = 0; i < Count; i++)
                 {
-                    if(list2[i] is T result)
+                    if(sourceList[i] is T result)
                     {
                         array[j] = result;
                         j++;
@@ -963,22 +963,22 @@ namespace SoldaLix.NodeData
             }
             array = new T[numObjects];
             var j = 0;
-            if(this.DeliverData is object[] objArr2)
+            if(this.DeliverData is object[] sourceArray)
             {
                 for(int i = 0; i < Count; i++)
                 {
-                    if(objArr2[i] is T result)
+                    if(sourceArray[i] is T result)
                     {
                         array[j] = result;
                         j++;
                     }
                 }
             }
-            else if(this.DeliverData is System.Collections.IList list2)
+            else if(this.DeliverData is System.Collections.IList sourceList)
             {
                 for(int i = 0; i < Count; i++)
                 {
-                    if(list2[i] is T result)
+                    if(sourceList[i] is T result)
                     {
                         array[j] = result;
                         j++;

@@ -110,16 +110,16 @@ namespace SoldaLix.NodeData
             // other type counts as true when it holds a value.
             if (demanderNode is NodeIfElse)
             {
-                bool flag = deliverData != null && ((deliverData.ValueType == typeof(bool) && (bool)deliverData) || (deliverData.ValueType != typeof(bool) && deliverData.HasValue));
+                bool isTrue = deliverData != null && ((deliverData.ValueType == typeof(bool) && (bool)deliverData) || (deliverData.ValueType != typeof(bool) && deliverData.HasValue));
                 // The holder is created once and updated afterwards, so a reference kept by the
                 // if/else node always reflects the latest test.
                 if (temporaryValue == null)
                 {
-                    temporaryValue = new ValueHolder(flag);
+                    temporaryValue = new ValueHolder(isTrue);
                 }
                 else
                 {
-                    temporaryValue.Set(flag);
+                    temporaryValue.Set(isTrue);
                 }
 
                 return temporaryValue;

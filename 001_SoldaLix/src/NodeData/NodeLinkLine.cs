@@ -776,12 +776,12 @@ namespace SoldaLix.NodeData
 
         public static Vector3 ClosestPointBetweenTwoPoint(Vector3 start, Vector3 end, Vector3 pnt)
         {
-            var lhs = end - start;
-            var magnitude = lhs.magnitude;
-            lhs.Normalize();
-            var num2 = Vector3.Dot(pnt - start, lhs);
-            num2 = Mathf.Clamp(num2, 0f, magnitude);
-            return start + (lhs * num2);
+            var direction = end - start;
+            var magnitude = direction.magnitude;
+            direction.Normalize();
+            var distanceAlong = Vector3.Dot(pnt - start, direction);
+            distanceAlong = Mathf.Clamp(distanceAlong, 0f, magnitude);
+            return start + (direction * distanceAlong);
         }
 
         bool HasAnyCurve()

@@ -163,26 +163,26 @@ namespace SoldaLix.NodeData
                             }
                             else
                             {
-                                var list0 = data as List<Vector3>;
-                                if (list0 != null)
+                                var pointList = data as List<Vector3>;
+                                if (pointList != null)
                                 {
-                                    foreach (var item in list0)
+                                    foreach (var item in pointList)
                                         m_positions.Add(item + randomPosition);
                                 }
                                 else
                                 {
-                                    var array0 = data as Vector3[];
-                                    if (array0 != null)
+                                    var pointArray = data as Vector3[];
+                                    if (pointArray != null)
                                     {
-                                        foreach (var item in array0)
+                                        foreach (var item in pointArray)
                                             m_positions.Add(item + randomPosition);
                                     }
                                     else
                                     {
-                                        var array1 = data as ValueHolder[];
-                                        if (array1 != null)
+                                        var valueHolders = data as ValueHolder[];
+                                        if (valueHolders != null)
                                         {
-                                            foreach (var item in array1)
+                                            foreach (var item in valueHolders)
                                                 m_positions.Add((Vector3)item + randomPosition);
                                         }
                                         else
