@@ -390,22 +390,22 @@ public class RenderSystem : ISubClientSystem, IAssetHolder
 	{
 		// Several tables can name the same prefab, so each list is de-duplicated before it is
 		// loaded; city skins contribute every skin phase of each row.
-		var values = FormSystem.Table.CitySkinTable.Rows.SelectMany((CitySkinRow data) => data.SkinPhase).ToArray();
-		LoadMapObj(values.Distinct().ToArray(), MapObjectAssetType.PlayerCity);
-		string[] array = FormSystem.Table.CastleLevelTable.Rows.Select((CastleLevel data) => data.CastleModel).ToArray();
-		LoadMapObj(array.Distinct().ToArray(), MapObjectAssetType.Castle);
-		string[] array2 = FormSystem.Table.SpawnResTable.Rows.Select((SpawnRes data) => data.Prefab).ToArray();
-		LoadMapObj(array2.Distinct().ToArray(), MapObjectAssetType.ResCollect);
-		string[] array3 = FormSystem.Table.MapBuffWineTable.Rows.Select((MapBuffWineSource data) => data.Prefab).ToArray();
-		LoadMapObj(array3.Distinct().ToArray(), MapObjectAssetType.ResCollect);
-		string[] array4 = FormSystem.Table.MapChestTable.Rows.Select((MapChestSource data) => data.Prefab).ToArray();
-		LoadMapObj(array4.Distinct().ToArray(), MapObjectAssetType.ResCollect);
-		string[] array5 = FormSystem.Table.CaveTable.Rows.Select((CaveSource data) => data.Object).ToArray();
-		LoadMapObj(array5.Distinct().ToArray(), MapObjectAssetType.ResCollect);
-		string[] array6 = FormSystem.Table.BanditCastleTable.Rows.Select((BanditCastle data) => data.BanditCastleModel).ToArray();
-		LoadMapObj(array6.Distinct().ToArray(), MapObjectAssetType.Fortress);
-		string[] array7 = FormSystem.Table.BunkerTable.Rows.Select((BunkerRow data) => data.Model).ToArray();
-		LoadMapObj(array7.Distinct().ToArray(), MapObjectAssetType.Castle);
+		var citySkinPhases = FormSystem.Table.CitySkinTable.Rows.SelectMany((CitySkinRow data) => data.SkinPhase).ToArray();
+		LoadMapObj(citySkinPhases.Distinct().ToArray(), MapObjectAssetType.PlayerCity);
+		string[] castleModels = FormSystem.Table.CastleLevelTable.Rows.Select((CastleLevel data) => data.CastleModel).ToArray();
+		LoadMapObj(castleModels.Distinct().ToArray(), MapObjectAssetType.Castle);
+		string[] spawnResPrefabs = FormSystem.Table.SpawnResTable.Rows.Select((SpawnRes data) => data.Prefab).ToArray();
+		LoadMapObj(spawnResPrefabs.Distinct().ToArray(), MapObjectAssetType.ResCollect);
+		string[] wineBuffPrefabs = FormSystem.Table.MapBuffWineTable.Rows.Select((MapBuffWineSource data) => data.Prefab).ToArray();
+		LoadMapObj(wineBuffPrefabs.Distinct().ToArray(), MapObjectAssetType.ResCollect);
+		string[] chestPrefabs = FormSystem.Table.MapChestTable.Rows.Select((MapChestSource data) => data.Prefab).ToArray();
+		LoadMapObj(chestPrefabs.Distinct().ToArray(), MapObjectAssetType.ResCollect);
+		string[] cavePrefabs = FormSystem.Table.CaveTable.Rows.Select((CaveSource data) => data.Object).ToArray();
+		LoadMapObj(cavePrefabs.Distinct().ToArray(), MapObjectAssetType.ResCollect);
+		string[] banditCastleModels = FormSystem.Table.BanditCastleTable.Rows.Select((BanditCastle data) => data.BanditCastleModel).ToArray();
+		LoadMapObj(banditCastleModels.Distinct().ToArray(), MapObjectAssetType.Fortress);
+		string[] bunkerModels = FormSystem.Table.BunkerTable.Rows.Select((BunkerRow data) => data.Model).ToArray();
+		LoadMapObj(bunkerModels.Distinct().ToArray(), MapObjectAssetType.Castle);
 	}
 
 	private void LoadMapObj(string[] fileNames, MapObjectAssetType assetType)

@@ -201,17 +201,17 @@ namespace Brivario.Map
             {
                 0, 1, 2, 3, 2, 1
             };
-            int num = 0;
+            int writtenVertexCount = 0;
             for (int i = 0; i < meshVerts.Length; i++)
             {
-                num++;
+                writtenVertexCount++;
                 obj.AppendFormat(CultureInfo.InvariantCulture, "v {0} {1} {2}\n", meshVerts[i].x, meshVerts[i].y, meshVerts[i].z);
             }
 
             var vertices = obstacle.vertices;
             for (int i = 0; i < vertices.Length; i++)
             {
-                num++;
+                writtenVertexCount++;
                 // The 5-unit lift puts obstacle geometry above the floor so the walkable surface
                 // forms on top of it. CutMeshWithHeight later drops everything above the cut
                 // height.
@@ -236,7 +236,7 @@ namespace Brivario.Map
                         triangles[index + 1] + 1 + 4, triangles[index + 2] + 1 + 4);
                     // If an index points beyond the vertices written so far, generation stops with
                     // only a log. In that case output is left unchanged.
-                    if (num < triangles[index] + 5 || num < triangles[index + 1] + 5 || num < triangles[index + 2] + 5)
+                    if (writtenVertexCount < triangles[index] + 5 || writtenVertexCount < triangles[index + 1] + 5 || writtenVertexCount < triangles[index + 2] + 5)
                     {
                         UnityDebug.Log(
                             $"{triangles[index] + 5} {triangles[index + 1] + 5} {triangles[index + 2] + 5}");

@@ -903,8 +903,8 @@ namespace BRASANO.Game.Battlefield
             // A collecting troop shows the info window of the node it is held by, not its own.
             if (troopUnit.State == UnitStateType.ResCollect)
             {
-                var target2 = World.UnitRoot.GetUnit(troopUnit.HolderId) as Unit;
-                _uiUnitData.Update(target2);
+                var holderUnit = World.UnitRoot.GetUnit(troopUnit.HolderId) as Unit;
+                _uiUnitData.Update(holderUnit);
                 UISystem.LoadWnd("WndForm_MapObjectInfo", true, _uiUnitData);
             }
             else

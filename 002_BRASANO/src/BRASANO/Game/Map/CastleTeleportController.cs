@@ -848,29 +848,29 @@ namespace BRASANO.Game.Map
 			bool isOnEmpireArea = this.world.IsPositionOnEmpireArea(this.previewCastle.position) &&
 				!ModuleQueryAdapter.HasOccupyCityType(guildID, Main.Game.Common.CommonDefine.EntityDef.CityType.ImperialCity);
 
-			bool ret1 = true;
-			bool ret2 = true;
+			bool castleSpotOk = true;
+			bool effectAreaOk = true;
 			if (isOnEmpireArea)
 			{
-				ret1 = false;
+				castleSpotOk = false;
 				UIFramework.UISystem.NotifyMsg(FormSystem.GetString(188), true);
 			}
 			else if (_previewCastleCircle.IsOverlapping)
 			{
-				ret1 = false;
+				castleSpotOk = false;
 				UIFramework.UISystem.NotifyMsg(FormSystem.GetString(141), true);
 			}
 			// The effect area is checked apart, so its warning can show together with the one
 			// above.
 			if (_previewEffectCircle.IsOverlapping)
 			{
-				ret2 = false;
+				effectAreaOk = false;
 				UIFramework.UISystem.NotifyMsg(FormSystem.GetString(20105), true);
 			}
 			// Only the effect circle is coloured here; the castle circle is coloured in
 			// ShowFinishCastleTeleportUI.
-			_previewEffectCircle.SetCircleColor(ret2);
-			return ret1 && ret2;
+			_previewEffectCircle.SetCircleColor(effectAreaOk);
+			return castleSpotOk && effectAreaOk;
 		}
 
 		private void CreatePreviewCastleCircle()

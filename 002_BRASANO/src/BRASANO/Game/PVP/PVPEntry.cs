@@ -638,10 +638,10 @@ namespace BRASANO.Game.PVP
 				string text = FormSystem.GetFormatString(410095, info.SwarmCount);
 				WorldTextManager.Instance.ShowEffectText(text, position, relationType);
 
-				string text2 = FormSystem.GetString(410094);
+				string secondLine = FormSystem.GetString(410094);
 				// The second line of text is offset 2 units on z so it sits below the first and
 				// the two don't overlap.
-				WorldTextManager.Instance.ShowEffectText(text2, new Vector3(position.x, position.y, position.z - 2), relationType);
+				WorldTextManager.Instance.ShowEffectText(secondLine, new Vector3(position.x, position.y, position.z - 2), relationType);
 			}
 		}
 

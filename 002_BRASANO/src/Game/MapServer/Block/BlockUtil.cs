@@ -78,11 +78,11 @@ namespace Game.MapServer.Block
         {
             // Differences are taken in long so that unsigned subtraction cannot wrap before the
             // absolute value is taken.
-            long num = areaId1 % s_column - areaId2 % s_column;
-            long num2 = areaId1 / s_column - areaId2 / s_column;
-            num = ((num < 0) ? (-num) : num);
-            num2 = ((num2 < 0) ? (-num2) : num2);
-            if (num <= extend && num2 <= extend)
+            long columnDistance = areaId1 % s_column - areaId2 % s_column;
+            long rowDistance = areaId1 / s_column - areaId2 / s_column;
+            columnDistance = ((columnDistance < 0) ? (-columnDistance) : columnDistance);
+            rowDistance = ((rowDistance < 0) ? (-rowDistance) : rowDistance);
+            if (columnDistance <= extend && rowDistance <= extend)
             {
                 return true;
             }
