@@ -404,15 +404,15 @@ namespace UIFramework
                 {
                     return;
                 }
-                var vector2 = finger.SwipeScreenDelta;
-                if (vector2.x >= 1f)
+                var swipeDelta = finger.SwipeScreenDelta;
+                if (swipeDelta.x >= 1f)
                 {
                     ChangeRoom(true);
                     _downSwipeArea = false;
                     return;
                 }
                 
-                if (vector2.x <= -1f)
+                if (swipeDelta.x <= -1f)
                 {
                     ChangeRoom(false);
                     _downSwipeArea = false;

@@ -195,8 +195,8 @@ namespace UIFramework
         // 更新公告
         public IEnumerator GetUpdateBulletin()
         {
-            string str = "";
-            string str2 = "";
+            string updateText = "";
+            string activityText = "";
             // URLs come from the currently selected server's patch server. The language type's
             // name forms the file names, <Type>_Update.txt and <Type>_Activity.txt, under
             // "announce/", passed through AnnounceUrl.
@@ -214,7 +214,7 @@ namespace UIFramework
                 Debug.LogError("download " + patchServerURL + "announce/" + languageType + "_Update.txt error :" + request.error);
                 yield break;
             }
-            str = request.downloadHandler.text;
+            updateText = request.downloadHandler.text;
             fullDownloadUrl = PatchSystem.AnnounceUrl(patchServerURL + "announce/" + languageType + "_Activity.txt");
             request = UnityWebRequest.Get(fullDownloadUrl);
             yield return request.SendWebRequest();
@@ -224,10 +224,10 @@ namespace UIFramework
                 Debug.LogError("download " + fullDownloadUrl + " error :" + request.error);
                 yield break;
             }
-            str2 = request.downloadHandler.text;
+            activityText = request.downloadHandler.text;
             // The update notice goes first and the event notice second, into the bulletin window's
             // data.
-            UISystem.LoadWnd("WndForm_Bulletin", true, new UIBulletin(str, str2), null);
+            UISystem.LoadWnd("WndForm_Bulletin", true, new UIBulletin(updateText, activityText), null);
         }
         // 遊戲系統Flow通知
         public void EnterFlow(ClientSystemFlow enterFlow)

@@ -91,7 +91,7 @@ namespace Game.Chat
         {
             // Filled by TryParse below; a failed parse sets it to 0, which the result widgets then
             // receive.
-            uint num = 0;
+            uint searchedId = 0;
             List<Widget> mAddFriendListWidget = new List<Widget>();
             mAddFriendListWidget.Add(new Container(width: width, height: height * 0.08f));
             mAddFriendListWidget.Add(new Row(children: new List<Widget>()
@@ -112,9 +112,9 @@ namespace Game.Chat
 
             // The result panel shows only when the typed text parses as a uint and player data
             // exists for that ID; otherwise a single text line is shown instead. Empty text leaves
-            // num at 0, so the line stays blank rather than showing the not-found message.
-            mAddFriendListWidget.Add(!(uint.TryParse(widget.mTextEditingController.text, out num)
-                && Singleton<ChatNetManager>.Instance.GetPlayerData(num) != null) ? new Container(child: new ChatTextWidget(num == 0 && widget.mTextEditingController.text == ""  ? "" : FormSystem.GetString(300031), 30f, Alignment.center, new Color(0xFFFFFFFF), 1)) : new Container(width: width, height: height *0.73f, child: new Column(
+            // searchedId at 0, so the line stays blank rather than showing the not-found message.
+            mAddFriendListWidget.Add(!(uint.TryParse(widget.mTextEditingController.text, out searchedId)
+                && Singleton<ChatNetManager>.Instance.GetPlayerData(searchedId) != null) ? new Container(child: new ChatTextWidget(searchedId == 0 && widget.mTextEditingController.text == ""  ? "" : FormSystem.GetString(300031), 30f, Alignment.center, new Color(0xFFFFFFFF), 1)) : new Container(width: width, height: height *0.73f, child: new Column(
                     children: new List<Widget>()
                     {
                         new Container(width: width,height: height *0.73f *0.17f,child: new Row(
@@ -133,9 +133,9 @@ namespace Game.Chat
                                         new Container(width: width, height: height * 0.73f * 0.17f, child: new Row(children: new List<Widget>()
                                         {
                                             new Container(alignment: Alignment.center, width: width * 0.075f, height: height * 0.73f * 0.17f),
-                                            new ChatPlayerPicWidget(ChatPanelInfo.playerIconStr,height * 0.73f * 0.17f, new ChatBtnClickInfo(){type = ChatBtnType.None },widget.mOnClick,false,true,false,num),
+                                            new ChatPlayerPicWidget(ChatPanelInfo.playerIconStr,height * 0.73f * 0.17f, new ChatBtnClickInfo(){type = ChatBtnType.None },widget.mOnClick,false,true,false,searchedId),
                                             new Container(width: height * 0.73f * 0.17f * 0.13f, height: height * 0.73f * 0.17f),
-                                            new ChatTextWidget(Singleton<ChatNetManager>.Instance.GetPlayerName(num,true), 30f, Alignment.centerLeft, Singleton<ChatNetManager>.Instance.GetPlayerNameColor(num),2),
+                                            new ChatTextWidget(Singleton<ChatNetManager>.Instance.GetPlayerName(searchedId,true), 30f, Alignment.centerLeft, Singleton<ChatNetManager>.Instance.GetPlayerNameColor(searchedId),2),
                                         })),
                                         new Container()
                                     }),
@@ -144,7 +144,7 @@ namespace Game.Chat
                             mainAxisAlignment: MainAxisAlignment.center,
                             children: new List<Widget>()
                             {
-                                Singleton<ChatNetManager>.Instance.IsMine(num) ? new Container() : GetDownButton(height * 0.73f * 0.23f * 0.55f, width * 0.26f, num)
+                                Singleton<ChatNetManager>.Instance.IsMine(searchedId) ? new Container() : GetDownButton(height * 0.73f * 0.23f * 0.55f, width * 0.26f, searchedId)
                             }
                         )),
                         new Container(width: width, height: height * 0.73f * 0.58f),

@@ -116,15 +116,15 @@ namespace Game.Chat
         /// </summary>
         public Widget GetSharedLine(float width)
         {
-            var temp = BoxFit.fill;
-            var temp2 = Rect.fromLTWH(36f, 0f, 1f, 24f);
-            var temp3 = new BoxDecoration(image: new DecorationImage(
+            var fit = BoxFit.fill;
+            var centerSlice = Rect.fromLTWH(36f, 0f, 1f, 24f);
+            var decoration = new BoxDecoration(image: new DecorationImage(
                 image: new FileImage
                     (ChatPanelInfo.GetImagePath("Chat/Piece/Shared_Line_1", true), ChatPanelInfo.FitWidth),
-                fit: temp, centerSlice: temp2, repeat: ImageRepeat.noRepeat));
+                fit: fit, centerSlice: centerSlice, repeat: ImageRepeat.noRepeat));
             return new Container(
                 width: width, height: 24,
-                padding: EdgeInsets.zero, decoration: temp3);
+                padding: EdgeInsets.zero, decoration: decoration);
         }
 
         /// <summary>

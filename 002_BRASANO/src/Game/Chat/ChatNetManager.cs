@@ -506,7 +506,7 @@ namespace Game.Chat
                     CommonUtility.Debug.LogError("Add exist room id: " + roomInfo.BaseData.Id +" type: "+roomInfo.BaseData.Type);
                 }
             }
-            RoomAllData data1 = new RoomAllData
+            RoomAllData newRoom = new RoomAllData
             {
                 roomInfo = roomInfo,
                 chatReceiveMsgDatas = new List<ChatReceiveData>(),
@@ -516,30 +516,30 @@ namespace Game.Chat
                 dateTimes = new List<DateTime>(),
             };
             // File name key for this room's history, for example "Private_1234" or "World_0".
-            data1.savePathStr = roomInfo.BaseData.Type.ToString() + "_" + roomInfo.BaseData.Id.ToString();
+            newRoom.savePathStr = roomInfo.BaseData.Type.ToString() + "_" + roomInfo.BaseData.Id.ToString();
             if(roomInfo.BaseData.Type == RoomBaseData.Types.RoomType.Private)
             {
-                _privateRoomList[roomInfo.BaseData.Id] = data1;
+                _privateRoomList[roomInfo.BaseData.Id] = newRoom;
                 // Private room titles always come from the other player's name. This may be empty
                 // until the profile arrives.
-                data1.roomInfo.Title = GetPlayerName(roomInfo.BaseData.Id);
+                newRoom.roomInfo.Title = GetPlayerName(roomInfo.BaseData.Id);
             }
             else if (roomInfo.BaseData.Type == RoomBaseData.Types.RoomType.Group)
             {
-                _groupRoomDic[roomInfo.BaseData.Id] = data1;
-                _groupRoomList.Add((int)data1.allRoomDatasIndex);
+                _groupRoomDic[roomInfo.BaseData.Id] = newRoom;
+                _groupRoomList.Add((int)newRoom.allRoomDatasIndex);
             }
             else if (roomInfo.BaseData.Type == RoomBaseData.Types.RoomType.World)
-                _worldRoomAllData = data1;
+                _worldRoomAllData = newRoom;
             else if (roomInfo.BaseData.Type == RoomBaseData.Types.RoomType.Guild)
-                _guildRoomAllData = data1;
+                _guildRoomAllData = newRoom;
             else if (roomInfo.BaseData.Type == RoomBaseData.Types.RoomType.Country)
-                _countryRoomAllData = data1;
+                _countryRoomAllData = newRoom;
             
-            _allRoomDatas.Add(data1);
+            _allRoomDatas.Add(newRoom);
 
             var roomInfoRemindSetting = ModuleQueryAdapter.GetChatRoomData((uint)roomInfo.BaseData.Type,roomInfo.BaseData.Id);
-            data1.chatRoomSettingIndex = roomInfoRemindSetting.Id;
+            newRoom.chatRoomSettingIndex = roomInfoRemindSetting.Id;
             //加入聊天室時插入一個系統訊息
             ChatReceiveData message = new ChatReceiveData()
             {
@@ -558,7 +558,7 @@ namespace Game.Chat
             {
                 // Local history is loaded for the new room under its index before the index is
                 // advanced.
-                Singleton<ChatHistoryManager>.Instance.GetHistoryMsg(data1, this.nowRoomIndex);
+                Singleton<ChatHistoryManager>.Instance.GetHistoryMsg(newRoom, this.nowRoomIndex);
                 ChatStoreProvider.Store.dispatcher.dispatch(new ChatDispatch
                 {
                     dispatchData = new ChatDispatchData()
@@ -570,13 +570,13 @@ namespace Game.Chat
 
             // New private rooms are appended to the PrivateIds file so InitRoomData can restore
             // them next session.
-            if ((roomInfo.BaseData.Type == RoomBaseData.Types.RoomType.Private) &&  !_privateMsgIds.Contains(data1.roomInfo.BaseData.Id))
+            if ((roomInfo.BaseData.Type == RoomBaseData.Types.RoomType.Private) &&  !_privateMsgIds.Contains(newRoom.roomInfo.BaseData.Id))
             {
                 String savePath = Application.persistentDataPath + ChatPanelInfo.PlayerServerIDPath+_privateIdsPath;
                 StreamWriter writer = new StreamWriter(new FileStream(savePath, FileMode.Append));
                 var new_history = new ChatHistoryManager.PrivateHistory();
-                new_history.roomUid = data1.roomInfo.BaseData.Id;
-                _privateMsgIds.Add(data1.roomInfo.BaseData.Id);
+                new_history.roomUid = newRoom.roomInfo.BaseData.Id;
+                _privateMsgIds.Add(newRoom.roomInfo.BaseData.Id);
                 var json = JsonUtility.ToJson(new_history);
                 writer.WriteLine(json);
                 writer.Close();
@@ -585,7 +585,7 @@ namespace Game.Chat
             // index.
             nowRoomIndex++;
             CheckPrivateNum();
-            return data1;
+            return newRoom;
         }
         //檢查並刪掉過多的私訊聊天室
         void CheckPrivateNum()

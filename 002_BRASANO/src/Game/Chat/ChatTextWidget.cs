@@ -95,9 +95,9 @@ namespace Game.Chat
             // Text past maxLines is cut and ends with an ellipsis instead of growing the label.
             var widget = new Text(text, style: textStyle, maxLines: this.MaxLines, overflow: TextOverflow.ellipsis);
             
-            Widget text1 = new Align(alignment: alignment, child: widget);
+            Widget aligned = new Align(alignment: alignment, child: widget);
 
-            return text1;
+            return aligned;
         }
     }
 
