@@ -696,14 +696,15 @@ public class SimpleShape : MonoBehaviour
             tris[i * 3] = 0; tris[i * 3 + 1] = i + 1; tris[i * 3 + 2] = i == 3 ? 1 : i + 2;
         }
 
-        // s is where the quad indices start after the fan; s2 is the first outer vertex.
-        var s = 12;
-        var s2 = 5;
+        // quadStart is where the quad indices start after the fan; firstOuter is the first outer
+        // vertex.
+        var quadStart = 12;
+        var firstOuter = 5;
         for (int i = 0; i < 4; i++)
         {
             var isLast = i == 3;
-            tris[s + i * 6] = i + 1; tris[s + i * 6 + 1] = i + s2; tris[s + i * 6 + 2] = isLast ? s2 : i + s2 + 1;
-            tris[s + i * 6 + 3] = i + 1; tris[s + i * 6 + 4] = isLast ? s2 : i + s2 + 1; tris[s + i * 6 + 5] = isLast ? 1 : i + 2;
+            tris[quadStart + i * 6] = i + 1; tris[quadStart + i * 6 + 1] = i + firstOuter; tris[quadStart + i * 6 + 2] = isLast ? firstOuter : i + firstOuter + 1;
+            tris[quadStart + i * 6 + 3] = i + 1; tris[quadStart + i * 6 + 4] = isLast ? firstOuter : i + firstOuter + 1; tris[quadStart + i * 6 + 5] = isLast ? 1 : i + 2;
         }
     }
 

@@ -67,31 +67,32 @@ public class UIRectModifier : MonoBehaviour
 
     /// <summary>
     /// Returns a uniform scale at least 1 that covers the screen at assumeSize's aspect. E.g. a
-    /// 2000x1000 screen with assumeSize 1600x1000: s3 = 1600, s4 = 2000, giving a scale of 1.25.
+    /// 2000x1000 screen with assumeSize 1600x1000: assumedWidth = 1600, screenWidth = 2000, giving a
+    /// scale of 1.25.
     /// </summary>
     Vector2 GetFitScale()
     {
         var size = ScreenSize;
 
         // A zero height in either size gives an infinite or NaN ratio.
-        float s1 = size.x / size.y;
-        float s2 = assumeSize.x / assumeSize.y;
+        float screenAspect = size.x / size.y;
+        float assumedAspect = assumeSize.x / assumeSize.y;
 
-        float s3 = size.y * s2;
-        float s4 = size.x;
+        float assumedWidth = size.y * assumedAspect;
+        float screenWidth = size.x;
 
-        float s5 = 1.0f;
+        float scale = 1.0f;
 
-        if (s1 >= s2)
+        if (screenAspect >= assumedAspect)
         {
-            s5 = s4 / s3;
+            scale = screenWidth / assumedWidth;
         }
         else
         {
-            s5 = s3 / s4;
+            scale = assumedWidth / screenWidth;
         }
 
-        return Vector2.one * Mathf.Max(1.0f, s5);
+        return Vector2.one * Mathf.Max(1.0f, scale);
     }
 
     Vector2 ScreenSize => new Vector2(Screen.width, Screen.height);

@@ -52,12 +52,12 @@ namespace GameEngine.Data.Client
             // Counts how many of the given followers belong to the bond; duplicates in followerIds
             // are counted each time. An unknown bond gives 0.
             if (IFix.WrappersManagerImpl.IsPatched(14467)) return IFix.WrappersManagerImpl.GetPatch(14467).__Gen_Wrap_2350(this, associationId, followerIds) is int result ? result : default(int);
-            int num = 0;
+            int activeNum = 0;
             AssociationSource association = GetData(associationId);
 
             if (association == null)
             {
-                return num;
+                return activeNum;
             }
 
             var charts = association.Char;
@@ -65,11 +65,11 @@ namespace GameEngine.Data.Client
             {
                 if (charts.Contains(followerIds[i]))
                 {
-                    num++;
+                    activeNum++;
                 }
             }
 
-            return num;
+            return activeNum;
         }
 
         public Color GetAssociationRareColor(int associationId)
