@@ -139,7 +139,7 @@ public class BattlefieldCityUnitInfo : UnitInfoBase, IUnitGuildInfo, IUnitHolder
 		protected set
 		{
 			this.energyNow = value;
-			this.OnEnergyNowChange((float)this.energyNow);
+			this.OnEnergyNowChange(this.energyNow);
 		}
 	}
 
@@ -153,7 +153,7 @@ public class BattlefieldCityUnitInfo : UnitInfoBase, IUnitGuildInfo, IUnitHolder
 		protected set
 		{
 			this.energyMax = value;
-			this.OnEnergyMaxChange((float)this.energyMax);
+			this.OnEnergyMaxChange(this.energyMax);
 		}
 	}
 
@@ -437,7 +437,7 @@ public class BattlefieldCityUnitInfo : UnitInfoBase, IUnitGuildInfo, IUnitHolder
 		// Negative totals are clamped to 0.
 		if (syncGuildData.OccupySecond.TryGetValue(1, out caoSeconds))
 		{
-			this.CaoOccupationDuration = (long)Mathf.Max(0, caoSeconds);
+			this.CaoOccupationDuration = Mathf.Max(0, caoSeconds);
 		}
 		else
 		{
@@ -446,7 +446,7 @@ public class BattlefieldCityUnitInfo : UnitInfoBase, IUnitGuildInfo, IUnitHolder
 		int brivarioSeconds;
 		if (syncGuildData.OccupySecond.TryGetValue(2, out brivarioSeconds))
 		{
-			this.BrivarioOccupationDuration = (long)Mathf.Max(0, brivarioSeconds);
+			this.BrivarioOccupationDuration = Mathf.Max(0, brivarioSeconds);
 		}
 		else
 		{
@@ -577,7 +577,7 @@ public class BattlefieldCityUnitInfo : UnitInfoBase, IUnitGuildInfo, IUnitHolder
 	/// </summary>
 	public bool CanHold(uint soldierCount = 1U)
 	{
-		return (long)(this.HolderInfo.SoldierAmount + soldierCount) <= this.TableSetting.TroopMax && ((this.HolderInfo.HelderIDs != null) ? this.HolderInfo.HelderIDs.Count : 0) < this.TableSetting.GarrisonMax;
+		return this.HolderInfo.SoldierAmount + soldierCount <= this.TableSetting.TroopMax && ((this.HolderInfo.HelderIDs != null) ? this.HolderInfo.HelderIDs.Count : 0) < this.TableSetting.GarrisonMax;
 	}
 
 	[IFix.Core.IDTag(0)]
@@ -608,12 +608,12 @@ public class BattlefieldCityUnitInfo : UnitInfoBase, IUnitGuildInfo, IUnitHolder
 		int caoSeconds;
 		if (guildData.OccupySecond.TryGetValue(1, out caoSeconds))
 		{
-			this.CaoOccupationDuration = (long)Mathf.Max(0, caoSeconds);
+			this.CaoOccupationDuration = Mathf.Max(0, caoSeconds);
 		}
 		int brivarioSeconds;
 		if (guildData.OccupySecond.TryGetValue(2, out brivarioSeconds))
 		{
-			this.BrivarioOccupationDuration = (long)Mathf.Max(0, brivarioSeconds);
+			this.BrivarioOccupationDuration = Mathf.Max(0, brivarioSeconds);
 		}
 		// This is called with the duration just computed, so the HUD side totals include the
 		// current occupation. For example, with Cao at 300 s stored and 120 s current, the HUD
@@ -832,7 +832,7 @@ public class BattlefieldCityUnitInfo : UnitInfoBase, IUnitGuildInfo, IUnitHolder
 		}
 		else
 		{
-			this.EnergyPercentage = Mathf.Clamp01(energyNow / (float)this.EnergyMax);
+			this.EnergyPercentage = Mathf.Clamp01(energyNow / this.EnergyMax);
 		}
 		this.HUDData.AngerPercentage = this.EnergyPercentage;
 	}
@@ -847,7 +847,7 @@ public class BattlefieldCityUnitInfo : UnitInfoBase, IUnitGuildInfo, IUnitHolder
 		}
 		else
 		{
-			this.EnergyPercentage = Mathf.Clamp01((float)this.EnergyNow / energyMax);
+			this.EnergyPercentage = Mathf.Clamp01(this.EnergyNow / energyMax);
 		}
 		this.HUDData.AngerPercentage = this.EnergyPercentage;
 	}

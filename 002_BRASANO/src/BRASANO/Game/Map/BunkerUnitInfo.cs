@@ -442,7 +442,7 @@ namespace BRASANO.Game.Map
             }
             else
             {
-                this.EnergyPercentage = Mathf.Clamp01(energyNow / (float)this.EnergyMax);
+                this.EnergyPercentage = Mathf.Clamp01(energyNow / this.EnergyMax);
             }
             this.HUDData.AngerPercentage = EnergyPercentage;
         }

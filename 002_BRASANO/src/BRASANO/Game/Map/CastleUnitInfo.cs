@@ -185,7 +185,7 @@ namespace BRASANO.Game.Map
         {
             // An inactive state always clears the target to 0, which also recomputes TargetInfo
             // and the relation through the TargetId setter.
-            TargetId = (ulong)(state.Active ? state.TargetId : 0);
+            TargetId = state.Active ? state.TargetId : 0;
             IsAttackingTarget = state.Active;
             RefreshState();
             HUDData.IsInBattle = IsInBattle;

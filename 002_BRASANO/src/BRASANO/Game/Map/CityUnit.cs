@@ -92,9 +92,7 @@ namespace BRASANO.Game.Map
             if (visible)
             {
                 BuildingDisplayElement = RenderSystem.GetDisplayElement(Info.LevelTableSetting.CastleModel, MapObjectAssetType.Castle);
-                // Cast to Component to get the GameObject; this assumes the display element
-                // returned is a Component.
-                _renderedObject = ((Component)BuildingDisplayElement).gameObject;
+                _renderedObject = BuildingDisplayElement.gameObject;
                 _renderedObject.transform.SetParent(transform);
                 // Resets the local transform so the pooled model sits at the unit's origin
                 // whatever its last use was.

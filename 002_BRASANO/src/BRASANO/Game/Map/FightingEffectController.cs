@@ -228,7 +228,7 @@ namespace BRASANO.Game.Map
             // Rotation value is then added to that angle, with its sign following the y component
             // of the axis.
             Quaternion.LookRotation(toTarget).ToAngleAxis(out float rotAngle, out Vector3 rotAxis);
-            float offsetAngle = (float)skillAreaData.Rotation * rotAxis.y * -1f;
+            float offsetAngle = skillAreaData.Rotation * rotAxis.y * -1f;
             skillRot = Quaternion.AngleAxis(rotAngle + offsetAngle, rotAxis);
         }
 

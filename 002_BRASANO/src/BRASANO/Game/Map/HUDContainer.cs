@@ -72,7 +72,7 @@ namespace BRASANO.Game.Map
             LinkedListNode<CanvasInfo> node;
             bool result = _idToHUDCanvasInfo.TryGetValue(unitId, out node);
             // hudInfo is null when the id is not found.
-            hudInfo = !ReferenceEquals(node, null) ? (CanvasInfo?)(node.Value) : null;
+            hudInfo = !ReferenceEquals(node, null) ? node.Value : null;
             return result;
         }
 

@@ -126,7 +126,7 @@ namespace BRASANO.Game.Map
             _effectController.Init();
             _effectController.RegisterToEffectSystem();
 
-            ((Avatar.BaseAvatarObjectData)_troopAvatarData).Init(this);
+            _troopAvatarData.Init(this);
 
             // An avatar already held by this unit is kept; OnDetach returns it to the manager and
             // nulls the field so that a later attach fetches a new one.
@@ -190,7 +190,7 @@ namespace BRASANO.Game.Map
             // keep it for invading barbarians.
             RecycleVisibleObj(false);
 
-            Avatar.AvatarObjectManager.RecycleAvatarObject((Avatar.BaseAvatarObjectData)_troopAvatarData);
+            Avatar.AvatarObjectManager.RecycleAvatarObject(_troopAvatarData);
             _troopAvatar = null;
             _effectController.UnregsiterFromEffectSystem();
         }

@@ -635,7 +635,7 @@ namespace BRASANO.Game.Map
             }
             else
             {
-                AngerPercentage = Mathf.Clamp01(energyNow / (float)EnergyMax);
+                AngerPercentage = Mathf.Clamp01(energyNow / EnergyMax);
             }
             HUDData.AngerPercentage = AngerPercentage;
         }

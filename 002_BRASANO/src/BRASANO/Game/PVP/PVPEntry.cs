@@ -252,7 +252,7 @@ namespace BRASANO.Game.PVP
 			// positions mirrored and troops turned 180 degrees. The delegate is chosen once here,
 			// so ProcessTick never branches per move.
 			_needToMirror = _pvpData.PlayerId != ModuleQueryAdapter.CharacterID();
-			_mirrorMovingPosFunc = _needToMirror ? (Action<MovingStateData>)MirrorMovingPos : DummyMirrorMovingPos;
+			_mirrorMovingPosFunc = _needToMirror ? MirrorMovingPos : DummyMirrorMovingPos;
 
 			RemoveAllTroops();
 			_runningTroops.Clear();
