@@ -71,10 +71,8 @@ namespace BRASANO.Game.Camera
         {
             base.OnOverNotifyThreshold(notifyType);
 
-            // Forward direction sampled at ground level (y = 0); scaleDir is its horizontal x/z
-            // part.
+            // Forward direction sampled at ground level (y = 0).
             Vector3 groundForwardDir = GetCameraForwardAtY(0);
-            Vector2 scaleDir = new Vector2(groundForwardDir.x, groundForwardDir.z);
 
             // The overlay camera must share the main camera's field of view or world UI would
             // drift from the units it marks.
@@ -123,9 +121,8 @@ namespace BRASANO.Game.Camera
         void LookAtSelfEntity(CameraLookSetupData setupData)
         {
             ulong sId = setupData.SerialId;
-            UnitType unitType = UnitType.None;
 
-            ModuleQueryAdapter.FindEntityType(sId, out unitType);
+            ModuleQueryAdapter.FindEntityType(sId, out _);
         }
 
         /// <summary>

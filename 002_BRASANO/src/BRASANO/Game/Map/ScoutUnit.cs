@@ -235,7 +235,7 @@ namespace BRASANO.Game.Map
             if (Info.State == UnitStateType.Move || (Info.State == UnitStateType.Attack && Target == null))
             {
                 Transform.position = Info.Position;
-                var remainingTime = Info.PathRemainingTime;
+                _ = Info.PathRemainingTime;
                 climateType = Root.World.GetClimateByPos(Transform.position);
 
                 _effectController.EmitParticleEffect(ParticleEffectType.ArmyMoving);
