@@ -203,7 +203,7 @@ namespace Brivario.Map
                 {
                     // Color takes components in 0 to 1, so values up to 254 are clamped and most
                     // channels come out fully on.
-                    regionColors[i] = new Color((float)UnityEngine.Random.Range(0, 255), (float)UnityEngine.Random.Range(0, 255), (float)UnityEngine.Random.Range(0, 255), 255);
+                    regionColors[i] = new Color(UnityEngine.Random.Range(0, 255), UnityEngine.Random.Range(0, 255), UnityEngine.Random.Range(0, 255), 255);
                 }
                 CommonUtility.Debug.Log(" + Colors\t\t\t\t" + (stopwatch.ElapsedMilliseconds - elapsed).ToString("D3") + " ms");
                 elapsed = stopwatch.ElapsedMilliseconds;

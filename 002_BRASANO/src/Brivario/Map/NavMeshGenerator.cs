@@ -536,9 +536,9 @@ namespace Brivario.Map
 
                     // Detail triangle indices are local to each sub-mesh. Adding VertexIndex turns
                     // them into indices into the shared Verts array.
-                    tris.Add(vertBase + (int)tri.VertexHash0);
-                    tris.Add(vertBase + (int)tri.VertexHash1);
-                    tris.Add(vertBase + (int)tri.VertexHash2);
+                    tris.Add(vertBase + tri.VertexHash0);
+                    tris.Add(vertBase + tri.VertexHash1);
+                    tris.Add(vertBase + tri.VertexHash2);
                 }
             }
 

@@ -67,10 +67,9 @@ namespace Brivario.Map
                 SharpNav.TiledNavMesh mesh = null;
                 client.Load(ref mesh, file);
                 string id = GetNaveFileId(file);
-                SharpNav.TiledNavMesh existing;
                 // When two files yield the same identifier, the first one enumerated is kept and
                 // the later one is dropped.
-                if (!meshes.TryGetValue(id, out existing))
+                if (!meshes.TryGetValue(id, out _))
                 {
                     meshes[id] = mesh;
                 }

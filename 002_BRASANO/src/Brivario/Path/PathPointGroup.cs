@@ -77,7 +77,7 @@ namespace Brivario.Path
             {
                 List<BasePoint> Datas = new List<BasePoint>();
                 // Needs at least one point; with one point it is added both first and last.
-                Datas.Add((BasePoint)Points[0]);
+                Datas.Add(Points[0]);
                 float time = 0;
                 for (int i = 1; i < Points.Count - 1; i++)
                 {
@@ -105,7 +105,7 @@ namespace Brivario.Path
 
                 time++;
                 Points[Points.Count - 1].Time = time * PathCounter.Instance.UpdateTime;
-                Datas.Add((BasePoint)Points[Points.Count - 1]);
+                Datas.Add(Points[Points.Count - 1]);
 
                 return Datas.ToArray();
             }
