@@ -693,7 +693,7 @@ namespace Game.Chat
             {
                 // Weekday text ids run from 300546 for Monday to 300551 for Saturday. Sunday is
                 // mapped to 7, giving 300552. For example, a Wednesday gives 300545 + 3 = 300548.
-                resultConetnt = FormSystem.GetString((long)(300545 + (dateTime.DayOfWeek != DayOfWeek.Sunday ? (int)dateTime.DayOfWeek : 7))) + String.Format("{0:HH:mm}", dateTime);
+                resultConetnt = FormSystem.GetString(300545 + (dateTime.DayOfWeek != DayOfWeek.Sunday ? (int)dateTime.DayOfWeek : 7)) + String.Format("{0:HH:mm}", dateTime);
             }
             else if (timeSpan.Days >= 0 && (DateTime.Now.Day != dateTime.Day)) // 昨日 // 昨天
             {

@@ -153,8 +153,8 @@ namespace Game.Chat
                 // Both sizes are null, so this placeholder takes no fixed size and the Stack shows
                 // only the centre area and the optional input box.
                 return new Container(
-                    width:null as float?,
-                    height:null as float?
+                    width:null,
+                    height:null
                ) ;
             }
         }

@@ -29,7 +29,7 @@ namespace Game.Chat {
         /// The key is always null, so the framework matches this widget to its existing state by
         /// type and position only.
         /// </summary>
-        public ChatFriendPanel(ChatFriendSettingType chatFriendPageType, Action<ChatBtnClickInfo> onClick,string title, ChatPanelTransData chatPanelTransData, TextEditingController controller, ChatInputType inputType, Action<string> onClickEditableText,FocusNode focusNode) : base((Key)null) {
+        public ChatFriendPanel(ChatFriendSettingType chatFriendPageType, Action<ChatBtnClickInfo> onClick,string title, ChatPanelTransData chatPanelTransData, TextEditingController controller, ChatInputType inputType, Action<string> onClickEditableText,FocusNode focusNode) : base(null) {
             this.mType = chatFriendPageType;
             this.mOnClick = onClick;
             this.mTitle = title;

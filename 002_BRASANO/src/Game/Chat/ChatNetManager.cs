@@ -527,7 +527,7 @@ namespace Game.Chat
             else if (roomInfo.BaseData.Type == RoomBaseData.Types.RoomType.Group)
             {
                 _groupRoomDic[roomInfo.BaseData.Id] = data1;
-                _groupRoomList.Add((int)data1.allRoomDatasIndex);
+                _groupRoomList.Add(data1.allRoomDatasIndex);
             }
             else if (roomInfo.BaseData.Type == RoomBaseData.Types.RoomType.World)
                 _worldRoomAllData = data1;
@@ -598,7 +598,7 @@ namespace Game.Chat
                 {
                     if (privateRoom.newTime < nowMinTime && privateRoom.newTime != DateTime.MinValue)
                     {
-                        nowMinRoom = (int) privateRoom.allRoomDatasIndex;
+                        nowMinRoom = privateRoom.allRoomDatasIndex;
                         nowMinTime = privateRoom.newTime;
                         
                     }
@@ -852,7 +852,7 @@ namespace Game.Chat
                 File.Delete(Application.persistentDataPath+ChatPanelInfo.PlayerServerIDPath+group.roomInfo.BaseData.Type.ToString()+"_"+roomId.ToString());
 
                 _groupRoomDic.Remove(group.roomInfo.BaseData.Id);
-                _groupRoomList.Remove((int)group.allRoomDatasIndex);
+                _groupRoomList.Remove(group.allRoomDatasIndex);
                 group.roomInfo.BaseData.Id = 0;
             }
         }

@@ -45,10 +45,9 @@ namespace Game.Chat
             {
                 checkTime = 0;
                 totalTime = totalTime + 1;
-                int second = totalTime;
                 // Elapsed seconds come from the microphone sample position, rounded up by one,
                 // e.g. position 95000 at samplerate 16000 gives 5 + 1 = 6.
-                second = Microphone.GetPosition(null) / ChatPanelInfo.samplerate + 1;
+                int second = Microphone.GetPosition(null) / ChatPanelInfo.samplerate + 1;
 
                 // Minutes and seconds are zero-padded to two digits, e.g. 75 seconds becomes
                 // "01:15".

@@ -214,7 +214,7 @@ namespace Game.Chat
           new Container(width:width,height:height,alignment:Alignment.center,child:new Row(
                                             children: new List<Widget>{
                                             new Container(width: width*0.064f,height:height),
-                                            new Container(child:new Container(child:e_roomData.roomInfo.BaseData.Type != Game.Protobuf.Types.RoomBaseData.Types.RoomType.Group ? (Widget)new ChatPlayerPicWidget(icon_str,0.93f*height,playerSide:e_roomData.roomInfo.BaseData.Type == Game.Protobuf.Types.RoomBaseData.Types.RoomType.Private ? e_roomData.roomInfo.BaseData.Id : 0u):new ChatGroupPicWidget(0.93f*height,data:e_roomData)),width:0.93f*height,height:0.93f*height),
+                                            new Container(child:new Container(child:e_roomData.roomInfo.BaseData.Type != Game.Protobuf.Types.RoomBaseData.Types.RoomType.Group ? new ChatPlayerPicWidget(icon_str,0.93f*height,playerSide:e_roomData.roomInfo.BaseData.Type == Game.Protobuf.Types.RoomBaseData.Types.RoomType.Private ? e_roomData.roomInfo.BaseData.Id : 0u):new ChatGroupPicWidget(0.93f*height,data:e_roomData)),width:0.93f*height,height:0.93f*height),
                                             new Container(width: width*0.01f,height:height),
                                             new Container(width: width*0.926f - 0.93f*height,height:height,child:new ChatTextWidget(e_roomData.roomInfo.BaseData.Type == Game.Protobuf.Types.RoomBaseData.Types.RoomType.Private?Singleton<ChatNetManager>.Instance.GetPlayerName(e_roomData.roomInfo.BaseData.Id):e_roomData.roomInfo.Title,30f,Alignment.centerLeft,Singleton<ChatNetManager>.Instance.GetPlayerNameColor(e_roomData.roomInfo.BaseData.Id),1))
                             }
@@ -357,7 +357,7 @@ namespace Game.Chat
           new Container(width:width,height:0.426f*height,child:new Row(
             children: new List<Widget>{
               new Container(width:width*0.04f),
-              new Container(child:e_roomData.roomInfo.BaseData.Type != Game.Protobuf.Types.RoomBaseData.Types.RoomType.Group ? (Widget)new ChatPlayerPicWidget(icon_str,0.426f*height*0.72f,playerSide:e_roomData.roomInfo.BaseData.Type == Game.Protobuf.Types.RoomBaseData.Types.RoomType.Private ? e_roomData.roomInfo.BaseData.Id : 0u):new ChatGroupPicWidget(0.426f*height*0.72f,data:e_roomData)),
+              new Container(child:e_roomData.roomInfo.BaseData.Type != Game.Protobuf.Types.RoomBaseData.Types.RoomType.Group ? new ChatPlayerPicWidget(icon_str,0.426f*height*0.72f,playerSide:e_roomData.roomInfo.BaseData.Type == Game.Protobuf.Types.RoomBaseData.Types.RoomType.Private ? e_roomData.roomInfo.BaseData.Id : 0u):new ChatGroupPicWidget(0.426f*height*0.72f,data:e_roomData)),
               new Container(width:width*0.01f),
               new Container(width:width*0.95f - 0.426f*height*0.72f,height:height,child:new ChatTextWidget(e_roomData.roomInfo.BaseData.Type == Game.Protobuf.Types.RoomBaseData.Types.RoomType.Private?Singleton<ChatNetManager>.Instance.GetPlayerName(e_roomData.roomInfo.BaseData.Id):e_roomData.roomInfo.Title,ChatPanelInfo.FontSize,Alignment.centerLeft,e_roomData.roomInfo.BaseData.Type == Game.Protobuf.Types.RoomBaseData.Types.RoomType.Private?Singleton<ChatNetManager>.Instance.GetPlayerNameColor(e_roomData.roomInfo.BaseData.Id):new Color(0xFFFFFFFF),1))
             }

@@ -46,7 +46,7 @@ namespace Game.Chat
             var italic = fontStyle == (int)UnityEngine.FontStyle.Italic || fontStyle == (int)UnityEngine.FontStyle.BoldAndItalic;
             if (bold || italic)
                 mTextStyle = mTextStyle.merge(new TextStyle(fontWeight: bold ? FontWeight.bold : null,
-                    fontStyle: italic ? Unity.UIWidgets.ui.FontStyle.italic : (Unity.UIWidgets.ui.FontStyle?)null));
+                    fontStyle: italic ? Unity.UIWidgets.ui.FontStyle.italic : null));
         }
 
         public override State createState()
