@@ -488,7 +488,7 @@ namespace Game.Module
 			// every serial.
 			if (troopData != null && troopData is TroopUnitInfo)
 			{
-				TroopUnitInfo troop = (TroopUnitInfo) troopData;
+				TroopUnitInfo troop = troopData;
 				troop.UpdateAllBuffState(buffStateData);
 			}
 		}

@@ -669,7 +669,7 @@ namespace Game.Module
 
         private void BF2C_ZoneTimeChange(Packet packet)
         {
-            var data = packet.ReadMessage<BF2CZoneTimeChange>();
+            packet.ReadMessage<BF2CZoneTimeChange>();
         }
         /// <summary>
         /// 更新集结视野
@@ -688,7 +688,7 @@ namespace Game.Module
         {
             // Filters to our own units, so the lobby only gets status refreshes for serials it
             // listed.
-            if (!_idToMyEntityDic.TryGetValue(serial, out var unitInfo))
+            if (!_idToMyEntityDic.TryGetValue(serial, out _))
             {
                 return;
             }

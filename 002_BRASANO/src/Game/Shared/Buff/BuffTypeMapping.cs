@@ -335,7 +335,7 @@ namespace Game.Shared.Buff
                 case AttributeType.RallyWaitTime:
                 case AttributeType.StaminaUpperLimit:
                 case AttributeType.CommandUpperLimit:
-                    value = (float)dynamic[0];
+                    value = dynamic[0];
                     isRate = false;
                     break;
                 // Percentages taken from dynamic[0], in units of 1/10000.
@@ -364,7 +364,7 @@ namespace Game.Shared.Buff
 
                 case AttributeType.GuildResearchSpeed:
                 case AttributeType.MarketProduceRate:
-                    value = (float)dynamic[0] / 10000f;
+                    value = dynamic[0] / 10000f;
                     isRate = true;
                     break;
 
@@ -405,7 +405,7 @@ namespace Game.Shared.Buff
                 case AttributeType.ArrowTowerDurability:
                 case AttributeType.HeroExp:
                 case AttributeType.ExtraResource:
-                    value = (float)dynamic[1];
+                    value = dynamic[1];
                     isRate = false;
                     break;
 
@@ -448,7 +448,7 @@ namespace Game.Shared.Buff
                 case AttributeType.HeroExpRate:
                 case AttributeType.ExtraResourceRate:
                 case AttributeType.RuleReduceMoveSpeedRate:
-                    value = (float)dynamic[1] / 10000f;
+                    value = dynamic[1] / 10000f;
                     isRate = true;
                     break;
 

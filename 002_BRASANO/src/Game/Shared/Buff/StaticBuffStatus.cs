@@ -105,7 +105,7 @@ namespace Game.Shared.Buff
                 return;
             }
             int iValueType = (int)valueType;
-            float value = BuffTypeMapping.GetAttributeTypeValue(valueType, order.Dynamic, out bool isPercent);
+            float value = BuffTypeMapping.GetAttributeTypeValue(valueType, order.Dynamic, out _);
 
             // The fast cache gets the same amount as the tables below: value * count for
             // stackable buffs, the single value once per non-stackable buff id.
@@ -175,7 +175,7 @@ namespace Game.Shared.Buff
             {
                 _status.Add((int)valueType, 0);
             }
-            float value = BuffTypeMapping.GetAttributeTypeValue(valueType, order.Dynamic, out bool isPercent);
+            float value = BuffTypeMapping.GetAttributeTypeValue(valueType, order.Dynamic, out _);
             // 若此buff為增益Buff
             if (buffData.ExtraStacksLimit > 0)
             {
