@@ -275,7 +275,7 @@ namespace MapEditor.TileEditor
             
             // Objects with a numeric name get the small texture; any other name gets one pixel per
             // position up to the bound.
-            if (int.TryParse(gameObject.gameObject.name,out int intValue))
+            if (int.TryParse(gameObject.gameObject.name,out _))
             {
                 _texture = new Texture2D(_textureSize, _textureSize, TextureFormat.RGBA32, true, true);
             }
@@ -337,8 +337,7 @@ namespace MapEditor.TileEditor
 
         public void RemoveTagPos(Vector2Int pos)
         {
-            int currentTextureValue = 0;
-            if (tagPositionsDict.TryGetValue(pos, out currentTextureValue))
+            if (tagPositionsDict.TryGetValue(pos, out _))
             {
                 tagPositionsDict.Remove(pos);
                 meshDirty = true;
