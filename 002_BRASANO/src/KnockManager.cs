@@ -1,128 +1,100 @@
-using System;
-using Google.Protobuf.Collections;
-using Main.Game.Common;
+using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
+using BRASANO.Game.Avatar;
 
-[Serializable]
-public class EditorKnockData
+public class KnockManager
 {
-    public bool DoKnock;
-    public float TimeToKnock = 0.5f;
-
-    public Vector3 Force = new Vector3(20, 30, 0);
-    public Vector3 Acceleration = Vector3.zero;//只會有Y軸值
-    public Vector3 Attenuation = new Vector3(0.5f, 0.5f, 0.5f);
-    public Vector3 RandomFactor = new Vector3(0.5f, 0.5f, 0f);
-    public float Anchor;
-    public float AirResistance;
-    public int BounceTimes = 1;
-    public bool AnchorOnEnemy = true;//重心是設在被打的角色身上還是施打方的角色身上
-
-    //特效播放速度
-    public float PlayingSpeed = 1f;
-
-    public EditorKnockData()
+    /// <summary>
+    /// Starts null; the getter falls back to default values until the asset load replaces it.
+    /// </summary>
+    private static KnockGlobalSettingData _globalSettingData = null;
+    public static KnockGlobalSettingData GlobalSettingData
     {
-    }
-    public EditorKnockData(EditorKnockData data)
-    {
-        Update(data);
-    }
-
-    public void Update(EditorKnockData data)
-    {
-        DoKnock = data.DoKnock;
-        Anchor = data.Anchor;
-        TimeToKnock = data.TimeToKnock;
-        Force = data.Force;
-        Acceleration = data.Acceleration;
-        Attenuation = data.Attenuation;
-        RandomFactor = data.RandomFactor;
-        AirResistance = data.AirResistance;
-        BounceTimes = data.BounceTimes;
-        AnchorOnEnemy = data.AnchorOnEnemy;
-        PlayingSpeed = data.PlayingSpeed;
-    }
-}
-
-public class KnockData : EditorKnockData
-{
-    //起始時間
-    public float StartTime;
-    public Vector3 AnchorPosition { get; protected set; }
-
-    [IFix.Core.IDTag(0)]
-    public void Update(EditorKnockData knockData,
-                       Vector3 selfPosition,
-                       Vector3 enemyPosition)
-    {
-        // Heights are zeroed so the anchor and direction lie in the horizontal plane. When the
-        // positions coincide, the direction is zero and the anchor falls on the position.
-        selfPosition.y = enemyPosition.y = 0;
-        // The data is copied first, because Anchor and AnchorOnEnemy below must come from
-        // knockData.
-        base.Update(knockData);
-        Vector3 tdirection = (enemyPosition - selfPosition).normalized;
-        if (AnchorOnEnemy)
+        get
         {
-            AnchorPosition = enemyPosition + tdirection * Anchor;
-        }
-        else
-        {
-            AnchorPosition = selfPosition + tdirection * Anchor;
+            if(_globalSettingData == null)
+            {
+                _globalSettingData = new KnockGlobalSettingData();
+            }
+
+            return _globalSettingData;
         }
     }
 
-    [IFix.Core.IDTag(1)]
-    public void Update(Vector3 selfPosition, Vector3 enemyPosition)
+    private static Dictionary<string, KnockAsset> _knockAssetDict;
+
+    private static Queue<KnockSimulator> _pool;
+
+    static KnockManager()
     {
-        selfPosition.y = enemyPosition.y = 0;
-        Vector3 tdirection = (enemyPosition - selfPosition).normalized;
-        if (AnchorOnEnemy)
-        {
-            AnchorPosition = enemyPosition + tdirection * Anchor;
-        }else
-        {
-            AnchorPosition = selfPosition + tdirection * Anchor;
-        }
+        _knockAssetDict = new Dictionary<string, KnockAsset>();
+        _pool = new Queue<KnockSimulator>();
+        // The load is requested in the static constructor, so the first touch of KnockManager
+        // starts it.
+        LoadGlobalSettingData();
     }
 
-    [IFix.Core.IDTag(2)]
-    public void Update(KnockData data)
+    public static void LoadGlobalSettingData()
     {
-        // The anchor is copied, not recomputed. StartTime is not copied.
-        base.Update(data);
-        AnchorPosition = data.AnchorPosition;
+        SettingLoaderAdapt.LoadSetting<KnockGlobalSettingAsset>("Assets/Res/Setting/Knock/Setting/KnockGlobalSetting.asset", (Object o) =>
+        {
+            // A new object is made rather than updating the old one, so references taken from
+            // GlobalSettingData before the load keep the defaults.
+            _globalSettingData = new KnockGlobalSettingData();
+            KnockGlobalSettingAsset asset = o as KnockGlobalSettingAsset;
+            _globalSettingData.Update(asset.KnockGlobalSettingData);
+        });
     }
 
-    public Vector3 GenerateOffsetedForce(Vector3 position,CommonDefine.AvatarSizeType objectType)
+    /// <summary>
+    /// Pooled simulators come back unchanged; the caller has to reset any state left from earlier
+    /// use.
+    /// </summary>
+    public static KnockSimulator GetKnockSimulator()
     {
-        position.y = 0;
-        Vector3 Direction = (position - AnchorPosition).normalized;
-        // Side is horizontal and perpendicular to Direction. For Direction (1,0,0) it is (0,0,1).
-        Vector3 side = Vector3.Cross(Direction, Vector3.up).normalized;
-
-        // The x and y jitter scale with Force, but z uses a fixed 40. Example: Force (20,30,0)
-        // with RandomFactor (0.5,0.5,0) gives x in 10..30, y in 15..45 and z of 0.
-        Vector3 randomoffset = new Vector3(Force.x * UnityEngine.Random.Range(-RandomFactor.x, RandomFactor.x), Force.y * UnityEngine.Random.Range(-RandomFactor.y, RandomFactor.y), 40 * UnityEngine.Random.Range(-RandomFactor.z, RandomFactor.z));
-        Vector3 OffsetedForce = Force + randomoffset;
-        // Remaps to world space: x pushes away from the anchor, y pushes up and z pushes sideways.
-        OffsetedForce = OffsetedForce.x * Direction + OffsetedForce.y * Vector3.up + OffsetedForce.z * side;
-
-        if (objectType==CommonDefine.AvatarSizeType.Large)
+        if(_pool.Count == 0)
         {
-            // The sideways part reuses the x attenuation. Sizes other than Large and Medium are
-            // not scaled.
-            OffsetedForce.Set(OffsetedForce.x * KnockManager.GlobalSettingData.LargeObjectForceAttenuation.x,
-                                OffsetedForce.y * KnockManager.GlobalSettingData.LargeObjectForceAttenuation.y,
-                                OffsetedForce.z * KnockManager.GlobalSettingData.LargeObjectForceAttenuation.x);
+            return new KnockSimulator();
         }
-        else if (objectType == CommonDefine.AvatarSizeType.Medium)
-        {
-            OffsetedForce.Set(OffsetedForce.x * KnockManager.GlobalSettingData.MediumObjectForceAttenuation.x,
-                                OffsetedForce.y * KnockManager.GlobalSettingData.MediumObjectForceAttenuation.y,
-                                OffsetedForce.z * KnockManager.GlobalSettingData.MediumObjectForceAttenuation.x);
-        }
-            return OffsetedForce;
+
+        return _pool.Dequeue();
     }
+
+    public static void UpdateGlobalSetting(KnockGlobalSettingData data)
+    {
+        GlobalSettingData.Update(data);
+    }
+
+    public static void RecycleSimulator(KnockSimulator knockSimulator)
+    {
+        _pool.Enqueue(knockSimulator);
+    }
+
+    public static float GenerateTimeToBack()
+    {
+        // With the defaults (0.5, 1.0) this gives a value between 0.5 and 1.0 seconds.
+        return Random.Range(GlobalSettingData.TimeToBack.x, GlobalSettingData.TimeToBack.y);
+    }
+
+    public static void GetKnockAsset(string skillName, System.Action<KnockAsset> callback)
+    {
+        // Cached assets answer at once; otherwise the callback only fires if the load returns a
+        // KnockAsset.
+        if(_knockAssetDict.ContainsKey(skillName))
+        {
+            callback(_knockAssetDict[skillName]);
+            return;
+        }
+
+        SettingLoaderAdapt.LoadSetting<KnockAsset>(AssetUtility.GetKnockDataPathBySkillName(skillName), (Object o) => 
+        {
+            KnockAsset knockAsset = o as KnockAsset;
+            if (knockAsset != null)
+            {
+                _knockAssetDict[skillName] = knockAsset;
+                callback(knockAsset);
+            }
+        });
+	}
 }
