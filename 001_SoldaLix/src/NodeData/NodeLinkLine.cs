@@ -333,7 +333,7 @@ namespace SoldaLix.NodeData
             {
                 // t runs from 0 at the first point to 1 at the last; Max(1, ...) keeps a
                 // single-point line from dividing by zero. With 5 points, point 2 has t = 0.5.
-                var t = ((float)i / (float)Mathf.Max(1, positions.Length - 1));
+                var t = ((float)i / Mathf.Max(1, positions.Length - 1));
                 var progress_ = t * progress;
                 // Min(t, t * progress) is always t * progress, since progress is at most 1. At
                 // progress 0.5 on 5 points, point 4 lands halfway and point 2 a quarter of the
@@ -674,7 +674,7 @@ namespace SoldaLix.NodeData
                     // transforms[i] marks it as handled.
                     if (moveDone[i])
                     {
-                        MoveByTime(transforms[i], lineRenderers[i], from, toPos, 1, HasAnyCurve() ? maxDistance[i] : null, out var actualPosition);
+                        MoveByTime(transforms[i], lineRenderers[i], from, toPos, 1, HasAnyCurve() ? maxDistance[i] : null, out _);
 
                         if (transforms[i] != null)
                         {

@@ -50,7 +50,7 @@ namespace SoldaLix.Playback
                 }
                 else
                 {
-                    var child = Object.Instantiate(prefab, t, false);
+                    Object.Instantiate(prefab, t, false);
                 }
 
                 // Spawned wrappers start inactive; the static Spawn activates them after placing

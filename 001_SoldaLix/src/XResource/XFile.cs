@@ -84,8 +84,7 @@ namespace XResource
 
         private static T Read<T>(XML xmlObject, Expression<Func<T>> expression)
         {
-            string memberName;
-            string xpath = GetFullPath(expression, false, out memberName);
+            string xpath = GetFullPath(expression, false, out _);
             return ParseValue<T>(Read(xmlObject, xpath));
         }
 
@@ -95,8 +94,7 @@ namespace XResource
             // With the parent-only path, the node is the declaring type and the member name is the
             // attribute name.
             string xpath = GetFullPath(expression, true, out attributeName);
-            string parsedName;
-            return ParseValue<T>(XUtil.ParseAttribute(Read(xmlObject, xpath, attributeName), out parsedName));
+            return ParseValue<T>(XUtil.ParseAttribute(Read(xmlObject, xpath, attributeName), out _));
         }
 
         private static string Read(XML xmlObject, string xpath)

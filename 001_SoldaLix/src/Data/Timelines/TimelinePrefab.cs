@@ -679,7 +679,7 @@ namespace SoldaLix.Data.Timelines
                                 {
                                     // Vector properties are stored through SetVector, without
                                     // colour space conversion.
-                                    var color = ((XYZWTimelineData)materialColor).Evaluate(milliseconds - BeginTime, 0);
+                                    var color = materialColor.Evaluate(milliseconds - BeginTime, 0);
                                     matPropBlock.SetVector(materialColor.materialPropertyName, color);
                                 }
                                 break;

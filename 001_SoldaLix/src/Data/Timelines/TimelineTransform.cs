@@ -807,7 +807,7 @@ namespace SoldaLix.Data.Timelines
 									var value = matColor.Evaluate(milliseconds - BeginTime);
 									// Vector properties are written via SetVector, without color
 									// space conversion.
-									propBlock.SetVector(matColor.materialPropertyName, (Vector4)value);
+									propBlock.SetVector(matColor.materialPropertyName, value);
 								}
 								break;
 							case MaterialColorTimelineData.PropertyType.Float:
@@ -886,11 +886,9 @@ namespace SoldaLix.Data.Timelines
 						continue;
 
 					Vector3 posForScale;
-					Vector3 pos;
-					Quaternion rot;
 					// Evaluated at time 0 without an object so the initial scale is applied before
 					// playback; location info is not cached by this pass.
-					this.GetTRS(null, agents[i], 0, out pos, out rot, out posForScale, i, false);
+					this.GetTRS(null, agents[i], 0, out _, out _, out posForScale, i, false);
 
 					if (Scale != null)
 						ctrlObj.localScale = posForScale;
