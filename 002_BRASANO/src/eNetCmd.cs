@@ -9,16 +9,16 @@ public enum eNetCmd
     // The account SDK's reply subjects (NetReplyCollect), keyed by the "reply" number of a server row, which
     // Main and LoginManagerNetworkAgent look up under eNetCmd_Shared's *_reply names. BatchCommand is also
     // the batch's own "cmd" (NetMgr), so it keeps the request number.
-    SendLogToClient = (int)CyroRo.Net.eNetCmd_Shared.SendLogToClient,
-    RequestBindPlatform = (int)CyroRo.Net.eNetCmd_Shared.RequestBindPlatform_reply,
-    RequestUnBindPlatform = (int)CyroRo.Net.eNetCmd_Shared.RequestUnBindPlatform_reply,
-    RequestHashedAccountId = (int)CyroRo.Net.eNetCmd_Shared.RequestHashedAccountId_reply,
-    RequestHashedAccountIdByPlayerId = (int)CyroRo.Net.eNetCmd_Shared.RequestHashedAccountIdByPlayerId_reply,
-    SimulateToken = (int)CyroRo.Net.eNetCmd_Shared.SimulateToken_reply,
-    Login = (int)CyroRo.Net.eNetCmd_Shared.Login_reply,
-    BatchCommand = (int)CyroRo.Net.eNetCmd_Shared.BatchCommand,
-    GmInstruction = (int)CyroRo.Net.eNetCmd_Shared.GmInstruction_reply,
-    ServiceError = (int)CyroRo.Net.eNetCmd_Shared.ServiceError_reply,
-    ModifyPlayerIdPassword = (int)CyroRo.Net.eNetCmd_Shared.ModifyPlayerIdPassword_reply,
-    Request_SetNickname = (int)CyroRo.Net.eNetCmd_Shared.RequestSetNickname_reply,
+    SendLogToClient = CyroRo.Net.eNetCmd_Shared.SendLogToClient,
+    RequestBindPlatform = CyroRo.Net.eNetCmd_Shared.RequestBindPlatform_reply,
+    RequestUnBindPlatform = CyroRo.Net.eNetCmd_Shared.RequestUnBindPlatform_reply,
+    RequestHashedAccountId = CyroRo.Net.eNetCmd_Shared.RequestHashedAccountId_reply,
+    RequestHashedAccountIdByPlayerId = CyroRo.Net.eNetCmd_Shared.RequestHashedAccountIdByPlayerId_reply,
+    SimulateToken = CyroRo.Net.eNetCmd_Shared.SimulateToken_reply,
+    Login = CyroRo.Net.eNetCmd_Shared.Login_reply,
+    BatchCommand = CyroRo.Net.eNetCmd_Shared.BatchCommand,
+    GmInstruction = CyroRo.Net.eNetCmd_Shared.GmInstruction_reply,
+    ServiceError = CyroRo.Net.eNetCmd_Shared.ServiceError_reply,
+    ModifyPlayerIdPassword = CyroRo.Net.eNetCmd_Shared.ModifyPlayerIdPassword_reply,
+    Request_SetNickname = CyroRo.Net.eNetCmd_Shared.RequestSetNickname_reply,
 }

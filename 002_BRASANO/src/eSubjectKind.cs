@@ -7,13 +7,13 @@ public enum eSubjectKind
 
     // The account SDK's subject kinds: its subjects notify CyroRo.Net.Shared_eSubjectKind values,
     // which reach observers converted to these.
-    login = (int)CyroRo.Net.Shared_eSubjectKind.OnLoginReply,
-    RequestLoginReplyNotify = (int)CyroRo.Net.Shared_eSubjectKind.SimulateToken_gotLoginToken,
-    serv_err = (int)CyroRo.Net.Shared_eSubjectKind.ServiceError_code,
-    RequestHashAccountIdReplyNotify = (int)CyroRo.Net.Shared_eSubjectKind.RequestHashedAccountIdReply,
-    RequestError = (int)CyroRo.Net.Shared_eSubjectKind.RequestHashedAccountIdErrorReply,
-    bind_sns = (int)CyroRo.Net.Shared_eSubjectKind.RequestBindPlatformReply,
-    RequestBindPlatformNotify = (int)CyroRo.Net.Shared_eSubjectKind.RequestBindPlatformReply,
-    modifyPlayerIdPwd = (int)CyroRo.Net.Shared_eSubjectKind.ModifyPlayerIdPasswordReply,
-    request_set_nickname_reply = (int)CyroRo.Net.Shared_eSubjectKind.RequestSetNicknameReply,
+    login = CyroRo.Net.Shared_eSubjectKind.OnLoginReply,
+    RequestLoginReplyNotify = CyroRo.Net.Shared_eSubjectKind.SimulateToken_gotLoginToken,
+    serv_err = CyroRo.Net.Shared_eSubjectKind.ServiceError_code,
+    RequestHashAccountIdReplyNotify = CyroRo.Net.Shared_eSubjectKind.RequestHashedAccountIdReply,
+    RequestError = CyroRo.Net.Shared_eSubjectKind.RequestHashedAccountIdErrorReply,
+    bind_sns = CyroRo.Net.Shared_eSubjectKind.RequestBindPlatformReply,
+    RequestBindPlatformNotify = CyroRo.Net.Shared_eSubjectKind.RequestBindPlatformReply,
+    modifyPlayerIdPwd = CyroRo.Net.Shared_eSubjectKind.ModifyPlayerIdPasswordReply,
+    request_set_nickname_reply = CyroRo.Net.Shared_eSubjectKind.RequestSetNicknameReply,
 }

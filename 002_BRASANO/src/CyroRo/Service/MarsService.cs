@@ -8,7 +8,7 @@ namespace CyroRo.Service
         /// </summary>
         public enum MarsMessageType
         {
-            MARS_TOP_ALARM = (int)ZalroTro.MarsDefines.LogLevel.WARNING,
+            MARS_TOP_ALARM = ZalroTro.MarsDefines.LogLevel.WARNING,
         }
     }
 }
