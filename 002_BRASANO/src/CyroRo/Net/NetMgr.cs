@@ -365,7 +365,7 @@ namespace CyroRo.Net
 			_stats_total_send_count++;
 			_stats_total_send_count = _stats_total_send_count > _stats_total_max ? 1 : _stats_total_send_count;
 
-			jd["drc"] = (long)_stats_total_send_count;
+			jd["drc"] = _stats_total_send_count;
 			var s = jd.ToJson();
 			_lstSendTime = Time.time;
 
@@ -614,7 +614,7 @@ namespace CyroRo.Net
 		public void en_switchProtocol()
 		{
 			eProtocol next_e = _en_protocal;
-			next_e = (eProtocol)(next_e + 1);
+			next_e = next_e + 1;
 			next_e = next_e == eProtocol.Total ? eProtocol.JsPlain : next_e;
 			Debug.Log(string.Format("NetMgr::en_switchProtocol: {0} -> {1}", _en_protocal, next_e));
 			_en_protocal = next_e;

@@ -391,24 +391,24 @@ namespace CyroRo.Reply
 
             int code = (int)jd["0"];
 
-            if (code == (int)ReplyCode.REQUIRE_UPDATE)
+            if (code == ReplyCode.REQUIRE_UPDATE)
             {
                 string reason = (string)jd["1"];
                 Debug.LogError(string.Format("Server 表格錯誤: {0}", reason));
             }
-            else if (code == (int)ReplyCode.USER_NOT_FOUND)
+            else if (code == ReplyCode.USER_NOT_FOUND)
             {
                 MarsPlatform.MsgProcessShowMessage(new string[] { (int)MarsService.MarsMessageType.MARS_TOP_ALARM + "",
                     CyroRo.Config.MarsUIStrings.Instance().Get("PlayerIdNotFound") });
                 Debug.LogError(string.Format("用來登入的帳號已經不存在於資料庫。資料庫可能清空或重置過，請清除 client 端的登入資訊。"));
             }
-            else if (code == (int)ReplyCode.SERVER_BUSY)
+            else if (code == ReplyCode.SERVER_BUSY)
             {
                 MarsPlatform.MsgProcessShowMessage(new string[] { (int)MarsService.MarsMessageType.MARS_TOP_ALARM + "",
                     CyroRo.Config.MarsUIStrings.Instance().Get("ServerInMaintain") });
                 Main.InnerStaticInstance.ServerMaintainShow();
             }
-            else if (code == (int)ReplyCode.CHANGE_PSW_VERSION)
+            else if (code == ReplyCode.CHANGE_PSW_VERSION)
             {
                 MarsPlatform.MsgProcessShowMessage(new string[] { (int)MarsService.MarsMessageType.MARS_TOP_ALARM + "",
                     CyroRo.Config.MarsUIStrings.Instance().Get("PasswordVersionErr") });
@@ -418,7 +418,7 @@ namespace CyroRo.Reply
             {
                 MarsPlatform.doMsgProcessDelegateNeedRelogin.Invoke(new string[] { code.ToString() });
             }
-            else if (code == (int)ReplyCode.DELETED)
+            else if (code == ReplyCode.DELETED)
             {
                 // Cleared first so a deleted reply without the flag never leaves an old reset
                 // state behind.
@@ -448,7 +448,7 @@ namespace CyroRo.Reply
 
             // Every code except CHANGE_PSW_VERSION also goes to the general error delegate; that
             // code already has its own password-modified delegate above.
-            if (code != (int)ReplyCode.CHANGE_PSW_VERSION)
+            if (code != ReplyCode.CHANGE_PSW_VERSION)
             {
                 MarsPlatform.doMsgProcessDelegateError.Invoke(new string[] { code.ToString() });
             }

@@ -143,7 +143,7 @@ namespace CyroRo.Utils
         {
             if (GetDataFromMarsPrefsDictionary(key) == null)
             {
-                return PlayerPrefs.GetInt(key, (int)defaultValue);
+                return PlayerPrefs.GetInt(key, defaultValue);
             }
             else
             {
