@@ -40,7 +40,7 @@ public class FpsSystem : ISubClientSystem
                 // Average of the previous reading and this window's mean rate, so a spike only
                 // half-moves the value. With a previous 30 and a window mean of 60, the new
                 // reading is 45.
-                _fps = (_fps + (_accum / (float)_frames)) * 0.5f;
+                _fps = (_fps + (_accum / _frames)) * 0.5f;
                 _accum = 0.0f;
                 _frames = 0;
             }

@@ -74,12 +74,12 @@ public class GachaGetNewHeroInfo : MonoBehaviour
         {
             // The level is used as an array index; a level past the end of an array leaves that
             // material unchanged.
-            if ((long)hero.level < levelOfBGColorMaterial.Length)
+            if (hero.level < levelOfBGColorMaterial.Length)
             {
                 bgColor.material = levelOfBGColorMaterial[hero.level];
             }
 
-            if ((long)hero.level < levelOfEdgeInkMaterial.Length)
+            if (hero.level < levelOfEdgeInkMaterial.Length)
             {
                 foreach (var edgeInk in edgeInks)
                 {
@@ -87,7 +87,7 @@ public class GachaGetNewHeroInfo : MonoBehaviour
                 }
             }
 
-            if ((long)hero.level < levelOfEdgeInkBgColorMaterial.Length)
+            if (hero.level < levelOfEdgeInkBgColorMaterial.Length)
             {
                 foreach (var edgeInkBg in edgeInkBgs)
                 {

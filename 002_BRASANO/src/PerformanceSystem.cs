@@ -395,7 +395,7 @@ public class PerformanceSystem : ISubClientSystem
     public static T InstantiateObj<T>(T original, Transform parent) where T : UnityEngine.Object
     {
         // Calls the non-generic overload with a false world-space flag, so it is counted once.
-        return InstantiateObj(original, parent, false) as T;
+        return InstantiateObj(original, parent, false);
     }
 
     public static T InstantiateObj<T>(T original, Transform parent, bool worldPositionStays) where T : UnityEngine.Object

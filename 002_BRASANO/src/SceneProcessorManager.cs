@@ -344,7 +344,7 @@ public class SceneProcessorManager : MonoBehaviour, IAssetHolder
         // reach the total, this loop never ends and StartProcess never returns.
         while (_showProgressRatio + _updateProgressDeviation < 1)
         {
-            _nowProgressRatio = (float) _nowSwitchSceneProgressAmount / _totalSwitchSceneProgressAmount;
+            _nowProgressRatio = _nowSwitchSceneProgressAmount / _totalSwitchSceneProgressAmount;
             if (UISystem.IsLongLoadingVisible)
             {
                 // While the long loading window is visible, the bar rises at most one unit per

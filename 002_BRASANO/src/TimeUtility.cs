@@ -154,7 +154,7 @@ public class TimeUtility
         if (dateTime <= serverTime) return false;
         // Treats Monday as day 1 and Sunday as 7, so diffDay lands on the next Monday: Sunday
         // gives 1 day.
-        var dayOfWeek = (int) serverTime.DayOfWeek == 0 ? 7 : (int) serverTime.DayOfWeek;
+        var dayOfWeek = serverTime.DayOfWeek == 0 ? 7 : (int) serverTime.DayOfWeek;
         var diffDay = 8 - dayOfWeek;
         var nextMondayDate = serverTime.AddDays(diffDay);
         // Truncates to midnight with Unspecified kind; comparisons ignore Kind.

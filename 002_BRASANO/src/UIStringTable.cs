@@ -55,7 +55,7 @@ public class UIStringTable
     /// </summary>
     public static long GetGuildMarkerName(int markType)
     {
-        return 2905L + (long)markType;
+        return 2905L + markType;
     }
 
     /// <summary>

@@ -15,7 +15,7 @@ internal static class bms
 			num = 2166136261U;
 			for (int i = 0; i < s.Length; i++)
 			{
-				num = ((uint)s[i] ^ num) * 16777619U;
+				num = (s[i] ^ num) * 16777619U;
 			}
 		}
 		return num;

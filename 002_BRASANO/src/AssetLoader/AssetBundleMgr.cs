@@ -341,7 +341,7 @@ namespace AssetLoader
 
 								index = index + 1;
 								if (patchSystem != null)
-									patchSystem.PatchUIUpdateCatelogBar(1f, (float)index / (float)count);
+									patchSystem.PatchUIUpdateCatelogBar(1f, (float)index / count);
 
 								if (manifest == null)
 								{
