@@ -1946,7 +1946,7 @@ namespace UIFramework
 
             // The <click> tags mark the clickable span. Any click opens the URL string, and only
             // when it is non-empty.
-            var data = new UISystemWindowsData(title, context + "<click>" + callbackStr + "</click>", confirm, (Action<UISystemWindowsActionType>)null);
+            var data = new UISystemWindowsData(title, context + "<click>" + callbackStr + "</click>", confirm, null);
 
             data.SetHyperLinkCallback((string s) =>
             {
@@ -1976,7 +1976,7 @@ namespace UIFramework
             string confirm = FormSystem.GetString(114);
             string ok = FormSystem.GetString(117);
 
-            var data = new UISystemWindowsData(confirm, content, ok, (Action<UISystemWindowsActionType>)null);
+            var data = new UISystemWindowsData(confirm, content, ok, null);
 
             data.SetHyperLinkCallback((string clickedString) =>
             {

@@ -44,12 +44,12 @@ namespace EnhancedUI.EnhancedScroller
             GameObject viewportObject = new GameObject("ViewPort", typeof(RectTransform));
             // SetParent keeps the world position here, so local transform values are reset further
             // down.
-            viewportObject.transform.SetParent((Transform) myTransform);
+            viewportObject.transform.SetParent(myTransform);
             RectTransform viewport = viewportObject.GetComponent<RectTransform>();
             
-            ((Transform) this._scroller.Container).SetParent((Transform) viewport);
+            this._scroller.Container.SetParent(viewport);
             // Only the scroll axis is fitted to the children; the other axis follows the anchors.
-            ContentSizeFitter contentSizeFitter = ((Component) this._scroller.Container).gameObject.AddComponent<ContentSizeFitter>();
+            ContentSizeFitter contentSizeFitter = this._scroller.Container.gameObject.AddComponent<ContentSizeFitter>();
             if (this._scroller.scrollDirection == EnhancedScroller.ScrollDirectionEnum.Vertical)
             {
                 contentSizeFitter.verticalFit = ContentSizeFitter.FitMode.PreferredSize;

@@ -46,7 +46,7 @@ namespace ZalroTro.Demo.UI
                 yield break;
             }
 
-            zfBrowserObject = (GameObject)Instantiate(zfBrowserPrefabs, new Vector3(0, 0, 0), Quaternion.identity);
+            zfBrowserObject = Instantiate(zfBrowserPrefabs, new Vector3(0, 0, 0), Quaternion.identity);
             if (zfBrowserObject == null)
             {
                 Debug.LogWarningFormat("Instantiate Prefabs : {0} not found.", desFilePath);
