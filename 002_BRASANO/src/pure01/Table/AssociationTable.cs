@@ -27,10 +27,9 @@ namespace GameEngine.Data.Client
             {
                 for (int i = 0; i < association.Char.Count; i++)
                 {
-                    AssociationSource target;
                     // When a follower appears in several bonds, the first bond in row order is
                     // kept.
-                    if (!_followerIdToAssociations.TryGetValue(association.Char[i], out target))
+                    if (!_followerIdToAssociations.TryGetValue(association.Char[i], out _))
                     {
                         _followerIdToAssociations.Add(association.Char[i], association);
                     }

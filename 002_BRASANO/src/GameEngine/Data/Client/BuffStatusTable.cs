@@ -66,12 +66,12 @@ namespace GameEngine.Data.Client
                     item.ActionCond2, item.ActionCond2Dynamic, item.Rate, item.CooldownTime, item.Target);
                 // All five order slots are added regardless of content, so Orders always has five
                 // entries in column order.
-                data.AddOrder((int)item.Order1, item.Order1Dynamic1, item.Order1Dynamic2, item.Order1Dynamic3, item.Order1Dynamic4, item.Order1Dynamic5);
-                data.AddOrder((int)item.Order2, item.Order2Dynamic1, item.Order2Dynamic2, item.Order2Dynamic3, item.Order2Dynamic4, item.Order2Dynamic5);
-                data.AddOrder((int)item.Order3, item.Order3Dynamic1, item.Order3Dynamic2, item.Order3Dynamic3, item.Order3Dynamic4, item.Order3Dynamic5);
-                data.AddOrder((int)item.Order4, item.Order4Dynamic1, item.Order4Dynamic2, item.Order4Dynamic3, item.Order4Dynamic4, item.Order4Dynamic5);
-                data.AddOrder((int)item.Order5, item.Order5Dynamic1, item.Order5Dynamic2, item.Order5Dynamic3, item.Order5Dynamic4, item.Order5Dynamic5);
-                data.SetRemoveOrder((int)item.RemoveAct, item.RemoveDynamic1, item.RemoveDynamic2, item.RemoveDynamic3, item.RemoveDynamic4, item.RemoveDynamic5);
+                data.AddOrder(item.Order1, item.Order1Dynamic1, item.Order1Dynamic2, item.Order1Dynamic3, item.Order1Dynamic4, item.Order1Dynamic5);
+                data.AddOrder(item.Order2, item.Order2Dynamic1, item.Order2Dynamic2, item.Order2Dynamic3, item.Order2Dynamic4, item.Order2Dynamic5);
+                data.AddOrder(item.Order3, item.Order3Dynamic1, item.Order3Dynamic2, item.Order3Dynamic3, item.Order3Dynamic4, item.Order3Dynamic5);
+                data.AddOrder(item.Order4, item.Order4Dynamic1, item.Order4Dynamic2, item.Order4Dynamic3, item.Order4Dynamic4, item.Order4Dynamic5);
+                data.AddOrder(item.Order5, item.Order5Dynamic1, item.Order5Dynamic2, item.Order5Dynamic3, item.Order5Dynamic4, item.Order5Dynamic5);
+                data.SetRemoveOrder(item.RemoveAct, item.RemoveDynamic1, item.RemoveDynamic2, item.RemoveDynamic3, item.RemoveDynamic4, item.RemoveDynamic5);
                 // Add throws on a duplicate id.
                 _buffDatas.Add(item.Id, data);
             }

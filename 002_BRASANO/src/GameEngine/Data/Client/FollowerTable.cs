@@ -17,7 +17,7 @@ namespace GameEngine.Data.Client
         {
             foreach (var f in Rows)
             {
-                if (!_soulItemToFollower.TryGetValue(f.SoulItem, out var existFollower))
+                if (!_soulItemToFollower.TryGetValue(f.SoulItem, out _))
                 {
                     this._soulItemToFollower.Add(f.SoulItem, f);
                 }

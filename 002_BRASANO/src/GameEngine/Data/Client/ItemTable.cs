@@ -45,7 +45,7 @@ namespace GameEngine.Data.Client
                     case ItemType.Castle_Teleport:
                         // Only Castle_Teleport items whose ItemDynamic1 is 1 go into the guild
                         // teleport list.
-                        ushort Const_CampGotoFlag = (ushort)1;
+                        ushort Const_CampGotoFlag = 1;
                         if ((ushort)item.ItemDynamic1 == Const_CampGotoFlag)
                             _guildTeleportItemList.Add(item);
                         break;
