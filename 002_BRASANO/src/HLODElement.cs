@@ -91,10 +91,9 @@ public class HLODElement : MonoBehaviour
 
     public void InitCacheAndGroup(bool onlyScaleParentObj)
     {
-        RectTransform rt;
         // UI objects are those with a RectTransform; they are hidden by deactivating instead of
         // moving.
-        _isUIObject = TryGetComponent(out rt);
+        _isUIObject = TryGetComponent<RectTransform>(out _);
         ClearGroupHLODLevelDatas();
         var count = _hlodElementDatas.Count;
         for (var i = 0; i < count; i++)

@@ -212,9 +212,8 @@ public class ServerConnector : ConnectorBase<ServerConnectorType>
         // opcode.
         ProcessReponse(opCode);
 
-        NetworkHandlerData data;
         // A registered opcode handler takes precedence. Other packets are treated as RPC replies.
-        if (_packProcossorList.TryGetValue(packet.Opcode, out data))
+        if (_packProcossorList.TryGetValue(packet.Opcode, out _))
         {
             _packProcossorList[packet.Opcode].Handler.RecivePack(ServerType, Convert.ToUInt16(opCode), packet, _packProcossorList[packet.Opcode].PackType);
         }

@@ -364,7 +364,7 @@ public class VfxLoaderAdapt : AssetLoader.IAssetLoaderAdapt
     {
         // Only the template component's presence is checked; the clone's component is fetched
         // afterwards on that assumption.
-        if (!prefab.TryGetComponent<EffectAsset>(out var effectAssetTemplate))
+        if (!prefab.TryGetComponent<EffectAsset>(out _))
         {
             CommonUtility.Debug.LogError($"VfxLoaderAdapt: '{prefab.name}' 沒有 EffectAsset 元件，無法使用，請先設置 prefab 的 tag", LogTagEx.EffectSystem);
             return null;

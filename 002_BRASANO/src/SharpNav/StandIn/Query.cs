@@ -129,7 +129,7 @@ namespace SharpNav
         public bool FindPath(ref NavPoint startPt, ref NavPoint endPt, NavQueryFilter filter, Path path)
         {
             path.Clear();
-            if (!_mesh.TryGetTileAndPolyByRef(startPt.Polygon, out var startTile, out _) || !_mesh.TryGetTileAndPolyByRef(endPt.Polygon, out _, out _))
+            if (!_mesh.TryGetTileAndPolyByRef(startPt.Polygon, out _, out _) || !_mesh.TryGetTileAndPolyByRef(endPt.Polygon, out _, out _))
                 return false;
             if (startPt.Polygon == endPt.Polygon)
             {
