@@ -15,7 +15,7 @@ namespace DG.Tweening
         public static T SetEase<T>(this T t, AnimationCurve animCurve) where T : Tween
         {
             t.ease = Ease.INTERNAL_Custom;
-            t.customEase = animCurve == null ? (System.Func<float, float>)null : animCurve.Evaluate;
+            t.customEase = animCurve == null ? null : animCurve.Evaluate;
             return t;
         }
 

@@ -87,7 +87,7 @@ namespace ILRuntime.Runtime.Enviorment
             {
                 result = scriptAssemblies.Contains(type.Assembly)
                     ? new ILType(type, this, typeList.Count)
-                    : (IType)new CLRType(type, this, typeList.Count);
+                    : new CLRType(type, this, typeList.Count);
                 types.Add(type, result);
                 typeList.Add(result);
             }
@@ -118,7 +118,7 @@ namespace ILRuntime.Runtime.Enviorment
             if (!methods.TryGetValue(info, out var result))
             {
                 var owner = GetType(info.DeclaringType);
-                result = owner is ILType ? new ILMethod(info, owner) : (IMethod)new CLRMethod(info, owner);
+                result = owner is ILType ? new ILMethod(info, owner) : new CLRMethod(info, owner);
                 methods.Add(info, result);
             }
             return result;

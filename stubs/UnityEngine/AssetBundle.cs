@@ -323,7 +323,7 @@ namespace UnityEngine
                 (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)))
             {
                 var go = PrefabLoader.FromJson(System.Text.Encoding.UTF8.GetString(data), leaf);
-                return go == null || !typeof(Component).IsAssignableFrom(type) ? (Object)go : go.GetComponent(type);
+                return go == null || !typeof(Component).IsAssignableFrom(type) ? go : go.GetComponent(type);
             }
 
             var isJson = LooksLikeJson(data);

@@ -4,7 +4,7 @@ namespace UnityEngine
 {
     public static class Graphics
     {
-        public static void Blit(Texture source, RenderTexture dest) => Blit(source, dest, (Material)null);
+        public static void Blit(Texture source, RenderTexture dest) => Blit(source, dest, null);
         public static void Blit(Texture source, RenderTexture dest, Material mat, int pass = -1)
         {
             if (dest == null) return;

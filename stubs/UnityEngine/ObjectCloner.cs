@@ -88,7 +88,7 @@ namespace UnityEngine
             });
 
             if (original is GameObject) return root;
-            return (Object)map[original];
+            return map[original];
         }
 
         static GameObject CloneTree(Transform src, Dictionary<Object, Object> map, List<(Component, Component)> pairs)

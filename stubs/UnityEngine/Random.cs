@@ -62,8 +62,8 @@ namespace UnityEngine
         public static int Range(int minInclusive, int maxExclusive)
         {
             if (minInclusive == maxExclusive) return minInclusive;
-            if (maxExclusive > minInclusive) return (int)(minInclusive + (long)(NextUInt() % (uint)((long)maxExclusive - minInclusive)));
-            return (int)(minInclusive - (long)(NextUInt() % (uint)((long)minInclusive - maxExclusive)));
+            if (maxExclusive > minInclusive) return (int)(minInclusive + (NextUInt() % (uint)((long)maxExclusive - minInclusive)));
+            return (int)(minInclusive - (NextUInt() % (uint)((long)minInclusive - maxExclusive)));
         }
 
         public static Vector2 insideUnitCircle
