@@ -15,7 +15,7 @@ internal static class bms
 			hash = 2166136261U;
 			for (int i = 0; i < s.Length; i++)
 			{
-				hash = ((uint)s[i] ^ hash) * 16777619U;
+				hash = (s[i] ^ hash) * 16777619U;
 			}
 		}
 		return hash;
