@@ -1093,7 +1093,7 @@ public class ClientSystemBase : MonoBehaviour, ISceneComponentProcessor
 
         ModuleQueryAdapter.HandleUIEnterPVPScene();
 
-        EventNote.Invoke<object>(12003, data.Carrier);
+        EventNote.Invoke<object>(EventNoteDefine.EVENT_PVP_SCENE_INIT, data.Carrier);
 
         // As with zones, the return scene is kept when the player moves from arena to arena.
         if (exitSceneType != LoadSceneType.GamePVP)
@@ -1155,7 +1155,7 @@ public class ClientSystemBase : MonoBehaviour, ISceneComponentProcessor
     {
         await LoadStageByName(data.stageMapId, LoadSceneType.GameZone);
 
-        EventNote.Invoke<CameraLookSetupData>(4500, data.CameraLookSetup);
+        EventNote.Invoke<CameraLookSetupData>(EventNoteDefine.EVENT_CAMERA_LOOK_AT_POSITION_AT_Y, data.CameraLookSetup);
 
         NetSystem.C2M_ZoneStageStartStage(data.zoneId);
     }
@@ -1248,18 +1248,18 @@ public class ClientSystemBase : MonoBehaviour, ISceneComponentProcessor
 
     private void HandleActiveCastleTeleportOperation(SceneTransitData transitData)
     {
-        EventNote.Invoke<int>(4400, transitData.ItemId);
+        EventNote.Invoke<int>(EventNoteDefine.EVENT_CASTLE_MOVE_SYSTEM_ACTIVE, transitData.ItemId);
     }
 
     private void HandleActiveCastleTeleportWithPosOperation(SceneTransitData transitData)
     {
         // Carrier must hold a boxed Vector3. Any other content throws on the cast.
-        EventNote.Invoke<int, Vector3>(4408, transitData.ItemId, (Vector3)transitData.Carrier);
+        EventNote.Invoke<int, Vector3>(EventNoteDefine.EVENT_CASTLE_MOVE_SYSTEM_ACTIVE_WITH_POS, transitData.ItemId, (Vector3)transitData.Carrier);
     }
 
     private void HandleGuildBuildingBuildOperation(SceneTransitData transitData)
     {
-        EventNote.Invoke<int>(4409, transitData.ItemId);
+        EventNote.Invoke<int>(EventNoteDefine.EVENT_GUILDBUILDING_BUILD, transitData.ItemId);
     }
 
     private void HandleOpenUIOperation(SceneTransitData transitData)

@@ -28,9 +28,9 @@ public class GMInstruction : MonoBehaviour
         CommandHandlers.RegisterCommandHandlers(this);
         // Events 2000 to 2002 trigger the same one-click commands as typing them in the console.
         // Removal in OnDestroy only works if the same method groups are passed there.
-        EventNote.Add(2000, addallneeditem);
-        EventNote.Add(2001, addallheroexp);
-        EventNote.Add(2002, addallheroexpmax);
+        EventNote.Add(EventNoteDefine.EVENT_GM_ADD_ALL_NEED_ITEM, addallneeditem);
+        EventNote.Add(EventNoteDefine.EVENT_GM_ADD_ALL_HERO_EXP, addallheroexp);
+        EventNote.Add(EventNoteDefine.EVENT_GM_ADD_ALL_HERO_EXP_MAX, addallheroexpmax);
     }
 
     void OnDestroy()
@@ -38,9 +38,9 @@ public class GMInstruction : MonoBehaviour
         // This mirrors Awake exactly. Each Remove must name the same event ID and handler that was
         // added, or the stale subscription stays behind.
         CommandHandlers.UnregisterCommandHandlers(this);
-        EventNote.Remove(2000, addallneeditem);
-        EventNote.Remove(2001, addallheroexp);
-        EventNote.Remove(2002, addallheroexpmax);
+        EventNote.Remove(EventNoteDefine.EVENT_GM_ADD_ALL_NEED_ITEM, addallneeditem);
+        EventNote.Remove(EventNoteDefine.EVENT_GM_ADD_ALL_HERO_EXP, addallheroexp);
+        EventNote.Remove(EventNoteDefine.EVENT_GM_ADD_ALL_HERO_EXP_MAX, addallheroexpmax);
     }
 
     /// <summary>

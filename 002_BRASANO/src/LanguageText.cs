@@ -168,13 +168,13 @@ public class LanguageText : MonoBehaviour
     void Init()
     {
         // Strings reload whenever event 1401 fires. The listener is removed in OnDestroy.
-        EventNote.Add(1401, LoadLanguageText);
+        EventNote.Add(EventNoteDefine.EVENT_LANGUAGE_MODULE_ON_CHANGE_LANGUAGE, LoadLanguageText);
         LoadLanguageText();
     }
 
     private void OnDestroy()
     {
-        EventNote.Remove(1401, LoadLanguageText);
+        EventNote.Remove(EventNoteDefine.EVENT_LANGUAGE_MODULE_ON_CHANGE_LANGUAGE, LoadLanguageText);
     }
 
     void LoadLanguageText()

@@ -85,8 +85,8 @@ public class LoginSystem : ISubClientSystem
     {
         _instance = this;
 
-        EventNote.Add<ServerConnectorType>(1001, OnConnectServer);
-        EventNote.Add<ServerConnectorType>(1003, OnDisconnectServer);
+        EventNote.Add<ServerConnectorType>(EventNoteDefine.EVENT_NETWORK_CONNECT_COMPLATE, OnConnectServer);
+        EventNote.Add<ServerConnectorType>(EventNoteDefine.EVENT_NETWORK_DISCONNECT, OnDisconnectServer);
 
         _ilLoginSystemInstance =
             HotFixSystem.InstantiateObject(IL_LOGIN_SYSTEM_FULL_NAME, new object[] { this });
@@ -101,8 +101,8 @@ public class LoginSystem : ISubClientSystem
     #region MonoBehaviorCallback
     private void OnDestroy()
     {
-        EventNote.Remove<ServerConnectorType>(1001, OnConnectServer);
-        EventNote.Remove<ServerConnectorType>(1003, OnDisconnectServer);
+        EventNote.Remove<ServerConnectorType>(EventNoteDefine.EVENT_NETWORK_CONNECT_COMPLATE, OnConnectServer);
+        EventNote.Remove<ServerConnectorType>(EventNoteDefine.EVENT_NETWORK_DISCONNECT, OnDisconnectServer);
     }
 
     private void OnApplicationFocus(bool hasFocus)

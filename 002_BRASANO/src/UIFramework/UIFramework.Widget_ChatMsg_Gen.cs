@@ -152,10 +152,10 @@ namespace UIFramework
             LeanTouch.OnFingerSet += OnFingerSet;
             LeanTouch.OnFingerUp += OnFingerUp;
 
-            EventNote.Add(1951, UpdateRoomStatus);
-            EventNote.Add<ChatMainPageMsgData>(5100, UpdateChatMsg);
-            EventNote.Add<bool>(5101, UpdateChatRemind);
-            EventNote.Add(4650, UpdateRoomStatus);
+            EventNote.Add(EventNoteDefine.EVENT_GUILD_CHANGE, UpdateRoomStatus);
+            EventNote.Add<ChatMainPageMsgData>(EventNoteDefine.EVENT_CHAT_UPDATE_MAIN, UpdateChatMsg);
+            EventNote.Add<bool>(EventNoteDefine.EVENT_CHAT_UPDATE_REMIND, UpdateChatRemind);
+            EventNote.Add(EventNoteDefine.EVENT_COUNTRY_CHANGE, UpdateRoomStatus);
         }
 
         private void OnDestroy()
@@ -169,10 +169,10 @@ namespace UIFramework
             LeanTouch.OnFingerSet -= OnFingerSet;
             LeanTouch.OnFingerUp -= OnFingerUp;
             
-            EventNote.Remove(1951, UpdateRoomStatus);
-            EventNote.Remove<ChatMainPageMsgData>(5100, UpdateChatMsg);
-            EventNote.Remove<bool>(5101, UpdateChatRemind);
-            EventNote.Remove(4650, UpdateRoomStatus);
+            EventNote.Remove(EventNoteDefine.EVENT_GUILD_CHANGE, UpdateRoomStatus);
+            EventNote.Remove<ChatMainPageMsgData>(EventNoteDefine.EVENT_CHAT_UPDATE_MAIN, UpdateChatMsg);
+            EventNote.Remove<bool>(EventNoteDefine.EVENT_CHAT_UPDATE_REMIND, UpdateChatRemind);
+            EventNote.Remove(EventNoteDefine.EVENT_COUNTRY_CHANGE, UpdateRoomStatus);
         }
 
         private void ShowChat(bool showPanelUseActiveRoomType = false)

@@ -1484,7 +1484,7 @@ namespace UIFramework
 
         public static void LookAtSelfUnitOnNowScene(ulong serialId, bool immediate = false, Action callback = null)
         {
-            EventNote.Invoke(4502, new BRASANO.Game.Camera.CameraLookSetupData {SerialId = serialId, Immediate = immediate, Callback = callback});
+            EventNote.Invoke(EventNoteDefine.EVENT_CAMERA_LOOK_AT_SELF_UNIT, new BRASANO.Game.Camera.CameraLookSetupData {SerialId = serialId, Immediate = immediate, Callback = callback});
         }
 
         public static void LookAtPos(Vector3 pos, bool isLookWithY, bool immediate = false, float time = -1f, Action callback = null)
@@ -1515,7 +1515,7 @@ namespace UIFramework
         {
             if (isLookWithY)
             {
-                EventNote.Invoke(4500, new BRASANO.Game.Camera.CameraLookSetupData
+                EventNote.Invoke(EventNoteDefine.EVENT_CAMERA_LOOK_AT_POSITION_AT_Y, new BRASANO.Game.Camera.CameraLookSetupData
                 {
                     Position = pos,
                     Y = 120f,
@@ -1526,7 +1526,7 @@ namespace UIFramework
             }
             else
             {
-                EventNote.Invoke(4501, new BRASANO.Game.Camera.CameraLookSetupData {Position = pos, Immediate = immediate, Time = time, Callback = callback});
+                EventNote.Invoke(EventNoteDefine.EVENT_CAMERA_LOOK_AT_POSITION, new BRASANO.Game.Camera.CameraLookSetupData {Position = pos, Immediate = immediate, Time = time, Callback = callback});
             }
         }
 
@@ -1539,7 +1539,7 @@ namespace UIFramework
 
         public static void LookAtPosAtYOnNowScene(Vector3 pos, float y, bool immediate = false, float time = -1f, Action callback = null)
         {
-            EventNote.Invoke(4500, new BRASANO.Game.Camera.CameraLookSetupData {Position = pos, Y = y, Immediate = immediate, Time = time, Callback = callback});
+            EventNote.Invoke(EventNoteDefine.EVENT_CAMERA_LOOK_AT_POSITION_AT_Y, new BRASANO.Game.Camera.CameraLookSetupData {Position = pos, Y = y, Immediate = immediate, Time = time, Callback = callback});
         }
 
         public static void FollowAndSelectSelfTroopOnMap(ulong serialId, bool immediate = false, Action callback = null)
@@ -1551,7 +1551,7 @@ namespace UIFramework
 
         public static void FollowAndSelectSelfTroopOnNowScene(ulong serialId, bool immediate = false, Action callback = null)
         {
-            EventNote.Invoke(4600, new BRASANO.Game.Camera.CameraLookSetupData {SerialId = serialId, Immediate = immediate, Callback = callback});
+            EventNote.Invoke(EventNoteDefine.EVENT_UI_CONTROLLER_FOLLOW_AND_SELECT_SELF_TROOP, new BRASANO.Game.Camera.CameraLookSetupData {SerialId = serialId, Immediate = immediate, Callback = callback});
         }
 
         public static void FollowAndSelectSelfScoutOnMap(ulong serialId, bool immediate = false, Action callback = null)
@@ -1570,12 +1570,12 @@ namespace UIFramework
 
         public static void LookAtAndTapSelectUnitOnNowScene(ulong serialId, Vector3 pos, bool immediate = false, Action callback = null)
         {
-            EventNote.Invoke(4550, new BRASANO.Game.Camera.CameraLookSetupData {SerialId = serialId, Position = pos, Immediate = immediate, Callback = callback});
+            EventNote.Invoke(EventNoteDefine.EVENT_WORLD_TOUCH_CONTROLLER_LOOK_AT_AND_SELECT_UNIT, new BRASANO.Game.Camera.CameraLookSetupData {SerialId = serialId, Position = pos, Immediate = immediate, Callback = callback});
         }
 
         public static void ScaleToTargetYAndPositionOnNowScene(Vector3 position, float y, bool immediate = false, float time = -1f, Action callback = null)
         {
-            EventNote.Invoke(4503, new BRASANO.Game.Camera.CameraLookSetupData {Position = position, Y = y, Immediate = immediate, Time = time, Callback = callback});
+            EventNote.Invoke(EventNoteDefine.EVENT_CAMERA_SCALE_TO_TARGET_Y_AND_POSITION, new BRASANO.Game.Camera.CameraLookSetupData {Position = position, Y = y, Immediate = immediate, Time = time, Callback = callback});
         }
         private static void InvokeEventOnMap(int eventNoteId, BRASANO.Game.Camera.CameraLookSetupData setupData)
         {
@@ -1720,7 +1720,7 @@ namespace UIFramework
             if (isTransitionIn)
             {
                 // This event fires before the camera texture is captured, for transition-in only.
-                EventNote.Invoke(1703);
+                EventNote.Invoke(EventNoteDefine.EVENT_CAMERA_PREPARE_SEAMLESS_TRANSITION);
             }
             var data = isTransitionIn
                 ? new WndForm_SeamlessTransitions.Data(true, await RenderSystem.RetrieveTempCameraTexture())

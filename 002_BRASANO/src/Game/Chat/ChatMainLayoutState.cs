@@ -1239,7 +1239,7 @@ namespace Game.Chat
             }
 
 
-            EventNote.Invoke(5100, mainPageMsgData);
+            EventNote.Invoke(EventNoteDefine.EVENT_CHAT_UPDATE_MAIN, mainPageMsgData);
         }
         
         /// <summary>
@@ -1562,7 +1562,7 @@ namespace Game.Chat
         {
             if (Singleton<ChatNetManager>.Instance.GetBuddyInviteList().Count != 0)
             {
-                EventNote.Invoke(5101, true);
+                EventNote.Invoke(EventNoteDefine.EVENT_CHAT_UPDATE_REMIND, true);
                 return true;
             }
             return ModuleQueryAdapter.GetChatRoomShowRemind();

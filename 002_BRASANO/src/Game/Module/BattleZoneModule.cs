@@ -252,7 +252,7 @@ namespace Game.Module
 					var info = UnitInfoFactory.GenerateTroopInfoByData(troopData);
 					_myTroopInfos.Add(info);
 					// lobby thing
-					EventNote.Invoke(11000, info);
+					EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_ADD_OR_UPDATE_TROOP, info);
 				}
 			}
 			if (res.Npcs != null && res.Npcs.Count > 0)
@@ -262,7 +262,7 @@ namespace Game.Module
 				foreach (var npcData in res.Npcs)
 				{
 					var info = UnitInfoFactory.GenerateNpcInfoByData(npcData);
-					EventNote.Invoke(11001, info);
+					EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_ADD_OR_UPDATE_NPC, info);
 				}
 			}
 		}
@@ -275,7 +275,7 @@ namespace Game.Module
 			if (res.ZoneId == ZoneId)
 			{
 				_isRunning = res.IsRun;
-				EventNote.Invoke(11010, res.IsRun);
+				EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_RUN, res.IsRun);
 			}
 		}
 		#endregion
@@ -333,7 +333,7 @@ namespace Game.Module
 			if (data.PlayerId.IsMine())
 			{
 				_myCastleInfo = info;
-				EventNote.Invoke(11013, _myCastleInfo);
+				EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_ADD_OR_UPDATE_CASTLE, _myCastleInfo);
 			}
 		}
 
@@ -345,7 +345,7 @@ namespace Game.Module
 				_myTroopInfos.Remove(oldInfo);
 			var info = UnitInfoFactory.GenerateTroopInfoByData(data);
 			_myTroopInfos.Add(info);
-			EventNote.Invoke(11000, info);
+			EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_ADD_OR_UPDATE_TROOP, info);
 			Notify((int)Main_ModuleNotifyEvent.TroopChange, null);
 			UISystem.SendUIEvent("WndForm_Lobby", UIEventID.LobbyTroopAdd, data.Serial);
 		}
@@ -359,7 +359,7 @@ namespace Game.Module
 			var info = UnitInfoFactory.GenerateNpcInfoByData(data);
 			_zoneNpcInfos.Add(info);
 			// lobby event
-			EventNote.Invoke(11001, info);
+			EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_ADD_OR_UPDATE_NPC, info);
 		}
 		#endregion 
 		#region all entity
@@ -390,7 +390,7 @@ namespace Game.Module
 			
 			var entityRemove = packet.ReadMessage<BZ2CZoneEntityRemove>();;
 			var msg = entityRemove.EntitRemove;
-			EventNote.Invoke(11002, msg.Serial, msg.Reason);
+			EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_ENTITY_DESTROY, msg.Serial, msg.Reason);
 			var myTroopData = _myTroopInfos.Find(troop => troop.Id == msg.Serial);
 			if (myTroopData != null)
 			{
@@ -414,7 +414,7 @@ namespace Game.Module
 			
 			var msg = packet.ReadMessage<ZoneMovingState>();;
 			var data = msg.MovingState;
-			EventNote.Invoke(11003, data);
+			EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_UPDTATE_MOVING_STATE, data);
 			// The moving state is raised for every entity, while the UI refresh only happens if
 			// the serial is one of the player's troops.
 			NotifyUpdateTroopStatus(data.Serial);
@@ -426,7 +426,7 @@ namespace Game.Module
 			
 			var msg = packet.ReadMessage<ZoneMovingProgress>();;
 			var data = msg.MovingProgress;
-			EventNote.Invoke(11004, data);
+			EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_UPDTATE_MOVING_PROGRESS, data);
 		}
 
 		private void BZ2C_ZoneEntitySyncTargetState(Packet packet)
@@ -435,7 +435,7 @@ namespace Game.Module
 			
 			var msg = packet.ReadMessage<ZoneTargetState>();
 			var data = msg.TargetStateData;
-			EventNote.Invoke(11005, data);
+			EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_UPDTATE_TARGET_STATE, data);
 			NotifyUpdateTroopStatus(data.Serial);
 			NotifyUpdateTroopByEvent(data.Serial, Main_ModuleNotifyEvent.TroopUpdateTargerState);
 		}
@@ -446,7 +446,7 @@ namespace Game.Module
 			
 			var msg = packet.ReadMessage<ZoneSoldierData>();;
 			var data = msg.SoldierData;
-			EventNote.Invoke(11006, data);
+			EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_UPDTATE_SOLDIER_DATA, data);
 			// only lobby need
 			Notify(17005, null);
 		}
@@ -457,7 +457,7 @@ namespace Game.Module
 			
 			var req = packet.ReadMessage<BZ2CZoneBattleRoundDamage>();
 			var data = req.RoundDamage;
-			EventNote.Invoke(11009, data);
+			EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_BATTLE_ROUND_DAMAGE, data);
 		}
 
 		private void BZ2C_ZoneBattleSkillDamage(Packet packet)
@@ -465,7 +465,7 @@ namespace Game.Module
 			CommonUtility.Debug.Log("BZ2C_ZoneBattleSkillDamage");
 			var req = packet.ReadMessage<BZ2CZoneBattleSkillDamage>();
 			var data = req.SkillDamage;
-			EventNote.Invoke(11008, data);
+			EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_BATTLE_SKILL_DAMAGE, data);
 		}
 
 		private void BZ2C_ZoneEntityCastSkill(Packet packet)
@@ -473,7 +473,7 @@ namespace Game.Module
 			CommonUtility.Debug.Log("BZ2C_ZoneEntityCastSkill");
 			var req = packet.ReadMessage<BZ2CZoneEntityCastSkill>();
 			var data = req.CastSkill;
-			EventNote.Invoke(11007, data);
+			EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_ENTITY_CAST_SKILL, data);
 		}
 
 		private void BZ2C_ZoneEntitySyncBuffStateData(Packet packet)
@@ -481,7 +481,7 @@ namespace Game.Module
 			CommonUtility.Debug.Log("BZ2C_ZoneEntitySyncBuffStateData");
 			
 			var buffStateData = packet.ReadMessage<AllBuffStateData>();
-			EventNote.Invoke(4190, buffStateData);
+			EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_BUFF_STATE_DATA, buffStateData);
 			//同步单位状态
 			TroopUnitInfo troopData =  _myTroopInfos.Find(data => data.Id == buffStateData.Serial);
 			// Only the player's own troops keep buff state locally; the event above is raised for
@@ -496,13 +496,13 @@ namespace Game.Module
 		private void BZ2C_ZoneEntitySyncSwarm(Packet packet)
 		{
 			var protoswarm = packet.ReadMessage<M2CEntitySwarm>();
-			EventNote.Invoke(4140, protoswarm);
+			EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_SWARM, protoswarm);
 		}
 
 		private void BZ2C_ZoneEntityUnderAttackData(Packet packet)
 		{
 			var protoUnderAttack = packet.ReadMessage<UnderAttackData>();
-			EventNote.Invoke(4200, protoUnderAttack);
+			EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UNDER_ATTACK_DATA, protoUnderAttack);
 			NotifyUpdateTroopByEvent(protoUnderAttack.Serial, Main_ModuleNotifyEvent.TroopUpdateUnderAttack);
 		}
 

@@ -357,14 +357,14 @@ namespace Game.Module
             // it during the call.
             _unitNotify.Update(serial);
             Notify(10502, _unitNotify);
-            EventNote.Invoke(4156, serial, reason);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_DESTROY, serial, reason);
         }
 
         private void OnRecvEntityMovingState(Packet packet)
         {
             var data = packet.ReadMessage<MovingStateData>();
 
-            EventNote.Invoke(4169, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_MOVING_STATE, data);
             if (_idToMyEntityDic.TryGetValue(data.Serial, out var unitInfo))
             {
                 if (unitInfo is TroopUnitInfo)
@@ -388,7 +388,7 @@ namespace Game.Module
         private void OnRecvEntityMovingProgress(Packet packet)
         {
             var data = packet.ReadMessage<MovingProgressData>();
-            EventNote.Invoke(4170, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_MOVING_PROGRESS, data);
             if (_idToMyEntityDic.TryGetValue(data.Serial, out var unitInfo))
             {
                 if (unitInfo is TroopUnitInfo )
@@ -411,7 +411,7 @@ namespace Game.Module
         private void OnRecvEntityHelderState(Packet packet)
         {
             var data = packet.ReadMessage<HelderStateData>();
-            EventNote.Invoke(4158, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_HELDER_STATE, data);
             if (_idToMyEntityDic.TryGetValue(data.Serial, out var unitInfo))
             {
                 if (unitInfo is TroopUnitInfo)
@@ -426,7 +426,7 @@ namespace Game.Module
         private void OnRecvEntityTargetState(Packet packet)
         {
             var data = packet.ReadMessage<TargetStateData>();
-            EventNote.Invoke(4171, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_TRAGET_STATE, data);
             if (_idToMyEntityDic.TryGetValue(data.Serial, out var unitInfo))
             {
                 if (unitInfo is TroopUnitInfo)
@@ -455,7 +455,7 @@ namespace Game.Module
         private void OnRecvEntityHolderState(Packet packet)
         {
             var data = packet.ReadMessage<HolderStateData>();
-            EventNote.Invoke(4176, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_HOLDER_STATE, data);
             
             if (_idToMyEntityDic.TryGetValue(data.Serial, out var unitInfo))
             {
@@ -488,7 +488,7 @@ namespace Game.Module
         private void OnRecvEntityResData(Packet packet)
         {
             var data = packet.ReadMessage<ResourceUpdateData>();
-            EventNote.Invoke(4166, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_RESOURCE_UPDATE, data);
             // The cast result is used without a null check, so this handler expects the entity's
             // info to be registered already.
             var res = (UnitInfoSystem.GetUnitInfoById(data.Serial) as ResourceNodeUnitInfo);
@@ -499,7 +499,7 @@ namespace Game.Module
         private void OnRecvEntityCollectData(Packet packet)
         {
             var data = packet.ReadMessage<CollectUpdateData>();
-            EventNote.Invoke(4198, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_COLLECT_UPDATE, data);
             var collect = (UnitInfoSystem.GetUnitInfoById(data.Serial) as CollectUnitInfo);
             collect.Update(data);
             UnitInfoSystem.RegisterUnitInfo(collect);
@@ -508,7 +508,7 @@ namespace Game.Module
         private void OnRecvEntityCaveData(Packet packet)
         {
             var data = packet.ReadMessage<CaveUpdateData>();
-            EventNote.Invoke(4141, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CAVE_UPDATE, data);
             var cave = (UnitInfoSystem.GetUnitInfoById(data.Serial) as CaveUnitInfo);
             cave.Update(data);
             UnitInfoSystem.RegisterUnitInfo(cave);
@@ -521,19 +521,19 @@ namespace Game.Module
         {
             var data = packet.ReadMessage<CastleDataToClient>();
             var castle = UnitInfoFactory.GenerateCastleInfoByData(data);
-            EventNote.Invoke(4401, castle);
+            EventNote.Invoke(EventNoteDefine.EVENT_CASTLE_TELEPORT_SUCCESS, castle);
             _unitNotify.Update(castle.Id);
             Notify(10502, _unitNotify);
             if (ModuleQueryAdapter.IsMine(data.PlayerId))
             {
                 // A second event is sent only when the teleported castle is the player's own.
-                EventNote.Invoke(1000);
+                EventNote.Invoke(EventNoteDefine.EVENT_UPDATE_COORD_AND_FIND_MY_CASTLE);
             }
         }
         private void OnRecvEntitySoldierData(Packet packet)
         {
             var data = packet.ReadMessage<SoldierData>();
-            EventNote.Invoke(4172, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_SOLDIER_DATA, data);
             if (_idToMyEntityDic.TryGetValue(data.Serial, out var unitInfo))
             {                
                 if (unitInfo is TroopUnitInfo)
@@ -550,7 +550,7 @@ namespace Game.Module
         private void OnRecvEntityBuffStateData(Packet packet)
         {
             var data = packet.ReadMessage<AllBuffStateData>();
-            EventNote.Invoke(4190, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_BUFF_STATE_DATA, data);
             if (_idToMyEntityDic.TryGetValue(data.Serial, out var unitInfo))
             {           
                 if (unitInfo is TroopUnitInfo)
@@ -571,17 +571,17 @@ namespace Game.Module
         private void OnRecvBattleRoundDamage(Packet packet)
         {
             var data = packet.ReadMessage<M2CBattleRoundDamage>();
-            EventNote.Invoke(4151, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_BATTLE_ROUND_DAMAGE, data);
         }
         private void OnRecvSkillDamage(Packet packet)
         {
             var data = packet.ReadMessage<M2CBattleSkillDamage>();
-            EventNote.Invoke(4174, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_BATTLE_SKILL_DAMAGE, data);
         }
         private void OnRecvEntityCastSkill(Packet packet)
         {
             var data = packet.ReadMessage<M2CEntityCastSkill>();
-            EventNote.Invoke(4173, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_CAST_SKILL, data);
         }
         
         private void OnReceiveCastleAdd(CastleDataToClient data)
@@ -593,7 +593,7 @@ namespace Game.Module
             {
                 _idToMyEntityDic[data.Serial] = castleData;
             }
-            EventNote.Invoke(4159, castleData);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_CASTLE, castleData);
         }
        
         /// <summary>
@@ -610,7 +610,7 @@ namespace Game.Module
 
                 UIFramework.UISystem.SendUIEvent("WndForm_Lobby", MainScript.UIFramework.UIEventID.LobbyTroopAdd, data.Serial);
             }
-            EventNote.Invoke(4160, troopData);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_TROOP, troopData);
         }
         private void OnReceiveCityEnter(CastleDataToClient data)
         {
@@ -620,18 +620,18 @@ namespace Game.Module
         {
             var resData = UnitInfoFactory.GenerateResourceNodeInfoByData(data);
             
-            EventNote.Invoke(4162, resData);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_RESOURCE, resData);
         }
         private void OnReceiveNpcAdd(NpcDataToClient data)
         {
             var npcData = UnitInfoFactory.GenerateNpcInfoByData(data);
             
-            EventNote.Invoke(4175, npcData);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_NPC, npcData);
         }
         private void OnReceiveCityAdd(CityDataToClient data)
         {
             var cityData = UnitInfoFactory.GenerateCityInfoByData(data);
-            EventNote.Invoke(4161, cityData);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_CITY, cityData);
         }
 
         /// <summary>
@@ -650,7 +650,7 @@ namespace Game.Module
             // Registered only after the holder check, so the registry holds the rally as it stands
             // after that check.
             UnitInfoSystem.RegisterUnitInfo(rallyUnitInfo);
-            EventNote.Invoke(4167, rallyUnitInfo);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_RALLY, rallyUnitInfo);
         }
 
         /// <summary>
@@ -683,7 +683,7 @@ namespace Game.Module
         private void OnReceiveFortressAdd(FortressDataToClient data)
         {
             var fortressData = UnitInfoFactory.GenerateFortressInfoByData(data);
-            EventNote.Invoke(4196, fortressData);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_FORTRESS, fortressData);
         }
         private void OnReceiveScoutAdd(ScoutDataToClient data)
         {
@@ -694,32 +694,32 @@ namespace Game.Module
                 // Unlike troop adds, the lobby event for a scout carries no serial.
                 UIFramework.UISystem.SendUIEvent("WndForm_Lobby", MainScript.UIFramework.UIEventID.LobbyTroopAdd, null);
             }
-            EventNote.Invoke(4163, scoutData);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_SCOUT, scoutData);
         }
         private void OnReceiveCollectAdd(CollectDataToClient data)
         {
             var collectData = UnitInfoFactory.GenerateCollectInfoByData(data);
-            EventNote.Invoke(4164, collectData);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_COLLECT, collectData);
         }
         private void OnReceiveCaveAdd(CaveDataToClient data)
         {
             var caveData = UnitInfoFactory.GenerateCaveInfoByData(data);
-            EventNote.Invoke(4142, caveData);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_CAVE, caveData);
         }
         private void OnReceiveBunkerAdd(BunkerDataToClient data)
         {
             var bunkerData = UnitInfoFactory.GenerateBunkerInfoByData(data);
-            EventNote.Invoke(4143, bunkerData);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_BUNKER, bunkerData);
         }
         private void OnReceiveGuildBuildingAdd(GuildBuildingDataToClient data)
         {
             var guildBuildingInfo = UnitInfoFactory.GenerateGuildBuildingByData(data);
-            EventNote.Invoke(4144, guildBuildingInfo);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_GUILDBUILDING, guildBuildingInfo);
         }
         private void OnRecvEntityRallyStatus(Packet packet)
         {
             var data = packet.ReadMessage<RallyStatusData>();
-            EventNote.Invoke(4177, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_RALLY_STATUS, data);
             var rally = (UnitInfoSystem.GetUnitInfoById(data.Serial) as RallyUnitInfo);
             rally.Update(data);
             UnitInfoSystem.RegisterUnitInfo(rally);
@@ -727,72 +727,72 @@ namespace Game.Module
         private void OnRecvEntityGuildConfig(Packet packet)
         {
             var data = packet.ReadMessage<M2CEntityGuildConfig>();
-            EventNote.Invoke(4178, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_GUILD_CONFIG, data);
         }
         private void OnRecvEntityLevelData(Packet packet)
         {
             var data = packet.ReadMessage<M2CEntityLevelData>();
-            EventNote.Invoke(4179, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_LEVELDATA, data);
         }
         private void OnRecvEntityChangeName(Packet packet)
         {
             var data = packet.ReadMessage<M2CEntityChangeName>();
-            EventNote.Invoke(4152, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CHANGE_NAME, data);
         }
         private void OnRecvEntityTowerHpChange(Packet packet)
         {
             var data = packet.ReadMessage<TowerHpData>();
-            EventNote.Invoke(4180, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_TOWER_HP, data);
         }
         private void OnRecvEntityDefendTroopHeroChange(Packet packet)
         {
             var data = packet.ReadMessage<DefendTroopHeroData>();
-            EventNote.Invoke(4181, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_DEFEND_TROOP_HERO, data);
         }
         private void OnRecvEntitySiegeTimeChange(Packet packet)
         {
             var data = packet.ReadMessage<SiegeTimeData>();
-            EventNote.Invoke(4189, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CHANGE_SIEGE_TIME, data);
         }
         private void OnRecvEntityChangeCountry(Packet packet)
         {
             var data = packet.ReadMessage<M2CEntityChangeCountry>();
-            EventNote.Invoke(4191, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CHANGE_COUNTRY, data);
         }
         private void OnRecvEntityChangeEmpire(Packet packet)
         {
             var data = packet.ReadMessage<M2CEntityChangeEmpire>();
-            EventNote.Invoke(4194, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CHANGE_EMPIRE, data);
         }
         private void OnRecvEntityGuildFlag(Packet packet)
         {
             var data = packet.ReadMessage<M2CEntityGuildFlag>();
-            EventNote.Invoke(4192, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_GUILD_FLAG, data);
         }
         private void OnRecvEntityChangeAvatar(Packet packet)
         {
             var data = packet.ReadMessage<M2CEntityChangeAvatar>();
-            EventNote.Invoke(4193, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CHANGE_AVATAR, data);
         }
         private void OnRecvEntityCityFirstOccupied(Packet packet)
         {
             var data = packet.ReadMessage<M2CEntityCityFirstOccupied>();
-            EventNote.Invoke(4195, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CITY_FIRST_OCCUPY, data);
         }
         private void OnRecvEntityCollected(Packet packet)
         {
             var data = packet.ReadMessage<M2CEntityCollected>();
-            EventNote.Invoke(4199, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_COLLECTED, data);
         }
         private void OnRecvEntitySwarm(Packet packet)
         {
             var data = packet.ReadMessage<M2CEntitySwarm>();
-            EventNote.Invoke(4140, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_SWARM, data);
         }
         private void OnRecvEntityUnderAttackData(Packet packet)
         {
             var data = packet.ReadMessage<UnderAttackData>();
-            EventNote.Invoke(4200, data);       
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UNDER_ATTACK_DATA, data);       
             if (_idToMyEntityDic.TryGetValue(data.Serial, out var unitInfo))
             {                
                 if (unitInfo is TroopUnitInfo)
@@ -809,7 +809,7 @@ namespace Game.Module
         private void OnRecvEntityWallData(Packet packet)
         {
             var data = packet.ReadMessage<WallData>();
-            EventNote.Invoke(4201, data);       
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_WALL_DATA, data);       
             if (_idToMyEntityDic.TryGetValue(data.Serial, out var unitInfo))
             {                
                 if (unitInfo is CastleUnitInfo)
@@ -829,7 +829,7 @@ namespace Game.Module
             {
                 return;
             }
-            EventNote.Invoke(4202, data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_SKIN_CHANGE, data);
             
             if (_idToMyEntityDic.TryGetValue(data.Serial, out var unitInfo))
             {
@@ -847,7 +847,7 @@ namespace Game.Module
             {
                 return;
             }
-            EventNote.Invoke(4206,data);
+            EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_GUILDBUILDING_STATE_UPDATE,data);
         }
         
         /// <summary>

@@ -14,13 +14,13 @@ public class BattlefieldMarkController : MonoBehaviour, IGameEntryComponent
         CreateLocationMarkers();
         // Event 13000 toggles one marker by location; it is removed again in ReleaseWithCallback,
         // so both must use the same id and handler.
-        EventNote.Add<uint, bool>(13000, SetLocationMarkerActive);
+        EventNote.Add<uint, bool>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_SET_LOCATION_MARKER_ACTIVE, SetLocationMarkerActive);
     }
 
     public void ReleaseWithCallback(System.Action<IGameEntryComponent> callback = null)
     {
         ClearLocationMarks();
-        EventNote.Remove<uint, bool>(13000, SetLocationMarkerActive);
+        EventNote.Remove<uint, bool>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_SET_LOCATION_MARKER_ACTIVE, SetLocationMarkerActive);
 
         callback?.Invoke(this);
     }

@@ -26,60 +26,60 @@ namespace BRASANO.Game.Battlefield
             // Each handler here must have a matching Remove with the same id, payload type and
             // method in RemoveEventNote. A registration without one stays attached after release
             // and keeps calling into this component.
-            EventNote.Add<TroopUnitInfo>(13001, CreateOrUpdateTroop);
-            EventNote.Add<CastleUnitInfo>(13002, CreateOrUpdateCastle);
-            EventNote.Add<MovingStateData>(13003, UpdateMovingState);
-            EventNote.Add<MovingProgressData>(13004, UpdateMovingProgress);
-            EventNote.Add<TargetStateData>(13005, UpdateTargetState);
-            EventNote.Add<SoldierData>(13006, UpdateSoldierData);
-            EventNote.Add<M2CBattleRoundDamage>(13007, M2C_BattleRoundDamage);
-            EventNote.Add<M2CBattleSkillDamage>(13008, M2C_BattleSkillDamage);
-            EventNote.Add<M2CEntityCastSkill>(13009, EntityCastSkill);
-            EventNote.Add<bool>(13011, UpdateZoneRunning);
+            EventNote.Add<TroopUnitInfo>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_ADD_OR_UPDATE_TROOP, CreateOrUpdateTroop);
+            EventNote.Add<CastleUnitInfo>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_ADD_OR_UPDATE_CASTLE, CreateOrUpdateCastle);
+            EventNote.Add<MovingStateData>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_UPDTATE_MOVING_STATE, UpdateMovingState);
+            EventNote.Add<MovingProgressData>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_UPDTATE_MOVING_PROGRESS, UpdateMovingProgress);
+            EventNote.Add<TargetStateData>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_UPDTATE_TARGET_STATE, UpdateTargetState);
+            EventNote.Add<SoldierData>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_UPDTATE_SOLDIER_DATA, UpdateSoldierData);
+            EventNote.Add<M2CBattleRoundDamage>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_BATTLE_ROUND_DAMAGE, M2C_BattleRoundDamage);
+            EventNote.Add<M2CBattleSkillDamage>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_BATTLE_SKILL_DAMAGE, M2C_BattleSkillDamage);
+            EventNote.Add<M2CEntityCastSkill>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_ENTITY_CAST_SKILL, EntityCastSkill);
+            EventNote.Add<bool>(EventNoteDefine.EVENT_BATTLEFIELD_ZONE_RUNNING, UpdateZoneRunning);
             #region 旧
-            EventNote.Add<M2CBattleRoundDamage>(4151, M2C_BattleRoundDamage);
-            EventNote.Add<M2CBattleSkillDamage>(4174, M2C_BattleSkillDamage);
-            EventNote.Add<M2CEntityChangeName>(4152, M2C_EntityChangeName);
-            EventNote.Add<BattlefieldCityUnitInfo>(4203, M2C_CityReborn);
+            EventNote.Add<M2CBattleRoundDamage>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_BATTLE_ROUND_DAMAGE, M2C_BattleRoundDamage);
+            EventNote.Add<M2CBattleSkillDamage>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_BATTLE_SKILL_DAMAGE, M2C_BattleSkillDamage);
+            EventNote.Add<M2CEntityChangeName>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CHANGE_NAME, M2C_EntityChangeName);
+            EventNote.Add<BattlefieldCityUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_BATTLEFIELDCITY_REBORN, M2C_CityReborn);
             // This destroy message uses a 13xxx id but sits in the older region. It carries two
             // values, the serial and the reason, so its Add and Remove must both use the two-type
             // form.
-            EventNote.Add<ulong, EntityRemoveReason>(13010, M2C_EntityDestroy);
-            EventNote.Add<CastleUnitInfo>(4159, CreateCastle);
-            EventNote.Add<TroopUnitInfo>(4160, CreateTroop);
-            EventNote.Add<BattlefieldCityUnitInfo>(4204, CreateCity);
-            EventNote.Add<BattlefieldHQUnitInfo>(4205, CreateHQ);
-            EventNote.Add<ResourceNodeUnitInfo>(4162, CreateResource);
-            EventNote.Add<RallyUnitInfo>(4167, CreateRally);
-            EventNote.Add<ResourceUpdateData>(4166, UpdataResource);
-            EventNote.Add<EntitySoldierUpdate>(4168, UpdateRally);
-            EventNote.Add<CastleUnitInfo>(4401, M2C_CastleTeleport);
-            EventNote.Add<M2CEntityLevelData>(4179, M2C_EntiyLevelData);
-            EventNote.Add<MovingStateData>(4169, UpdateMovingState);
-            EventNote.Add<MovingProgressData>(4170, UpdateMovingProgress);
-            EventNote.Add<HelderStateData>(4158, UpdateHelderState);
-            EventNote.Add<TargetStateData>(4171, UpdateTargetState);
-            EventNote.Add<SoldierData>(4172, UpdateSoldierData);
-            EventNote.Add<M2CEntityCastSkill>(4173, EntityCastSkill);
-            EventNote.Add<NpcUnitInfo>(4175, CreateNpc);
+            EventNote.Add<ulong, EntityRemoveReason>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_ENTITY_DESTROY, M2C_EntityDestroy);
+            EventNote.Add<CastleUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_CASTLE, CreateCastle);
+            EventNote.Add<TroopUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_TROOP, CreateTroop);
+            EventNote.Add<BattlefieldCityUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_BATTLEFIELDCITY_CREATE, CreateCity);
+            EventNote.Add<BattlefieldHQUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_BATTLEFIELDHQ_CREATE, CreateHQ);
+            EventNote.Add<ResourceNodeUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_RESOURCE, CreateResource);
+            EventNote.Add<RallyUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_RALLY, CreateRally);
+            EventNote.Add<ResourceUpdateData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_RESOURCE_UPDATE, UpdataResource);
+            EventNote.Add<EntitySoldierUpdate>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_SOLIDERUPDATE, UpdateRally);
+            EventNote.Add<CastleUnitInfo>(EventNoteDefine.EVENT_CASTLE_TELEPORT_SUCCESS, M2C_CastleTeleport);
+            EventNote.Add<M2CEntityLevelData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_LEVELDATA, M2C_EntiyLevelData);
+            EventNote.Add<MovingStateData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_MOVING_STATE, UpdateMovingState);
+            EventNote.Add<MovingProgressData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_MOVING_PROGRESS, UpdateMovingProgress);
+            EventNote.Add<HelderStateData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_HELDER_STATE, UpdateHelderState);
+            EventNote.Add<TargetStateData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_TRAGET_STATE, UpdateTargetState);
+            EventNote.Add<SoldierData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_SOLDIER_DATA, UpdateSoldierData);
+            EventNote.Add<M2CEntityCastSkill>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_CAST_SKILL, EntityCastSkill);
+            EventNote.Add<NpcUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_NPC, CreateNpc);
             // These two ids carry no payload. The handlers read guild and country from
             // ModuleQueryAdapter, not from the message.
-            EventNote.Add(1951, UpdateGuildInfo);
-            EventNote.Add(4650, UpdateCountryInfo);
-            EventNote.Add<HolderStateData>(4176, UpdateHolderState);
-            EventNote.Add<RallyStatusData>(4177, UpdateRallyStatus);
-            EventNote.Add<SyncGuildData>(13012, SyncGuildData);
-            EventNote.Add<TowerHpData>(4180, UpdateTowerHp);
-            EventNote.Add<DefendTroopHeroData>(4181, UpdateDefendTroopHero);
-            EventNote.Add<SyncBattlefieldCityProtectTime>(13014, UpdateSiegeTime);
-            EventNote.Add<AllBuffStateData>(4190, UpdateBuffStateData);
-            EventNote.Add<M2CEntityChangeCountry>(4191, ChangeCountry);
-            EventNote.Add<M2CEntityGuildFlag>(4192, UpdateGuildFlag);
-            EventNote.Add<M2CEntityChangeAvatar>(4193, ChangeAvatar);
-            EventNote.Add<M2CEntitySwarm>(4140, EntitySwarm);
-            EventNote.Add<UnderAttackData>(4200, UpdateUnderAttackData);
-            EventNote.Add<M2CEntityCityFirstOccupied>(4195, UpdateFirstOccupied);
-            EventNote.Add<SyncCityScoreSended>(13013, UpdateSyncScoreSent);
+            EventNote.Add(EventNoteDefine.EVENT_GUILD_CHANGE, UpdateGuildInfo);
+            EventNote.Add(EventNoteDefine.EVENT_COUNTRY_CHANGE, UpdateCountryInfo);
+            EventNote.Add<HolderStateData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_HOLDER_STATE, UpdateHolderState);
+            EventNote.Add<RallyStatusData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_RALLY_STATUS, UpdateRallyStatus);
+            EventNote.Add<SyncGuildData>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_SYNC_CITY_GUILD, SyncGuildData);
+            EventNote.Add<TowerHpData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_TOWER_HP, UpdateTowerHp);
+            EventNote.Add<DefendTroopHeroData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_DEFEND_TROOP_HERO, UpdateDefendTroopHero);
+            EventNote.Add<SyncBattlefieldCityProtectTime>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_PROTECT_TIME, UpdateSiegeTime);
+            EventNote.Add<AllBuffStateData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_BUFF_STATE_DATA, UpdateBuffStateData);
+            EventNote.Add<M2CEntityChangeCountry>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CHANGE_COUNTRY, ChangeCountry);
+            EventNote.Add<M2CEntityGuildFlag>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_GUILD_FLAG, UpdateGuildFlag);
+            EventNote.Add<M2CEntityChangeAvatar>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CHANGE_AVATAR, ChangeAvatar);
+            EventNote.Add<M2CEntitySwarm>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_SWARM, EntitySwarm);
+            EventNote.Add<UnderAttackData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UNDER_ATTACK_DATA, UpdateUnderAttackData);
+            EventNote.Add<M2CEntityCityFirstOccupied>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CITY_FIRST_OCCUPY, UpdateFirstOccupied);
+            EventNote.Add<SyncCityScoreSended>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_SYNC_SCORE_SENT, UpdateSyncScoreSent);
             #endregion
         }
 
@@ -95,55 +95,55 @@ namespace BRASANO.Game.Battlefield
 
         void RemoveEventNote()
         {
-            EventNote.Remove<TroopUnitInfo>(13001, CreateOrUpdateTroop);
-            EventNote.Remove<CastleUnitInfo>(13002, CreateOrUpdateCastle);
-            EventNote.Remove<MovingStateData>(13003, UpdateMovingState);
-            EventNote.Remove<MovingProgressData>(13004, UpdateMovingProgress);
-            EventNote.Remove<TargetStateData>(13005, UpdateTargetState);
-            EventNote.Remove<SoldierData>(13006, UpdateSoldierData);
-            EventNote.Remove<M2CBattleRoundDamage>(13007, M2C_BattleRoundDamage);
-            EventNote.Remove<M2CBattleSkillDamage>(13008, M2C_BattleSkillDamage);
-            EventNote.Remove<M2CEntityCastSkill>(13009, EntityCastSkill);
-            EventNote.Remove<bool>(13011, UpdateZoneRunning);        
+            EventNote.Remove<TroopUnitInfo>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_ADD_OR_UPDATE_TROOP, CreateOrUpdateTroop);
+            EventNote.Remove<CastleUnitInfo>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_ADD_OR_UPDATE_CASTLE, CreateOrUpdateCastle);
+            EventNote.Remove<MovingStateData>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_UPDTATE_MOVING_STATE, UpdateMovingState);
+            EventNote.Remove<MovingProgressData>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_UPDTATE_MOVING_PROGRESS, UpdateMovingProgress);
+            EventNote.Remove<TargetStateData>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_UPDTATE_TARGET_STATE, UpdateTargetState);
+            EventNote.Remove<SoldierData>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_UPDTATE_SOLDIER_DATA, UpdateSoldierData);
+            EventNote.Remove<M2CBattleRoundDamage>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_BATTLE_ROUND_DAMAGE, M2C_BattleRoundDamage);
+            EventNote.Remove<M2CBattleSkillDamage>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_BATTLE_SKILL_DAMAGE, M2C_BattleSkillDamage);
+            EventNote.Remove<M2CEntityCastSkill>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_ENTITY_CAST_SKILL, EntityCastSkill);
+            EventNote.Remove<bool>(EventNoteDefine.EVENT_BATTLEFIELD_ZONE_RUNNING, UpdateZoneRunning);        
             #region 旧
-            EventNote.Remove<M2CBattleRoundDamage>(4151, M2C_BattleRoundDamage);
-            EventNote.Remove<M2CBattleSkillDamage>(4174, M2C_BattleSkillDamage);
-            EventNote.Remove<M2CEntityChangeName>(4152, M2C_EntityChangeName);
-            EventNote.Remove<BattlefieldCityUnitInfo>(4203, M2C_CityReborn);
-            EventNote.Remove<ulong, EntityRemoveReason>(13010, M2C_EntityDestroy);
-            EventNote.Remove<CastleUnitInfo>(4159, CreateCastle);
-            EventNote.Remove<TroopUnitInfo>(4160, CreateTroop);
-            EventNote.Remove<BattlefieldCityUnitInfo>(4204, CreateCity);
-            EventNote.Remove<BattlefieldHQUnitInfo>(4205, CreateHQ);
-            EventNote.Remove<ResourceNodeUnitInfo>(4162, CreateResource);
-            EventNote.Remove<ResourceUpdateData>(4166, UpdataResource);
-            EventNote.Remove<RallyUnitInfo>(4167, CreateRally);
-            EventNote.Remove<EntitySoldierUpdate>(4168, UpdateRally);
-            EventNote.Remove<CastleUnitInfo>(4401, M2C_CastleTeleport);
-            EventNote.Remove<M2CEntityLevelData>(4179, M2C_EntiyLevelData);
-            EventNote.Remove<MovingStateData>(4169, UpdateMovingState);
-            EventNote.Remove<MovingProgressData>(4170, UpdateMovingProgress);
-            EventNote.Remove<HelderStateData>(4158, UpdateHelderState);
-            EventNote.Remove<TargetStateData>(4171, UpdateTargetState);
-            EventNote.Remove<SoldierData>(4172, UpdateSoldierData);
-            EventNote.Remove<M2CEntityCastSkill>(4173, EntityCastSkill);
-            EventNote.Remove<NpcUnitInfo>(4175, CreateNpc);
-            EventNote.Remove(1951, UpdateGuildInfo);
-            EventNote.Remove(4650, UpdateCountryInfo);
-            EventNote.Remove<HolderStateData>(4176, UpdateHolderState);
-            EventNote.Remove<RallyStatusData>(4177, UpdateRallyStatus);
-            EventNote.Remove<SyncGuildData>(13012, SyncGuildData);
-            EventNote.Remove<TowerHpData>(4180, UpdateTowerHp);
-            EventNote.Remove<DefendTroopHeroData>(4181, UpdateDefendTroopHero);
-            EventNote.Remove<SyncBattlefieldCityProtectTime>(13014, UpdateSiegeTime);
-            EventNote.Remove<AllBuffStateData>(4190, UpdateBuffStateData);
-            EventNote.Remove<M2CEntityChangeCountry>(4191, ChangeCountry);
-            EventNote.Remove<M2CEntityGuildFlag>(4192, UpdateGuildFlag);
-            EventNote.Remove<M2CEntityChangeAvatar>(4193, ChangeAvatar);
-            EventNote.Remove<M2CEntitySwarm>(4140, EntitySwarm);
-            EventNote.Remove<UnderAttackData>(4200, UpdateUnderAttackData);
-            EventNote.Remove<M2CEntityCityFirstOccupied>(4195, UpdateFirstOccupied);
-            EventNote.Remove<SyncCityScoreSended>(13013, UpdateSyncScoreSent);
+            EventNote.Remove<M2CBattleRoundDamage>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_BATTLE_ROUND_DAMAGE, M2C_BattleRoundDamage);
+            EventNote.Remove<M2CBattleSkillDamage>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_BATTLE_SKILL_DAMAGE, M2C_BattleSkillDamage);
+            EventNote.Remove<M2CEntityChangeName>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CHANGE_NAME, M2C_EntityChangeName);
+            EventNote.Remove<BattlefieldCityUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_BATTLEFIELDCITY_REBORN, M2C_CityReborn);
+            EventNote.Remove<ulong, EntityRemoveReason>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_ENTITY_DESTROY, M2C_EntityDestroy);
+            EventNote.Remove<CastleUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_CASTLE, CreateCastle);
+            EventNote.Remove<TroopUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_TROOP, CreateTroop);
+            EventNote.Remove<BattlefieldCityUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_BATTLEFIELDCITY_CREATE, CreateCity);
+            EventNote.Remove<BattlefieldHQUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_BATTLEFIELDHQ_CREATE, CreateHQ);
+            EventNote.Remove<ResourceNodeUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_RESOURCE, CreateResource);
+            EventNote.Remove<ResourceUpdateData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_RESOURCE_UPDATE, UpdataResource);
+            EventNote.Remove<RallyUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_RALLY, CreateRally);
+            EventNote.Remove<EntitySoldierUpdate>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_SOLIDERUPDATE, UpdateRally);
+            EventNote.Remove<CastleUnitInfo>(EventNoteDefine.EVENT_CASTLE_TELEPORT_SUCCESS, M2C_CastleTeleport);
+            EventNote.Remove<M2CEntityLevelData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_LEVELDATA, M2C_EntiyLevelData);
+            EventNote.Remove<MovingStateData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_MOVING_STATE, UpdateMovingState);
+            EventNote.Remove<MovingProgressData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_MOVING_PROGRESS, UpdateMovingProgress);
+            EventNote.Remove<HelderStateData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_HELDER_STATE, UpdateHelderState);
+            EventNote.Remove<TargetStateData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_TRAGET_STATE, UpdateTargetState);
+            EventNote.Remove<SoldierData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_SOLDIER_DATA, UpdateSoldierData);
+            EventNote.Remove<M2CEntityCastSkill>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_CAST_SKILL, EntityCastSkill);
+            EventNote.Remove<NpcUnitInfo>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CREATE_NPC, CreateNpc);
+            EventNote.Remove(EventNoteDefine.EVENT_GUILD_CHANGE, UpdateGuildInfo);
+            EventNote.Remove(EventNoteDefine.EVENT_COUNTRY_CHANGE, UpdateCountryInfo);
+            EventNote.Remove<HolderStateData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_HOLDER_STATE, UpdateHolderState);
+            EventNote.Remove<RallyStatusData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_RALLY_STATUS, UpdateRallyStatus);
+            EventNote.Remove<SyncGuildData>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_SYNC_CITY_GUILD, SyncGuildData);
+            EventNote.Remove<TowerHpData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_TOWER_HP, UpdateTowerHp);
+            EventNote.Remove<DefendTroopHeroData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_DEFEND_TROOP_HERO, UpdateDefendTroopHero);
+            EventNote.Remove<SyncBattlefieldCityProtectTime>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_PROTECT_TIME, UpdateSiegeTime);
+            EventNote.Remove<AllBuffStateData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UPDTATE_BUFF_STATE_DATA, UpdateBuffStateData);
+            EventNote.Remove<M2CEntityChangeCountry>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CHANGE_COUNTRY, ChangeCountry);
+            EventNote.Remove<M2CEntityGuildFlag>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_GUILD_FLAG, UpdateGuildFlag);
+            EventNote.Remove<M2CEntityChangeAvatar>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CHANGE_AVATAR, ChangeAvatar);
+            EventNote.Remove<M2CEntitySwarm>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_SWARM, EntitySwarm);
+            EventNote.Remove<UnderAttackData>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_UNDER_ATTACK_DATA, UpdateUnderAttackData);
+            EventNote.Remove<M2CEntityCityFirstOccupied>(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_CITY_FIRST_OCCUPY, UpdateFirstOccupied);
+            EventNote.Remove<SyncCityScoreSended>(EventNoteDefine.EVENT_BATTLEFIELD_BF2C_SYNC_SCORE_SENT, UpdateSyncScoreSent);
             #endregion
         }
 

@@ -80,7 +80,7 @@ namespace BRASANO.Game.City
 
             // Event 3072 carries CameraLookSetupData. It must be removed with the same handler in
             // ReleaseWithCallback.
-            EventNote.Add<CameraLookSetupData>(3072, MoveToBuilding);
+            EventNote.Add<CameraLookSetupData>(EventNoteDefine.EVENT_BUILDING_MOVETOBUILDING, MoveToBuilding);
         }
 
         private object InvokeILBuildingManagerMethod(string methodName, params object[] param) 
@@ -247,7 +247,7 @@ namespace BRASANO.Game.City
             InvokeILBuildingManagerMethod(ILMethod.Clear);
             _ilBuildingManagerIns = null;
 
-            EventNote.Remove<CameraLookSetupData>(3072, MoveToBuilding);
+            EventNote.Remove<CameraLookSetupData>(EventNoteDefine.EVENT_BUILDING_MOVETOBUILDING, MoveToBuilding);
 
             callback?.Invoke(this);
         }

@@ -198,7 +198,7 @@ namespace BRASANO.Game.Map
                 // troop, while the troop's wine effect plays for any troop.
                 if(_helderTroop.Info.PlayerId == ModuleQueryAdapter.CharacterID())
                 {
-                    EventNote.Invoke(1162, Info.Position, Info.DataId);
+                    EventNote.Invoke(EventNoteDefine.EVENT_UI_LOBBY_EMIT_WINE_EFFECT, Info.Position, Info.DataId);
                 }
                 _helderTroop.OnWineCollected();
             }else if(Info.CollectType == CollectType.Chest)

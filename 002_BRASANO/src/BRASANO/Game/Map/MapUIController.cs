@@ -33,10 +33,10 @@ namespace BRASANO.Game.Map
             _uiUnitData = new UIUnitData(_worldMainCamera);
             _uiPosData = new UIPosData(true);
             _selectUnitIdList = new List<ulong>();
-            EventNote.Add<CameraLookSetupData>(4600, FollowAndSelectSelfTroop);
-            EventNote.Add<CameraLookSetupData>(4601, FollowAndSelectSelfScout);
-            EventNote.Add<UnityEngine.Vector3, uint>(1162, EmitWineEffect);
-            EventNote.Add<UnityEngine.Vector3>(4001, EmitGetNpcRewardEffect);
+            EventNote.Add<CameraLookSetupData>(EventNoteDefine.EVENT_UI_CONTROLLER_FOLLOW_AND_SELECT_SELF_TROOP, FollowAndSelectSelfTroop);
+            EventNote.Add<CameraLookSetupData>(EventNoteDefine.EVENT_UI_CONTROLLER_FOLLOW_AND_SELECT_SELF_SCOUT, FollowAndSelectSelfScout);
+            EventNote.Add<UnityEngine.Vector3, uint>(EventNoteDefine.EVENT_UI_LOBBY_EMIT_WINE_EFFECT, EmitWineEffect);
+            EventNote.Add<UnityEngine.Vector3>(EventNoteDefine.EVENT_EMIT_GET_NPC_REWARD_EFFECT, EmitGetNpcRewardEffect);
             worldUnitSelectionController = World.GetEntryComponent<WorldUnitSelectionController>();
             worldUnitSelectionController.RegisterOnUnitSelectionUnitsChange(OnUnitSelectionChanged);
             touchToNetworkEvent = entry.GetEntryComponent<ITouchToNetworkEventExtension>();
@@ -59,10 +59,10 @@ namespace BRASANO.Game.Map
         /// </summary>
         public void ReleaseWithCallback(Action<IGameEntryComponent> callback = null)
         {
-            EventNote.Remove<CameraLookSetupData>(4600, FollowAndSelectSelfTroop);
-            EventNote.Remove<CameraLookSetupData>(4601, FollowAndSelectSelfScout);
-            EventNote.Remove<UnityEngine.Vector3, uint>(1162, EmitWineEffect);
-            EventNote.Remove<UnityEngine.Vector3>(4001, EmitGetNpcRewardEffect);
+            EventNote.Remove<CameraLookSetupData>(EventNoteDefine.EVENT_UI_CONTROLLER_FOLLOW_AND_SELECT_SELF_TROOP, FollowAndSelectSelfTroop);
+            EventNote.Remove<CameraLookSetupData>(EventNoteDefine.EVENT_UI_CONTROLLER_FOLLOW_AND_SELECT_SELF_SCOUT, FollowAndSelectSelfScout);
+            EventNote.Remove<UnityEngine.Vector3, uint>(EventNoteDefine.EVENT_UI_LOBBY_EMIT_WINE_EFFECT, EmitWineEffect);
+            EventNote.Remove<UnityEngine.Vector3>(EventNoteDefine.EVENT_EMIT_GET_NPC_REWARD_EFFECT, EmitGetNpcRewardEffect);
 
             worldUnitSelectionController?.RemoveOnUnitSelectionUnitsChange(OnUnitSelectionChanged);
             if (callback != null)

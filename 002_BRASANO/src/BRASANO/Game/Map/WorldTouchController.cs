@@ -115,8 +115,8 @@ namespace BRASANO.Game.Map
             castleTeleportController = entry.GetEntryComponent<CastleTeleportController>();
             worldUnitSelectionController = entry.GetEntryComponent<WorldUnitSelectionController>();
 
-            EventNote.Add<ulong>(4551, SelectSelfTroopUnit);
-            EventNote.Add<BRASANO.Game.Camera.CameraLookSetupData>(4550, LookAtAndSelectUnit);
+            EventNote.Add<ulong>(EventNoteDefine.EVENT_WORLD_TOUCH_CONTROLLER_SELECT_SELF_TROOP_UNIT, SelectSelfTroopUnit);
+            EventNote.Add<BRASANO.Game.Camera.CameraLookSetupData>(EventNoteDefine.EVENT_WORLD_TOUCH_CONTROLLER_LOOK_AT_AND_SELECT_UNIT, LookAtAndSelectUnit);
             RegisterLeanTouchFunc();
 
             InitUnitAction();
@@ -162,8 +162,8 @@ namespace BRASANO.Game.Map
         public void ReleaseWithCallback(Action<IGameEntryComponent> callback = null)
         {
             RemoveLeanTouchFunc();
-            EventNote.Remove<ulong>(4551, SelectSelfTroopUnit);
-            EventNote.Remove<BRASANO.Game.Camera.CameraLookSetupData>(4550, LookAtAndSelectUnit);
+            EventNote.Remove<ulong>(EventNoteDefine.EVENT_WORLD_TOUCH_CONTROLLER_SELECT_SELF_TROOP_UNIT, SelectSelfTroopUnit);
+            EventNote.Remove<BRASANO.Game.Camera.CameraLookSetupData>(EventNoteDefine.EVENT_WORLD_TOUCH_CONTROLLER_LOOK_AT_AND_SELECT_UNIT, LookAtAndSelectUnit);
             callback?.Invoke(this);
         }
 

@@ -21,14 +21,14 @@ namespace BRASANO.Game.PVP
         {
             // Each handler is registered under its event ID with a typed payload; RemoveEventNote
             // must list the same ID, type and method or the handler stays registered.
-            EventNote.Add<object>(12003, InitPVPScene);
-            EventNote.Add<PVPPlayData>(12000, Play);
-            EventNote.Add(12001, SpeedUp);
-            EventNote.Add<PVPTroopSetupData>(12002, SetTroop);
+            EventNote.Add<object>(EventNoteDefine.EVENT_PVP_SCENE_INIT, InitPVPScene);
+            EventNote.Add<PVPPlayData>(EventNoteDefine.EVENT_PVP_PLAY, Play);
+            EventNote.Add(EventNoteDefine.EVENT_PVP_SPEED_UP, SpeedUp);
+            EventNote.Add<PVPTroopSetupData>(EventNoteDefine.EVENT_PVP_SET_TROOP, SetTroop);
             // SpeedUp and SkipBattle take no payload and use the untyped overload.
-            EventNote.Add(12004, SkipBattle);
-            EventNote.Add<PVPTroopLocationChangeData>(12005, UIChangeLocation);
-            EventNote.Add<PVPTroopEntityTargetData>(12006, SelectTroop);
+            EventNote.Add(EventNoteDefine.EVENT_PVP_SKIP_BATTLE, SkipBattle);
+            EventNote.Add<PVPTroopLocationChangeData>(EventNoteDefine.EVENT_PVP_UI_CHANGE_TROOP_LOCATION, UIChangeLocation);
+            EventNote.Add<PVPTroopEntityTargetData>(EventNoteDefine.EVENT_PVP_SELECT_TROOP, SelectTroop);
         }
 
         /// <summary>
@@ -47,13 +47,13 @@ namespace BRASANO.Game.PVP
 
         private void RemoveEventNote()
         {
-            EventNote.Remove<object>(12003, InitPVPScene);
-            EventNote.Remove<PVPPlayData>(12000, Play);
-            EventNote.Remove(12001, SpeedUp);
-            EventNote.Remove<PVPTroopSetupData>(12002, SetTroop);
-            EventNote.Remove(12004, SkipBattle);
-            EventNote.Remove<PVPTroopLocationChangeData>(12005, UIChangeLocation);
-            EventNote.Remove<PVPTroopEntityTargetData>(12006, SelectTroop);
+            EventNote.Remove<object>(EventNoteDefine.EVENT_PVP_SCENE_INIT, InitPVPScene);
+            EventNote.Remove<PVPPlayData>(EventNoteDefine.EVENT_PVP_PLAY, Play);
+            EventNote.Remove(EventNoteDefine.EVENT_PVP_SPEED_UP, SpeedUp);
+            EventNote.Remove<PVPTroopSetupData>(EventNoteDefine.EVENT_PVP_SET_TROOP, SetTroop);
+            EventNote.Remove(EventNoteDefine.EVENT_PVP_SKIP_BATTLE, SkipBattle);
+            EventNote.Remove<PVPTroopLocationChangeData>(EventNoteDefine.EVENT_PVP_UI_CHANGE_TROOP_LOCATION, UIChangeLocation);
+            EventNote.Remove<PVPTroopEntityTargetData>(EventNoteDefine.EVENT_PVP_SELECT_TROOP, SelectTroop);
         }
 
         /// <summary>

@@ -67,8 +67,8 @@ namespace BRASANO.Game.Zone
             _selectUnitIdList = new List<ulong>();
             
             // 消息订阅
-            EventNote.Add<CameraLookSetupData>(4600, FollowAndSelectSelfTroop);
-            EventNote.Add<int>(11015, SelectEnemyAndShowTip);
+            EventNote.Add<CameraLookSetupData>(EventNoteDefine.EVENT_UI_CONTROLLER_FOLLOW_AND_SELECT_SELF_TROOP, FollowAndSelectSelfTroop);
+            EventNote.Add<int>(EventNoteDefine.EVENT_ZONE_UI_SELECT_ENEMY_AND_SHOW_TIP, SelectEnemyAndShowTip);
             
             worldUnitSelectionController = World.GetEntryComponent<WorldUnitSelectionController>();
             worldUnitSelectionController.RegisterOnUnitSelectionUnitsChange(OnUnitSelectionChanged);
@@ -87,8 +87,8 @@ namespace BRASANO.Game.Zone
         public void ReleaseWithCallback(Action<IGameEntryComponent> callback = null)
         {
             // 消息反订阅
-            EventNote.Remove<CameraLookSetupData>(4600, FollowAndSelectSelfTroop);
-            EventNote.Remove<int>(11015, SelectEnemyAndShowTip);
+            EventNote.Remove<CameraLookSetupData>(EventNoteDefine.EVENT_UI_CONTROLLER_FOLLOW_AND_SELECT_SELF_TROOP, FollowAndSelectSelfTroop);
+            EventNote.Remove<int>(EventNoteDefine.EVENT_ZONE_UI_SELECT_ENEMY_AND_SHOW_TIP, SelectEnemyAndShowTip);
             
             // Null-conditional because release may run when InitByEntry never got the selection
             // controller.
