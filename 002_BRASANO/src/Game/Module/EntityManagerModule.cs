@@ -331,10 +331,10 @@ namespace Game.Module
                     _unitNotify.Update(data.Serial);
                     // Together with the DestroyEntity call below, 10502 is sent twice for an own
                     // non-castle unit.
-                    Notify(10502, _unitNotify);
+                    Notify((int)Main_ModuleNotifyEvent.UnitLeave, _unitNotify);
                     if (unitInfo.Type == UnitType.Troop || unitInfo.Type == UnitType.Scout)
                     {
-                        Notify(10504, null);
+                        Notify((int)Main_ModuleNotifyEvent.TroopRemove, null);
                         UIFramework.UISystem.SendUIEvent("WndForm_Lobby", MainScript.UIFramework.UIEventID.LobbyTroopRemove, data.Serial);
                     }
                 } 
@@ -356,7 +356,7 @@ namespace Game.Module
             // The shared notify object is changed in place and sent again, so a listener must read
             // it during the call.
             _unitNotify.Update(serial);
-            Notify(10502, _unitNotify);
+            Notify((int)Main_ModuleNotifyEvent.UnitLeave, _unitNotify);
             EventNote.Invoke(EventNoteDefine.EVENT_CONTROL_SYSTEM_M2C_ENTITY_DESTROY, serial, reason);
         }
 
@@ -417,7 +417,7 @@ namespace Game.Module
                 if (unitInfo is TroopUnitInfo)
                 {
                     (unitInfo as TroopUnitInfo)?.UpdateHelderState(data);
-                    Notify(10507, null);
+                    Notify((int)Main_ModuleNotifyEvent.TroopUpdateHelderState, null);
                     UIFramework.UISystem.SendUIEvent("WndForm_Lobby", MainScript.UIFramework.UIEventID.LobbyTroopStatusUpdate, data.Serial);
                 }
             }
@@ -432,7 +432,7 @@ namespace Game.Module
                 if (unitInfo is TroopUnitInfo)
                 {
                     (unitInfo as TroopUnitInfo)?.UpdateTargetState(data);
-                    Notify(10505, null);
+                    Notify((int)Main_ModuleNotifyEvent.TroopUpdateTargerState, null);
                     UIFramework.UISystem.SendUIEvent("WndForm_Lobby", MainScript.UIFramework.UIEventID.LobbyTroopStatusUpdate, data.Serial);
                 }
                 else if (unitInfo is ScoutUnitInfo)
@@ -523,7 +523,7 @@ namespace Game.Module
             var castle = UnitInfoFactory.GenerateCastleInfoByData(data);
             EventNote.Invoke(EventNoteDefine.EVENT_CASTLE_TELEPORT_SUCCESS, castle);
             _unitNotify.Update(castle.Id);
-            Notify(10502, _unitNotify);
+            Notify((int)Main_ModuleNotifyEvent.UnitLeave, _unitNotify);
             if (ModuleQueryAdapter.IsMine(data.PlayerId))
             {
                 // A second event is sent only when the teleported castle is the player's own.
@@ -606,7 +606,7 @@ namespace Game.Module
             if(ModuleQueryAdapter.IsMine(data.PlayerId))
             {
                 _idToMyEntityDic[data.Serial] = troopData;
-                Notify(10503, null);
+                Notify((int)Main_ModuleNotifyEvent.TroopAdd, null);
 
                 UIFramework.UISystem.SendUIEvent("WndForm_Lobby", MainScript.UIFramework.UIEventID.LobbyTroopAdd, data.Serial);
             }
@@ -798,7 +798,7 @@ namespace Game.Module
                 if (unitInfo is TroopUnitInfo)
                 {
                     (unitInfo as TroopUnitInfo)?.UpdateUnderAttackData(data);
-                    Notify(10506, null);
+                    Notify((int)Main_ModuleNotifyEvent.TroopUpdateUnderAttack, null);
                 }
                 else if (unitInfo is RallyUnitInfo)
                 {
