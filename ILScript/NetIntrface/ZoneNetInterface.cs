@@ -155,7 +155,7 @@ namespace ILScript.NetIntrface
         private static async void Play(M2CLoadPVPData replay)
         {
             await new WaitUntil(() => UISystem.IsInPVPScene && !SceneProcessorManager.IsLoading);
-            EventNote.Invoke(12000, new PVPPlayData { ReplayData = replay });
+            EventNote.Invoke(EventNoteDefine.EVENT_PVP_PLAY, new PVPPlayData { ReplayData = replay });
         }
     }
 }
