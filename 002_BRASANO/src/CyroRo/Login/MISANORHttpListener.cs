@@ -135,13 +135,13 @@ namespace CyroRo.Login
 
                         switch (cmd)
                         {
-                            case 36:
+                            case (int)CyroRo.Net.eNetCmd_Shared.RequestBindPlatform:
                                 LoginManager.RequestBindPlatform((PlatformDefinition)platform, authData, LoginManager.BindOption.NO_REPLACE);
                                 break;
-                            case 38:
+                            case (int)CyroRo.Net.eNetCmd_Shared.RequestUnBindPlatform:
                                 LoginManager.RequestUnBindPlatform((PlatformDefinition)platform, authData);
                                 break;
-                            case 72:
+                            case (int)CyroRo.Net.eNetCmd_Shared.RequestHashedAccountIdBySnsV2:
                                 LoginManager.RequestHashedAccountIdBySnsV2((PlatformDefinition)platform, authData);
                                 break;
                             default:

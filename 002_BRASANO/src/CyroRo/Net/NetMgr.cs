@@ -224,7 +224,7 @@ namespace CyroRo.Net
 				return;
 			}
 
-			if ((int)obj["cmd"] != 30)
+			if ((int)obj["cmd"] != (int)eNetCmd_Shared.SendLogToServer)
 			{
 				_lastData = obj;
 			}

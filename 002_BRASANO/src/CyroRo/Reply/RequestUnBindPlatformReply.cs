@@ -24,7 +24,7 @@ namespace CyroRo.Reply
 
             // Only reply code 39 is accepted here; any other reply is logged and dropped without
             // touching stored login state.
-            if ((int)jd[CyroRo.Net.NetConst.JDKEY_REPLY] != 39)
+            if ((int)jd[CyroRo.Net.NetConst.JDKEY_REPLY] != (int)CyroRo.Net.eNetCmd_Shared.RequestUnBindPlatform_reply)
             {
                 Debug.LogError(string.Format("Unexpected Cmd,jd={0}", jd.ToJson()));
                 return;

@@ -14,7 +14,7 @@ namespace ZalroTro.Command.Reply
 		public override void OnNetReply(JsonData jd){
 			Debug.Log ( string.Format("Reply_RequestTelephoneTestServerSMSContent::OnNetReply {0}",jd.ToJson()) );
 			// Any other reply id is logged as an error and the payload is ignored.
-			if( (int)jd ["reply"] != 1281 ){
+			if( (int)jd ["reply"] != (int)ZalroTro.Command.Extended.eNetCmd_Extended.REQUEST_TELEPHONE_TEST_SERVER_SMSCONTENT ){
 				Debug.LogError(string.Format("Unexpected Cmd,jd={0}",jd.ToJson()));
 				return;
 			}

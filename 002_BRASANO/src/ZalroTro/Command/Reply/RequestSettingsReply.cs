@@ -20,7 +20,7 @@ namespace ZalroTro.Command.Reply
 
 			// Only reply 12 is accepted. Each block runs only when its key is present, so a
 			// missing key keeps the earlier value.
-			if ((int)jd ["reply"] != 12) {
+			if ((int)jd ["reply"] != (int)ZalroTro.Command.Extended.eNetCmd_Extended.REQUEST_SETTINGS) {
 				Debug.LogError (
                     string.Format ("Unexpected Cmd,data={0}", jd.ToJson ()));
 				return;

@@ -14,7 +14,7 @@ namespace ZalroTro.Command.Reply
 		public override void OnNetReply(JsonData data)
 		{
 			Debug.Log ( string.Format("RequestTelephoneVerifyRuleActionReply::OnNetReply {0}",data.ToJson()) );
-			if( (int)data ["reply"] != 1271 ){
+			if( (int)data ["reply"] != (int)ZalroTro.Command.Extended.eNetCmd_Extended.REQUEST_TELEPHONE_VERIFY_RULE_ACTION ){
 				Debug.LogError(string.Format("Unexpected Cmd,data={0}",data.ToJson()));
 				return;
 			}

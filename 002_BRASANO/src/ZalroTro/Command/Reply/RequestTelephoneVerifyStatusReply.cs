@@ -11,7 +11,7 @@ namespace ZalroTro.Command.Reply
 	public class RequestTelephoneVerifyStatusReply : NetReplyBase {
 		public override void OnNetReply(JsonData jd){
 			Debug.Log ( string.Format("RequestTelephoneVerifyStatusReply::OnNetReply {0}",jd.ToJson()) );
-			if( (int)jd ["reply"] != 89 ){
+			if( (int)jd ["reply"] != (int)ZalroTro.Command.Extended.eNetCmd_Extended.REQUEST_TELEPHONE_VERIFY_STATUS ){
 				Debug.LogError(string.Format("Unexpected Cmd,jd={0}",jd.ToJson()));
 				return;
 			}

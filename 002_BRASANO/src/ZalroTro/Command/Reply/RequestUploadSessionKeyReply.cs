@@ -12,7 +12,7 @@ namespace ZalroTro.Command.Reply {
 
 			// Only reply 95 is accepted. Any non-zero status leaves the current session key as it
 			// was.
-			if ((int)jd ["reply"] != 95) {
+			if ((int)jd ["reply"] != (int)ZalroTro.Command.Extended.eNetCmd_Extended.REQUEST_UPLOAD_SESSION_KEY) {
 				Debug.LogError (
 					string.Format ("Unexpected Cmd,jd={0}", jd.ToJson ()));
 				return;

@@ -11,7 +11,7 @@ namespace ZalroTro.Command.Reply
         {
             // Only reply 1331 is accepted. Action 1 stores the token and then pushes the web
             // service. Action 2 clears the token. A non-zero status changes nothing.
-            if ((int)jd["reply"] != 1331)
+            if ((int)jd["reply"] != (int)ZalroTro.Command.Extended.eNetCmd_Extended.WEB_SERVICE_ACTION)
             {
                 Debug.LogError(
                     string.Format("Unexpected Cmd,jd={0}", jd.ToJson()));
