@@ -100,9 +100,9 @@ namespace BRASANO.Game.HUD
                     ScheduleRefreshHUDFunc(HandleGuildFlagBackgroundColorChange);
                     break;
 
-                // This case is a bare number rather than a named constant; it routes to the war
+                // This case routes to the war
                 // and protection visibility handler.
-                case 15000:
+                case (int)HUDDataPropertyType.WarAndProtectionVisible:
                     ScheduleRefreshHUDFunc(HandleWarAndProtectionVisibleChange);
                     break;
                 case BattlefieldHQHUDConst.IsInBattlefield:

@@ -57,12 +57,12 @@ namespace BRASANO.Game.HUD
             {
                 // Property id 6 carries the position. The refresh is scheduled rather than applied
                 // at once, so several changes can be handled in one pass.
-                case 6:
+                case (int)HUDDataPropertyType.Position:
                     ScheduleRefreshHUDFunc(HandlePositionChange);
                     break;
                 // Property id 1013 carries the siege flag. Relation changes alone do not reach
                 // this handler, so the buttons only update when the siege flag is set.
-                case 1013:
+                case (int)HUDDataPropertyType.IsZoneWarring:
                     ScheduleRefreshHUDFunc(this.HandleIsZoneWarringChange);
                     break;
             }

@@ -37,21 +37,21 @@ namespace BRASANO.Game.HUD
             // class leaves them reacting to the wrong property.
             switch (propertyId)
             {
-                case 1: // nameof(FortressHUDData.Id):
+                case (int)HUDDataPropertyType.Id: // nameof(FortressHUDData.Id):
                     // Each handler is scheduled instead of run at once, and is given the data
                     // object when it runs.
                     ScheduleRefreshHUDFunc(HandleIdChange);
                     break;
-                case 3: // nameof(FortressHUDData.RelationType):
+                case (int)HUDDataPropertyType.RelationType: // nameof(FortressHUDData.RelationType):
                     ScheduleRefreshHUDFunc(HandleRelationChange);
                     break;
-                case 2: // nameof(FortressHUDData.State):
+                case (int)HUDDataPropertyType.State: // nameof(FortressHUDData.State):
                     ScheduleRefreshHUDFunc(HandleUnitStateChange);
                     break;
-                case 6: // nameof(FortressHUDData.Position):
+                case (int)HUDDataPropertyType.Position: // nameof(FortressHUDData.Position):
                     ScheduleRefreshHUDFunc(HandlePositionChange);
                     break;
-                case 8: // nameof(FortressHUDData.IsInBattle):
+                case (int)HUDDataPropertyType.IsInBattle: // nameof(FortressHUDData.IsInBattle):
                     ScheduleRefreshHUDFunc(HandleIsInBattleChange);
                     break;
             }

@@ -66,19 +66,19 @@ namespace BRASANO.Game.HUD
         {
             switch (propertyId)
             {
-                case 3:
+                case (int)HUDDataPropertyType.RelationType:
                     ScheduleRefreshHUDFunc(HandleRelationChange);
                     break;
-                case 4:
+                case (int)HUDDataPropertyType.Name:
                     ScheduleRefreshHUDFunc(HandleNameChange);
                     break;
-                case 7:
+                case (int)HUDDataPropertyType.IsSelected:
                     ScheduleRefreshHUDFunc(HandleIsSelectedChange);
                     break;
-                case 6:
+                case (int)HUDDataPropertyType.Position:
                     ScheduleRefreshHUDFunc(HandlePositionChange);
                     break;
-                case 1000:
+                case (int)HUDDataPropertyType.MainHeroSettingId:
                     ScheduleRefreshHUDFunc(HandleScoutHeroIdChange);
                     break;
             }

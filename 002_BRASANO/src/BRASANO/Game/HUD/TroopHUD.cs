@@ -143,36 +143,36 @@ namespace BRASANO.Game.HUD
         {
             switch (propertyId)
             {
-                case 3:
+                case (int)HUDDataPropertyType.RelationType:
                     ScheduleRefreshHUDFunc(HandleRelationChange);
                     break;
-                case 2:
+                case (int)HUDDataPropertyType.State:
                     ScheduleRefreshHUDFunc(HandleUnitStateChange);
                     break;
-                case 1000:
+                case (int)HUDDataPropertyType.MainHeroSettingId:
                     ScheduleRefreshHUDFunc(HandleMainHeroIdChange);
                     break;
-                case 4:
+                case (int)HUDDataPropertyType.Name:
                     ScheduleRefreshHUDFunc(HandleNameChange);
                     break;
-                case 1002:
+                case (int)HUDDataPropertyType.IsAlive:
                     ScheduleRefreshHUDFunc(HandleIsAliveChange);
                     break;
-                case 1007:
+                case (int)HUDDataPropertyType.TroopTargetPurpose:
                     ScheduleRefreshHUDFunc(HandleTroopTargetPurposeChange);
                     break;
-                case 6:
+                case (int)HUDDataPropertyType.Position:
                     ScheduleRefreshHUDFunc(HandlePositionChange);
                     break;
-                case 7:
+                case (int)HUDDataPropertyType.IsSelected:
                     ScheduleRefreshHUDFunc(HandleIsSelectedChange);
                     break;
-                case 1012:
+                case (int)HUDDataPropertyType.IsPlayLoseAnim:
                     ScheduleRefreshHUDFunc(HandleIsPlayLoseAnimChange);
                     break;
                 // Drives only the LOD0 defeat animation; the lose text stays as InitComponent left
                 // it.
-                case 8:
+                case (int)HUDDataPropertyType.IsInBattle:
                     ScheduleRefreshHUDFunc(HandleIsInBattleChange);
                     break;
             }

@@ -43,22 +43,22 @@ namespace BRASANO.Game.HUD
         {
             switch (propertyId)
             {
-                case 1:
+                case (int)HUDDataPropertyType.Id:
                     ScheduleRefreshHUDFunc(HandleIdChange);
                     break;
-                case 6:
+                case (int)HUDDataPropertyType.Position:
                     ScheduleRefreshHUDFunc(HandlePositionChange);
                     break;
-                case 8:
+                case (int)HUDDataPropertyType.IsInBattle:
                     ScheduleRefreshHUDFunc(HandleIsInBattleChange);
                     break;
-                case 13002:
+                case (int)HUDDataPropertyType.ArmyTeamTitle:
                     ScheduleRefreshHUDFunc(HandleArmyTeamTitleChange);
                     break;
-                case 1012:
+                case (int)HUDDataPropertyType.IsPlayLoseAnim:
                     ScheduleRefreshHUDFunc(HandleIsPlayLoseAnimChange);
                     break;
-                case 3001:
+                case (int)HUDDataPropertyType.IsWorldBoss:
                     ScheduleRefreshHUDFunc(HandleIsIsWorldBossChange);
                     break;
             }
