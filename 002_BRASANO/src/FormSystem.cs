@@ -745,7 +745,7 @@ public class FormSystem : ISubClientSystem, IAssetHolder
             Debug.LogError(string.Format("Skin prefab not found!!Skin:{0} Level:{1}", skinId, level), CommonUtility.LogTag.System);
             // This retries with the skin id stored under common setting 2005 at the same level.
             // The result can still be empty if that lookup fails too.
-            prefabName = _instance._table.CitySkinTable.GetCitySkinPrefabName((uint)_instance._table.CommonSettingsTable.GetValue(2005), level);
+            prefabName = _instance._table.CitySkinTable.GetCitySkinPrefabName((uint)_instance._table.CommonSettingsTable.GetValue(CommonSettingsDefine.T2005_DefaultSkin), level);
         }
         return prefabName;
     }

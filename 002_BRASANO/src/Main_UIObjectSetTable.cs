@@ -236,7 +236,7 @@ public class PrefsDefine
     {
         // The settings table value is truncated to int, and only a result of exactly 1 makes the
         // default true.
-        int value = (int)FormSystem.Table.CommonSettingsTable.GetValue(1604);
+        int value = (int)FormSystem.Table.CommonSettingsTable.GetValue(CommonSettingsDefine.T1604_Setting_WarFrenzyRemind);
         // The key is the player id followed directly by the setting name, with no separator, so
         // each player on the device keeps their own flag. For example, id 42 gives
         // "42Setting_WarFrenzyRemind". The table value applies only until that player has a saved

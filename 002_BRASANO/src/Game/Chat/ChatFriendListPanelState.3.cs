@@ -45,7 +45,7 @@ namespace Game.Chat
             // their own title even if that check also holds for them.
             if (widget.mType == ChatFriendListType.DelectRoomPlayerSelect)
             {
-                name = FormSystem.GetFormatString(300064, FormSystem.Table.CommonSettingsTable.GetData(309).Value);
+                name = FormSystem.GetFormatString(300064, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value);
             }
             else if (widget.mType == ChatFriendListType.RoomMember)
             {
@@ -56,7 +56,7 @@ namespace Game.Chat
             }
             else if (boolRoomSelectType())
             {
-                name = FormSystem.GetFormatString(300032, FormSystem.Table.CommonSettingsTable.GetData(309).Value);
+                name = FormSystem.GetFormatString(300032, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value);
             }
             
             return new Stack(children: new List<Widget>

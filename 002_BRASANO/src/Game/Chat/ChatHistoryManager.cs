@@ -157,7 +157,7 @@ namespace Game.Chat
             // When the line count reaches the limit in settings row 313, both the message file and
             // the range file are emptied. The messages already read stay in memory for this
             // session.
-            if (readCount >= FormSystem.Table.CommonSettingsTable.GetData(313).Value)
+            if (readCount >= FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T313_ChatHistoryMax).Value)
             {
                 //clear path
                 Stream stream = new FileStream(path, FileMode.Create);

@@ -1853,9 +1853,9 @@ namespace Game.Chat
                         {
                             // Sending a friend request needs a main hall level of at least common
                             // setting 312. Accepting an existing invite skips that check.
-                            if (ModuleQueryAdapter.GetMainHallLv() < FormSystem.Table.CommonSettingsTable.GetData(312).Value)
+                            if (ModuleQueryAdapter.GetMainHallLv() < FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T312_FriendSendInivit).Value)
                             {
-                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(300533, FormSystem.Table.CommonSettingsTable.GetData(312).Value));
+                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(300533, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T312_FriendSendInivit).Value));
                                 break;
                             }
                             Singleton<ChatNetManager>.Instance.AddBuddyRequest(new Game.Protobuf.Types.PlayerBaseData()
@@ -1980,23 +1980,23 @@ namespace Game.Chat
                             // 307 caps room size, so existing members plus the selection plus this
                             // one must not exceed it.
                             if (MainPanel.FriendListType == ChatFriendListType.DelectRoomPlayerSelect &&
-                                (MainPanel.chatPanelTransData.selectIds.Count + 1) > FormSystem.Table.CommonSettingsTable.GetData(309).Value)
+                                (MainPanel.chatPanelTransData.selectIds.Count + 1) > FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value)
                             {
-                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(300064, FormSystem.Table.CommonSettingsTable.GetData(309).Value));
+                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(300064, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value));
                             }
                             else if (MainPanel.chatPanelTransData.selectIds != null &&
-                                     MainPanel.chatPanelTransData.selectIds.Count >= FormSystem.Table.CommonSettingsTable.GetData(309).Value)
+                                     MainPanel.chatPanelTransData.selectIds.Count >= FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value)
                             {
-                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(300032, FormSystem.Table.CommonSettingsTable.GetData(309).Value));
+                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(300032, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value));
                             }
                             else if (MainPanel.FriendListType == ChatFriendListType.AddRoomPlayerSelect && MainPanel.chatPanelTransData.groupIndex != -1 &&
                                      (Singleton<ChatNetManager>.Instance.GetRoomAllDataByRoomIndex(MainPanel.chatPanelTransData.groupIndex).roomInfo.Members.Count
-                                      + MainPanel.chatPanelTransData.selectIds.Count + 1) > FormSystem.Table.CommonSettingsTable.GetData(307).Value)
+                                      + MainPanel.chatPanelTransData.selectIds.Count + 1) > FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T307_ChatMaxGroupChatMembers).Value)
                             {
                                 UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(300520));
                             }
                             else if (MainPanel.FriendListType == ChatFriendListType.GroupListFriendAddRoomSelect &&
-                                     (MainPanel.chatPanelTransData.selectIds.Count+1) >= FormSystem.Table.CommonSettingsTable.GetData(307).Value)
+                                     (MainPanel.chatPanelTransData.selectIds.Count+1) >= FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T307_ChatMaxGroupChatMembers).Value)
                             {
                                 UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(300520));
                             }
@@ -2036,7 +2036,7 @@ namespace Game.Chat
                         if (MainPanel.FriendPageType == ChatFriendSettingType.RoomSetting)
                         {
                             if (Singleton<ChatNetManager>.Instance.GetRoomAllDataByRoomIndex(MainPanel.chatPanelTransData.groupIndex).roomInfo.Members.Count >=
-                                FormSystem.Table.CommonSettingsTable.GetData(307).Value)
+                                FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T307_ChatMaxGroupChatMembers).Value)
                             {
                                 UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(300517));
                             }

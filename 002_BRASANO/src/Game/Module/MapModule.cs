@@ -322,10 +322,10 @@ namespace Game.Module
                     // The required level shown comes from CommonSettingsTable entry 50, and the
                     // level limit below from entry 49, so changing those entries changes the
                     // messages.
-                    UISystem.NotifyMsg(FormSystem.GetFormatString(4202, FormSystem.Table.CommonSettingsTable.GetData(50).Value), true);
+                    UISystem.NotifyMsg(FormSystem.GetFormatString(4202, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T50_ScoutMyCastleLevel).Value), true);
                     break;
                 case ErrorCode.Map_Scout_LevelLimit:
-                    UISystem.NotifyMsg(FormSystem.GetFormatString(4201, FormSystem.Table.CommonSettingsTable.GetData(49).Value), true);
+                    UISystem.NotifyMsg(FormSystem.GetFormatString(4201, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T49_ScoutLevelLimit).Value), true);
                     break;
                 case ErrorCode.Map_Scout_CastleProtect:
                     UISystem.NotifyMsg(FormSystem.GetString(148));
@@ -337,7 +337,7 @@ namespace Game.Module
                     UISystem.NotifyMsg(FormSystem.GetString(469007),true);
                     break;
                 case ErrorCode.Map_Scout_CaveLevelIsNotEnough:
-                    UISystem.NotifyMsg(FormSystem.GetFormatString(469018,(int)FormSystem.Table.CommonSettingsTable.GetValue(68)),true);
+                    UISystem.NotifyMsg(FormSystem.GetFormatString(469018,(int)FormSystem.Table.CommonSettingsTable.GetValue(CommonSettingsDefine.T68_ScoutCaveLevelLimit)),true);
                     break;
                 case ErrorCode.Map_Scout_CastleAntiScout:
                     UISystem.NotifyMsg(FormSystem.GetString(4314));

@@ -102,7 +102,7 @@ namespace BRASANO.Game.HUD
             if (avatarData == null)
             {
                 // 用預設頭像
-                var commonSetting = FormSystem.Table.CommonSettingsTable.GetData(1102);
+                var commonSetting = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T1102_CharacterDefaultAvatarFrame);
                 if (commonSetting == null)
                 {
                     CommonUtility.Debug.LogError("HUDWidget Widget_Head_Circle Error, 找不到預設頭像框Id");

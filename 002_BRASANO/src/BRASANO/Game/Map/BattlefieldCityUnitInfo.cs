@@ -360,23 +360,23 @@ public class BattlefieldCityUnitInfo : UnitInfoBase, IUnitGuildInfo, IUnitHolder
 		this.GuildFlagBackgroundColor = syncGuildData.GuildFlagBackgroundColor;
 		if (!serverInfo.IsCity)
 		{
-			this.Radius = FormSystem.Table.CommonSettingsTable.GetData(141L).Value;
+			this.Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T141_BunkerColliderRadius).Value;
 		}
 		else
 		{
 			switch ((global::Main.Game.Common.CommonDefine.EntityDef.CityType)this.TableSetting.Type)
 			{
 			case global::Main.Game.Common.CommonDefine.EntityDef.CityType.Capital:
-				this.Radius = FormSystem.Table.CommonSettingsTable.GetData(105L).Value;
+				this.Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T105_CapitalColliderRadius).Value;
 				break;
 			case global::Main.Game.Common.CommonDefine.EntityDef.CityType.ImperialCity:
-				this.Radius = FormSystem.Table.CommonSettingsTable.GetData(106L).Value;
+				this.Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T106_ImperialCityColliderRadius).Value;
 				break;
 			case global::Main.Game.Common.CommonDefine.EntityDef.CityType.Pass:
-				this.Radius = FormSystem.Table.CommonSettingsTable.GetData(107L).Value;
+				this.Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T107_PassColliderRadius).Value;
 				break;
 			default:
-				this.Radius = FormSystem.Table.CommonSettingsTable.GetData(104L).Value;
+				this.Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T104_NormalCityColliderRadius).Value;
 				break;
 			}
 		}

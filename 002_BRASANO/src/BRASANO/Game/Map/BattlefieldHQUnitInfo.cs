@@ -64,7 +64,7 @@ namespace BRASANO.Game.Map
 
             // All headquarters share one collider radius taken from the common settings table, not
             // from their own row.
-            Radius = FormSystem.Table.CommonSettingsTable.GetData(104L).Value;
+            Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T104_NormalCityColliderRadius).Value;
 
             // State and relation must be refreshed before InitByInfo so the HUD starts with the
             // final values.

@@ -148,7 +148,7 @@ namespace BRASANO.Game.Map
             GuildFlagColor = serverInfo.GuildFlagColor;
             GuildFlagBackgroundColor = serverInfo.GuildFlagBackgroundColor;
             Level = 1;
-            Radius = FormSystem.Table.CommonSettingsTable.GetData(141).Value;
+            Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T141_BunkerColliderRadius).Value;
 
 
             // EnergyNow is set while EnergyMax is still 0, so EnergyPercentage is 0 until

@@ -27,7 +27,7 @@ namespace BRASANO.Game.Map
             Name = serverInfo.PlayerName;
             PlayerId = serverInfo.PlayerId;
             Position = new Vector3(serverInfo.Position.X, 0, serverInfo.Position.Y);
-            Radius = FormSystem.Table.CommonSettingsTable.GetData(102).Value;
+            Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T102_CastleColliderRadius).Value;
             GuildId = serverInfo.GuildId;
             GuildName = serverInfo.GuildName;
             Country = serverInfo.Country;

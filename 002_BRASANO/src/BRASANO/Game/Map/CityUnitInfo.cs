@@ -188,16 +188,16 @@ namespace BRASANO.Game.Map
                 switch (cityType)
                 {
                     case CityType.ImperialCity:
-                        Radius = FormSystem.Table.CommonSettingsTable.GetData(106).Value;
+                        Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T106_ImperialCityColliderRadius).Value;
                         break;
                     case CityType.Capital:
-                        Radius = FormSystem.Table.CommonSettingsTable.GetData(105).Value;
+                        Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T105_CapitalColliderRadius).Value;
                         break;
                     case CityType.Pass:
-                        Radius = FormSystem.Table.CommonSettingsTable.GetData(107).Value;
+                        Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T107_PassColliderRadius).Value;
                         break;
                     default:
-                        Radius = FormSystem.Table.CommonSettingsTable.GetData(104).Value;
+                        Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T104_NormalCityColliderRadius).Value;
                         break;
                 }
             }

@@ -65,7 +65,7 @@ namespace BRASANO.Game.Map
             // at their defaults.
             if (CollectType == CommonDefine.CollectType.Buff)
             {
-                Radius = FormSystem.Table.CommonSettingsTable.GetData(137).Value;
+                Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T137_WineColliderRadius).Value;
                 WineData = FormSystem.Table.MapBuffWineTable.GetData(DataId);
                 // A missing table row is only logged, and Name and Prefab stay null.
                 if (WineData == null)
@@ -80,7 +80,7 @@ namespace BRASANO.Game.Map
             }
             else if (CollectType == CommonDefine.CollectType.Chest)
             {
-                Radius = FormSystem.Table.CommonSettingsTable.GetData(139).Value;
+                Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T139_PuzzleboxColliderRadius).Value;
                 ChestData = FormSystem.Table.MapChestTable.GetData(DataId);
                 if (ChestData == null)
                 {

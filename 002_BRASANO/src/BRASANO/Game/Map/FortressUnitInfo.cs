@@ -122,7 +122,7 @@ namespace BRASANO.Game.Map
       Id = serverInfo.Serial;
       Type = UnitType.Fortress;
       FortressType = (CommonDefine.FortressType)serverInfo.FortressType;
-      Radius = FormSystem.Table.CommonSettingsTable.GetData(103L).Value;
+      Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T103_FortressColliderRadius).Value;
 
       // EnergyNow is set while EnergyMax is still 0, so the percentage is 0 at first. It is
       // recomputed when EnergyMax is set.

@@ -1102,7 +1102,7 @@ namespace BRASANO.Game.Map
             {
                 return;
             }
-            int maxTroopNum = (int)FormSystem.Table.CommonSettingsTable.GetValue(407);
+            int maxTroopNum = (int)FormSystem.Table.CommonSettingsTable.GetValue(CommonSettingsDefine.T407_RallySoldierLimit);
             UISendTroopData sentRallyData =
                 new UISendTroopData(targetUnit, UISendTroopData.SendTroopMode.RallyCreate, maxTroopNum);
             System.Action attackRally = () =>

@@ -275,7 +275,7 @@ namespace BRASANO.Game.Map
             {
                 // Falls back to the common setting 101 when the army has no setting or a
                 // non-positive collision radius.
-                Radius = FormSystem.Table.CommonSettingsTable.GetData(101).Value;
+                Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T101_TroopColliderRadius).Value;
             }
 
             //状态数据

@@ -139,7 +139,7 @@ namespace BRASANO.Game.Map
 
             Id = serverInfo.Serial;
             Type = UnitType.Rally;
-            Radius = FormSystem.Table.CommonSettingsTable.GetData(101).Value;
+            Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T101_TroopColliderRadius).Value;
 
             EulerY = serverInfo.EulerY;
             Name = serverInfo.PlayerName;

@@ -212,7 +212,7 @@ namespace BRASANO.Game.Map
             _hudData = WorldHUDManager.CreateHUDData<ScoutHUDData>(this);
             Id = serverInfo.Serial;
             Type = UnitType.Scout;
-            Radius = FormSystem.Table.CommonSettingsTable.GetData(101).Value;
+            Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T101_TroopColliderRadius).Value;
 
             EulerY = serverInfo.EulerY;
 

@@ -208,7 +208,7 @@ namespace BRASANO.Game.Map
 
             Id = serverInfo.Serial;
             Type = UnitType.Troop;
-            Radius = FormSystem.Table.CommonSettingsTable.GetData(101).Value;
+            Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T101_TroopColliderRadius).Value;
             EulerY = serverInfo.EulerY;
             PlayerId = serverInfo.PlayerId;
             GuildId = serverInfo.GuildId;

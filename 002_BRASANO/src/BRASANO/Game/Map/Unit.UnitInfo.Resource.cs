@@ -120,7 +120,7 @@ namespace BRASANO.Game.Map
             Type = UnitType.Resource;
 
             Position = new Vector3(serverInfo.Position.X, 0.0f, serverInfo.Position.Y);
-            Radius = FormSystem.Table.CommonSettingsTable.GetData(108).Value;
+            Radius = FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T108_ResourceColliderRadius).Value;
             ResourceSetting = FormSystem.Table.SpawnResTable.GetData(serverInfo.ResId);
 
             PlayerId = serverInfo.PlayerId;

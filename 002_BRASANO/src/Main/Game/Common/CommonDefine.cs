@@ -418,22 +418,22 @@ namespace Main.Game.Common
         {
           switch (time)
           {
-            case RallyTime.Time2: return (long)FormSystem.Table.CommonSettingsTable.GetValue(2756) * 60;
-            case RallyTime.Time3: return (long)FormSystem.Table.CommonSettingsTable.GetValue(2757) * 60;
-            case RallyTime.Time4: return (long)FormSystem.Table.CommonSettingsTable.GetValue(2758) * 60;
+            case RallyTime.Time2: return (long)FormSystem.Table.CommonSettingsTable.GetValue(CommonSettingsDefine.T2756_BattlefieldRallyTime_2) * 60;
+            case RallyTime.Time3: return (long)FormSystem.Table.CommonSettingsTable.GetValue(CommonSettingsDefine.T2757_BattlefieldRallyTime_3) * 60;
+            case RallyTime.Time4: return (long)FormSystem.Table.CommonSettingsTable.GetValue(CommonSettingsDefine.T2758_BattlefieldRallyTime_4) * 60;
             case RallyTime.Time1:
-            default: return (long)FormSystem.Table.CommonSettingsTable.GetValue(2755) * 60;
+            default: return (long)FormSystem.Table.CommonSettingsTable.GetValue(CommonSettingsDefine.T2755_BattlefieldRallyTime_1) * 60;
           }
         }
         else 
         {
           switch (time)
           {
-            case RallyTime.Time2: return (long)FormSystem.Table.CommonSettingsTable.GetValue(2752) * 60;
-            case RallyTime.Time3: return (long)FormSystem.Table.CommonSettingsTable.GetValue(2753) * 60;
-            case RallyTime.Time4: return (long)FormSystem.Table.CommonSettingsTable.GetValue(2754) * 60;
+            case RallyTime.Time2: return (long)FormSystem.Table.CommonSettingsTable.GetValue(CommonSettingsDefine.T2752_NormalRallyTime_2) * 60;
+            case RallyTime.Time3: return (long)FormSystem.Table.CommonSettingsTable.GetValue(CommonSettingsDefine.T2753_NormalRallyTime_3) * 60;
+            case RallyTime.Time4: return (long)FormSystem.Table.CommonSettingsTable.GetValue(CommonSettingsDefine.T2754_NormalRallyTime_4) * 60;
             case RallyTime.Time1:
-            default: return (long)FormSystem.Table.CommonSettingsTable.GetValue(2751) * 60;
+            default: return (long)FormSystem.Table.CommonSettingsTable.GetValue(CommonSettingsDefine.T2751_NormalRallyTime_1) * 60;
           }
         }
         
