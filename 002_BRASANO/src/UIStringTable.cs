@@ -29,19 +29,19 @@ public class UIStringTable
         {
             case 300:
             {
-                return 1271L;
+                return UIStringTable.T1271_GuildMember;
             }
             case 200:
             {
-                return 1272L;
+                return UIStringTable.T1272_GuildCorporal;
             }
             case 100:
             {
-                return 1273L;
+                return UIStringTable.T1273_GuildCoLeader;
             }
             case 0:
             {
-                return 1274L;
+                return UIStringTable.T1274_GuildLeader;
             }
         }
         // Any other job value returns 0, which callers must treat as "no text".
@@ -55,7 +55,7 @@ public class UIStringTable
     /// </summary>
     public static long GetGuildMarkerName(int markType)
     {
-        return 2905L + (long)markType;
+        return UIStringTable.T2905_MarkTypeGuildAttack + (long)markType;
     }
 
     /// <summary>
@@ -68,19 +68,19 @@ public class UIStringTable
         switch (dayOfWeek)
         {
             case DayOfWeek.Sunday:
-                return 3421;
+                return UIStringTable.T3421_Sunday;
             case DayOfWeek.Monday:
-                return 3415;
+                return UIStringTable.T3415_Monday;
             case DayOfWeek.Tuesday:
-                return 3416;
+                return UIStringTable.T3416_Tuesday;
             case DayOfWeek.Wednesday:
-                return 3417;
+                return UIStringTable.T3417_Wednesday;
             case DayOfWeek.Thursday:
-                return 3418;
+                return UIStringTable.T3418_Thursday;
             case DayOfWeek.Friday:
-                return 3419;
+                return UIStringTable.T3419_Friday;
             case DayOfWeek.Saturday:
-                return 3420;
+                return UIStringTable.T3420_Saturday;
             // A value outside the seven defined weekdays, such as a cast integer, returns 0 rather
             // than throwing.
             default:
@@ -512,12 +512,12 @@ public class UIStringTable
     /// </summary>
     public static readonly int[] RankTextColor = new int[]
     {
-        703,
-        617,
-        618,
-        619,
-        620,
-        621
+        (int)UIStringTable.T703_DefaultCount,
+        UIStringTable.T617_GreenRankItem,
+        UIStringTable.T618_BlueRankItem,
+        UIStringTable.T619_PurpleRankItem,
+        UIStringTable.T620_OrangeRankItem,
+        UIStringTable.T621_RedRankItem
     };
 
     public const int T627_ItemNotExist = 627;
