@@ -10,11 +10,11 @@ public class TimeUtility
     /// </summary>
     public const double SecondsPerTick = 1E-07;
     public static readonly long[] TimeUnit_Seconds = {
-        1,
-        60,
-        3600,
-        86400,
-        31536000
+        OneSecond,
+        OneMinute_Seconds,
+        OneHour_Seconds,
+        OneDay_Seconds,
+        OneYear_Seconds
     };
 
     public const long OneSecond = 1;
@@ -154,7 +154,7 @@ public class TimeUtility
         if (dateTime <= serverTime) return false;
         // Treats Monday as day 1 and Sunday as 7, so diffDay lands on the next Monday: Sunday
         // gives 1 day.
-        var dayOfWeek = (int) serverTime.DayOfWeek == 0 ? 7 : (int) serverTime.DayOfWeek;
+        var dayOfWeek = serverTime.DayOfWeek == DayOfWeek.Sunday ? 7 : (int) serverTime.DayOfWeek;
         var diffDay = 8 - dayOfWeek;
         var nextMondayDate = serverTime.AddDays(diffDay);
         // Truncates to midnight with Unspecified kind; comparisons ignore Kind.
