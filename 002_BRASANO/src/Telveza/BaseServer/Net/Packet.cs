@@ -117,13 +117,13 @@ namespace Telveza.BaseServer.Net
             get
             {
                 // Bit 15 of the stored opcode is masked off here and read separately by IsOneShot.
-                return (ushort)(BitConverter.ToUInt16(_buffer.Array, _buffer.Offset - 2) & OpcodeMask);
+                return (ushort)(BitConverter.ToUInt16(_buffer.Array, _buffer.Offset - FieldSizeConst.OpCode) & OpcodeMask);
             }
 
             set
             {
                 var array = _buffer.Array;
-                int offset = _buffer.Offset - 2;
+                int offset = _buffer.Offset - FieldSizeConst.OpCode;
                 // The full 16 bits are stored, so a caller can set bit 15 through this setter.
                 array[offset] = (byte)(value);
                 array[offset + 1] = (byte)(value >> 8);
@@ -140,7 +140,7 @@ namespace Telveza.BaseServer.Net
             {
                 // This reads bit 15 of the little-endian opcode, which is the high bit of its
                 // second byte.
-                return (_buffer.Array[_buffer.Offset - 2 + 1] & 0x80) != 0;
+                return (_buffer.Array[_buffer.Offset - FieldSizeConst.OpCode + 1] & 0x80) != 0;
             }
         }
 
@@ -154,12 +154,12 @@ namespace Telveza.BaseServer.Net
         {
             // The size counts the payload plus the two opcode bytes, not the size field itself.
             // For example, a 10-byte payload gives size 12 and a 14-byte segment.
-            int size = _position + 2;
+            int size = _position + FieldSizeConst.OpCode;
             if (size <= LimitSizeConst.Short)
             {
                 //short format
                 var seg = new ArraySegment<byte>(
-                    _buffer.Array, _buffer.Offset - 4, size + 2);
+                    _buffer.Array, _buffer.Offset - HeaderSizeConst.Short, size + FieldSizeConst.ShortLength);
 
                 // The short header is the little-endian size followed by the opcode. The top bit
                 // of byte 1 stays clear because size is at most 32767.
@@ -171,7 +171,7 @@ namespace Telveza.BaseServer.Net
             {
                 //long format
                 var seg = new ArraySegment<byte>(
-                    _buffer.Array, _buffer.Offset - 6, size + 4);
+                    _buffer.Array, _buffer.Offset - HeaderSizeConst.Long, size + FieldSizeConst.LongLength);
 
                 // The long header puts the high 15 bits of size first, with bit 15 set as the
                 // long-format marker, then the low 16 bits, then the opcode. For example, size
