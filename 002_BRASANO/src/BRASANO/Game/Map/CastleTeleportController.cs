@@ -193,7 +193,7 @@ namespace BRASANO.Game.Map
 				return;
 
 			// Only items of type 17 start a teleport preview; any other item is ignored.
-			if (itemData.ItemType != 17)
+			if (itemData.ItemType != (int)Main_TableDefine.ItemType.Castle_Teleport)
 				return;
 
 			// ItemDynamic1 holds the teleport type; only Targeted and Territorial open a preview.

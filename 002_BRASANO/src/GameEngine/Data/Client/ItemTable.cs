@@ -95,9 +95,9 @@ namespace GameEngine.Data.Client
             List<ItemSource> resourceItems = new List<ItemSource>();
             foreach (var item in GetAllData())
             {
-                // Filters on the literal type 5 and matches ItemDynamic1 against the resource id;
+                // Filters on type 5 (Resource) and matches ItemDynamic1 against the resource id;
                 // the _resourceItemList built in Init is not read here.
-                if (item.ItemType == 5 && item.ItemDynamic1 == (Int32)resourceId)
+                if (item.ItemType == (Int32)ItemType.Resource && item.ItemDynamic1 == (Int32)resourceId)
                 {
                     resourceItems.Add(item);
                 }

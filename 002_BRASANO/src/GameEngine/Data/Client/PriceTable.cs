@@ -87,14 +87,14 @@ namespace GameEngine.Data.Client
         {
             // Item type 5 is priced as a resource (ItemDynamic1 gives the resource id,
             // ItemDynamic2 the amount), type 6 as speed-up time; every other type is worth 0.
-            if (priceItem.ItemType == 5)
+            if (priceItem.ItemType == (int)ItemType.Resource)
             {
                 // The double cast goes through uint so the value is reinterpreted as the unsigned
                 // ResourceId.
                 var type = PriceExchange.TransToPriceType((ResourceId)(uint)priceItem.ItemDynamic1);
                 return GetPrice(new PriceExchange(type, priceItem.ItemDynamic2));
             }
-            else if (priceItem.ItemType == 6)
+            else if (priceItem.ItemType == (int)ItemType.Faster)
             {
                 return GetPrice(new PriceExchange(PriceType.SpeedUp, priceItem.ItemDynamic2));
             }
