@@ -438,7 +438,7 @@ public class UIUtility
     static public int WorldPosDistance(Vector3 worldPos, Vector3 targetWorldPos)
     {
         // Uses a default unit size of 6 world units.
-        return WorldPosDistanceWithPlacealitySize(worldPos, targetWorldPos, 6);
+        return WorldPosDistanceWithPlacealitySize(worldPos, targetWorldPos, Main.Game.Common.CommonDefine.Map.PlacealitySize);
     }
 
     public static bool IsPointerOverUI()
@@ -660,7 +660,7 @@ public class UIUtility
             // x 0.65, so the panel shifts 30 left while staying anchored at the same point.
             var mainPanelOffsetCenterScala = outTargetPos / mainWidth;
 
-            mainPanelRect.pivot = new Vector2(0.5f + mainPanelOffsetCenterScala, mainPanelRect.pivot.y);
+            mainPanelRect.pivot = new Vector2(CENTER_PIVOT + mainPanelOffsetCenterScala, mainPanelRect.pivot.y);
 
             // Puts the arrow back over the target: the pivot is where the target sits, so its
             // offset from the panel centre is (pivot − 0.5) × width. Example: pivot 0.65, width
@@ -738,7 +738,7 @@ public class UIUtility
             // padding.
             var mainPanelOffsetCenterScala = outTargetPos / mainHeight;
 
-            mainPanelRect.pivot = new Vector2(mainPanelRect.pivot.x, 0.5f + mainPanelOffsetCenterScala);
+            mainPanelRect.pivot = new Vector2(mainPanelRect.pivot.x, CENTER_PIVOT + mainPanelOffsetCenterScala);
 
             // The arrow y is the pivot's offset from the panel centre, so the arrow keeps pointing
             // at the target after the panel slides.

@@ -13,7 +13,7 @@ namespace UIFramework
         private UnityEngine.CanvasGroup CanvasGroup__View;
         // UI place holder end;                                             
 
-        private WaitForSeconds _waitDisplay = new WaitForSeconds(0.3f);
+        private WaitForSeconds _waitDisplay = new WaitForSeconds(_viewShowDelayInterval);
         private const float _viewShowDelayInterval = 0.3f;
         LoadingShortFlag _flag;
 
@@ -66,7 +66,7 @@ namespace UIFramework
         private bool CanShow()
         {
             // The view shows while any reason bit is still set.
-            return _flag != 0;
+            return _flag != LoadingShortFlag.NONE;
         }
 
         private void RaiseFlag(LoadingShortFlag flag)
