@@ -398,7 +398,7 @@ namespace BRASANO.Game.Map
             if (state == null)
             {
                 HolderId = 0;
-                HolderType = 0;
+                HolderType = UnitType.None;
             }
             else
             {

@@ -318,7 +318,7 @@ namespace BRASANO.Game.Map
             foreach (var order in buffData.Orders)
             {
                 // A zero command marks the end of the list; any orders after it are ignored.
-                if (order.OrderCommand == 0)
+                if (order.OrderCommand == BuffOrderCmd.None)
                 {
                     return;
                 }

@@ -185,7 +185,7 @@ namespace BRASANO.Game.Map
             }
             else if (touchInfo.startUnit == null)
             {
-                SetLongTapHint(touchInfo.StartPos, 6f);
+                SetLongTapHint(touchInfo.StartPos, POSITION_CIRCLE_RADIUS);
             }
 
             // Each new touch starts without drag lines. A line only appears once OnUnitSet sees a
@@ -295,7 +295,7 @@ namespace BRASANO.Game.Map
                     {
                         _positionCircles = GetOrCreateCircle();
                         _positionCircles.position = touchInfo.StartPos;
-                        _positionCircles.localScale = Vector3.one * 6;
+                        _positionCircles.localScale = Vector3.one * POSITION_CIRCLE_RADIUS;
                     }
                 }
                 else if (_positionCircles != null)
