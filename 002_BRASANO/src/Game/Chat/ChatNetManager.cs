@@ -2263,18 +2263,18 @@ namespace Game.Chat
             if (_playerDataList.ContainsKey(playerId))
             {
                
-                if (_playerDataList[playerId].CountryId == 1)
+                if (_playerDataList[playerId].CountryId == (uint)CommonDefine.CountryId.Wei)
                 {
                     color = WeiColor;
                 }
-                else if(_playerDataList[playerId].CountryId == 2)
+                else if(_playerDataList[playerId].CountryId == (uint)CommonDefine.CountryId.Shu)
                 {
                     color = ShuColor;
                 }
-                else if(_playerDataList[playerId].CountryId == 3)
+                else if(_playerDataList[playerId].CountryId == (uint)CommonDefine.CountryId.Wu)
                 {
                     color = WuColor;
-                }else if (_playerDataList[playerId].CountryId == 4)
+                }else if (_playerDataList[playerId].CountryId == (uint)CommonDefine.CountryId.Qun)
                 {
                     color = QunColor;
                 }
@@ -2378,7 +2378,7 @@ namespace Game.Chat
             if(string.IsNullOrEmpty(guildName))
                 return name;
 
-            if (job == 0)
+            if (job == (int) CommonDefine.GuildDefine.GuildJob.Leader)
             {
                 name = FormSystem.GetString(300029) + name;
             }
@@ -2567,7 +2567,7 @@ namespace Game.Chat
                     int orientation = (int) imageProperties.orientation;
                     // An orientation of -1 (unknown) and an unknown MIME type are both sent as 0
                     // quarter turns.
-                    if ((int) imageProperties.orientation == -1)
+                    if (imageProperties.orientation == NativeGallery.ImageOrientation.Unknown)
                         orientation = 0;
                     if (imageProperties.mimeType == null)
                         orientation = 0;
@@ -2646,7 +2646,7 @@ namespace Game.Chat
             System.IO.File.WriteAllBytes(savePath, origin );
 
             int orientation = (int) imageProperties.orientation;
-            if ((int) imageProperties.orientation == -1)
+            if (imageProperties.orientation == NativeGallery.ImageOrientation.Unknown)
                 orientation = 0;
             if (imageProperties.mimeType == null)
                 orientation = 0;
