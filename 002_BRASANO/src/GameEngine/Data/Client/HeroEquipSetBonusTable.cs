@@ -118,11 +118,11 @@ namespace GameEngine.Data.Client
             foreach (var keyValuePair in RowDict)
             {
                 var data = keyValuePair.Value;
-                if (data.Job == 0)
+                if (data.Job == (int)Main_TableDefine.HeroJob.Warrior)
                 {
                     warriorEquipSetBonusDatas.Add(new EquipSetBonusData(data));
                 }
-                else if (data.Job == 1)
+                else if (data.Job == (int)Main_TableDefine.HeroJob.Mage)
                 {
                     mageEquipSetBonusDatas.Add(new EquipSetBonusData(data));
                 }
@@ -140,14 +140,14 @@ namespace GameEngine.Data.Client
                 return;
             }
 
-            if (heroJob == 0)
+            if (heroJob == (int)Main_TableDefine.HeroJob.Warrior)
             {
                 for (int i = 0; i < warriorEquipSetBonusDatas.Count; i++)
                 {
                     warriorEquipSetBonusDatas[i].CalcEquipSetBonusAttr(equipLv, enhanceAttr);
                 }
             }
-            else if (heroJob == 1)
+            else if (heroJob == (int)Main_TableDefine.HeroJob.Mage)
             {
                 for (int i = 0; i < mageEquipSetBonusDatas.Count; i++)
                 {
@@ -168,14 +168,14 @@ namespace GameEngine.Data.Client
                 return 0;
             }
 
-            if (heroJob == 0)
+            if (heroJob == (int)Main_TableDefine.HeroJob.Warrior)
             {
                 for (int i = 0; i < warriorEquipSetBonusDatas.Count; i++)
                 {
                     bonusLv = Math.Max(warriorEquipSetBonusDatas[i].GetBonusLevel(equipLv), bonusLv);
                 }
             }
-            else if (heroJob == 1)
+            else if (heroJob == (int)Main_TableDefine.HeroJob.Mage)
             {
                 for (int i = 0; i < mageEquipSetBonusDatas.Count; i++)
                 {
@@ -191,11 +191,11 @@ namespace GameEngine.Data.Client
         /// </summary>
         public List<EquipSetBonusData> GetSetBonusData(int heroJob)
         {
-            if (heroJob == 0)
+            if (heroJob == (int)Main_TableDefine.HeroJob.Warrior)
             {
                 return warriorEquipSetBonusDatas;
             }
-            else if (heroJob == 1)
+            else if (heroJob == (int)Main_TableDefine.HeroJob.Mage)
             {
                 return mageEquipSetBonusDatas;
             }
