@@ -727,7 +727,7 @@ namespace Game.Chat
             
             // Init Layout Mode
             var savedMode = PlayerPrefs.GetInt(LayoutModeSaveKey);
-            if (savedMode >= 0 && savedMode <= (int) LayoutMode.Half)
+            if (savedMode >= (int) LayoutMode.Full && savedMode <= (int) LayoutMode.Half)
             {
                 Mode = (LayoutMode) savedMode;
             }
@@ -1256,14 +1256,14 @@ namespace Game.Chat
                 // Guild job 0 and job 100 get a bracketed title before the name. Other jobs, and
                 // -1, leave the sender name untouched.
                 int job = Singleton<ChatNetManager>.Instance.GetMemberJob(chatReceiveMsgData.sender.id);
-                if (job != -1)
+                if (job != (int)Main.Game.Common.CommonDefine.GuildDefine.GuildJob.None)
                 {
-                    if (job == 0)
+                    if (job == (int)Main.Game.Common.CommonDefine.GuildDefine.GuildJob.Leader)
                     {
                         chatReceiveMsgData.sender.sender = "[" + FormSystem.GetString(1274) + "]" + 
                                                            Singleton<ChatNetManager>.Instance.GetPlayerName(chatReceiveMsgData.sender.id);
                     }
-                    else if (job == 100)
+                    else if (job == (int)Main.Game.Common.CommonDefine.GuildDefine.GuildJob.CoLeader)
                     {
                         chatReceiveMsgData.sender.sender = "[" + FormSystem.GetString(1273) + "]" + 
                                                            Singleton<ChatNetManager>.Instance.GetPlayerName(chatReceiveMsgData.sender.id);
