@@ -27,19 +27,19 @@ public class UIStringTable
     {
         switch (job)
         {
-            case 300:
+            case (int)Main.Game.Common.CommonDefine.GuildDefine.GuildJob.Member:
             {
                 return UIStringTable.T1271_GuildMember;
             }
-            case 200:
+            case (int)Main.Game.Common.CommonDefine.GuildDefine.GuildJob.Corporal:
             {
                 return UIStringTable.T1272_GuildCorporal;
             }
-            case 100:
+            case (int)Main.Game.Common.CommonDefine.GuildDefine.GuildJob.CoLeader:
             {
                 return UIStringTable.T1273_GuildCoLeader;
             }
-            case 0:
+            case (int)Main.Game.Common.CommonDefine.GuildDefine.GuildJob.Leader:
             {
                 return UIStringTable.T1274_GuildLeader;
             }
