@@ -177,7 +177,7 @@ namespace Server
                 using var stream = new NetworkStream(client.Socket);
                 while (true)
                 {
-                    var head = ReadExactly(stream, 2);
+                    var head = ReadExactly(stream, Packet.FieldSizeConst.ShortLength);
                     if (head == null)
                         break;
                     int size = BitConverter.ToUInt16(head, 0);
@@ -187,7 +187,7 @@ namespace Server
                         var low = ReadExactly(stream, 2);
                         if (low == null)
                             break;
-                        size = ((size & 0x7FFF) << 16) | BitConverter.ToUInt16(low, 0);
+                        size = ((size & Packet.LimitSizeConst.Short) << 16) | BitConverter.ToUInt16(low, 0);
                         frame = Concat(head, low, ReadExactly(stream, size));
                     }
                     else
