@@ -448,7 +448,7 @@ namespace Game.Module
 			var data = msg.SoldierData;
 			EventNote.Invoke(EventNoteDefine.EVENT_ZONE_BZ2C_UPDTATE_SOLDIER_DATA, data);
 			// only lobby need
-			Notify(17005, null);
+			Notify((int)Main_ModuleNotifyEvent.ZoneUpdateNpcInfo, null);
 		}
 
 		private void BZ2C_ZoneBattleRoundDamage(Packet packet)

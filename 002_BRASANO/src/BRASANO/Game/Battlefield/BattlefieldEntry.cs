@@ -227,7 +227,7 @@ namespace BRASANO.Game.Battlefield
             _isRunning = false;
 
             // 界面继续功能，(通知上层),(显示结算界面)
-            data.Notify.Invoke(17002);
+            data.Notify.Invoke((int)Main_ModuleNotifyEvent.StageEnd);
             UIFramework.UISystem.LoadWnd("WndForm_QuestBattleResult", true, data.Data);
             _stageUnitList.Clear();
             _stageEndRoutine = null;

@@ -261,7 +261,7 @@ namespace BRASANO.Game.Zone
 
             // 更新运行状态
             _isRunning = false;
-            data.Notify( 17002 );
+            data.Notify( (int)Main_ModuleNotifyEvent.StageEnd );
             UISystem.LoadWnd("WndForm_QuestBattleResult", true, data.Data );
             _stageUnitList.Clear();
             _stageEndRoutine = null;
