@@ -122,7 +122,7 @@ public class SceneSystem : ISubClientSystem
 
             //初始登入镜头动画
             RegisterSceneTransitData(SceneTransitDataGenerator
-                .GenerateCameraEventOnEnterMap(4501, setup));
+                .GenerateCameraEventOnEnterMap(EventNoteDefine.EVENT_CAMERA_LOOK_AT_POSITION, setup));
         }
     }
 
