@@ -727,7 +727,7 @@ namespace Game.Chat
             
             // Init Layout Mode
             var savedMode = PlayerPrefs.GetInt(LayoutModeSaveKey);
-            if (savedMode >= 0 && savedMode <= (int) LayoutMode.Half)
+            if (savedMode >= (int) LayoutMode.Full && savedMode <= (int) LayoutMode.Half)
             {
                 Mode = (LayoutMode) savedMode;
             }
@@ -1239,7 +1239,7 @@ namespace Game.Chat
             }
 
 
-            EventNote.Invoke(5100, mainPageMsgData);
+            EventNote.Invoke(EventNoteDefine.EVENT_CHAT_UPDATE_MAIN, mainPageMsgData);
         }
         
         /// <summary>
@@ -1256,14 +1256,14 @@ namespace Game.Chat
                 // Guild job 0 and job 100 get a bracketed title before the name. Other jobs, and
                 // -1, leave the sender name untouched.
                 int job = Singleton<ChatNetManager>.Instance.GetMemberJob(chatReceiveMsgData.sender.id);
-                if (job != -1)
+                if (job != (int)Main.Game.Common.CommonDefine.GuildDefine.GuildJob.None)
                 {
-                    if (job == 0)
+                    if (job == (int)Main.Game.Common.CommonDefine.GuildDefine.GuildJob.Leader)
                     {
                         chatReceiveMsgData.sender.sender = "[" + FormSystem.GetString(1274) + "]" + 
                                                            Singleton<ChatNetManager>.Instance.GetPlayerName(chatReceiveMsgData.sender.id);
                     }
-                    else if (job == 100)
+                    else if (job == (int)Main.Game.Common.CommonDefine.GuildDefine.GuildJob.CoLeader)
                     {
                         chatReceiveMsgData.sender.sender = "[" + FormSystem.GetString(1273) + "]" + 
                                                            Singleton<ChatNetManager>.Instance.GetPlayerName(chatReceiveMsgData.sender.id);
@@ -1562,7 +1562,7 @@ namespace Game.Chat
         {
             if (Singleton<ChatNetManager>.Instance.GetBuddyInviteList().Count != 0)
             {
-                EventNote.Invoke(5101, true);
+                EventNote.Invoke(EventNoteDefine.EVENT_CHAT_UPDATE_REMIND, true);
                 return true;
             }
             return ModuleQueryAdapter.GetChatRoomShowRemind();
@@ -1853,9 +1853,9 @@ namespace Game.Chat
                         {
                             // Sending a friend request needs a main hall level of at least common
                             // setting 312. Accepting an existing invite skips that check.
-                            if (ModuleQueryAdapter.GetMainHallLv() < FormSystem.Table.CommonSettingsTable.GetData(312).Value)
+                            if (ModuleQueryAdapter.GetMainHallLv() < FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T312_FriendSendInivit).Value)
                             {
-                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(300533, FormSystem.Table.CommonSettingsTable.GetData(312).Value));
+                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(300533, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T312_FriendSendInivit).Value));
                                 break;
                             }
                             Singleton<ChatNetManager>.Instance.AddBuddyRequest(new Game.Protobuf.Types.PlayerBaseData()
@@ -1980,23 +1980,23 @@ namespace Game.Chat
                             // 307 caps room size, so existing members plus the selection plus this
                             // one must not exceed it.
                             if (MainPanel.FriendListType == ChatFriendListType.DelectRoomPlayerSelect &&
-                                (MainPanel.chatPanelTransData.selectIds.Count + 1) > FormSystem.Table.CommonSettingsTable.GetData(309).Value)
+                                (MainPanel.chatPanelTransData.selectIds.Count + 1) > FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value)
                             {
-                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(300064, FormSystem.Table.CommonSettingsTable.GetData(309).Value));
+                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(300064, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value));
                             }
                             else if (MainPanel.chatPanelTransData.selectIds != null &&
-                                     MainPanel.chatPanelTransData.selectIds.Count >= FormSystem.Table.CommonSettingsTable.GetData(309).Value)
+                                     MainPanel.chatPanelTransData.selectIds.Count >= FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value)
                             {
-                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(300032, FormSystem.Table.CommonSettingsTable.GetData(309).Value));
+                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(300032, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value));
                             }
                             else if (MainPanel.FriendListType == ChatFriendListType.AddRoomPlayerSelect && MainPanel.chatPanelTransData.groupIndex != -1 &&
                                      (Singleton<ChatNetManager>.Instance.GetRoomAllDataByRoomIndex(MainPanel.chatPanelTransData.groupIndex).roomInfo.Members.Count
-                                      + MainPanel.chatPanelTransData.selectIds.Count + 1) > FormSystem.Table.CommonSettingsTable.GetData(307).Value)
+                                      + MainPanel.chatPanelTransData.selectIds.Count + 1) > FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T307_ChatMaxGroupChatMembers).Value)
                             {
                                 UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(300520));
                             }
                             else if (MainPanel.FriendListType == ChatFriendListType.GroupListFriendAddRoomSelect &&
-                                     (MainPanel.chatPanelTransData.selectIds.Count+1) >= FormSystem.Table.CommonSettingsTable.GetData(307).Value)
+                                     (MainPanel.chatPanelTransData.selectIds.Count+1) >= FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T307_ChatMaxGroupChatMembers).Value)
                             {
                                 UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(300520));
                             }
@@ -2036,7 +2036,7 @@ namespace Game.Chat
                         if (MainPanel.FriendPageType == ChatFriendSettingType.RoomSetting)
                         {
                             if (Singleton<ChatNetManager>.Instance.GetRoomAllDataByRoomIndex(MainPanel.chatPanelTransData.groupIndex).roomInfo.Members.Count >=
-                                FormSystem.Table.CommonSettingsTable.GetData(307).Value)
+                                FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T307_ChatMaxGroupChatMembers).Value)
                             {
                                 UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(300517));
                             }
