@@ -40,9 +40,10 @@ public class BackKeyFlowTests
             Assert.True(PatchTests.Run(() => ClientSystemBase.NowSystemFlow >= ClientSystemFlow.AllInitDone && UISystem.IsWndVisible("WndForm_Authentication") && ClientSystem.GameConfig.ServerInfo.LoginInfoList.Contains(1)), Log());
             UITests.Click(GameObject.Find("WndForm_Authentication").transform.Find("Btn_Login"));
 
-            // Once the city is entered and the rooms' lines have come, the chat panel slid in by the lobby's talk button.
+            // Once the city is entered, its info panel is up and the rooms' lines have come, the chat panel slid in by the lobby's talk button.
             ChatMainPanel panel = null;
             Assert.True(PatchTests.Run(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "^GameCity" && !SceneProcessorManager.IsLoading
+                && UISystem.IsWndVisible("WndForm_MapObjectInfo")
                 && (panel = Object.FindObjectOfType<ChatMainPanel>())?.rootElement?.descendants().Any(e => e.widget is ChatMsgTextWidget) == true), Log());
             UITests.Click(GameObject.Find("WndForm_Lobby").transform.Find("Widget_ChatMsg/Btn_Talk"));
             Assert.True(PatchTests.Run(() => panel.PanelActive), Log());
