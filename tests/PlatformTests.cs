@@ -82,8 +82,13 @@ public class PlatformTests : IDisposable
             HttpListenerContext context;
             try { context = _service.GetContext(); } catch (Exception) { return; }
             // A request it cannot read is answered 400 (the test then sees no reply), not thrown on this thread.
-            try { Answer(context); } catch (Exception) { context.Response.StatusCode = 400; }
-            context.Response.Close();
+            try { Answer(context); }
+            catch (Exception)
+            {
+                // (once the answer's headers are out, or the response is gone, its status can no longer be set)
+                try { context.Response.StatusCode = 400; } catch (Exception) { }
+            }
+            try { context.Response.Close(); } catch (Exception) { }
         }
     }
 
