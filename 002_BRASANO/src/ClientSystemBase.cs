@@ -188,7 +188,7 @@ public class ClientSystemBase : MonoBehaviour, ISceneComponentProcessor
 
         AddSubSystem<UISystem>(_InitData);
         UISystem.EnableBackButton(false);
-        UISystem.SetNoInvokeBackButtonAction(() => { UISystem.OpenOkCancelSystemWindow(FormSystem.GetString(193), (ans) => { if (ans == UISystemWindowsActionType.Confirm) Application.Quit(); }); });
+        UISystem.SetNoInvokeBackButtonAction(() => { UISystem.OpenOkCancelSystemWindow(FormSystem.GetString(UIStringTable.T193_AreYouSureYouWantToQuit), (ans) => { if (ans == UISystemWindowsActionType.Confirm) Application.Quit(); }); });
         UISystem.Register(AddSubSystem<UIResourceListSystem>(_InitData) as UIResourceListSystem);
 
         UISystem.Register(AddSubSystem<UILobbyDisplaySystem>(_InitData) as UILobbyDisplaySystem);

@@ -433,7 +433,7 @@ public class LoginSystem : ISubClientSystem
             // the first frame after 70.0 s.
             if (Time.realtimeSinceStartupAsDouble - _alertStartTimer > ClientSystem.GameConfig.GameSetting.AlertReconnectTimer)
             {
-                UISystem.OpenSystemWindow(FormSystem.GetString(157), FormSystem.GetFormatString(1000323), result =>
+                UISystem.OpenSystemWindow(FormSystem.GetString(UIStringTable.T157_DisconnectionNotice), FormSystem.GetFormatString(UIStringTable.T1000323_Retry), result =>
                 {
                     switch (result)
                     {

@@ -65,12 +65,12 @@ public class Main_ErrorCodeHelper
 			else
 			{
 				// Unmapped codes fall back to format string 198, which gets the raw number.
-				message = FormSystem.GetFormatString(198, errorCode);
+				message = FormSystem.GetFormatString(UIStringTable.T198_ErrorCode, errorCode);
 			}
 		}
 
 		// Table entry 117 is the OK button text; callback gets the window's action type.
-		UISystem.OpenSystemWindow(message, ok: FormSystem.GetString(117),
+		UISystem.OpenSystemWindow(message, ok: FormSystem.GetString(UIStringTable.T117_Confirm),
 			callback: callback);
 	}
 }

@@ -911,12 +911,12 @@ public class MarsSystem : ISubClientSystem
 
     public static void DeniedCameraPermission()
     {
-        ChatUtility.OpenSystemWindow(FormSystem.GetString(223), FormSystem.GetString(300111), null);
+        ChatUtility.OpenSystemWindow(FormSystem.GetString(UIStringTable.T223_RejectPermissionInfo), FormSystem.GetString(UIStringTable.T300111_CheckPermission), null);
     }
 
     public static void DeniedPhotoPermission()
     {
-        ChatUtility.OpenSystemWindow(FormSystem.GetString(223), FormSystem.GetString(300111), null);
+        ChatUtility.OpenSystemWindow(FormSystem.GetString(UIStringTable.T223_RejectPermissionInfo), FormSystem.GetString(UIStringTable.T300111_CheckPermission), null);
     }
 
     public static void RegisterBrowserFunction(Browser browser)

@@ -383,7 +383,7 @@ public class NetSystem : ISubClientSystem, IAssetHolder
     private void ProcessMapServerOnTeachingReconnect()
     {
         TeachingSystem.TeachSystem.CancelTeaching();
-        UIFramework.UISystem.OpenSystemWindow(FormSystem.GetString(157), FormSystem.GetFormatString(1000323), ans =>
+        UIFramework.UISystem.OpenSystemWindow(FormSystem.GetString(UIStringTable.T157_DisconnectionNotice), FormSystem.GetFormatString(UIStringTable.T1000323_Retry), ans =>
         {
             if (ans == UIFramework.UISystemWindowsActionType.Confirm)
             {
@@ -394,7 +394,7 @@ public class NetSystem : ISubClientSystem, IAssetHolder
 
     private void RetrySystemWindow(Action<UIFramework.UISystemWindowsActionType> callback)
     {
-        UIFramework.UISystem.OpenSystemWindow(GetReconnectMsg(), FormSystem.GetFormatString(12902), FormSystem.GetFormatString(12903), ans =>
+        UIFramework.UISystem.OpenSystemWindow(GetReconnectMsg(), FormSystem.GetFormatString(UIStringTable.T12902_Reconnect), FormSystem.GetFormatString(UIStringTable.T12903_ReconnectCancel), ans =>
         {
             callback(ans);
         });
@@ -406,9 +406,9 @@ public class NetSystem : ISubClientSystem, IAssetHolder
         // connection that fails reads differently from a dropped session.
         if (!_hasConnectedEver)
         {
-            return FormSystem.GetServerString(180);
+            return FormSystem.GetServerString(UIStringTable.T180_ServerClose);
         }
-        return FormSystem.GetString(12901);
+        return FormSystem.GetString(UIStringTable.T12901_ReconnectExceed);
     }
 
     /// <summary>
@@ -545,7 +545,7 @@ public class NetSystem : ISubClientSystem, IAssetHolder
     public static void ServerKickClientProcess()
     {
         DisconnectAll();
-        UIFramework.UISystem.OpenSystemWindow(FormSystem.GetString(220), FormSystem.GetFormatString(117), ans =>
+        UIFramework.UISystem.OpenSystemWindow(FormSystem.GetString(UIStringTable.T220_ServerKickClientMsg), FormSystem.GetFormatString(UIStringTable.T117_Confirm), ans =>
         {
             if (ans == UIFramework.UISystemWindowsActionType.Confirm)
             {

@@ -59,17 +59,17 @@ public class ResourceItem
             long tmpNum = amount / HundredBillion;
             // Strings 153, 110 and 109 come from FormSystem and take the scaled number as their
             // argument.
-            result = FormSystem.GetFormatString(153, (tmpNum / 10.0f).ToString());
+            result = FormSystem.GetFormatString(UIStringTable.T153_Trillion, (tmpNum / 10.0f).ToString());
         }
         else if (amount >= HundredMillion)
         {
             long tmpNum = amount / TenMillion;
-            result = FormSystem.GetFormatString(110, (tmpNum / 10.0f).ToString());
+            result = FormSystem.GetFormatString(UIStringTable.T110_HundredMillion, (tmpNum / 10.0f).ToString());
         }
         else if (amount >= TenThousand)
         {
             long tmpNum = amount / Thousand;
-            result = FormSystem.GetFormatString(109, (tmpNum / 10.0f).ToString());
+            result = FormSystem.GetFormatString(UIStringTable.T109_TenThousand, (tmpNum / 10.0f).ToString());
         }
         else
         {

@@ -60,7 +60,7 @@ public class SensitiveContentUtility
 
         int index = 0;
 
-        string changeText = FormSystem.GetString(300116);
+        string changeText = FormSystem.GetString(UIStringTable.T300116_ReplaceContent);
 
         for (int i = 0; i < currentSensitiveList.Count; i++)
         {

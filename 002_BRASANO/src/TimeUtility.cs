@@ -76,10 +76,10 @@ public class TimeUtility
         var timeTemplate4 = "{0}";
         if (FormSystem.Ready)
         {
-            timeTemplate1 = FormSystem.GetString(104);
-            timeTemplate2 = FormSystem.GetString(105);
-            timeTemplate3 = FormSystem.GetString(106);
-            timeTemplate4 = FormSystem.GetString(107);
+            timeTemplate1 = FormSystem.GetString(UIStringTable.T104_Day);
+            timeTemplate2 = FormSystem.GetString(UIStringTable.T105_Hour);
+            timeTemplate3 = FormSystem.GetString(UIStringTable.T106_Minutes);
+            timeTemplate4 = FormSystem.GetString(UIStringTable.T107_Seconds);
         }
         if (seconds >= OneDay_Seconds)
         { 

@@ -496,7 +496,7 @@ public class UIUtility
         if (uIUnitData.WorldPosHaveChange())
         {
             var pos = uIUnitData.WorldPos;
-            worldPosText.text = FormSystem.GetFormatString(1952, (int)pos.x, (int)pos.z);
+            worldPosText.text = FormSystem.GetFormatString(UIStringTable.T1952_Position, (int)pos.x, (int)pos.z);
         }
 
         SetUIScreenPos(uIUnitData.ScreenPos, root, board, arrow);
@@ -947,10 +947,10 @@ public class UIUtility
     public static string GetLoadText(int load)
     {
         if (load <= 30)
-            return FormSystem.GetString(5011);
+            return FormSystem.GetString(UIStringTable.T5011_Smooth);
         else if (load > 30 && load <= 60)
-            return FormSystem.GetString(5012);
+            return FormSystem.GetString(UIStringTable.T5012_Crowd);
         else
-            return FormSystem.GetString(5013);
+            return FormSystem.GetString(UIStringTable.T5013_Full);
     }
 }

@@ -14,7 +14,7 @@ namespace ClientSystem
             // and an empty name.
             if (!_nameDict.TryGetValue(id, out var res))
                 res = string.Empty;
-            return FormSystem.GetFormatString(5003L, id, res);
+            return FormSystem.GetFormatString(UIStringTable.T5003_ServerName, id, res);
         }
         
         public static int GetStatus(int id)
