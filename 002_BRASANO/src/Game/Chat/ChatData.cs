@@ -697,7 +697,7 @@ namespace Game.Chat
             }
             else if (timeSpan.Days >= 0 && (DateTime.Now.Day != dateTime.Day)) // 昨日 // 昨天
             {
-                resultConetnt = FormSystem.GetString(300523) + String.Format("{0:HH:mm}", dateTime);
+                resultConetnt = FormSystem.GetString(UIStringTable.T300523_Yesterday) + String.Format("{0:HH:mm}", dateTime);
             }
             else // 今日 // 今天
             {

@@ -63,7 +63,7 @@ namespace Game.Chat
                 Unity.UIWidgets.material.MaterialUtils.materialTextSelectionControls;
             // This control is a shared static instance, so the captions set here apply to every
             // text field that uses it.
-            selectControl.SetText(FormSystem.GetString(300126L), FormSystem.GetString(300127L), FormSystem.GetString(300125L), FormSystem.GetString(300128L));
+            selectControl.SetText(FormSystem.GetString(UIStringTable.T300126_Copy), FormSystem.GetString(UIStringTable.T300127_Paste), FormSystem.GetString(UIStringTable.T300125_Cut), FormSystem.GetString(UIStringTable.T300128_SelectAll));
 #pragma warning disable UIW001
             var input = new EditableText(
                 this.widget.mController, this.widget.mFocusNode,

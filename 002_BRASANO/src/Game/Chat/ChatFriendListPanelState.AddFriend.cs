@@ -105,7 +105,7 @@ namespace Game.Chat
             mAddFriendListWidget.Add(new Container(width: width, height: height * 0.07f, child: new Row(children: new List<Widget>()
             {
                 new Container(width: width * 0.075f, height: height * 0.07f),
-                new Container(width: width * 0.85f * 0.19f, height: height * 0.07f, child: new ChatTextWidget(FormSystem.GetString(300026), 30f,
+                new Container(width: width * 0.85f * 0.19f, height: height * 0.07f, child: new ChatTextWidget(FormSystem.GetString(UIStringTable.T300026_SearchResult), 30f,
                     Alignment.center, new Color(0xFF939393), maxLines: 2)),
                 this.GetSharedLine(width * 0.85f * 0.81f)
             })));
@@ -114,7 +114,7 @@ namespace Game.Chat
             // exists for that ID; otherwise a single text line is shown instead. Empty text leaves
             // searchedId at 0, so the line stays blank rather than showing the not-found message.
             mAddFriendListWidget.Add(!(uint.TryParse(widget.mTextEditingController.text, out searchedId)
-                && Singleton<ChatNetManager>.Instance.GetPlayerData(searchedId) != null) ? new Container(child: new ChatTextWidget(searchedId == 0 && widget.mTextEditingController.text == ""  ? "" : FormSystem.GetString(300031), 30f, Alignment.center, new Color(0xFFFFFFFF), 1)) : new Container(width: width, height: height *0.73f, child: new Column(
+                && Singleton<ChatNetManager>.Instance.GetPlayerData(searchedId) != null) ? new Container(child: new ChatTextWidget(searchedId == 0 && widget.mTextEditingController.text == ""  ? "" : FormSystem.GetString(UIStringTable.T300031_NoFindPlayer), 30f, Alignment.center, new Color(0xFFFFFFFF), 1)) : new Container(width: width, height: height *0.73f, child: new Column(
                     children: new List<Widget>()
                     {
                         new Container(width: width,height: height *0.73f *0.17f,child: new Row(

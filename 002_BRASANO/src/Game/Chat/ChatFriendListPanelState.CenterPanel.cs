@@ -39,24 +39,24 @@ namespace Game.Chat
 
         private Widget GetCenterTopListWidget(float height)
         {
-            string name = FormSystem.GetString(300020);
+            string name = FormSystem.GetString(UIStringTable.T300020_MyFriend);
                  
             // Order matters. These checks come before boolRoomSelectType(), so these modes get
             // their own title even if that check also holds for them.
             if (widget.mType == ChatFriendListType.DelectRoomPlayerSelect)
             {
-                name = FormSystem.GetFormatString(300064, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value);
+                name = FormSystem.GetFormatString(UIStringTable.T300064_SelectMember, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value);
             }
             else if (widget.mType == ChatFriendListType.RoomMember)
             {
-                name = FormSystem.GetString(300035);
+                name = FormSystem.GetString(UIStringTable.T300035_GroupMember);
             }else if (widget.mType == ChatFriendListType.SearchFriend)
             {
-                name = FormSystem.GetString(300022);
+                name = FormSystem.GetString(UIStringTable.T300022_FindFriend);
             }
             else if (boolRoomSelectType())
             {
-                name = FormSystem.GetFormatString(300032, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value);
+                name = FormSystem.GetFormatString(UIStringTable.T300032_SelectPlayer, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value);
             }
             
             return new Stack(children: new List<Widget>
@@ -126,19 +126,19 @@ namespace Game.Chat
             {
                 data.type = ChatBtnType.RoomNewCreate;
                 color = "Chat/Btn/Btn_Yellow";
-                name = FormSystem.GetString(300033);
+                name = FormSystem.GetString(UIStringTable.T300033_Add);
             }
             else if (widget.mType == ChatFriendListType.AddRoomPlayerSelect)
             {
                 data.type = ChatBtnType.RoomAddPlayer;
                 color = "Chat/Btn/Btn_Yellow";
-                name = FormSystem.GetString(300033);
+                name = FormSystem.GetString(UIStringTable.T300033_Add);
             }
             else
             {
                 data.type = ChatBtnType.RoomDelectPlayer;
                 color = "Chat/Btn/Btn_Red";
-                name = FormSystem.GetString(300034);
+                name = FormSystem.GetString(UIStringTable.T300034_Leave);
             }
             
             // The button takes 24% of the row width and 62% of the row height, centred in the row.

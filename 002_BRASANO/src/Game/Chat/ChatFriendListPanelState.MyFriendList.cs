@@ -27,7 +27,7 @@ namespace Game.Chat
             //添加好友
             List<uint> invitIdList = Singleton<ChatNetManager>.Instance.GetBuddyInviteList();
             //title
-            widgetList.Add(GetMyFriendScrollTitleWidget(height * 0.092f, width,MyFriendPageSortType.AddFriend,"Chat/Icon/ChatIcon_AddFriends_2", FormSystem.GetString(300023),invitIdList.Count != 0));
+            widgetList.Add(GetMyFriendScrollTitleWidget(height * 0.092f, width,MyFriendPageSortType.AddFriend,"Chat/Icon/ChatIcon_AddFriends_2", FormSystem.GetString(UIStringTable.T300023_ApplyFriend),invitIdList.Count != 0));
             //子组件
             if (invitIdList.Count != 0 && widget.mBoolFriendListSort[(int)MyFriendPageSortType.AddFriend])
             {
@@ -44,7 +44,7 @@ namespace Game.Chat
             }
 
             //好友列表
-            widgetList.Add(GetMyFriendScrollTitleWidget(height * 0.092f,width,MyFriendPageSortType.MyFriend,"Chat/Icon/ChatIcon_MyFriends_2",FormSystem.GetString(300020)));
+            widgetList.Add(GetMyFriendScrollTitleWidget(height * 0.092f,width,MyFriendPageSortType.MyFriend,"Chat/Icon/ChatIcon_MyFriends_2",FormSystem.GetString(UIStringTable.T300020_MyFriend)));
             List<uint> idList = Singleton<ChatNetManager>.Instance.GetBuddyList();
             if (idList.Count != 0 && widget.mBoolFriendListSort[(int)MyFriendPageSortType.MyFriend])
             {
@@ -217,7 +217,7 @@ namespace Game.Chat
             }
 
             //群聊
-            widgetList.Add(GetMyFriendScrollTitleWidget(height * 0.092f, width,MyFriendPageSortType.RoomList,"Chat/Icon/ChatIcon_Friends",FormSystem.GetString(300024)));
+            widgetList.Add(GetMyFriendScrollTitleWidget(height * 0.092f, width,MyFriendPageSortType.RoomList,"Chat/Icon/ChatIcon_Friends",FormSystem.GetString(UIStringTable.T300024_GroupMsg)));
             // Unlike the other sections, the group list is fetched only after the expand flag is
             // checked, so it is not read at all while collapsed.
             if (widget.mBoolFriendListSort[(int)MyFriendPageSortType.RoomList])
@@ -235,7 +235,7 @@ namespace Game.Chat
             }
             
             //黑名单
-            widgetList.Add(GetMyFriendScrollTitleWidget(height * 0.092f, width,MyFriendPageSortType.BlackList,"Chat/Icon/ChatIcon_BlackList", FormSystem.GetString(300025)));
+            widgetList.Add(GetMyFriendScrollTitleWidget(height * 0.092f, width,MyFriendPageSortType.BlackList,"Chat/Icon/ChatIcon_BlackList", FormSystem.GetString(UIStringTable.T300025_BlackList)));
             List<uint> blackIdList = Singleton<ChatNetManager>.Instance.GetBlacklist();
             if (blackIdList.Count != 0 && widget.mBoolFriendListSort[(int)MyFriendPageSortType.BlackList])
             {

@@ -104,7 +104,7 @@ namespace Game.Chat
             }
             // 0xFF939393 is parsed as ARGB, which gives opaque grey. The uint.MaxValue used
             // elsewhere is opaque white.
-            return new Container(width: width, height: height, child: new ChatTextWidget(FormSystem.GetString(300065), 30f, Alignment.center,
+            return new Container(width: width, height: height, child: new ChatTextWidget(FormSystem.GetString(UIStringTable.T300065_NoFriend), 30f, Alignment.center,
                 new Unity.UIWidgets.ui.Color(uint.Parse("FF939393", NumberStyles.AllowHexSpecifier)), 1));
         }
         /// <summary>
@@ -244,7 +244,7 @@ namespace Game.Chat
                 // A header is only added for a stroke that some name actually has, so no section
                 // is ever empty. The header height is 0.054 × height, e.g. 54 for 1000, and player
                 // rows are 0.155 × height, e.g. 155.
-                roomWidgetsList.Add(GetRoomTitleWidget(height * 0.054f, width, FormSystem.GetFormatString(300036, strokeList[j])));
+                roomWidgetsList.Add(GetRoomTitleWidget(height * 0.054f, width, FormSystem.GetFormatString(UIStringTable.T300036_Strokes, strokeList[j])));
                 for (int i = chineseStringArr.Length - 1; i >= 0; i--)
                 {
                     var data = chineseStringArr[i];

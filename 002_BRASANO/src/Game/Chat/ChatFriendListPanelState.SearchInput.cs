@@ -39,7 +39,7 @@ namespace Game.Chat
         /// </summary>
         Widget CreateEditableText(float height, float width)
         {
-            var str = FormSystem.GetString(300028);
+            var str = FormSystem.GetString(UIStringTable.T300028_EnterUID);
             uint playerId = 0;
             // An empty controller shows the placeholder string and leaves playerId at 0; otherwise
             // the typed text is shown and parsed as an id.
@@ -139,19 +139,19 @@ namespace Game.Chat
             string str = "";
             if (Singleton<ChatNetManager>.Instance.CheckBuddyList(playerId))
             {
-                str = FormSystem.GetString(300027);
+                str = FormSystem.GetString(UIStringTable.T300027_IsFriend);
                 type = ChatBtnType.None;
                 resKey = "Chat/Btn/Btn_Gray";
             }
             else if (Singleton<ChatNetManager>.Instance.CheckHasSendInviteList(playerId))
             {
-                str = FormSystem.GetString(300015);
+                str = FormSystem.GetString(UIStringTable.T300015_HasApplyFriend);
                 type = ChatBtnType.None;
                 resKey = "Chat/Btn/Btn_Gray";
             }
             else
             {
-                str = FormSystem.GetString(300012);
+                str = FormSystem.GetString(UIStringTable.T300012_AddFriend);
                 type = ChatBtnType.FriendPageAddFriend;
                 resKey = "Chat/Btn/Btn_Yellow";
             }
@@ -200,10 +200,10 @@ namespace Game.Chat
             // changes the labels for every editor that uses it.
             TextSelectionControls controls = MaterialUtils.materialTextSelectionControls;
             controls.SetText(
-                FormSystem.GetString(300126),
-                FormSystem.GetString(300127),
-                FormSystem.GetString(300125),
-                FormSystem.GetString(300128)
+                FormSystem.GetString(UIStringTable.T300126_Copy),
+                FormSystem.GetString(UIStringTable.T300127_Paste),
+                FormSystem.GetString(UIStringTable.T300125_Cut),
+                FormSystem.GetString(UIStringTable.T300128_SelectAll)
             );
             return ChatWidgetProvider.ProvideInputBarWidget(mInputTextMaxLen, mEditableTextHeight,
                 ChatBtnType.None,

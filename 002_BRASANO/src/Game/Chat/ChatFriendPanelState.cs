@@ -173,23 +173,23 @@ namespace Game.Chat
                 // page offers add friend.
                 if (Singleton<ChatNetManager>.Instance.CheckBuddyList(widget.mChatPanelTransData.playerId))
                 {
-                    leftStr = FormSystem.GetString(300014L);
+                    leftStr = FormSystem.GetString(UIStringTable.T300014_DelectFriend);
                     leftType = ChatBtnType.DeleteFriend;
                     leftPicPath = "Chat/Btn/Btn_Red";
                 }
                 else if (Singleton<ChatNetManager>.Instance.CheckHasSendInviteList(widget.mChatPanelTransData.playerId))
                 {
-                    leftStr = FormSystem.GetString(300015L);
+                    leftStr = FormSystem.GetString(UIStringTable.T300015_HasApplyFriend);
                     leftType = ChatBtnType.None;
                     leftPicPath = "Chat/Btn/Btn_Gray";
                 }
                 else
                 {
-                    leftStr = FormSystem.GetString(300012L);
+                    leftStr = FormSystem.GetString(UIStringTable.T300012_AddFriend);
                     leftType = ChatBtnType.FriendPageAddFriend;
                     leftPicPath = "Chat/Btn/Btn_Yellow";
                 }
-                string rightStr = FormSystem.GetString(300013L);
+                string rightStr = FormSystem.GetString(UIStringTable.T300013_PrivateMsg);
                 ChatBtnType rightType = ChatBtnType.PrivateMessage;
                 string rightPicPath = "Chat/Btn/Btn_Blue";
                 return new Row(
@@ -204,8 +204,8 @@ namespace Game.Chat
                 mainAxisAlignment: MainAxisAlignment.center,
                 children: new List<Widget>() {
                     widget.mType == ChatFriendSettingType.RoomSetting
-                        ? GetDownButton(0.617f * height, 0.24f * width, FormSystem.GetString(300016L), ChatBtnType.LeaveRoom, "Chat/Btn/Btn_Red")
-                        : GetDownButton(0.617f * height, 0.24f * width, FormSystem.GetString(300016L), ChatBtnType.CloseFriendPage, "Chat/Btn/Btn_Red")
+                        ? GetDownButton(0.617f * height, 0.24f * width, FormSystem.GetString(UIStringTable.T300016_Exit), ChatBtnType.LeaveRoom, "Chat/Btn/Btn_Red")
+                        : GetDownButton(0.617f * height, 0.24f * width, FormSystem.GetString(UIStringTable.T300016_Exit), ChatBtnType.CloseFriendPage, "Chat/Btn/Btn_Red")
                 });
         }
 
@@ -279,7 +279,7 @@ namespace Game.Chat
             // Centres the title between two lines that are each 0.31*width wide. The text width is
             // estimated as (length + 2) * 30 scaled units, where the +2 covers the two 30-unit
             // gaps beside the text. A long title makes leftSpace negative.
-            float leftSpace = (width - width * 0.31f * 2f - (FormSystem.GetString(300007L).Length + 2) * 30 * ChatPanelInfo.FitHeight * ChatPanelInfo.FontSizeMultiple) / 2f;
+            float leftSpace = (width - width * 0.31f * 2f - (FormSystem.GetString(UIStringTable.T300007_MangerMember).Length + 2) * 30 * ChatPanelInfo.FitHeight * ChatPanelInfo.FontSizeMultiple) / 2f;
             return new Container(
                 width: width,
                 height: height,
@@ -287,7 +287,7 @@ namespace Game.Chat
                     new Container(width: leftSpace),
                     GetSharedLine(true, width * 0.31f),
                     new Container(width: 30f * ChatPanelInfo.FitHeight),
-                    new ChatTextWidget(FormSystem.GetString(300007L), 30f, Alignment.center, new Color(4287861651), 1),
+                    new ChatTextWidget(FormSystem.GetString(UIStringTable.T300007_MangerMember), 30f, Alignment.center, new Color(4287861651), 1),
                     new Container(width: 30f * ChatPanelInfo.FitHeight),
                     GetSharedLine(false, width * 0.31f)
                 }));
@@ -328,10 +328,10 @@ namespace Game.Chat
                 crossAxisAlignment: crossAlignment,
                 children: new List<Widget>() {
                     new Container(width: ChatPanelInfo.Width * 0.48f * 0.045f + leftSpace, height: height),
-                    GetManagerButton(height, bOwner ? width * 0.36f : width * 0.4f, FormSystem.GetString(300008L), ChatBtnType.OpenRoomAddRoomMemberPage),
+                    GetManagerButton(height, bOwner ? width * 0.36f : width * 0.4f, FormSystem.GetString(UIStringTable.T300008_AddMember), ChatBtnType.OpenRoomAddRoomMemberPage),
                     new Container(width: bOwner ? width * 0.14f : width * 0.03f, height: height),
                     bOwner
-                        ? GetManagerButton(height, width * 0.36f, FormSystem.GetString(300009L), ChatBtnType.OpenDelectRoomMemberPage)
+                        ? GetManagerButton(height, width * 0.36f, FormSystem.GetString(UIStringTable.T300009_DelectMember), ChatBtnType.OpenDelectRoomMemberPage)
                         : new Row(),
                     new Container(width: bOwner ? width * 0.07f : width * 0.48f, height: height)
                 });
@@ -393,19 +393,19 @@ namespace Game.Chat
             // leave the first row as an empty spacer, so the rows keep their positions.
             if (widget.mType == ChatFriendSettingType.PlayerInfo || widget.mType == ChatFriendSettingType.ListToPlayerInfo || widget.mType == ChatFriendSettingType.PlayerBackToRoomMember)
             {
-                secondStr = FormSystem.GetString(300011L);
+                secondStr = FormSystem.GetString(UIStringTable.T300011_BlockPlayer);
                 secondType = ChatBtnType.SwitchBlockPlayer;
             }
             else if (widget.mType == ChatFriendSettingType.PrivateSetting)
             {
-                firstStr = FormSystem.GetString(300010L);
+                firstStr = FormSystem.GetString(UIStringTable.T300010_MsgInform);
                 firstType = ChatBtnType.SwitchBlockMsg;
-                secondStr = FormSystem.GetString(300011L);
+                secondStr = FormSystem.GetString(UIStringTable.T300011_BlockPlayer);
                 secondType = ChatBtnType.SwitchBlockPlayer;
             }
             else if (widget.mType == ChatFriendSettingType.RoomSetting)
             {
-                secondStr = FormSystem.GetString(300010L);
+                secondStr = FormSystem.GetString(UIStringTable.T300010_MsgInform);
                 secondType = ChatBtnType.SwitchBlockMsg;
             }
             return new Column(
@@ -536,7 +536,7 @@ namespace Game.Chat
             TextSelectionControls selectionControls = MaterialUtils.materialTextSelectionControls;
             // Sets localized labels on the shared material selection controls. This changes the
             // controls for every text field that uses them.
-            selectionControls.SetText(FormSystem.GetString(300126L), FormSystem.GetString(300127L), FormSystem.GetString(300125L), FormSystem.GetString(300128L));
+            selectionControls.SetText(FormSystem.GetString(UIStringTable.T300126_Copy), FormSystem.GetString(UIStringTable.T300127_Paste), FormSystem.GetString(UIStringTable.T300125_Cut), FormSystem.GetString(UIStringTable.T300128_SelectAll));
             return ChatWidgetProvider.ProvideInputBarWidget(mInputTextMaxLen, mEditableTextHeight, ChatBtnType.SendGroupTitle, widget.mOnClick,
                 new EditableText(
                     controller: widget.mTextEditingController,

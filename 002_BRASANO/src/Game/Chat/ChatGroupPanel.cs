@@ -46,7 +46,7 @@ namespace Game.Chat
 
         Widget CreateTitleText()
         {
-            return new ChatTextWidget(FormSystem.GetString(300019), fontSize: 40, align: Alignment.center,
+            return new ChatTextWidget(FormSystem.GetString(UIStringTable.T300019_Msg), fontSize: 40, align: Alignment.center,
                 textColor: new Color(0xFF8F7C5B), 1);
         }
 

@@ -309,7 +309,7 @@ namespace Game.Chat
                                         ChatLoaderAdapt.LoadImage(ChatPanelInfo.GetImagePath("Chat/Btn/Gif_ChatVoiceWave_R.gif", false), null, 1, width * 0.316f/130 * 70, width * 0.316f, null, BlendMode.srcIn, BoxFit.fill)
                                     }),
                                     new Container(width: 1, height: width * 0.316f * 0.1f),
-                                    new ChatTextWidget(FormSystem.GetString(300103), 28f, Alignment.center, new Color(0xFFCCB58B), 1)
+                                    new ChatTextWidget(FormSystem.GetString(UIStringTable.T300103_CancelSound), 28f, Alignment.center, new Color(0xFFCCB58B), 1)
                                 })
                             }))
                         })
@@ -374,10 +374,10 @@ namespace Game.Chat
                 MainPanel.FriendPageType == ChatFriendSettingType.ListToPlayerInfo ||
                 MainPanel.FriendPageType == ChatFriendSettingType.PlayerBackToRoomMember)
             {
-                string title = FormSystem.GetString(300017);
+                string title = FormSystem.GetString(UIStringTable.T300017_PersonInform);
                 if (MainPanel.FriendPageType == ChatFriendSettingType.PrivateSetting)
                 {
-                    title = FormSystem.GetString(300018);
+                    title = FormSystem.GetString(UIStringTable.T300018_MsgInfo);
                 }
                 
                 widgets.Add(new ChatFriendPanel(MainPanel.FriendPageType, OnClickBtn, title, MainPanel.chatPanelTransData, mTextEditingController, MainPanel.InputType, OnClickShareEditableText,mEditTextFocusNode));
@@ -1004,15 +1004,15 @@ namespace Game.Chat
                     }
                     else
                     {
-                        msg = FormSystem.GetString(300107);  
+                        msg = FormSystem.GetString(UIStringTable.T300107_PhizNotFound);  
                     }
                    
                     break;
                 case ChatMsgType.Voice:
-                    msg = FormSystem.GetString(300105);
+                    msg = FormSystem.GetString(UIStringTable.T300105_Sound);
                     break;
                 case ChatMsgType.Photo:
-                    msg = FormSystem.GetString(300104);
+                    msg = FormSystem.GetString(UIStringTable.T300104_Photo);
                     break;
                 case ChatMsgType.ShareFight:
                 case ChatMsgType.ShareSpyInfo:
@@ -1034,14 +1034,14 @@ namespace Game.Chat
                     return;
                 case ChatMsgType.GuildShareMarker:
                     ChatGuildShareMarkerData guildShareMarkerData = JsonConvert.DeserializeObject<ChatGuildShareMarkerData>(data.msg);
-                    msg = FormSystem.GetFormatString(2935, FormSystem.GetString((long)2905 + (int)guildShareMarkerData.type));
+                    msg = FormSystem.GetFormatString(UIStringTable.T2935_GuildMark, FormSystem.GetString((long)2905 + (int)guildShareMarkerData.type));
                     if (guildShareMarkerData.msg.Length != 0)
                     {
-                        msg += FormSystem.GetFormatString(2936, guildShareMarkerData.msg);
+                        msg += FormSystem.GetFormatString(UIStringTable.T2936_GuildMarkStringAttention, guildShareMarkerData.msg);
                     }
                     else
                     {
-                        msg += FormSystem.GetString(2937);
+                        msg += FormSystem.GetString(UIStringTable.T2937_GuildMarkAttention);
                     }
                     break;
                 case ChatMsgType.SharePvp:
@@ -1079,13 +1079,13 @@ namespace Game.Chat
                                     );
                                     if (castleDataClient != null)
                                     {
-                                        msg = FormSystem.GetFormatString(12004, FormSystem.GetString(heroData.HeroName), FormSystem.GetString(castleDataClient.Name), worldBossInfo.PosX, worldBossInfo.PosY);
+                                        msg = FormSystem.GetFormatString(UIStringTable.T12004_WorldBossSpawn, FormSystem.GetString(heroData.HeroName), FormSystem.GetString(castleDataClient.Name), worldBossInfo.PosX, worldBossInfo.PosY);
                                     }
                                 } 
                                 else if (data.chatMsgType == ChatMsgType.SystemBossKill)
                                 {
-                                    string playerName=(worldBossInfo.GuildName == string.Empty) ? worldBossInfo.PlayerName:FormSystem.GetFormatString(2008, worldBossInfo.GuildName, worldBossInfo.PlayerName);
-                                    msg = FormSystem.GetFormatString(12005,  FormSystem.GetString(heroData.HeroName),playerName);
+                                    string playerName=(worldBossInfo.GuildName == string.Empty) ? worldBossInfo.PlayerName:FormSystem.GetFormatString(UIStringTable.T2008_GuildName, worldBossInfo.GuildName, worldBossInfo.PlayerName);
+                                    msg = FormSystem.GetFormatString(UIStringTable.T12005_WorldBossKilled,  FormSystem.GetString(heroData.HeroName),playerName);
                                 } 
                                 else if (data.chatMsgType == ChatMsgType.SystemBossDisappear)
                                 {
@@ -1094,7 +1094,7 @@ namespace Game.Chat
                                     );
                                     if (castleDataClient != null)
                                     {
-                                        msg = FormSystem.GetFormatString(12006,  FormSystem.GetString(heroData.HeroName),FormSystem.GetString(castleDataClient.Name));
+                                        msg = FormSystem.GetFormatString(UIStringTable.T12006_WorldBossDisappear,  FormSystem.GetString(heroData.HeroName),FormSystem.GetString(castleDataClient.Name));
                                     }
                                 }
                                 else if (data.chatMsgType == ChatMsgType.SystemBossProtectionEnd)
@@ -1104,7 +1104,7 @@ namespace Game.Chat
                                     );
                                     if (castleDataClient != null)
                                     {
-                                        msg = FormSystem.GetFormatString(12011 , FormSystem.GetString(heroData.HeroName), FormSystem.GetString(castleDataClient.Name), worldBossInfo.PosX, worldBossInfo.PosY);
+                                        msg = FormSystem.GetFormatString(UIStringTable.T12011_SystemBossProtectionEnd , FormSystem.GetString(heroData.HeroName), FormSystem.GetString(castleDataClient.Name), worldBossInfo.PosX, worldBossInfo.PosY);
                                     }
                                 }
                             }
@@ -1118,11 +1118,11 @@ namespace Game.Chat
                     var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
                     if (info.OriGuildName == "")
                     {
-                        msg = FormSystem.GetFormatString(3722, info.GuildName, info.PlayerName, cityName);
+                        msg = FormSystem.GetFormatString(UIStringTable.T3722_AttackCity, info.GuildName, info.PlayerName, cityName);
                     }
                     else
                     {
-                        msg = FormSystem.GetFormatString(3755, info.GuildName, info.PlayerName,info.OriGuildName, cityName);
+                        msg = FormSystem.GetFormatString(UIStringTable.T3755_AttackGuildCity, info.GuildName, info.PlayerName,info.OriGuildName, cityName);
                     }
 
                     // The pop-up notice is shown only when the message time is within ±3 s of
@@ -1141,11 +1141,11 @@ namespace Game.Chat
                     var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
                     if (info.OriGuildName == "")
                     {
-                        msg = FormSystem.GetFormatString(3723, info.GuildName, info.PlayerName, cityName);
+                        msg = FormSystem.GetFormatString(UIStringTable.T3723_CityChangeGuild, info.GuildName, info.PlayerName, cityName);
                     }
                     else
                     {
-                        msg = FormSystem.GetFormatString(3756, info.GuildName, info.PlayerName,info.OriGuildName, cityName);
+                        msg = FormSystem.GetFormatString(UIStringTable.T3756_GuildCityChangeGuild, info.GuildName, info.PlayerName,info.OriGuildName, cityName);
                     }
                     if (TimeUtility.ServerUtcNow.ToLocalTime().Subtract(data.sender.time).TotalSeconds < 3 &&
                         TimeUtility.ServerUtcNow.ToLocalTime().Subtract(data.sender.time).TotalSeconds > -3)
@@ -1161,11 +1161,11 @@ namespace Game.Chat
                     var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);                    
                     if (info.OriGuildName == "")
                     {
-                        msg = FormSystem.GetFormatString(3724, info.GuildName, cityName);
+                        msg = FormSystem.GetFormatString(UIStringTable.T3724_CitySiege, info.GuildName, cityName);
                     }
                     else
                     {
-                        msg = FormSystem.GetFormatString(3757,info.GuildName,info.OriGuildName , cityName);
+                        msg = FormSystem.GetFormatString(UIStringTable.T3757_GuildCitySiege,info.GuildName,info.OriGuildName , cityName);
                     }
 
                     if (TimeUtility.ServerUtcNow.ToLocalTime().Subtract(data.sender.time).TotalSeconds < 3 &&
@@ -1179,7 +1179,7 @@ namespace Game.Chat
                 {
                     var byteString = ByteString.FromBase64(data.msg);
                     var info = Game.Protobuf.Types.GuildChestInfo.Parser.ParseFrom(byteString);
-                    msg = FormSystem.GetFormatString(3732, Singleton<ChatNetManager>.Instance.GetPlayerName(info.PlayerId,true, true));
+                    msg = FormSystem.GetFormatString(UIStringTable.T3732_GuildChest, Singleton<ChatNetManager>.Instance.GetPlayerName(info.PlayerId,true, true));
                     if (TimeUtility.ServerUtcNow.ToLocalTime().Subtract(data.sender.time).TotalSeconds < 3 &&
                         TimeUtility.ServerUtcNow.ToLocalTime().Subtract(data.sender.time).TotalSeconds > -3)
                     {
@@ -1198,7 +1198,7 @@ namespace Game.Chat
             // SystemGachaBroadcast is shown under the system name 12007.
             if (((int)chatMsgType >= (int)ChatMsgType.SystemAttackCity && (int)chatMsgType <= (int)ChatMsgType.SystemGachaBroadcast))
             {
-                senderName = FormSystem.GetString(12007);
+                senderName = FormSystem.GetString(UIStringTable.T12007_SystemBossTitile);
             }
             else
             {
@@ -1260,12 +1260,12 @@ namespace Game.Chat
                 {
                     if (job == (int)Main.Game.Common.CommonDefine.GuildDefine.GuildJob.Leader)
                     {
-                        chatReceiveMsgData.sender.sender = "[" + FormSystem.GetString(1274) + "]" + 
+                        chatReceiveMsgData.sender.sender = "[" + FormSystem.GetString(UIStringTable.T1274_GuildLeader) + "]" + 
                                                            Singleton<ChatNetManager>.Instance.GetPlayerName(chatReceiveMsgData.sender.id);
                     }
                     else if (job == (int)Main.Game.Common.CommonDefine.GuildDefine.GuildJob.CoLeader)
                     {
-                        chatReceiveMsgData.sender.sender = "[" + FormSystem.GetString(1273) + "]" + 
+                        chatReceiveMsgData.sender.sender = "[" + FormSystem.GetString(UIStringTable.T1273_GuildCoLeader) + "]" + 
                                                            Singleton<ChatNetManager>.Instance.GetPlayerName(chatReceiveMsgData.sender.id);
                     }
                 }
@@ -1313,28 +1313,28 @@ namespace Game.Chat
                     }
                     else
                     {
-                        roomMsg = FormSystem.GetString(300107);
+                        roomMsg = FormSystem.GetString(UIStringTable.T300107_PhizNotFound);
                     }
                     break;
                 case ChatMsgType.Voice:
-                    roomMsg = FormSystem.GetString(300105);
+                    roomMsg = FormSystem.GetString(UIStringTable.T300105_Sound);
                     break;
                 case ChatMsgType.Photo:
-                    roomMsg = FormSystem.GetString(300104);
+                    roomMsg = FormSystem.GetString(UIStringTable.T300104_Photo);
                     break;
                 case ChatMsgType.SharePlace:
-                    roomMsg = FormSystem.GetString(300042);
+                    roomMsg = FormSystem.GetString(UIStringTable.T300042_MarkSharePlace);
                     break;
                 case ChatMsgType.ShareRemarks:
                     return;
                 case ChatMsgType.ShareFight:
                 case ChatMsgType.ShareSpyInfo:
                     ChatShareMailData shareData =  JsonConvert.DeserializeObject<ChatShareMailData>(chatReceiveMsgData.msg);
-                    roomMsg = FormSystem.GetFormatString(375 , shareData.mailTitle);
+                    roomMsg = FormSystem.GetFormatString(UIStringTable.T375_ReplaceBrace , shareData.mailTitle);
                     break;
                 case ChatMsgType.SharePvp:
                     ChatSharePvpData sharePvpData = JsonConvert.DeserializeObject<ChatSharePvpData>(chatReceiveMsgData.msg);
-                    roomMsg = FormSystem.GetFormatString(375, sharePvpData.shareTitle);
+                    roomMsg = FormSystem.GetFormatString(UIStringTable.T375_ReplaceBrace, sharePvpData.shareTitle);
                     break;
                 case ChatMsgType.SystemRoom:
                     if (chatReceiveMsgData.group.roomType == Game.Protobuf.Types.RoomBaseData.Types.RoomType.Private || chatReceiveMsgData.group.roomType == Game.Protobuf.Types.RoomBaseData.Types.RoomType.Group)
@@ -1348,42 +1348,42 @@ namespace Game.Chat
                     break;
                 case ChatMsgType.SystemGroupAddMeber:
                     var sysMsg1 = chatReceiveMsgData.msg.Split(',');
-                    roomMsg = string.Format(FormSystem.GetString(300505), Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg1[0])) ,  Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg1[1])));
+                    roomMsg = string.Format(FormSystem.GetString(UIStringTable.T300505_AddPlayerInGroup), Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg1[0])) ,  Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg1[1])));
                     break;
                 case ChatMsgType.SystemGroupAddMebers:
                     var sysMsg2 = chatReceiveMsgData.msg.Split(',');
-                    roomMsg = string.Format(FormSystem.GetString(300506), Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg2[0])) ,  Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg2[1])));
+                    roomMsg = string.Format(FormSystem.GetString(UIStringTable.T300506_AddPlayersInGroup), Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg2[0])) ,  Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg2[1])));
                     break;
                 case ChatMsgType.SystemGroupDelectMeber:
                     var sysMsg3 = chatReceiveMsgData.msg.Split(',');
-                    roomMsg = string.Format(FormSystem.GetString(300509), Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg3[0])) ,  Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg3[1])));
+                    roomMsg = string.Format(FormSystem.GetString(UIStringTable.T300509_RemovePlayerInGroup), Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg3[0])) ,  Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg3[1])));
                     break;
                 case ChatMsgType.SystemGroupDelectMebers:
                     var sysMsg4 = chatReceiveMsgData.msg.Split(',');
-                    roomMsg = string.Format(FormSystem.GetString(300510), Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg4[0])) ,  Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg4[1])));
+                    roomMsg = string.Format(FormSystem.GetString(UIStringTable.T300510_RemovePlayersInGroup), Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg4[0])) ,  Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(sysMsg4[1])));
                     break;
                 case ChatMsgType.SystemGroupLeaveRoom:
-                    roomMsg = string.Format(FormSystem.GetString(300507), Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(chatReceiveMsgData.msg)));
+                    roomMsg = string.Format(FormSystem.GetString(UIStringTable.T300507_LeaveGroup), Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(chatReceiveMsgData.msg)));
                     break;
                 case ChatMsgType.SystemGroupChangeOwner:
-                    roomMsg = string.Format(FormSystem.GetString(300522), Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(chatReceiveMsgData.msg)));
+                    roomMsg = string.Format(FormSystem.GetString(UIStringTable.T300522_ToBeOwner), Singleton<ChatNetManager>.Instance.GetPlayerName(uint.Parse(chatReceiveMsgData.msg)));
                     break;
                 case ChatMsgType.SystemBlockByPlayer:
-                    roomMsg = FormSystem.GetString(300514);
+                    roomMsg = FormSystem.GetString(UIStringTable.T300514_YouAreBlock);
                     break;
                 case ChatMsgType.SystemFriend:
-                    roomMsg = FormSystem.GetString(300504);
+                    roomMsg = FormSystem.GetString(UIStringTable.T300504_GetFriend);
                     break;
                 case ChatMsgType.GuildShareMarker:
                     ChatGuildShareMarkerData guildShareMarkerData = JsonConvert.DeserializeObject<ChatGuildShareMarkerData>(chatReceiveMsgData.msg);
-                    roomMsg = FormSystem.GetFormatString(2935, FormSystem.GetString((long)2905 + (int)guildShareMarkerData.type));
+                    roomMsg = FormSystem.GetFormatString(UIStringTable.T2935_GuildMark, FormSystem.GetString((long)2905 + (int)guildShareMarkerData.type));
                     if (guildShareMarkerData.msg.Length != 0)
                     {
-                        roomMsg += FormSystem.GetFormatString(2936, guildShareMarkerData.msg);
+                        roomMsg += FormSystem.GetFormatString(UIStringTable.T2936_GuildMarkStringAttention, guildShareMarkerData.msg);
                     }
                     else
                     {
-                        roomMsg += FormSystem.GetString(2937);
+                        roomMsg += FormSystem.GetString(UIStringTable.T2937_GuildMarkAttention);
                     }
                     break;
                 // "+X"形式的提示信息
@@ -1409,13 +1409,13 @@ namespace Game.Chat
                                     );
                                     if (castleDataClient != null)
                                     {
-                                        roomMsg = FormSystem.GetFormatString(12004, FormSystem.GetString(heroData.HeroName), FormSystem.GetString(castleDataClient.Name), worldBossInfo.PosX, worldBossInfo.PosY);
+                                        roomMsg = FormSystem.GetFormatString(UIStringTable.T12004_WorldBossSpawn, FormSystem.GetString(heroData.HeroName), FormSystem.GetString(castleDataClient.Name), worldBossInfo.PosX, worldBossInfo.PosY);
                                     }
                                 } 
                                 else if (chatReceiveMsgData.chatMsgType == ChatMsgType.SystemBossKill)
                                 {
-                                    string playerName=(worldBossInfo.GuildName == string.Empty) ? worldBossInfo.PlayerName:FormSystem.GetFormatString(2008, worldBossInfo.GuildName, worldBossInfo.PlayerName);
-                                    roomMsg = FormSystem.GetFormatString(12005,  FormSystem.GetString(heroData.HeroName),playerName);
+                                    string playerName=(worldBossInfo.GuildName == string.Empty) ? worldBossInfo.PlayerName:FormSystem.GetFormatString(UIStringTable.T2008_GuildName, worldBossInfo.GuildName, worldBossInfo.PlayerName);
+                                    roomMsg = FormSystem.GetFormatString(UIStringTable.T12005_WorldBossKilled,  FormSystem.GetString(heroData.HeroName),playerName);
                                 } 
                                 else if (chatReceiveMsgData.chatMsgType == ChatMsgType.SystemBossDisappear)
                                 {
@@ -1424,7 +1424,7 @@ namespace Game.Chat
                                     );
                                     if (castleDataClient != null)
                                     {
-                                        roomMsg = FormSystem.GetFormatString(12006,  FormSystem.GetString(heroData.HeroName),FormSystem.GetString(castleDataClient.Name));
+                                        roomMsg = FormSystem.GetFormatString(UIStringTable.T12006_WorldBossDisappear,  FormSystem.GetString(heroData.HeroName),FormSystem.GetString(castleDataClient.Name));
                                     }
                                 }
                                 else if (chatReceiveMsgData.chatMsgType == ChatMsgType.SystemBossProtectionEnd)
@@ -1434,7 +1434,7 @@ namespace Game.Chat
                                     );
                                     if (castleDataClient != null)
                                     {
-                                        roomMsg = FormSystem.GetFormatString(12011 , FormSystem.GetString(heroData.HeroName), FormSystem.GetString(castleDataClient.Name), worldBossInfo.PosX, worldBossInfo.PosY);
+                                        roomMsg = FormSystem.GetFormatString(UIStringTable.T12011_SystemBossProtectionEnd , FormSystem.GetString(heroData.HeroName), FormSystem.GetString(castleDataClient.Name), worldBossInfo.PosX, worldBossInfo.PosY);
                                     }
                                 }
                             }
@@ -1448,11 +1448,11 @@ namespace Game.Chat
                     var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
                     if (info.OriGuildName == "")
                     {
-                        roomMsg = FormSystem.GetFormatString(3722, info.GuildName, info.PlayerName, cityName);
+                        roomMsg = FormSystem.GetFormatString(UIStringTable.T3722_AttackCity, info.GuildName, info.PlayerName, cityName);
                     }
                     else
                     {
-                        roomMsg = FormSystem.GetFormatString(3755, info.GuildName, info.PlayerName,info.OriGuildName, cityName);
+                        roomMsg = FormSystem.GetFormatString(UIStringTable.T3755_AttackGuildCity, info.GuildName, info.PlayerName,info.OriGuildName, cityName);
                     }
                 }
                     break;
@@ -1463,11 +1463,11 @@ namespace Game.Chat
                     var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
                     if (info.OriGuildName == "")
                     {
-                        roomMsg = FormSystem.GetFormatString(3723, info.GuildName, info.PlayerName, cityName);
+                        roomMsg = FormSystem.GetFormatString(UIStringTable.T3723_CityChangeGuild, info.GuildName, info.PlayerName, cityName);
                     }
                     else
                     {
-                        roomMsg = FormSystem.GetFormatString(3756, info.GuildName, info.PlayerName,info.OriGuildName, cityName);
+                        roomMsg = FormSystem.GetFormatString(UIStringTable.T3756_GuildCityChangeGuild, info.GuildName, info.PlayerName,info.OriGuildName, cityName);
                     }
                 }
                     break;
@@ -1478,11 +1478,11 @@ namespace Game.Chat
                     var cityName = (int) info.Type == (int)Game.Protobuf.Types.GuildCityInfo.Types.NotfityType.Castle ? FormSystem.GetString(FormSystem.Table.CastleTable.GetData(info.CityId).Name) : FormSystem.GetString(FormSystem.Table.BunkerTable.GetData(info.CityId).Name);
                     if (info.OriGuildName == "")
                     {
-                        roomMsg = FormSystem.GetFormatString(3724, info.GuildName, cityName);
+                        roomMsg = FormSystem.GetFormatString(UIStringTable.T3724_CitySiege, info.GuildName, cityName);
                     }
                     else
                     {
-                        roomMsg = FormSystem.GetFormatString(3757,info.GuildName,info.OriGuildName , cityName);
+                        roomMsg = FormSystem.GetFormatString(UIStringTable.T3757_GuildCitySiege,info.GuildName,info.OriGuildName , cityName);
                     }
                 }
                     break;
@@ -1490,7 +1490,7 @@ namespace Game.Chat
                 {
                     var byteString = ByteString.FromBase64(chatReceiveMsgData.msg);
                     var info = Game.Protobuf.Types.GuildChestInfo.Parser.ParseFrom(byteString);
-                    roomMsg = FormSystem.GetFormatString(3732, Singleton<ChatNetManager>.Instance.GetPlayerName(info.PlayerId,true, true));
+                    roomMsg = FormSystem.GetFormatString(UIStringTable.T3732_GuildChest, Singleton<ChatNetManager>.Instance.GetPlayerName(info.PlayerId,true, true));
                 }
                     break;
                 case ChatMsgType.SystemGachaBroadcast:
@@ -1547,11 +1547,11 @@ namespace Game.Chat
                 // 纯红度提示条
                 if (((int)chatReceiveMsgData.chatMsgType >= (int)ChatMsgType.SystemAttackCity && (int)chatReceiveMsgData.chatMsgType <= (int)ChatMsgType.SystemGachaBroadcast))
                 {
-                    mNewMsgContent = string.Format(FormSystem.GetString(300106),FormSystem.GetString(12007), roomMsg);
+                    mNewMsgContent = string.Format(FormSystem.GetString(UIStringTable.T300106_DownFormatStr),FormSystem.GetString(UIStringTable.T12007_SystemBossTitile), roomMsg);
                 }
                 else
                 {
-                    mNewMsgContent = string.Format(FormSystem.GetString(300106),Singleton<ChatNetManager>.Instance.GetPlayerName(chatReceiveMsgData.sender.id), roomMsg);
+                    mNewMsgContent = string.Format(FormSystem.GetString(UIStringTable.T300106_DownFormatStr),Singleton<ChatNetManager>.Instance.GetPlayerName(chatReceiveMsgData.sender.id), roomMsg);
                 }
                 //聊天群组未读消息数量
                 mNewMsgCount += 1;
@@ -1737,7 +1737,7 @@ namespace Game.Chat
             // processed.
             if (!NetSystem.IsConnected(ServerConnectorType.ChatServer) || !NetSystem.IsConnected(ServerConnectorType.MapServer))
             {
-                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(300524));
+                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(UIStringTable.T300524_NetErr));
             }
             
             setState(() =>
@@ -1855,7 +1855,7 @@ namespace Game.Chat
                             // setting 312. Accepting an existing invite skips that check.
                             if (ModuleQueryAdapter.GetMainHallLv() < FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T312_FriendSendInivit).Value)
                             {
-                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(300533, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T312_FriendSendInivit).Value));
+                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(UIStringTable.T300533_NeedLevelAddFriend, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T312_FriendSendInivit).Value));
                                 break;
                             }
                             Singleton<ChatNetManager>.Instance.AddBuddyRequest(new Game.Protobuf.Types.PlayerBaseData()
@@ -1982,23 +1982,23 @@ namespace Game.Chat
                             if (MainPanel.FriendListType == ChatFriendListType.DelectRoomPlayerSelect &&
                                 (MainPanel.chatPanelTransData.selectIds.Count + 1) > FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value)
                             {
-                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(300064, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value));
+                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(UIStringTable.T300064_SelectMember, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value));
                             }
                             else if (MainPanel.chatPanelTransData.selectIds != null &&
                                      MainPanel.chatPanelTransData.selectIds.Count >= FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value)
                             {
-                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(300032, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value));
+                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetFormatString(UIStringTable.T300032_SelectPlayer, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T309_ChatMaxSelection).Value));
                             }
                             else if (MainPanel.FriendListType == ChatFriendListType.AddRoomPlayerSelect && MainPanel.chatPanelTransData.groupIndex != -1 &&
                                      (Singleton<ChatNetManager>.Instance.GetRoomAllDataByRoomIndex(MainPanel.chatPanelTransData.groupIndex).roomInfo.Members.Count
                                       + MainPanel.chatPanelTransData.selectIds.Count + 1) > FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T307_ChatMaxGroupChatMembers).Value)
                             {
-                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(300520));
+                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(UIStringTable.T300520_GroupMemberMax));
                             }
                             else if (MainPanel.FriendListType == ChatFriendListType.GroupListFriendAddRoomSelect &&
                                      (MainPanel.chatPanelTransData.selectIds.Count+1) >= FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T307_ChatMaxGroupChatMembers).Value)
                             {
-                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(300520));
+                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(UIStringTable.T300520_GroupMemberMax));
                             }
                             else
                             {
@@ -2038,7 +2038,7 @@ namespace Game.Chat
                             if (Singleton<ChatNetManager>.Instance.GetRoomAllDataByRoomIndex(MainPanel.chatPanelTransData.groupIndex).roomInfo.Members.Count >=
                                 FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T307_ChatMaxGroupChatMembers).Value)
                             {
-                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(300517));
+                                UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(UIStringTable.T300517_GroupMemberMax));
                             }
                             else
                             {
@@ -2064,7 +2064,7 @@ namespace Game.Chat
                     case ChatBtnType.OpenDelectRoomMemberPage:
                         if (Singleton<ChatNetManager>.Instance.GetRoomAllDataByRoomIndex(nowChatGroupId).roomInfo.Members.Count == 1)
                         {
-                            UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(300521));
+                            UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(UIStringTable.T300521_GroupMemberMin));
                         }
                         else
                         {
@@ -2155,7 +2155,7 @@ namespace Game.Chat
                         // string 300066.
                         Game.Protobuf.Types.RoomInfo roomData = new Game.Protobuf.Types.RoomInfo()
                         {
-                            Title =  $"{DateTime.Now:MMdd}" + ModuleQueryAdapter.CharacterName() + FormSystem.GetString(300066),
+                            Title =  $"{DateTime.Now:MMdd}" + ModuleQueryAdapter.CharacterName() + FormSystem.GetString(UIStringTable.T300066_GroupName),
                         };
                         if (MainPanel.chatPanelTransData.selectId != 0)
                         {
@@ -2709,7 +2709,7 @@ namespace Game.Chat
                 }
                 else
                 {
-                    UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(300543));
+                    UIFramework.UISystem.NotifyChatMsg(FormSystem.GetString(UIStringTable.T300543_RecordFail));
                 }
             }
             else
@@ -2799,7 +2799,7 @@ namespace Game.Chat
         {
             if(NativeCamera.CheckPermission(true) == NativeCamera.Permission.Granted)
                 return true;
-            UIFramework.UISystem.OpenFullSystemWindow(FormSystem.GetString(224), FormSystem.GetString(226), FormSystem.GetString(117), FormSystem.GetString(118), OpenCamPermissionResult);
+            UIFramework.UISystem.OpenFullSystemWindow(FormSystem.GetString(UIStringTable.T224_PermissionNotEnoughTitle), FormSystem.GetString(UIStringTable.T226_AuthorizeCamPermission), FormSystem.GetString(UIStringTable.T117_Confirm), FormSystem.GetString(UIStringTable.T118_Cancel), OpenCamPermissionResult);
             return false;
         }
 
@@ -2807,7 +2807,7 @@ namespace Game.Chat
         {
             if(actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(229), null);
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(UIStringTable.T224_PermissionNotEnoughTitle), FormSystem.GetString(UIStringTable.T229_RejectCamPermission), null);
                 return;
             }
             NativeCamera.CheckPermission(true);
@@ -2822,7 +2822,7 @@ namespace Game.Chat
         {
             if (_denyCamPermissionCount >= 1)
             {
-                UIFramework.UISystem.OpenFullSystemWindow(FormSystem.GetString(224), FormSystem.GetString(232), FormSystem.GetString(234), FormSystem.GetString(118), OpenCamSystemSetting);
+                UIFramework.UISystem.OpenFullSystemWindow(FormSystem.GetString(UIStringTable.T224_PermissionNotEnoughTitle), FormSystem.GetString(UIStringTable.T232_OpenSettingRejectCamPermission), FormSystem.GetString(UIStringTable.T234_ToSystemSetting), FormSystem.GetString(UIStringTable.T118_Cancel), OpenCamSystemSetting);
             }
             else
             {
@@ -2834,7 +2834,7 @@ namespace Game.Chat
         {
             if(actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(229), null);
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(UIStringTable.T224_PermissionNotEnoughTitle), FormSystem.GetString(UIStringTable.T229_RejectCamPermission), null);
                 return;
             }
             // System settings are opened through NativeGallery for camera, photo and microphone
@@ -2847,7 +2847,7 @@ namespace Game.Chat
         {
             if(NativeGallery.CheckPermission(NativeGallery.PermissionType.Read, NativeGallery.MediaType.Image) == NativeGallery.Permission.Granted)
                 return true;
-            UIFramework.UISystem.OpenFullSystemWindow(FormSystem.GetString(224), FormSystem.GetString(227), FormSystem.GetString(117), FormSystem.GetString(118), OpenPicPermissionResult);
+            UIFramework.UISystem.OpenFullSystemWindow(FormSystem.GetString(UIStringTable.T224_PermissionNotEnoughTitle), FormSystem.GetString(UIStringTable.T227_AuthorizeFilePermission), FormSystem.GetString(UIStringTable.T117_Confirm), FormSystem.GetString(UIStringTable.T118_Cancel), OpenPicPermissionResult);
             return false;
         }
 
@@ -2855,7 +2855,7 @@ namespace Game.Chat
         {
             if(actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(230), null);
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(UIStringTable.T224_PermissionNotEnoughTitle), FormSystem.GetString(UIStringTable.T230_RejectPicPermission), null);
                 return;
             }
             NativeGallery.RequestPermission(NativeGallery.PermissionType.Read, NativeGallery.MediaType.Image);
@@ -2869,7 +2869,7 @@ namespace Game.Chat
         {
             if (_denyPicPermissionCount >= 1)
             {
-                UIFramework.UISystem.OpenFullSystemWindow(FormSystem.GetString(224), FormSystem.GetString(233), FormSystem.GetString(234), FormSystem.GetString(118), OpenPicSystemSetting);
+                UIFramework.UISystem.OpenFullSystemWindow(FormSystem.GetString(UIStringTable.T224_PermissionNotEnoughTitle), FormSystem.GetString(UIStringTable.T233_OpenSettingPicCamPermission), FormSystem.GetString(UIStringTable.T234_ToSystemSetting), FormSystem.GetString(UIStringTable.T118_Cancel), OpenPicSystemSetting);
             }
             else
             {
@@ -2881,7 +2881,7 @@ namespace Game.Chat
         {
             if(actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(230), null);
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(UIStringTable.T224_PermissionNotEnoughTitle), FormSystem.GetString(UIStringTable.T230_RejectPicPermission), null);
                 return;
             }
             if(NativeGallery.CanOpenSettings())
@@ -2892,7 +2892,7 @@ namespace Game.Chat
         {
             if (Permission.HasUserAuthorizedPermission(Permission.Microphone))
                 return true;
-            UIFramework.UISystem.OpenFullSystemWindow(FormSystem.GetString(224), FormSystem.GetString(225), FormSystem.GetString(117), FormSystem.GetString(118), OpenMicPermissionResult);
+            UIFramework.UISystem.OpenFullSystemWindow(FormSystem.GetString(UIStringTable.T224_PermissionNotEnoughTitle), FormSystem.GetString(UIStringTable.T225_AuthorizeRecordPermission), FormSystem.GetString(UIStringTable.T117_Confirm), FormSystem.GetString(UIStringTable.T118_Cancel), OpenMicPermissionResult);
             return false;
         }
 
@@ -2900,7 +2900,7 @@ namespace Game.Chat
         {
             if(actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(228), null);
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(UIStringTable.T224_PermissionNotEnoughTitle), FormSystem.GetString(UIStringTable.T228_RejectRecordPermission), null);
                 return;
             }
             PermissionCallbacks callbacks = new PermissionCallbacks();
@@ -2934,7 +2934,7 @@ namespace Game.Chat
         {
             if (_denyMicPermissionCount >= 1)
             {
-                UIFramework.UISystem.OpenFullSystemWindow(FormSystem.GetString(224), FormSystem.GetString(231), FormSystem.GetString(234), FormSystem.GetString(118), OpenMicSystemSetting);
+                UIFramework.UISystem.OpenFullSystemWindow(FormSystem.GetString(UIStringTable.T224_PermissionNotEnoughTitle), FormSystem.GetString(UIStringTable.T231_OpenSettingRejectRecordPermission), FormSystem.GetString(UIStringTable.T234_ToSystemSetting), FormSystem.GetString(UIStringTable.T118_Cancel), OpenMicSystemSetting);
             }
             else
             {
@@ -2946,7 +2946,7 @@ namespace Game.Chat
         {
             if (actionType == UISystemWindowsActionType.Cancel)
             {
-                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(224), FormSystem.GetString(228), null);
+                UIFramework.UISystem.OpenSystemWindowTitle(FormSystem.GetString(UIStringTable.T224_PermissionNotEnoughTitle), FormSystem.GetString(UIStringTable.T228_RejectRecordPermission), null);
                 return;
             }
             if (NativeGallery.CanOpenSettings())

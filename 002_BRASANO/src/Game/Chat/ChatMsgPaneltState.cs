@@ -404,7 +404,7 @@ namespace Game.Chat
                     height: ChatPanelInfo.FontSize * ChatPanelInfo.FitHeight * ChatPanelInfo.FontSizeMultiple * 2,
                     child: new Text
                     (
-                        FormSystem.GetString(300538),
+                        FormSystem.GetString(UIStringTable.T300538_NetConnecting),
                         textAlign: TextAlign.center,
                         style: new TextStyle
                         (
@@ -790,12 +790,12 @@ namespace Game.Chat
             }
             else if (data.chatMsgType == ChatMsgType.SystemFriend)
             {
-                string content = FormSystem.GetString(300504);
+                string content = FormSystem.GetString(UIStringTable.T300504_GetFriend);
                 return new ChatMsgSystemTipTextWidget(content, GenDefaultDateTime().Add(new TimeSpan(data.sender.time.Ticks)));
             }
             else if (data.chatMsgType == ChatMsgType.SystemBlockByPlayer)
             {
-                string content = FormSystem.GetFormatString(300514);
+                string content = FormSystem.GetFormatString(UIStringTable.T300514_YouAreBlock);
                 return new ChatMsgSystemTipTextWidget(content, GenDefaultDateTime().Add(new TimeSpan(data.sender.time.Ticks)));
             }
 
@@ -920,12 +920,12 @@ namespace Game.Chat
                     // The template ids here take the same argument order as the attack-city
                     // branch: guild, player, then in the cross-server case the original guild, and
                     // last the city.
-                    content = FormSystem.GetFormatString(3723, guildCityInfo.GuildName, guildCityInfo.PlayerName, mapCity);
+                    content = FormSystem.GetFormatString(UIStringTable.T3723_CityChangeGuild, guildCityInfo.GuildName, guildCityInfo.PlayerName, mapCity);
                 }
                 else
                 {
                     content = FormSystem.GetFormatString(
-                        3756, guildCityInfo.GuildName,
+                        UIStringTable.T3756_GuildCityChangeGuild, guildCityInfo.GuildName,
                         guildCityInfo.PlayerName, guildCityInfo.OriGuildName, mapCity);
                 }
 

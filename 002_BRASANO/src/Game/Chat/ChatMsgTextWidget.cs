@@ -127,11 +127,11 @@ namespace Game.Chat
                 // fixed string 2937 instead.
                 if (chatGuildShareMarkerDataBase.msg.Length != 0)
                 {
-                    this.Msg += FormSystem.GetFormatString(2936, chatGuildShareMarkerDataBase.msg);
+                    this.Msg += FormSystem.GetFormatString(UIStringTable.T2936_GuildMarkStringAttention, chatGuildShareMarkerDataBase.msg);
                 }
                 else
                 {
-                    this.Msg += FormSystem.GetString(2937);
+                    this.Msg += FormSystem.GetString(UIStringTable.T2937_GuildMarkAttention);
                 }
             }
 

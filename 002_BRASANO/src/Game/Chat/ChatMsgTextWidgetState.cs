@@ -540,7 +540,7 @@ namespace Game.Chat
             string iconPath = "Chat/Other/ShareBox_Title_Location";
             string iconContetPath = "Chat/Other/ShareBox_Icon_Location";
             string redetil =  "副標不見拉~" ;
-            string reTitle = FormSystem.GetString(300041);
+            string reTitle = FormSystem.GetString(UIStringTable.T300041_SharePlace);
 
             if (widget.ChatMsgType == ChatMsgType.SharePlace)
             {

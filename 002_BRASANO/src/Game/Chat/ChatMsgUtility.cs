@@ -35,7 +35,7 @@ namespace Game.Chat
 
 			// Format string 236 takes the player name as its first argument and the item name as
 			// its second.
-			return FormSystem.GetFormatString(236L, playerName, itemName);
+			return FormSystem.GetFormatString(UIStringTable.T236_GachaNotifyMsgInChat, playerName, itemName);
 		}
 	}
 }

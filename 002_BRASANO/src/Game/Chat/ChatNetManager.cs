@@ -263,7 +263,7 @@ namespace Game.Chat
             {
                 var newRoomInfo = new RoomInfo
                 {
-                    Title = FormSystem.GetString(300001),
+                    Title = FormSystem.GetString(UIStringTable.T300001_World),
                     BaseData = new RoomBaseData
                     {
                         Type = RoomBaseData.Types.RoomType.World,
@@ -1253,7 +1253,7 @@ namespace Game.Chat
                     if (ModuleQueryAdapter.GetMainHallLv() <
                         CommonSettingTable.GetValue((int) ChatCommonSettingID.WORLD_OPEN_LV))
                     {
-                        UISystem.NotifyChatMsg(FormSystem.GetFormatString(300511,CommonSettingTable.GetValue((int) ChatCommonSettingID.WORLD_OPEN_LV)));
+                        UISystem.NotifyChatMsg(FormSystem.GetFormatString(UIStringTable.T300511_NeedLevel,CommonSettingTable.GetValue((int) ChatCommonSettingID.WORLD_OPEN_LV)));
                         return false;
                     }
                     
@@ -1262,7 +1262,7 @@ namespace Game.Chat
                     // 12:00:05 is refused.
                     if (worldCooolDownTime.AddSeconds(cooldown).CompareTo(TimeUtility.ServerUtcNow) == 1)
                     {
-                        UISystem.NotifyChatMsg(FormSystem.GetString(300512));
+                        UISystem.NotifyChatMsg(FormSystem.GetString(UIStringTable.T300512_NoTalkFrequently));
                         return false;
                     }
 
@@ -1275,7 +1275,7 @@ namespace Game.Chat
                 {
                     if (countryCoolDownTime.AddSeconds(cooldown).CompareTo(TimeUtility.ServerUtcNow) == 1)
                     {
-                        UISystem.NotifyChatMsg(FormSystem.GetString(300512));
+                        UISystem.NotifyChatMsg(FormSystem.GetString(UIStringTable.T300512_NoTalkFrequently));
                         return false;
                     }
 
@@ -1289,7 +1289,7 @@ namespace Game.Chat
                     if (ModuleQueryAdapter.GetMainHallLv() <
                         CommonSettingTable.GetValue((int) ChatCommonSettingID.WORLD_OPEN_LV))
                     {
-                        UISystem.NotifyChatMsg(FormSystem.GetFormatString(300511,CommonSettingTable.GetValue((int) ChatCommonSettingID.WORLD_OPEN_LV)));
+                        UISystem.NotifyChatMsg(FormSystem.GetFormatString(UIStringTable.T300511_NeedLevel,CommonSettingTable.GetValue((int) ChatCommonSettingID.WORLD_OPEN_LV)));
                         return false;
                     }
                 }
@@ -1601,14 +1601,14 @@ namespace Game.Chat
             if (roomEditTitle.Title.Length < CommonSettingTable.GetData((int)ChatCommonSettingID.MIN_GROUP_NAME).Value)
             {
                 UISystem.NotifyChatMsg(
-                    string.Format(FormSystem.GetString(300545), CommonSettingTable.GetData((int)ChatCommonSettingID.MIN_GROUP_NAME).Value));
+                    string.Format(FormSystem.GetString(UIStringTable.T300545_GroupNameToShort), CommonSettingTable.GetData((int)ChatCommonSettingID.MIN_GROUP_NAME).Value));
                 return;
             }
             
             if (roomEditTitle.Title.Length > CommonSettingTable.GetData((int)ChatCommonSettingID.MAX_GROUP_NAME).Value)
             {
                 UISystem.NotifyChatMsg(
-                    string.Format(FormSystem.GetString(300528), CommonSettingTable.GetData((int)ChatCommonSettingID.MAX_GROUP_NAME).Value));
+                    string.Format(FormSystem.GetString(UIStringTable.T300528_GroupNameToLong), CommonSettingTable.GetData((int)ChatCommonSettingID.MAX_GROUP_NAME).Value));
                 return;
             }
             Send(OpCode.ChatServerOpCode.RoomRename, roomEditTitle);
@@ -2380,16 +2380,16 @@ namespace Game.Chat
 
             if (job == (int) CommonDefine.GuildDefine.GuildJob.Leader)
             {
-                name = FormSystem.GetString(300029) + name;
+                name = FormSystem.GetString(UIStringTable.T300029_GuildLeader) + name;
             }
             else if (job == (int) CommonDefine.GuildDefine.GuildJob.CoLeader)
             {
-                name = FormSystem.GetString(300030) + name;
+                name = FormSystem.GetString(UIStringTable.T300030_GuildAssistantLeader) + name;
             }
 
             if (isNeedGuildName)
             {
-                name += FormSystem.GetFormatString(300115,guildName);
+                name += FormSystem.GetFormatString(UIStringTable.T300115_ChatGuildName,guildName);
             }
             
             return name;
@@ -2549,7 +2549,7 @@ namespace Game.Chat
                     // An 8x8 texture is treated as a failed load and rejected.
                     if (texture.width == 8 && texture.height == 8)
                     {
-                        UISystem.NotifyChatMsg(FormSystem.GetString(300539));
+                        UISystem.NotifyChatMsg(FormSystem.GetString(UIStringTable.T300539_FileTooBig));
                         return;
                     }
 
@@ -2938,7 +2938,7 @@ namespace Game.Chat
                 if (!IsInsideFolder(savePath + ".mp3", Application.persistentDataPath))
                 {
                     CommonUtility.Debug.LogWarning("record path outside data folder: " + chatRecordData.localName);
-                    UISystem.NotifyChatMsg(FormSystem.GetString(300540));
+                    UISystem.NotifyChatMsg(FormSystem.GetString(UIStringTable.T300540_FileError));
                     return;
                 }
                 StorageReference storage_ref = ChatFirebase.GetStorageReference(chatRecordData.downLoadUrl);
@@ -2951,7 +2951,7 @@ namespace Game.Chat
                         if (task.IsFaulted || task.IsCanceled)
                         {
                             CommonUtility.Debug.LogWarning(task.Exception.ToString());
-                            UISystem.NotifyChatMsg(FormSystem.GetString(300540));
+                            UISystem.NotifyChatMsg(FormSystem.GetString(UIStringTable.T300540_FileError));
                         }
                         else
                         {

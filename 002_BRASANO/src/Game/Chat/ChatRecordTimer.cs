@@ -101,7 +101,7 @@ namespace Game.Chat
                 }
                 else
                 {
-                    ChatUtility.OpenSystemWindow(FormSystem.GetString(300110), FormSystem.GetString(300111), OpenMicPermission);
+                    ChatUtility.OpenSystemWindow(FormSystem.GetString(UIStringTable.T300110_MicPermission), FormSystem.GetString(UIStringTable.T300111_CheckPermission), OpenMicPermission);
                     CommonUtility.Debug.Log("Microphone not found", Utility.Log.LogTagEx.Chat);
                     bMicPermisson = false;
                 }

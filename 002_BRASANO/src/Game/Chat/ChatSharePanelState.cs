@@ -108,7 +108,7 @@ namespace Game.Chat
           children: new List<Widget>
          {
            //标题
-           new ChatTextWidget(FormSystem.GetString(300038),32f,Alignment.center,new Color(0xFFEDDDAD),1),
+           new ChatTextWidget(FormSystem.GetString(UIStringTable.T300038_SelectChannel),32f,Alignment.center,new Color(0xFFEDDDAD),1),
             //退出按钮
             new Container(child:new Container(child:new ChatButtonWidget(ChatBtnSetting.GetInfo(ChatBtnType.CloseSharePage),Alignment.center,widget.mOnClick,height,height),alignment:Alignment.center,width:height,height:height),alignment:Alignment.centerRight)
          }
@@ -291,7 +291,7 @@ namespace Game.Chat
           children: new List<Widget>
          {
            //标题
-           new ChatTextWidget(FormSystem.GetString(300039),ChatPanelInfo.FontSize,Alignment.center,new Color(0xFFEDDDAD),1),
+           new ChatTextWidget(FormSystem.GetString(UIStringTable.T300039_CheckShare),ChatPanelInfo.FontSize,Alignment.center,new Color(0xFFEDDDAD),1),
             //退出按钮
             new Container(child:new Container(child:new ChatButtonWidget(ChatBtnSetting.GetInfo(ChatBtnType.CloseCheckShare),Alignment.center,widget.mOnClick,height,height),alignment:Alignment.center,width:height,height:height),alignment:Alignment.centerRight)
          }
@@ -388,7 +388,7 @@ namespace Game.Chat
     {
       // The confirm button sends the chosen room index with the click, so the receiver knows where
       // to post.
-      return new ChatTextButtonWidget(new ChatBtnClickInfo { type = ChatBtnType.CheckShareButton, data = new ChatPanelTransData { groupIndex = widget.mGroupIndex } }, "Chat/Btn/Btn_Yellow", widget.mOnClick, width * 0.27f, height * 0.5f, FormSystem.GetString(300043), 30);
+      return new ChatTextButtonWidget(new ChatBtnClickInfo { type = ChatBtnType.CheckShareButton, data = new ChatPanelTransData { groupIndex = widget.mGroupIndex } }, "Chat/Btn/Btn_Yellow", widget.mOnClick, width * 0.27f, height * 0.5f, FormSystem.GetString(UIStringTable.T300043_Enter), 30);
     }
 
     //创建输入框
@@ -396,7 +396,7 @@ namespace Game.Chat
     {
 
       //获取输入框当前内容
-      string mInputContent = FormSystem.GetString(300040);
+      string mInputContent = FormSystem.GetString(UIStringTable.T300040_EnterRemarks);
       // An empty controller shows the localized hint text. Anything the player typed is shown
       // instead, cut to one line with an ellipsis.
       if (widget.mTextEditingController.text != "")
@@ -449,7 +449,7 @@ namespace Game.Chat
       // The shared selection controls are relabelled with localized strings before they go into
       // the text field; other fields that use these controls see the same labels.
       var controls = MaterialUtils.materialTextSelectionControls;
-      controls.SetText(FormSystem.GetString(300126), FormSystem.GetString(300127), FormSystem.GetString(300125), FormSystem.GetString(300128));
+      controls.SetText(FormSystem.GetString(UIStringTable.T300126_Copy), FormSystem.GetString(UIStringTable.T300127_Paste), FormSystem.GetString(UIStringTable.T300125_Cut), FormSystem.GetString(UIStringTable.T300128_SelectAll));
 
       // The bar is told ChatBtnType.SharePageSendMsg, the editor's send button, so it hands over the
       // typed text as onEditingComplete below does.
