@@ -584,36 +584,36 @@ namespace UIFramework
                 
                 if (msgData.msgType == ChatMsgType.ShareFight)
                 {
-                    ColorUtility.TryParseHtmlString(FormSystem.GetString(300112L), out funcMsgColor);
+                    ColorUtility.TryParseHtmlString(FormSystem.GetString(UIStringTable.T300112_ShareBattleReportColor), out funcMsgColor);
                 }
                 else if (msgData.msgType == ChatMsgType.ShareSpyInfo)
                 {
-                    ColorUtility.TryParseHtmlString(FormSystem.GetString(300113L), out funcMsgColor);
+                    ColorUtility.TryParseHtmlString(FormSystem.GetString(UIStringTable.T300113_ShareScoutReportColor), out funcMsgColor);
                 }
                 else if (msgData.msgType == ChatMsgType.SharePlace)
                 {
-                    ColorUtility.TryParseHtmlString(FormSystem.GetString(300114L), out funcMsgColor);
+                    ColorUtility.TryParseHtmlString(FormSystem.GetString(UIStringTable.T300114_ShareCoordinateColor), out funcMsgColor);
                 }
                 else if (msgData.msgType == ChatMsgType.SystemBossSpawn ||
                          msgData.msgType == ChatMsgType.SystemBossKill ||
                          msgData.msgType == ChatMsgType.SystemBossDisappear ||
                          msgData.msgType == ChatMsgType.SystemBossProtectionEnd)
                 {
-                    ColorUtility.TryParseHtmlString(FormSystem.GetString(12008L), out nameTextColor);
-                    ColorUtility.TryParseHtmlString(FormSystem.GetString(12009L), out msgColor);
+                    ColorUtility.TryParseHtmlString(FormSystem.GetString(UIStringTable.T12008_SystemBossTitileColor), out nameTextColor);
+                    ColorUtility.TryParseHtmlString(FormSystem.GetString(UIStringTable.T12009_SystemBossContentColor), out msgColor);
                 }
                 else if (msgData.msgType == ChatMsgType.SharePvp)
                 {
-                    ColorUtility.TryParseHtmlString(FormSystem.GetString(300112L), out funcMsgColor);
+                    ColorUtility.TryParseHtmlString(FormSystem.GetString(UIStringTable.T300112_ShareBattleReportColor), out funcMsgColor);
                 }
                 else if (msgData.msgType == ChatMsgType.SystemGachaBroadcast)
                 {
-                    ColorUtility.TryParseHtmlString(FormSystem.GetString(254L), out nameTextColor);
+                    ColorUtility.TryParseHtmlString(FormSystem.GetString(UIStringTable.T254_GachaNotifyChatColor), out nameTextColor);
                     msgColor = nameTextColor;
                 }
                 else
                 {
-                    ColorUtility.TryParseHtmlString(FormSystem.GetString(300112L), out funcMsgColor);
+                    ColorUtility.TryParseHtmlString(FormSystem.GetString(UIStringTable.T300112_ShareBattleReportColor), out funcMsgColor);
                 }
                 
                 NameText.color = nameTextColor;

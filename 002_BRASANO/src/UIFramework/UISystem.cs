@@ -1773,9 +1773,9 @@ namespace UIFramework
         public static void OpenSystemWindow(string context, Action<UISystemWindowsActionType> callback = null)
         {
             //系統公告
-            string title = FormSystem.GetString(114);
+            string title = FormSystem.GetString(UIStringTable.T114_Notice);
             //確認
-            string confirm = FormSystem.GetString(117);
+            string confirm = FormSystem.GetString(UIStringTable.T117_Confirm);
             _instance.OpenSystemWindow(new UISystemWindowsData(title, context, confirm, callback));
         }
 
@@ -1788,7 +1788,7 @@ namespace UIFramework
         public static void OpenSystemWindow(string context, string ok, Action<UISystemWindowsActionType> callback)
         {
             //系統公告
-            string title = FormSystem.GetString(114);
+            string title = FormSystem.GetString(UIStringTable.T114_Notice);
             _instance.OpenSystemWindow(new UISystemWindowsData(title, context, ok, callback));
         }
 
@@ -1802,7 +1802,7 @@ namespace UIFramework
         public static void OpenSystemWindow(string context, string ok, string cancel, Action<UISystemWindowsActionType> callback)
         {
             //系統公告
-            string title = FormSystem.GetString(114);
+            string title = FormSystem.GetString(UIStringTable.T114_Notice);
             _instance.OpenSystemWindow(new UISystemWindowsData(title, context, ok, cancel, callback));
         }
 
@@ -1814,11 +1814,11 @@ namespace UIFramework
         public static void OpenOkCancelSystemWindow(string context, Action<UISystemWindowsActionType> callback)
         {
             //系統公告
-            string title = FormSystem.GetString(114);
+            string title = FormSystem.GetString(UIStringTable.T114_Notice);
             //確認
-            string confirm = FormSystem.GetString(117);
+            string confirm = FormSystem.GetString(UIStringTable.T117_Confirm);
             //退出
-            string cancel = FormSystem.GetString(118);
+            string cancel = FormSystem.GetString(UIStringTable.T118_Cancel);
             _instance.OpenSystemWindow(new UISystemWindowsData(title, context, confirm, cancel, callback));
         }
 
@@ -1830,11 +1830,11 @@ namespace UIFramework
         public static void OpenOkCancelSystemWindow(string context, Action<UISystemWindowsActionType,bool> callback)
         {
             //系統公告
-            string title = FormSystem.GetString(114);
+            string title = FormSystem.GetString(UIStringTable.T114_Notice);
             //確認
-            string confirm = FormSystem.GetString(117);
+            string confirm = FormSystem.GetString(UIStringTable.T117_Confirm);
             //退出
-            string cancel = FormSystem.GetString(118);
+            string cancel = FormSystem.GetString(UIStringTable.T118_Cancel);
             _instance.OpenSystemWindow(new UISystemWindowsData(title, context, confirm, cancel, callback));
         }
 
@@ -1846,7 +1846,7 @@ namespace UIFramework
         /// <param name="callback"></param>
         public static void OpenSystemWindowTitle(string title, string context, Action<UISystemWindowsActionType> callback)
         {
-            string confirm = FormSystem.GetString(117);
+            string confirm = FormSystem.GetString(UIStringTable.T117_Confirm);
             _instance.OpenSystemWindow(new UISystemWindowsData(title, context, confirm, callback));
         }
         #endregion
@@ -1897,7 +1897,7 @@ namespace UIFramework
         /// </summary>
         public static void NotifyMsgNotThisVersion()
         {
-            NotifyUiStringMsg(134, true);
+            NotifyUiStringMsg(UIStringTable.T134_NotThisVersion, true);
         }
 
         /// <summary>
@@ -1939,10 +1939,10 @@ namespace UIFramework
         /// </summary>
         public static void OpenAgeNotification()
         {
-            string title = FormSystem.GetString(124002);
-            string context = FormSystem.GetString(124003);
-            string confirm = FormSystem.GetString(117);
-            string callbackStr = FormSystem.GetString(124004);
+            string title = FormSystem.GetString(UIStringTable.T124002_AgeNotification);
+            string context = FormSystem.GetString(UIStringTable.T124003_AgeNotificationContent);
+            string confirm = FormSystem.GetString(UIStringTable.T117_Confirm);
+            string callbackStr = FormSystem.GetString(UIStringTable.T124004_AgeNotificationUrl);
 
             // The <click> tags mark the clickable span. Any click opens the URL string, and only
             // when it is non-empty.
@@ -1950,7 +1950,7 @@ namespace UIFramework
 
             data.SetHyperLinkCallback((string s) =>
             {
-                var url = FormSystem.GetString(347616);
+                var url = FormSystem.GetString(UIStringTable.T347616_UserContractUrl);
                 if (!string.IsNullOrEmpty(url))
                 {
                     Application.OpenURL(url);
@@ -1964,7 +1964,7 @@ namespace UIFramework
 
         public static void OpenServerMaintainNotification()
         {
-            var content = FormSystem.GetServerString(35);
+            var content = FormSystem.GetServerString(UIStringTable.T35_ServerMaintain);
 
             List<(string, string)> textToUrl = new List<(string, string)>();
 
@@ -1973,8 +1973,8 @@ namespace UIFramework
             ClickableText.ConvertHrefToClickableText(ref content, ref textToUrl);
 
             //系統公告
-            string confirm = FormSystem.GetString(114);
-            string ok = FormSystem.GetString(117);
+            string confirm = FormSystem.GetString(UIStringTable.T114_Notice);
+            string ok = FormSystem.GetString(UIStringTable.T117_Confirm);
 
             var data = new UISystemWindowsData(confirm, content, ok, null);
 
@@ -2047,7 +2047,7 @@ namespace UIFramework
         /// </summary>
         public static void NotifySensitveContent()
         {
-            NotifyChatMsg(FormSystem.GetString(178));
+            NotifyChatMsg(FormSystem.GetString(UIStringTable.T178_ContainSensitiveContent));
         }
 
         public static void NotifyGetReward(List<UIItemSimpleData> itemList, bool isForcedDisplay = true)
@@ -2058,7 +2058,7 @@ namespace UIFramework
                 return;
 
           var sb = new System.Text.StringBuilder();
-          sb.Append(FormSystem.GetString(142));
+          sb.Append(FormSystem.GetString(UIStringTable.T142_GetReward));
           int showCount = 0;
           for (int i = 0; i < itemList.Count; ++i)
           {
@@ -2076,7 +2076,7 @@ namespace UIFramework
             {
               sb.Append(" ");
             }
-            sb.Append(FormSystem.GetFormatString(143, FormSystem.GetString(id), ResourceItem.AmountDetailFormat(itemData.MaxCount)));
+            sb.Append(FormSystem.GetFormatString(UIStringTable.T143_GetRewardCount, FormSystem.GetString(id), ResourceItem.AmountDetailFormat(itemData.MaxCount)));
             ++showCount;
           }
 

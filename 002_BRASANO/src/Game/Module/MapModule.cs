@@ -152,7 +152,7 @@ namespace Game.Module
             switch (errorCode)
             {
                 case ErrorCode.Map_CommandNotEnough:
-                    UISystem.NotifyUiStringMsg(170);
+                    UISystem.NotifyUiStringMsg(UIStringTable.T170_CommandNotEnough);
                     break;
                 // The target no longer exists on the server, so its local entity is destroyed to
                 // stop the player picking it again.
@@ -163,12 +163,12 @@ namespace Game.Module
                 case ErrorCode.Map_ReinforceFull:
                     UISystem.CloseUI("WndForm_GuildHome");
                     UISystem.CloseUI("WndForm_GuildMembers");
-                    UISystem.NotifyMsg(FormSystem.GetString(2092));
+                    UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T2092_DefendHoldMax));
                     break;
                 case ErrorCode.Map_ReinforceProtect:
                     UISystem.CloseUI("WndForm_GuildHome");
                     UISystem.CloseUI("WndForm_GuildMembers");
-                    UISystem.NotifyMsg(FormSystem.GetString(4531));
+                    UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T4531_ReinforceProtected));
                     break;
                 case ErrorCode.System_Success:
                     UISystem.CloseUI("WndForm_GuildHome");
@@ -252,19 +252,19 @@ namespace Game.Module
                     }
                     break;
                 case ErrorCode.Map_CommandNotEnough:
-                    UISystem.NotifyUiStringMsg(170);
+                    UISystem.NotifyUiStringMsg(UIStringTable.T170_CommandNotEnough);
                     break;
                 case ErrorCode.Map_ReinforceFull:
-                    UISystem.NotifyUiStringMsg(2092);
+                    UISystem.NotifyUiStringMsg(UIStringTable.T2092_DefendHoldMax);
                     break;
                 case ErrorCode.Map_ReinforceProtect:
-                    UISystem.NotifyUiStringMsg(4531);
+                    UISystem.NotifyUiStringMsg(UIStringTable.T4531_ReinforceProtected);
                     break;
                 case ErrorCode.Map_NotFindTargetEntityById:
                     UISystem.NotifyMsg(FormSystem.GetString(171));
                     break;
                 case ErrorCode.Map_NpcIsInProtection:
-                    UISystem.NotifyUiStringMsg(280101);
+                    UISystem.NotifyUiStringMsg(UIStringTable.T280101_CannotAttackTargetTroop);
                     break;
                 case ErrorCode.Map_TroopHeroCountNotValid:
                     break;
@@ -298,7 +298,7 @@ namespace Game.Module
             switch (errCode)
             {
                 case ErrorCode.Map_CommandNotEnough:
-                    UISystem.NotifyMsg(FormSystem.GetString(4312));
+                    UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T4312_ScoutResNotEnough));
                     break;
                 // As with troops, a vanished target is removed locally as well as reported.
                 case ErrorCode.Map_NotFindTargetEntityById:
@@ -322,25 +322,25 @@ namespace Game.Module
                     // The required level shown comes from CommonSettingsTable entry 50, and the
                     // level limit below from entry 49, so changing those entries changes the
                     // messages.
-                    UISystem.NotifyMsg(FormSystem.GetFormatString(4202, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T50_ScoutMyCastleLevel).Value), true);
+                    UISystem.NotifyMsg(FormSystem.GetFormatString(UIStringTable.T4202_CastleLevelLimit, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T50_ScoutMyCastleLevel).Value), true);
                     break;
                 case ErrorCode.Map_Scout_LevelLimit:
-                    UISystem.NotifyMsg(FormSystem.GetFormatString(4201, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T49_ScoutLevelLimit).Value), true);
+                    UISystem.NotifyMsg(FormSystem.GetFormatString(UIStringTable.T4201_TargetLevelLimit, FormSystem.Table.CommonSettingsTable.GetData(CommonSettingsDefine.T49_ScoutLevelLimit).Value), true);
                     break;
                 case ErrorCode.Map_Scout_CastleProtect:
-                    UISystem.NotifyMsg(FormSystem.GetString(148));
+                    UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T148_CannotAttackProtectedCastle));
                     break;
                 case ErrorCode.Map_Scout_TargetProtected:
-                    UISystem.NotifyMsg(FormSystem.GetString(4300));
+                    UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T4300_ScoutProtectTarget));
                     break;
                 case ErrorCode.Map_Scout_CaveCountNotEnough:
-                    UISystem.NotifyMsg(FormSystem.GetString(469007),true);
+                    UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T469007_ScoutCaveTimeNotEnough),true);
                     break;
                 case ErrorCode.Map_Scout_CaveLevelIsNotEnough:
-                    UISystem.NotifyMsg(FormSystem.GetFormatString(469018,(int)FormSystem.Table.CommonSettingsTable.GetValue(CommonSettingsDefine.T68_ScoutCaveLevelLimit)),true);
+                    UISystem.NotifyMsg(FormSystem.GetFormatString(UIStringTable.T469018_ScoutCaveLevelLimit,(int)FormSystem.Table.CommonSettingsTable.GetValue(CommonSettingsDefine.T68_ScoutCaveLevelLimit)),true);
                     break;
                 case ErrorCode.Map_Scout_CastleAntiScout:
-                    UISystem.NotifyMsg(FormSystem.GetString(4314));
+                    UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T4314_ScoutAnti));
                     break;
                 case ErrorCode.System_Success:
                     break;
