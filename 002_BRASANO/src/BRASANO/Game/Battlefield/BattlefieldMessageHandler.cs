@@ -473,9 +473,9 @@ namespace BRASANO.Game.Battlefield
                 Vector3 position = unit.Transform.position;
                 // Two lines are shown: the formatted count at the unit, and the label 2 units
                 // lower on z so they do not overlap.
-                string missDodge = FormSystem.GetFormatString(410095, info.SwarmCount);
+                string missDodge = FormSystem.GetFormatString(UIStringTable.T410095_Swarm, info.SwarmCount);
                 WorldTextManager.Instance.ShowEffectText(missDodge,position, color);
-                string sign = FormSystem.GetString(410094);
+                string sign = FormSystem.GetString(UIStringTable.T410094_OnDamageUp);
                 WorldTextManager.Instance.ShowEffectText(sign, new Vector3(position.x, position.y, position.z - 2f), color);
             }
 

@@ -235,7 +235,7 @@ namespace BRASANO.Game.Battlefield
             {
                 if (unit is TroopUnit troop && troop != null && !troop.Info.IsAlive)
                 {
-                    UISystem.NotifyMsg(FormSystem.GetString(1626), true);
+                    UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T1626_TroopDeadCantUse), true);
                     return true;
                 }
             }
@@ -345,7 +345,7 @@ namespace BRASANO.Game.Battlefield
 
                 case UnitType.Fortress:
                 {
-                    UISystem.NotifyMsg(FormSystem.GetString(1325), true);
+                    UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T1325_AttackByRallyOnly), true);
                     break;
                 }
 
@@ -412,7 +412,7 @@ namespace BRASANO.Game.Battlefield
                 {
                     if (targetUnitRelation != UnitRelationType.Guild)
                     {
-                        UISystem.NotifyMsg(FormSystem.GetString(1325), true);
+                        UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T1325_AttackByRallyOnly), true);
                         break;
                     }
 
@@ -424,7 +424,7 @@ namespace BRASANO.Game.Battlefield
                 {
                     if (targetUnitRelation != UnitRelationType.Guild)
                     {
-                        UISystem.NotifyMsg(FormSystem.GetString(1325), true);
+                        UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T1325_AttackByRallyOnly), true);
                         break;
                     }
 
@@ -537,7 +537,7 @@ namespace BRASANO.Game.Battlefield
 
                 case UnitType.Fortress:
                 {
-                    UISystem.NotifyMsg(FormSystem.GetString(1325), true);
+                    UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T1325_AttackByRallyOnly), true);
                     break;
                 }
 
@@ -634,7 +634,7 @@ namespace BRASANO.Game.Battlefield
             }
             if (castleUnit.Info.IsProtected)
             {
-                UISystem.NotifyMsg(FormSystem.GetString(148), true);
+                UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T148_CannotAttackProtectedCastle), true);
                 return false;
             }
             return true;
@@ -647,7 +647,7 @@ namespace BRASANO.Game.Battlefield
             // A guild id of 0 means the player has no guild, and no war can be opened without one.
             if (guildId == 0)
             {
-                UISystem.NotifyMsg(FormSystem.GetString(3506), true);
+                UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T3506_CannotAttackWhenNoGuild), true);
                 return false;
             }
 
@@ -655,7 +655,7 @@ namespace BRASANO.Game.Battlefield
             // refused even for a null city.
             if (ModuleQueryAdapter.GetTotalOwnedCityCount(guildId) >= ModuleQueryAdapter.GetGuildOccupyCityMaxCount())
             {
-                UISystem.NotifyMsg(FormSystem.GetString(3528), true);
+                UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T3528_GuildCityMax), true);
                 return false;
             }
 
@@ -667,7 +667,7 @@ namespace BRASANO.Game.Battlefield
 
             if (cityUnit.Info.IsProtected)
             {
-                UISystem.NotifyMsg(FormSystem.GetString(3507), true);
+                UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T3507_CannotAttackProtectedCity), true);
                 return false;
             }
 
@@ -676,7 +676,7 @@ namespace BRASANO.Game.Battlefield
                 && !ModuleQueryAdapter.HasOccupyCityType(guildId,
                     Main.Game.Common.CommonDefine.EntityDef.CityType.Pass))
             {
-                UISystem.NotifyMsg(FormSystem.GetString(4286), true);
+                UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T4286_NeedOccupyPassFirst), true);
                 return false;
             }
 
@@ -693,7 +693,7 @@ namespace BRASANO.Game.Battlefield
 
             if (cityUnit.Info.IsProtected)
             {
-                UISystem.NotifyMsg(FormSystem.GetString(3507), true);
+                UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T3507_CannotAttackProtectedCity), true);
                 return false;
             }
 
@@ -710,7 +710,7 @@ namespace BRASANO.Game.Battlefield
             var guildId = World.UnitRoot.UserInfo.GuildId;
             if (guildId == 0)
             {
-                UISystem.NotifyMsg(FormSystem.GetString(3506), true);
+                UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T3506_CannotAttackWhenNoGuild), true);
                 return false;
             }
 
@@ -816,7 +816,7 @@ namespace BRASANO.Game.Battlefield
                 // a full one.
                 if (holderInfo == null || !holderInfo.CanHold((uint) troop.Info.Troop.AliveCount))
                 {
-                    UISystem.NotifyUiStringMsg(2092, true);
+                    UISystem.NotifyUiStringMsg(UIStringTable.T2092_DefendHoldMax, true);
                     return;
                 }
             }
@@ -1011,7 +1011,7 @@ namespace BRASANO.Game.Battlefield
             // A player already in this rally gets a message instead of the rally window.
             if (rallyUnit.CheckSelfInRally())
             {
-                UISystem.NotifyMsg(FormSystem.GetString(1320), true);
+                UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T1320_RallyIsSent), true);
                 return;
             }
 

@@ -84,7 +84,7 @@ namespace BRASANO.Game.HUD
             if (_prevLevel != playerLevel)
             {
                 _prevLevel = playerLevel;
-                PlayerLevel.text = FormSystem.GetFormatString(16L, playerLevel.ToString());
+                PlayerLevel.text = FormSystem.GetFormatString(UIStringTable.T16_Level, playerLevel.ToString());
             }
         }
 

@@ -39,7 +39,7 @@ namespace BRASANO.Game.HUD
             if (_prevLevel != playerLevel) 
             {
                 _prevLevel = playerLevel;
-                PlayerLevel.text = FormSystem.GetFormatString(2548, playerLevel.ToString());
+                PlayerLevel.text = FormSystem.GetFormatString(UIStringTable.T2548_Level, playerLevel.ToString());
             }
         }
 

@@ -40,7 +40,7 @@ namespace BRASANO.Game.HUD
             }
 
             _prevLevel = level;
-            _levelText.text = FormSystem.GetFormatString(2548, level.ToString());
+            _levelText.text = FormSystem.GetFormatString(UIStringTable.T2548_Level, level.ToString());
         }
 
         public void SetStar(uint starCount)

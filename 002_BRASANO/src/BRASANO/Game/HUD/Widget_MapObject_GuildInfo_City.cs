@@ -69,11 +69,11 @@ namespace BRASANO.Game.HUD
         {
             if (hasFirstOccupied)
             {                
-                Load_ShowPoints.text = FormSystem.GetFormatString(9203, points);
+                Load_ShowPoints.text = FormSystem.GetFormatString(UIStringTable.T9203_ContinueOccupyPoints, points);
             }
             else
             {
-                Load_ShowPoints.text = FormSystem.GetFormatString(9202, points);
+                Load_ShowPoints.text = FormSystem.GetFormatString(UIStringTable.T9202_FirstOccupyPoints, points);
             }
         }
 

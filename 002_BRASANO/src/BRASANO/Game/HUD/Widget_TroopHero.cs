@@ -82,7 +82,7 @@ namespace BRASANO.Game.HUD
             }
             GuildRoot.SetActive(true);
             // Format string 2709, the guild label of the other troop widgets (name, info).
-            GuildName.text = FormSystem.GetFormatString(2709, guildName);
+            GuildName.text = FormSystem.GetFormatString(UIStringTable.T2709_Brackets, guildName);
         }
 
         public void SetRelativeColor(Color color)

@@ -55,7 +55,7 @@ namespace BRASANO.Game.HUD
 
             PanelGuildRoot.SetActive(true);
             // Guild name goes through format string 2709 rather than being shown as given.
-            PanelGuildName.text = FormSystem.GetFormatString(2709, guildName);            
+            PanelGuildName.text = FormSystem.GetFormatString(UIStringTable.T2709_Brackets, guildName);            
         }
 
         public void SetRelativeColor(Color color)
@@ -88,7 +88,7 @@ namespace BRASANO.Game.HUD
         public void SetTroopCountQuestion()
         {
             // Shows text 4205 in place of a number, used when the count is not shown as a value.
-            PanelPower.text = FormSystem.GetFormatString(4205);
+            PanelPower.text = FormSystem.GetFormatString(UIStringTable.T4205_Unknow);
         }
 
         public void ChangeTroopCountActive(bool isActive)

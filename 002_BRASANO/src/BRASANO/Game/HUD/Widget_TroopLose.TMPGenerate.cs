@@ -26,11 +26,11 @@ namespace BRASANO.Game.HUD
             // NPC losses use text 1628, all other losses text 1629.
             if (IsNPC) 
             {
-                LoseText.text = FormSystem.GetFormatString(1628);
+                LoseText.text = FormSystem.GetFormatString(UIStringTable.T1628_NPCLoseText);
             }
             else 
             {
-                LoseText.text = FormSystem.GetFormatString(1629);
+                LoseText.text = FormSystem.GetFormatString(UIStringTable.T1629_TroopLoseText);
             }
         }
 

@@ -31,7 +31,7 @@ namespace BRASANO.Game.HUD
             }
 
             // Non-empty guild names use format string 2709, the same as the info widget.
-            GuildName.text = FormSystem.GetFormatString(2709, guildName);
+            GuildName.text = FormSystem.GetFormatString(UIStringTable.T2709_Brackets, guildName);
         }
 
         public void SetRelativeColor(Color color)

@@ -375,7 +375,7 @@ namespace BRASANO.Game.Map
 			if (isOnEmpireArea)
 			{
 				//帝国区域内要是没有公民帝都
-				UIFramework.UISystem.NotifyMsg(FormSystem.GetString(188), true);
+				UIFramework.UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T188_CantTeleportImperialWithoutOccupied), true);
 				return false;
 			}
 #endregion
@@ -386,14 +386,14 @@ namespace BRASANO.Game.Map
 			{
 				// A territorial teleport needs a guild; guild id 0 is refused.
 				if (guildID == 0) {
-					UIFramework.UISystem.NotifyMsg(FormSystem.GetString(186), true);
+					UIFramework.UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T186_CantUseTerritorialWithoutGuild), true);
 					return false;
 				}
 				var realmId = this.world.GetRealmIdByPosition(this.previewCastle.position);
 				// The target realm must hold a city of the guild or be the realm where the guild
 				// leader is.
 				if (!ModuleQueryAdapter.HasOccupyCity(guildID, realmId) && realmId != ModuleQueryAdapter.GetGuildLeaderLocationRealm()){
-					UIFramework.UISystem.NotifyMsg(FormSystem.GetString(185), true);
+					UIFramework.UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T185_CantTeleportNotOwnRealm), true);
 					return false;
 				}
 			}
@@ -402,7 +402,7 @@ namespace BRASANO.Game.Map
 #region 碰撞
 			if (_previewCastleCircle.IsOverlapping)
 			{
-				UIFramework.UISystem.NotifyMsg(FormSystem.GetString(141), true);
+				UIFramework.UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T141_CannotTeleportWhenNoPlace), true);
 				return false;
 			}
 #endregion
@@ -853,19 +853,19 @@ namespace BRASANO.Game.Map
 			if (isOnEmpireArea)
 			{
 				castleSpotOk = false;
-				UIFramework.UISystem.NotifyMsg(FormSystem.GetString(188), true);
+				UIFramework.UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T188_CantTeleportImperialWithoutOccupied), true);
 			}
 			else if (_previewCastleCircle.IsOverlapping)
 			{
 				castleSpotOk = false;
-				UIFramework.UISystem.NotifyMsg(FormSystem.GetString(141), true);
+				UIFramework.UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T141_CannotTeleportWhenNoPlace), true);
 			}
 			// The effect area is checked apart, so its warning can show together with the one
 			// above.
 			if (_previewEffectCircle.IsOverlapping)
 			{
 				effectAreaOk = false;
-				UIFramework.UISystem.NotifyMsg(FormSystem.GetString(20105), true);
+				UIFramework.UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T20105_GuildBuildingEffectConflict), true);
 			}
 			// Only the effect circle is coloured here; the castle circle is coloured in
 			// ShowFinishCastleTeleportUI.

@@ -205,7 +205,7 @@ namespace BRASANO.Game.Map
             {
                 if (_helderTroop.Info.PlayerId == ModuleQueryAdapter.CharacterID())
                 {
-                    UIFramework.UISystem.NotifyUiStringMsg(10302, true);
+                    UIFramework.UISystem.NotifyUiStringMsg(UIStringTable.T10302_ChestCollectMsg, true);
                 }
             }
         }

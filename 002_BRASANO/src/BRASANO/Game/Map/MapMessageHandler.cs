@@ -623,9 +623,9 @@ namespace BRASANO.Game.Map
             if(hitUnit != null)
             {
                 Vector3 pos = hitUnit.Transform.position;
-                string formatString = FormSystem.GetFormatString(410095, info.SwarmCount);
+                string formatString = FormSystem.GetFormatString(UIStringTable.T410095_Swarm, info.SwarmCount);
                 WorldTextManager.Instance.ShowEffectText(formatString, pos, type);
-                string effectString = FormSystem.GetString(410094);
+                string effectString = FormSystem.GetString(UIStringTable.T410094_OnDamageUp);
                 WorldTextManager.Instance.ShowEffectText(effectString, new Vector3(pos.x, pos.y, pos.z - 2), type);
             }
         }

@@ -225,7 +225,7 @@ namespace BRASANO.Game.Map
                 {
                     if (selfTroopUnit.Info.IsAlive == false)
                     {
-                        UISystem.NotifyMsg(FormSystem.GetString(1626), true);
+                        UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T1626_TroopDeadCantUse), true);
                         return true;
                     }
                 }
@@ -458,7 +458,7 @@ namespace BRASANO.Game.Map
                     FortressUnit fortressUnit = targetUnit as FortressUnit;
                     if (fortressUnit.Info.FortressType == CommonDefine.FortressType.AttackCastle)
                     {
-                        UISystem.NotifyUiStringMsg(11074, true);
+                        UISystem.NotifyUiStringMsg(UIStringTable.T11074_CannotAttackBarbInvadeFortress, true);
                         break;
                     }
                     HandleSelfCastleToFortressTarget(targetUnit as FortressUnit);
@@ -577,14 +577,14 @@ namespace BRASANO.Game.Map
             uint guildId = World.UnitRoot.UserInfo.GuildId;
             if (guildId == 0)
             {
-                UISystem.NotifyMsg(FormSystem.GetString(3506), true);
+                UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T3506_CannotAttackWhenNoGuild), true);
                 return;
             }
             else
             {
                 if (!ModuleQueryAdapter.CanAttackCityWhenFull(guildId, cityUnit.Info.CityId))
                 {
-                    UISystem.NotifyMsg(FormSystem.GetString(3528), true);
+                    UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T3528_GuildCityMax), true);
                     return;
                 }
             }
@@ -592,12 +592,12 @@ namespace BRASANO.Game.Map
             // Protection only blocks cities that are not the player's guild's.
             if (cityUnit.Relation != UnitRelationType.Guild && cityUnit.Info.IsProtected == true)
             {
-                UISystem.NotifyMsg(FormSystem.GetString(3507), true);
+                UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T3507_CannotAttackProtectedCity), true);
                 return;
             }
             if (cityUnit.Info.TableSetting.Type == 1 && !ModuleQueryAdapter.HasOccupyCityType(guildId, CommonDefine.EntityDef.CityType.Pass))
             {
-                UISystem.NotifyMsg(FormSystem.GetString(4286), true);
+                UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T4286_NeedOccupyPassFirst), true);
                 return;
             }
 
@@ -668,7 +668,7 @@ namespace BRASANO.Game.Map
             }
             if (castleUnit.Info.IsProtected == true)
             {
-                UISystem.NotifyMsg(FormSystem.GetString(148), true);
+                UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T148_CannotAttackProtectedCastle), true);
                 return false;
             }
             return true;
@@ -705,7 +705,7 @@ namespace BRASANO.Game.Map
                     case CommonDefine.NpcType.Boss:
                         return ModuleQueryAdapter.CheckCommandEnough(npcUnit, troopCount);
                     case CommonDefine.NpcType.SpawnByItem:
-                        UISystem.NotifyMsg(FormSystem.GetString(1325), true);
+                        UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T1325_AttackByRallyOnly), true);
                         return false;
                     case CommonDefine.NpcType.AttackCastle:
                         return ModuleQueryAdapter.CheckCommandEnough(npcUnit, troopCount);
@@ -720,7 +720,7 @@ namespace BRASANO.Game.Map
                 case Main_TableDefine.ArmyUnitAttackType.Both:
                     return ModuleQueryAdapter.CheckCommandEnough(npcUnit, troopCount);
                 case Main_TableDefine.ArmyUnitAttackType.Rally:
-                    UISystem.NotifyMsg(FormSystem.GetString(1325), true);
+                    UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T1325_AttackByRallyOnly), true);
                     return false;
                 default:
                     return true;
@@ -735,13 +735,13 @@ namespace BRASANO.Game.Map
             // The beta switch turns off fortress attacks fully.
             if (ClientSystem.GameConfig.BattleSetting.DisableBetaFeture)
             {
-                UISystem.NotifyMsg(FormSystem.GetString(1325), true);
+                UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T1325_AttackByRallyOnly), true);
                 return false;
             }
             FortressUnitInfo info = fortressUnit.Info;
             if (info.FortressType == CommonDefine.FortressType.AttackCastle)
             {
-                UISystem.NotifyUiStringMsg(11074, true);
+                UISystem.NotifyUiStringMsg(UIStringTable.T11074_CannotAttackBarbInvadeFortress, true);
                 return false;
             }
             switch ((Main_TableDefine.ArmyUnitAttackType)info.ArmySetting.Unit)
@@ -750,7 +750,7 @@ namespace BRASANO.Game.Map
                 case Main_TableDefine.ArmyUnitAttackType.Both:
                     return true;
                 case Main_TableDefine.ArmyUnitAttackType.Rally:
-                    UISystem.NotifyMsg(FormSystem.GetString(1325), true);
+                    UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T1325_AttackByRallyOnly), true);
                     return false;
                 default:
                     return true;
@@ -774,7 +774,7 @@ namespace BRASANO.Game.Map
                     unit.Type != UnitType.Fortress)
                 {
                     // The text depends on whether the player's own castle is protected.
-                    UISystem.OpenSystemWindow(FormSystem.GetString(playerCastle.Info.IsProtected ? 165 : 162), FormSystem.GetString(117), FormSystem.GetString(118),
+                    UISystem.OpenSystemWindow(FormSystem.GetString(playerCastle.Info.IsProtected ? 165 : 162), FormSystem.GetString(UIStringTable.T117_Confirm), FormSystem.GetString(UIStringTable.T118_Cancel),
                         (actionType) =>
                         {
                             if (actionType == UISystemWindowsActionType.Confirm)
@@ -858,7 +858,7 @@ namespace BRASANO.Game.Map
                 if (targetInfo == null ||
                     !targetInfo.CanHold((uint)troopUnit.Info.Troop.AliveCount))
                 {
-                    UISystem.NotifyUiStringMsg(2092, true);
+                    UISystem.NotifyUiStringMsg(UIStringTable.T2092_DefendHoldMax, true);
                     return;
                 }
             }
@@ -1094,7 +1094,7 @@ namespace BRASANO.Game.Map
             // Starting a rally needs a guild. The troop limit comes from common setting 407.
             if (World.UnitRoot.UserInfo.GuildId == 0)
             {
-                UISystem.NotifyMsg(FormSystem.GetString(1322), true);
+                UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T1322_JoinGuildForGather), true);
                 return;
             }
             Unit targetUnit = World.UnitRoot.GetUnit(serial) as Unit;
@@ -1141,7 +1141,7 @@ namespace BRASANO.Game.Map
             }
             if (rallyUnit.CheckSelfInRally())
             {
-                UISystem.NotifyMsg(FormSystem.GetString(1320), true);
+                UISystem.NotifyMsg(FormSystem.GetString(UIStringTable.T1320_RallyIsSent), true);
                 return;
             }
             UISystem.LoadWnd("WndForm_Rally", true, ModuleQueryAdapter.GetRallyData());

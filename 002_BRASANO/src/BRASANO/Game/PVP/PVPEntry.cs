@@ -635,10 +635,10 @@ namespace BRASANO.Game.PVP
 			{
 				var position = unit.Transform.position;
 
-				string text = FormSystem.GetFormatString(410095, info.SwarmCount);
+				string text = FormSystem.GetFormatString(UIStringTable.T410095_Swarm, info.SwarmCount);
 				WorldTextManager.Instance.ShowEffectText(text, position, relationType);
 
-				string secondLine = FormSystem.GetString(410094);
+				string secondLine = FormSystem.GetString(UIStringTable.T410094_OnDamageUp);
 				// The second line of text is offset 2 units on z so it sits below the first and
 				// the two don't overlap.
 				WorldTextManager.Instance.ShowEffectText(secondLine, new Vector3(position.x, position.y, position.z - 2), relationType);

@@ -702,9 +702,9 @@ namespace BRASANO.Game.Zone
                 Vector3 worldPosition = receviedUnit.Transform.position;
                 // Two texts are drawn: the formatted count at the unit's position, and the status
                 // name 2 units lower on z, so the two lines do not overlap.
-                string content = FormSystem.GetFormatString(410095, info.SwarmCount);
+                string content = FormSystem.GetFormatString(UIStringTable.T410095_Swarm, info.SwarmCount);
                 WorldTextManager.Instance.ShowEffectText(content, worldPosition, textType);
-                string statusNameText = FormSystem.GetString(410094);
+                string statusNameText = FormSystem.GetString(UIStringTable.T410094_OnDamageUp);
                 WorldTextManager.Instance.ShowEffectText(statusNameText, new Vector3(worldPosition.x, worldPosition.y, worldPosition.z - 2), textType);
             }
         }
