@@ -26,7 +26,8 @@ public class ChatFlowTests
 {
     const uint Me = 42, Ann = 31, Bob = 32;
     const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
-    static readonly DateTime T0 = new DateTime(2026, 12, 13, 8, 0, 0, DateTimeKind.Utc);
+    // Yesterday 08:00: the client asks a group room's history for the last three days only.
+    static readonly DateTime T0 = DateTime.UtcNow.Date.AddDays(-1).AddHours(8);
 
     // The world file's chat key: the world room with Ann's two lines and my Raid group with Ann; Bob.
     static ChatWorld Chat() => new ChatWorld
