@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using ClientSystem;
 using Game.Module;
@@ -450,6 +451,20 @@ public class NetTests : IDisposable
         {
             System.IO.File.Delete(path);
         }
+    }
+
+    [Fact]
+    public void TheCertificateHandlerRefusesATrustedCertificateIssuedForAnotherHost()
+    {
+        // A root of the device's trust store: its chain builds, but it is not issued for 127.0.0.1.
+        using var store = new X509Store(StoreName.Root, StoreLocation.LocalMachine);
+        store.Open(OpenFlags.ReadOnly);
+        var trusted = store.Certificates.Cast<X509Certificate2>().First(certificate => new X509Chain().Build(certificate));
+
+        // The engine hands the handler the server's certificate as raw bytes, as UnityWebRequest does.
+        var handler = new WebRequestCert("https://127.0.0.1:8443/");
+        var validate = typeof(UnityEngine.Networking.CertificateHandler).GetMethod("Validate", BindingFlags.NonPublic | BindingFlags.Instance);
+        Assert.False((bool)validate.Invoke(handler, new object[] { trusted.RawData }));
     }
 
     public void Dispose()
