@@ -547,4 +547,67 @@ public class SoldaLixTests
         Assert.True(stops[0].completed);
         Assert.Equal(1, hits);
     }
+
+    // Takes sounds and keeps where each was last placed.
+    sealed class PlacedSounds : IAudioPlayer
+    {
+        public readonly List<Vector3> positions = new List<Vector3>();
+        public Vector3 Position => Vector3.zero;
+        public void PlayOneShot(AudioClipInfo info, AudioSourceProperties properties) { }
+        public void PlayAtPoint(AudioClipInfo info, AudioSourceProperties properties, Vector3 position) { }
+        public int Play(AudioClipInfo info, AudioSourceProperties properties, bool loop) { positions.Add(Vector3.zero); return positions.Count - 1; }
+        public void UpdatePosition(int id, Vector3 position) => positions[id] = position;
+        public void UpdateVolume(int id, float volume) { }
+        public void UpdatePitch(int id, float pitch) { }
+        public void UpdatePanStereo(int id, float panStereo) { }
+        public void UpdateDopplerLevel(int id, float dopplerLevel) { }
+        public void UpdateSpatialBlend(int id, float spatialBlend) { }
+        public bool IsPlaying(int id) => id >= 0 && id < positions.Count;
+        public bool IsInvalid(int id) => !IsPlaying(id);
+        public void Stop(int id) { }
+        public void SetVolume(float volume) { }
+    }
+
+    [Fact]
+    public void ASoundAtTheDeliveredAverageFollowsPositionsDeliveredAfterTransforms()
+    {
+        // The timelines node (2) runs twice: first on the two transforms bound under "target"
+        // (node 3), then, after a 300 ms delay (5), on the position 10 along z from the player
+        // (node 4). Each run plays a sound placed at the average of what the node is delivered.
+        var asset = NewAsset("SoundAtDelivered");
+        AddNode<DC.NodeTimelines>(asset, 2);
+        var targets = AddNode<DC.NodeBindingTransforms>(asset, 3);
+        var point = AddNode<DC.NodePosition>(asset, 4);
+        var delay = AddNode<DC.NodeDelayTime>(asset, 5);
+        asset.GetComponentInChildren<DC.NodeStart>(true).data.nextNodes.connectedNodes.AddRange(new[] { 3, 5 });
+        targets.data.binderId = TargetId;
+        targets.data.nextNodes.connectedNodes.Add(2);
+        delay.data.delayTime = 300;
+        delay.data.nextNodes.connectedNodes.Add(4);
+        point.data.worldSpace = true;
+        point.data.value = new Vector3(0f, 0f, 10f);
+        point.data.nextNodes.connectedNodes.Add(2);
+        var sound = AddTimeline<DC.TimelineAudio>(asset, 1, 0, 200).data;
+        sound.triggerTarget = TriggerTarget.EachDeliverTransform;
+        sound.averageDeliverPosition = true;
+        var delivered = new ReferenceCollection();
+        delivered.EditReferences[0] = new Reference { type = (byte)eReferenceTarget.Local };
+        sound.PositionReference = new ReferenceTimelineData { x = new[] { new ReferenceKey { time = 0, value = delivered } } };
+
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(asset, stops);
+        var a = new GameObject("A").transform;
+        var b = new GameObject("B").transform;
+        a.position = new Vector3(2f, 0f, 0f);
+        b.position = new Vector3(6f, 0f, 0f);
+        player.BindTransforms(TargetId, new[] { a, b });
+        var sounds = new PlacedSounds();
+        player.AudioPlayer = sounds;
+        player.Play();
+        Assert.True(StandInEngine.RunUntil(() => stops.Count > 0, 100));
+        Assert.Equal(2, sounds.positions.Count);
+        Assert.Equal(4f, sounds.positions[0].x, 3);
+        Assert.Equal(0f, sounds.positions[1].x, 3);
+        Assert.Equal(10f, sounds.positions[1].z, 3);
+    }
 }

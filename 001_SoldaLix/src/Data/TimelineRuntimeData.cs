@@ -82,8 +82,12 @@ namespace SoldaLix.Data
                 referenceAgentDeliverAverage = new ReferenceAgent();
             }
 
-            // Null or empty transforms leave the previous average in place.
-            referenceAgentDeliverAverage.SetAverage(deliverTransforms);
+            // Without transforms the delivered positions are averaged into one point. Otherwise
+            // null or empty transforms leave the previous average in place.
+            if (deliverTransforms == null && deliverPositions != null && deliverPositions.Length > 0)
+                referenceAgentDeliverAverage.Set(AverageUtil.Average(deliverPositions));
+            else
+                referenceAgentDeliverAverage.SetAverage(deliverTransforms);
 
             // Bound agents are built again for the new data.
             bindingTransformsAgentMap.Clear();

@@ -318,13 +318,15 @@ namespace SoldaLix.NodeData
 
 
             // Delivered data fills either the position array or the transform array. When
-            // positions are delivered, the transform array is left as it was from any earlier run.
+            // positions are delivered, the transform array from any earlier run is dropped, since
+            // transforms take precedence over positions.
             if (DeliverData is ValueHolder valueHolder1)
             {
                 if (valueHolder1.ValueType == typeof(Vector3))
                 {
                     ArrayUtil.CreateOrResize(ref associatedDeliverPosition, 1);
                     associatedDeliverPosition[0] = valueHolder1;
+                    associatedDeliverTransforms = null;
                 }      
                 else                    
                     Debug.LogError("前一個外部資料節點輸入的綁定資料不是Vector3類型，無法取得位置資訊！",
@@ -337,18 +339,21 @@ namespace SoldaLix.NodeData
                 ArrayUtil.CreateOrResize(ref associatedDeliverPosition, vhs.Length);
                 for (int i = 0; i < associatedDeliverPosition.Length; i++)
                     associatedDeliverPosition[i] = vhs[i];
+                associatedDeliverTransforms = null;
             }
             else if (DeliverData is Vector3[] vec3s)
             {
                 ArrayUtil.CreateOrResize(ref associatedDeliverPosition, vec3s.Length);
                 for (int i = 0; i < associatedDeliverPosition.Length; i++)
                     associatedDeliverPosition[i] = vec3s[i];
+                associatedDeliverTransforms = null;
             } 
             else if (DeliverData is IList<Vector3> vec3List)
             {
                 ArrayUtil.CreateOrResize(ref associatedDeliverPosition, vec3List.Count);
                 for (int i = 0; i < associatedDeliverPosition.Length; i++)
                     associatedDeliverPosition[i] = vec3List[i];
+                associatedDeliverTransforms = null;
             }    
             else                
                 GetObjectsOfTypeNonAlloc(ref associatedDeliverTransforms);
