@@ -610,4 +610,16 @@ public class SoldaLixTests
         Assert.Equal(0f, sounds.positions[1].x, 3);
         Assert.Equal(10f, sounds.positions[1].z, 3);
     }
+
+    [Fact]
+    public void AFixedListFindsAnItemInItsSlotAfterAnEarlierOneIsRemoved()
+    {
+        var list = new FixedList<string>(4);
+        list.Add("a");
+        list.Add("b");
+        list.Add("c");
+        list.Remove("a");
+        Assert.True(list.TryGetValue(2, out var third));
+        Assert.Equal("c", third);
+    }
 }

@@ -31,14 +31,14 @@ namespace SoldaLix.Playback
         }
 
         /// <summary>
-        /// Number of non-default items added, not the capacity; TryGetValue bounds by Count, so
-        /// items in slots at or past Count are not returned even if present.
+        /// Number of non-default items added, not the capacity. Slots keep their places, so an item
+        /// can sit at or past Count; TryGetValue bounds by the slots, as the indexer does.
         /// </summary>
         public int Count { get; private set; }
 
         public bool TryGetValue(int index, out T value)
         {
-            if (index >= 0 && index < this.Count)
+            if (index >= 0 && index < this.array.Length)
             {
                 value = this.array[index];
                 return true;
