@@ -622,4 +622,16 @@ public class SoldaLixTests
         Assert.True(list.TryGetValue(2, out var third));
         Assert.Equal("c", third);
     }
+
+    [Fact]
+    public void ANodesInstancesClearWhetherOrNotAnyWereAdded()
+    {
+        var node = new SoldaLix.NodeData.NodeDelayTime();
+        node.ClearInstances();
+        var instance = new SoldaLix.NodeData.NodeDelayTime();
+        node.AddInstance(instance);
+        Assert.Same(instance, node.GetInstance(0));
+        node.ClearInstances();
+        Assert.Null(node.GetInstance(0));
+    }
 }

@@ -531,10 +531,11 @@ namespace SoldaLix.NodeData
         }
         public void ClearInstances()
         {
-            for(int i = 0; i < instanceNodes.Length; i++)
+            for(int i = 0; i < instanceNodeCount; i++)
             {
                 instanceNodes[i] = null;
             }
+            instanceNodeCount = 0;
         }
         /// <summary>
         /// Returns the first registered instance with a matching RuntimeInstanceId, or null. Null
