@@ -240,8 +240,8 @@ namespace BRASANO.Game.Avatar
         private void SetControllerCreated(IAvatarController controller)
         {
             controller.Created = true;
-            controller.Manager.CheckAllControllerCreated();
             controller.SetCreateId(0);
+            controller.Manager.CheckAllControllerCreated();
         }
         
         /// <summary>
