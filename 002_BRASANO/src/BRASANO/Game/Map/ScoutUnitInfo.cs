@@ -279,8 +279,8 @@ namespace BRASANO.Game.Map
         /// <summary>
         /// The checks run in priority order: self, then target, then guild, then country. When a
         /// target is known, the guild and country checks are skipped. If that target is not owned
-        /// by the local player, Relation keeps its previous value. The same happens when no branch
-        /// matches.
+        /// by the local player, Relation keeps its previous value. When no branch matches, the scout is
+        /// Neutral.
         /// </summary>
         protected override void RefreshRelation()
         {
@@ -308,6 +308,10 @@ namespace BRASANO.Game.Map
             else if (UnitInfoSystem.CheckIsInSelfCountry(Country))
             {
                 Relation = UnitRelationType.Allies;
+            }
+            else
+            {
+                Relation = UnitRelationType.Neutral;
             }
             OnRelationChange(Relation);
         }

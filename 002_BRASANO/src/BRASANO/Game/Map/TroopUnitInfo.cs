@@ -330,7 +330,7 @@ namespace BRASANO.Game.Map
         /// <summary>
         /// The branches are checked in priority order, and the first match wins. Self comes first,
         /// then quest stage or PVP, then the battlefield scene, then own guild, and so on. If no
-        /// branch matches, Relation keeps its previous value instead of being reset.
+        /// branch matches, the army is Neutral.
         /// </summary>
         protected override void RefreshRelation()
         {
@@ -364,6 +364,10 @@ namespace BRASANO.Game.Map
             else if (UnitInfoSystem.CheckIsInSelfCountry(Country))
             {
                 Relation = UnitRelationType.Allies;
+            }
+            else
+            {
+                Relation = UnitRelationType.Neutral;
             }
 
             HUDData.RelationType = Relation;
