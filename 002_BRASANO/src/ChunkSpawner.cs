@@ -424,9 +424,10 @@ public class ChunkSpawner : MonoBehaviour, IAssetHolder {
     {
         // If the ID was removed while waiting, nothing is instantiated.
         if (_spawnedGO.TryGetValue(trans.objectID, out SpawnedObject value)) {
-            // 이미 생성했으면 캐싱된오브젝트 이므로 카운트를 올려준다.
+            // Already made by an earlier load of the same object: its chunks were counted in
+            // AddPos, so nothing is made or counted again.
             if( value.SpawnedTransform != null ) {
-                _spawnedGO[trans.objectID] = value.AddUseCount( 1 );
+                return;
             }
             else {
                 var org = PerformanceSystem.InstantiateObj(obj, trans.pos, trans.rotate, transform).transform;
