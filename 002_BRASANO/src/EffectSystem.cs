@@ -525,8 +525,8 @@ public class EffectSystem : ISubClientSystem
     {
         _mapParticleManager.PreSpawnEffects();
 
-        // Each pre-spawned effect increments the counter, and only a spawned, non-null asset
-        // decrements it. A failed spawn keeps IsPreSpawning true.
+        // Each pre-spawned effect increments the counter, and its callback decrements it, also
+        // when the spawn failed and the asset is null.
         foreach (var name in new string[] {"death_troop", "death_castle", "player_protection"})
         {
             VfxLoaderAdapt.PreSpawnEffect(name, OnPreSpawnEffectSpawned);
@@ -536,12 +536,12 @@ public class EffectSystem : ISubClientSystem
     
     private void OnPreSpawnEffectSpawned(EffectAsset effectAsset)
     {
+        _numOfPreSpwaningEffects--;
         if (!effectAsset)
         {
             return;
         }
         VfxLoaderAdapt.RecycleEffect(effectAsset);
-        _numOfPreSpwaningEffects--;
     }
     
     private void DoRegisterEffectRequester(IEffectRequester requester)

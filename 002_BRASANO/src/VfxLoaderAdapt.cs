@@ -176,16 +176,13 @@ public class VfxLoaderAdapt : AssetLoader.IAssetLoaderAdapt
         var assetPath = AssetUtility.GetMapEffectPath(effectName);
 
         // Pre-spawning skips the waiting queue and its per-frame limit and instantiates as soon as
-        // the load completes; a null prefab is not guarded here.
+        // the load completes; a missing prefab or a failed spawn is called back with null.
         LoadAssetByCallBack<GameObject>(assetPath, null, (obj) =>
         {
             var prefab = obj as GameObject;
-            var effectAsset = SpawnEffect(prefab, effectName);
+            var effectAsset = prefab != null ? SpawnEffect(prefab, effectName) : null;
 
-            if (effectAsset != null)
-            {
-                onEffectSpawned?.Invoke(effectAsset);
-            }
+            onEffectSpawned?.Invoke(effectAsset);
         });
     }
 
