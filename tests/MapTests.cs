@@ -219,6 +219,158 @@ public class MapTests
         }
     }
 
+    [Fact]
+    public void PreSpawningEndsWhenOneOfThePreSpawnedEffectsIsMissing()
+    {
+        StandInEngine.Init();
+        WorldMap.StartClientSystems();
+        var added = new List<BuiltInAsset>();
+        CityTests.City.AddBuiltins(added, AssetUtility.GetMapEffectPath("death_troop"), AssetUtility.GetMapEffectPath("death_castle"));
+        var requests = typeof(AssetRequests).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        var table = typeof(AssetRequests).GetField("_runtimeAssetTable", BindingFlags.NonPublic | BindingFlags.Instance);
+        try
+        {
+            // The effects pre-spawned on the way to the map (as the exit from the login waits for
+            // them): two are there, no bundle holds the third (player_protection).
+            table.SetValue(requests, new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
+            EffectSystem.PreSpawnEffects();
+
+            Assert.True(StandInEngine.RunUntil(() => !EffectSystem.IsPreSpawning, 50));
+        }
+        finally
+        {
+            table.SetValue(requests, null);
+            CityTests.City.RemoveBuiltins(added);
+            WorldMap.StopClientSystems();
+        }
+    }
+
+    [Fact]
+    public void AnAvatarPartQueuedAgainWhenItsAvatarIsMadeIsTakenOffTheQueueWhenTheAvatarIsReleased()
+    {
+        StandInEngine.Init();
+        WorldMap.StartClientSystems();
+        try
+        {
+            // A part with no units to make is made at once; its avatar, all made, asks for the
+            // part's units again (one now), and is released before the next frame makes them.
+            var part = new AvatarPart();
+            part.SetAvatarManager(new AvatarAskingAgainWhenMade(part));
+            AvatarUnitManager.AddCreateQueue(part);
+            AvatarUnitManager.RemoveCreateQueue(part);
+            StandInEngine.RunFrames(2);
+
+            Assert.Empty(part.Made);
+        }
+        finally
+        {
+            WorldMap.StopClientSystems();
+        }
+    }
+
+    class AvatarPart : IAvatarController
+    {
+        public int Units;
+        public readonly List<ulong> Made = new List<ulong>();
+        public IAvatarControllerManager Manager { get; private set; }
+        public void SetAvatarManager(IAvatarControllerManager manager) => Manager = manager;
+        public bool Created { get; set; }
+        public ulong CreateId { get; private set; }
+        public void SetCreateId(ulong id) => CreateId = id;
+        public void DoCreateUnit(ulong createId) => Made.Add(createId);
+        public int GetNeedCreateUnitCount() => Units;
+        public void HandleAvatarUnitCreated(AvatarUnit unit, int index) { }
+        public bool Arrived { get; private set; }
+        public void SetArrived(bool arrived) => Arrived = arrived;
+        public void DoUpdate() { }
+    }
+
+    class AvatarAskingAgainWhenMade : IAvatarControllerManager
+    {
+        readonly AvatarPart _part;
+        public AvatarAskingAgainWhenMade(AvatarPart part) => _part = part;
+        public void CheckAllControllerArrived() { }
+        public void CheckAllControllerCreated()
+        {
+            if (_part.Units > 0)
+                return;
+            _part.Units = 1;
+            AvatarUnitManager.AddCreateQueue(_part);
+        }
+    }
+
+    [Fact]
+    public void AnArmyThatLeavesThePlayersGuildIsNoLongerShownAsTheGuilds()
+    {
+        OnWorldMap(map =>
+        {
+            // The signed-in player 42 is in guild 7, in no country; troop 2001 of player 43 too.
+            Object.FindObjectOfType<ClientSystemBase>().AddSubSystem<UnitInfoSystem>();
+            UnitInfoSystem.InitUserInfo(42, 7, 0);
+            var data = Troop(2001, 43, 320, 280);
+            data.GuildId = 7;
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_ADD, new M2CEntityAdd { AreaId = 7, Troop = data });
+            var troop = Assert.IsType<TroopUnit>(map.UnitRoot.GetUnit(2001));
+            Assert.Equal(UnitRelationType.Guild, troop.Info.Relation);
+
+            // The army leaves the guild: in no guild and no country it is neutral.
+            Receive(map.Entities, MapServerToClientOpCode.M2C_ENTITY_GUILD_CONFIG, new M2CEntityGuildConfig { Serial = 2001, GuildId = 0 });
+
+            Assert.Equal(UnitRelationType.Neutral, troop.Info.Relation);
+        });
+    }
+
+    [Fact]
+    public void SceneryWhoseChunkLeftAndCameBackWhileItLoadedIsPutAwayWhenTheChunkLeaves()
+    {
+        StandInEngine.Init();
+        WorldMap.StartClientSystems();
+        Object.FindObjectOfType<ClientSystem.GameConfigImpl>().GameSetting = ScriptableObject.CreateInstance<GameSetting>();
+        try
+        {
+            // One tree in chunk (0, 0) of the world map; its prefab was loaded before.
+            var prefab = new Utility.PrefabObjectField();
+            typeof(Utility.ObjectFieldSaveAsString).GetField("_obj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(prefab, new GameObject("tree"));
+            typeof(Utility.ObjectFieldSaveAsString).GetProperty("IsLoaded").SetValue(prefab, true);
+            var data = ScriptableObject.CreateInstance<ChunkPrefabData>();
+            data.prefabObjectList.Add(prefab);
+            for (int i = 0; i < data.chunkData.Length; i++)
+                data.chunkData[i] = new ChunkPrefabData.LodChunk();
+            data.chunkData[0].prefabTransPos = new List<ChunkPrefabData.LODChunkData>
+            {
+                new ChunkPrefabData.LODChunkData
+                {
+                    prefabIndex = 0,
+                    transCaches = new List<ChunkPrefabData.TransCache> { new ChunkPrefabData.TransCache { objectID = 1, pos = new Vector3(60f, 0f, 60f), scale = Vector3.one, rotate = Quaternion.identity } },
+                },
+            };
+            var spawner = new GameObject("ChunkSpawner").AddComponent<ChunkSpawner>();
+            spawner.InitChunkData(data);
+            spawner.OnShowChunk();
+            StandInEngine.RunFrame();
+
+            // The camera over the tree's chunk, off to chunk (5, 0) and back before the tree is loaded.
+            var home = new Vector3(60f, 0f, 60f);
+            var away = new Vector3(660f, 0f, 60f);
+            spawner.UpdateCameraCenterPosition(home);
+            spawner.UpdateCameraCenterPosition(away);
+            spawner.UpdateCameraCenterPosition(home);
+            Assert.True(StandInEngine.RunUntil(() => spawner.transform.childCount > 0, 50));
+            StandInEngine.RunFrames(20);
+            var tree = Assert.Single(spawner.transform.Cast<Transform>());
+            Assert.True(tree.gameObject.activeSelf);
+
+            // The camera leaves again: the tree goes back to its pool, hidden.
+            spawner.UpdateCameraCenterPosition(away);
+
+            Assert.False(tree.gameObject.activeSelf);
+        }
+        finally
+        {
+            WorldMap.StopClientSystems();
+        }
+    }
+
     class Requester : IEffectRequester
     {
     }
