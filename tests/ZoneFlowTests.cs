@@ -66,6 +66,31 @@ public class ZoneFlowTests
         Assert.True(client.Wait(() => client.ServerLog().Contains("zone 1 troop 1111 " + command)), client.Log());
     }
 
+    // The player's resource field with the stage troop collecting on it, let go over ground: the
+    // collecting troop is moved there.
+    [Fact]
+    public void AnOwnResourceFieldLetGoOverGroundMovesItsCollectingTroop()
+    {
+        using var client = new Client();
+        var zone = client.InStage();
+        FormSystem.Table.CommonSettingsTable.Rows.Add(new CommonSettings { Id = 108, Value = 3f });
+        FormSystem.Table.CommonSettingsTable.InitMap();
+        FormSystem.Table.SpawnResTable.Rows.Add(new SpawnRes { Id = 1, Level = 1 });
+        FormSystem.Table.SpawnResTable.InitMap();
+        var since = Google.Protobuf.WellKnownTypes.Timestamp.FromDateTime(System.DateTime.UnixEpoch);
+        // put on the stage as the map's CreateResourceNode puts one on the map
+        var field = (ResourceNodeUnit)zone.UnitPool.CreateUnit(UnitType.Resource);
+        field.Init(new ResourceNodeUnitInfo(new Game.Protobuf.Entity.ResourceDataToClient
+        {
+            Serial = 1151, ResId = 1, PlayerId = 100001, Position = new Game.Protobuf.Entity.MapPosition { X = 40, Y = 20 },
+            CollectingTroopSerial = 1111, CollectingStartTime = since, CollectingEndTime = since,
+        }));
+        zone.UnitRoot.Attach(field);
+        var release = new WorldTouchController.TouchInfo { startUnit = field, currentPos = new Vector3(60f, 0f, 10f) };
+        zone.GetEntryComponent<ZoneUIController>().OnUnitUp(release);
+        Assert.True(client.Wait(() => client.ServerLog().Contains("zone 1 troop 1111 Move to (60, 10) target 0")), client.Log());
+    }
+
     [Fact]
     public void AnUnknownZoneOrBattlefieldOrBattleSwitchesNoScene()
     {

@@ -538,16 +538,16 @@ namespace BRASANO.Game.Zone
                 return;
             }
 
-            if (targetUnit == null)
-            {
-                _selectUnit.ForEach(unit => { touchToNetworkEvent.MoveTroopTo(unit, currentPos); });
-                return;
-            }
-
             //资源点战斗中, 此时没有部队返回给前端, 所以前端需要记录部队
             if (_selectUnit.Find(delegate(Unit u) { return u == troopUnitInRssNode; }) == null)
             {
                 _selectUnit.Add(troopUnitInRssNode);
+            }
+
+            if (targetUnit == null)
+            {
+                _selectUnit.ForEach(unit => { touchToNetworkEvent.MoveTroopTo(unit, currentPos); });
+                return;
             }
 
             if (targetUnit.Type == UnitType.Fortress)
