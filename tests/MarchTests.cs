@@ -107,6 +107,24 @@ public class MarchTests
         Assert.Equal((300f, 300f), (MathF.Round(camera.position.x), MathF.Round(camera.position.z)));
     }
 
+    // A route timed for a march, with a corner inside it (reached after 2 ticks, left 2 ticks later, the
+    // end 1 tick after): the unit stands on the corner through its wait, here at 0.6 of the march time.
+    [Fact]
+    public void ATimedRouteWaitsAtItsInteriorCorner()
+    {
+        var route = new Brivario.Path.PathPointGroup(2);
+        var corner = new SharpNav.Geometry.Vector3(2f, 0f, 0f);
+        route.AddPoint(new Brivario.Path.FinderPoint(new SharpNav.Geometry.Vector3(0f, 0f, 0f), 0, true, new SharpNav.Geometry.Vector3(0f, 0f, 0f)));
+        route.AddPoint(new Brivario.Path.FinderPoint(new SharpNav.Geometry.Vector3(1f, 0f, 0f), 0, false, corner));
+        route.AddPoint(new Brivario.Path.FinderPoint(corner, 0, true, corner));
+        route.AddPoint(new Brivario.Path.FinderPoint(new SharpNav.Geometry.Vector3(2f, 0f, 1f), 0, true, new SharpNav.Geometry.Vector3(2f, 0f, 1f)));
+        var path = new Brivario.Path.PathInfo(1);
+        path.SetPoints(route.GetPointsWithTime);
+        path.CalculateCornerPoint();
+        path.CalculateTime();
+        Assert.Equal(new Vector3(2f, 0f, 0f), path.GetCurrent(0.6));
+    }
+
     // The world map of MapTests with the parts a player's finger goes through, as MapEntry loads them:
     // the map camera rig (its main camera looking down on (300, 300) from 100 up, the world UI camera),
     // the UI controller, the touch hints (their rings and icons as plain objects), the touch controller

@@ -86,11 +86,10 @@ namespace Brivario.Path
                     time++;
                     if (Points[i].Corner && i != PointsCount - 1)
                     {
-                        // A corner is emitted twice, on arrival and after waiting cornerWaitTimes
-                        // ticks, giving two points with equal positions that CalculateCornerPoint
-                        // detects.
-                        Points[i].Time = time * PathCounter.Instance.UpdateTime;
-                        Datas.Add(Points[i]);
+                        // A corner is emitted twice, on arrival (a copy, so it keeps its own time)
+                        // and after waiting cornerWaitTimes ticks, giving two points with equal
+                        // positions that CalculateCornerPoint detects.
+                        Datas.Add(new FinderPoint(Points[i].Pos, Points[i].Type, Points[i].Corner, Points[i].targetCorner) { Time = time * PathCounter.Instance.UpdateTime });
                         time += cornerWaitTimes;
                         Points[i].Time = time * PathCounter.Instance.UpdateTime;
                         Datas.Add(Points[i]);
