@@ -125,6 +125,46 @@ public class MarchTests
         Assert.Equal(new Vector3(2f, 0f, 0f), path.GetCurrent(0.6));
     }
 
+    // The route finder over the meshes of two maps (map 1 a square from 0 to 100, map 2 one from 200
+    // to 300): after a look at map 2, a route asked for on map 1 runs on map 1 to the point asked.
+    [Fact]
+    public async System.Threading.Tasks.Task ARouteAskedForAMapRunsOnThatMapsMesh()
+    {
+        var finder = new TwoMapRoutes();
+        Assert.True(finder.CanWalk(new SharpNav.Geometry.Vector3(250f, 0f, 250f), "2"));
+        var route = await finder.FindAsync(new SharpNav.Geometry.Vector3(10f, 0f, 10f), new SharpNav.Geometry.Vector3(90f, 0f, 90f), "1");
+        Assert.Equal((10f, 10f, 90f, 90f), (route[0].X, route[0].Z, route[^1].X, route[^1].Z));
+    }
+
+    // The route finder with the two maps' meshes in place of the files under Assets/Res/NavData.
+    sealed class TwoMapRoutes : Brivario.Path.PathFind
+    {
+        protected override void InitNavMesh()
+        {
+            var meshes = new Dictionary<string, SharpNav.TiledNavMesh> { ["1"] = Square(0f, 100f), ["2"] = Square(200f, 300f) };
+            typeof(Brivario.Path.PathFind).GetField("_mapToMeshDic", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(this, meshes);
+        }
+
+        // Two walkable triangles from (from, 0, from) to (to, 0, to), through the mesh build.
+        static SharpNav.TiledNavMesh Square(float from, float to)
+        {
+            SharpNav.Geometry.Vector3 At(float x, float z) => new SharpNav.Geometry.Vector3(x, 0f, z);
+            var triangles = new[]
+            {
+                new SharpNav.Geometry.Triangle3(At(from, from), At(from, to), At(to, from)),
+                new SharpNav.Geometry.Triangle3(At(to, from), At(from, to), At(to, to)),
+            };
+            var settings = SharpNav.NavMeshGenerationSettings.Default;
+            var field = new SharpNav.Heightfield(SharpNav.Geometry.Triangle3.GetBoundingBox(triangles), settings);
+            field.RasterizeTriangles(triangles, SharpNav.Area.Default);
+            var compact = new SharpNav.CompactHeightfield(field, settings);
+            compact.BuildRegions(0, settings.MinRegionSize, settings.MergedRegionSize);
+            var polyMesh = new SharpNav.PolyMesh(compact.BuildContourSet(settings), settings);
+            var detail = new SharpNav.PolyMeshDetail(polyMesh, compact, settings);
+            return new SharpNav.TiledNavMesh(new SharpNav.NavMeshBuilder(polyMesh, detail, new SharpNav.Pathfinding.OffMeshConnection[0], settings));
+        }
+    }
+
     // The world map of MapTests with the parts a player's finger goes through, as MapEntry loads them:
     // the map camera rig (its main camera looking down on (300, 300) from 100 up, the world UI camera),
     // the UI controller, the touch hints (their rings and icons as plain objects), the touch controller

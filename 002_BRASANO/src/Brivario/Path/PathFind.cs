@@ -50,8 +50,6 @@ namespace Brivario.Path
 
         public bool CanWalk(Vector3 pos,string mapId)
         {
-            // Overwrites the shared navMesh field, so a later FindAsync uses whichever map was
-            // last looked up.
             navMesh = GetTiledNavMesh(mapId);
             if(navMesh == null) return false;
             // Query node pool of 128 is enough here since only a point lookup is done.
@@ -67,13 +65,18 @@ namespace Brivario.Path
         /// </summary>
         /// <param name="startPs"></param>
         /// <param name="endPs"></param>
+        /// <param name="mapId"></param>
         /// <returns></returns>
-        public async Task<Vector3[]> FindAsync(Vector3 startPs, Vector3 endPs)
+        public async Task<Vector3[]> FindAsync(Vector3 startPs, Vector3 endPs, string mapId)
         {
+            navMesh = GetTiledNavMesh(mapId);
+            if (navMesh == null)
+            {
+                return new Vector3[] { };
+            }
             StraightPath resultPathFind = new StraightPath();
             NavQueryFilter filter = new NavQueryFilter();
 
-            // Uses the last looked-up mesh; with none looked up yet the field is still null.
             NavMeshQuery query = new NavMeshQuery(navMesh, MaxNode);
             SharpNav.Pathfinding.Path StartToEnd = new SharpNav.Pathfinding.Path();
 
