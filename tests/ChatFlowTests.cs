@@ -747,4 +747,23 @@ public class ChatFlowTests
             stored.DeleteAsync().Wait();
         }
     });
+
+    [Fact]
+    public void AnotherButtonAfterTheRecordButtonCancelsTheRecordingNoneOfWhichWasStartedYet() => InChat(client =>
+    {
+        LogIn(client);
+        // The game's volume, which the record button lowers while it records.
+        var system = UnityEngine.Object.FindObjectOfType<ClientSystemBase>();
+        system.AddSubSystem<ClientSetting>();
+        system.AddSubSystem<AudioFramework.AudioSystem>();
+        var layout = client.Panel.rootElement.descendants().Select(e => typeof(Element).GetField("state", Hidden).GetValue(e)).Single(s => s?.GetType().Name == "ChatMainLayoutState");
+        var click = layout.GetType().GetMethod("SimulateClickButton", Hidden);
+
+        // The record button arms a recording; the close button then cancels it before any was started.
+        click.Invoke(layout, new object[] { ChatBtnType.TapRecord });
+        click.Invoke(layout, new object[] { ChatBtnType.CloseView });
+
+        Assert.False(client.Panel.PanelActive);
+        Assert.False(client.Panel.bRecord);
+    });
 }

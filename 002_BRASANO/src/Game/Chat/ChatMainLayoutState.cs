@@ -2667,7 +2667,7 @@ namespace Game.Chat
             AudioSystem.RestoreVolume();
             
             Microphone.End(device);
-            if (recordAudio.clip != null)
+            if (recordAudio != null && recordAudio.clip != null)
             {
                 recordAudio.clip.UnloadAudioData();   
             }
