@@ -29,7 +29,7 @@ namespace Game.Data {
     public static MessageDescriptor Descriptor {
       // Index 13 must match this message's position in the report descriptor; reordering the
       // schema without regenerating breaks reflection and JSON output.
-      get { if ((IFix.WrappersManagerImpl.IsPatched(31650))) {   return IFix.WrappersManagerImpl.GetPatch(31650).__Gen_Wrap_1736(); }  return global::Game.Data.ReportReflection.Descriptor.MessageTypes[13]; }
+      get { if ((IFix.WrappersManagerImpl.IsPatched(31650))) {   return IFix.WrappersManagerImpl.GetPatch(31650).__Gen_Wrap_1736(); }  return global::Game.Data.ReportReflection.Descriptor.MessageTypes[12]; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]

@@ -22,7 +22,7 @@ public sealed class ScoutFailInfo : pb::IMessage<ScoutFailInfo>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public static pbr::MessageDescriptor Descriptor {
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    get { return global::Game.Data.ReportReflection.Descriptor.MessageTypes[21]; }
+    get { return global::Game.Data.ReportReflection.Descriptor.MessageTypes[20]; }
   }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]

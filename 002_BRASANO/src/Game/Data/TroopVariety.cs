@@ -22,7 +22,7 @@ namespace Game.Data {
     public static MessageDescriptor Descriptor {
       // Index 15 is this message's slot in the report descriptor; it shifts if messages are
       // inserted before it.
-      get { if ((IFix.WrappersManagerImpl.IsPatched(31682))) {   return IFix.WrappersManagerImpl.GetPatch(31682).__Gen_Wrap_1736(); }  return global::Game.Data.ReportReflection.Descriptor.MessageTypes[15]; }
+      get { if ((IFix.WrappersManagerImpl.IsPatched(31682))) {   return IFix.WrappersManagerImpl.GetPatch(31682).__Gen_Wrap_1736(); }  return global::Game.Data.ReportReflection.Descriptor.MessageTypes[14]; }
     }
 
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
