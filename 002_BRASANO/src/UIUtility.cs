@@ -74,13 +74,24 @@ public class UIUtility
         Star_5 = 2,
 
         /// <summary>
-        /// These names share values with the Star_ entries. Casting a number to this enum and
-        /// calling ToString can therefore give either name, and the result is used as an asset
-        /// name.
+        /// These names share values with the Star_ entries, so ToString of a number cast to this
+        /// enum may give either name; the asset name is taken from GetOverStarImgName instead.
         /// </summary>
         Purple = 0,
         Red = 1,
         PurpleBlue = 2,
+    }
+
+    // The star image of an over-star colour: the Star_ name of its value.
+    private static string GetOverStarImgName(int color)
+    {
+        switch ((OverStarColor)color)
+        {
+            case OverStarColor.Star_3: return nameof(OverStarColor.Star_3);
+            case OverStarColor.Star_4: return nameof(OverStarColor.Star_4);
+            case OverStarColor.Star_5: return nameof(OverStarColor.Star_5);
+            default: return color.ToString();
+        }
     }
         
     public static void SetOverStarImg(Image[] starGos, uint star, int color)
@@ -93,7 +104,7 @@ public class UIUtility
             if (i < realStar)
             {
                 starGos[i].gameObject.SetActive(true);
-                UISystem.LoadImage(AssetUtility.GetCommonPath(((OverStarColor)color).ToString()), starGos [i], true);
+                UISystem.LoadImage(AssetUtility.GetCommonPath(GetOverStarImgName(color)), starGos [i], true);
             }
             else
             {
@@ -108,7 +119,7 @@ public class UIUtility
                     // Slots past the current count show the previous colour tier, so a higher tier
                     // looks like it is upgrading over the full lower row. Tier 0 has no lower tier
                     // and hides them.
-                    UISystem.LoadImage(AssetUtility.GetCommonPath(((OverStarColor)(color - 1)).ToString()), starGos[i], true);
+                    UISystem.LoadImage(AssetUtility.GetCommonPath(GetOverStarImgName(color - 1)), starGos[i], true);
                 }
             }
         }
@@ -124,7 +135,7 @@ public class UIUtility
                 starGos[i].SetActive(true);
                 if (starGos[i].TryGetComponent<Image>(out Image image))
                 {
-                    UISystem.LoadImage(AssetUtility.GetCommonPath(((OverStarColor)color).ToString()), image, true);
+                    UISystem.LoadImage(AssetUtility.GetCommonPath(GetOverStarImgName(color)), image, true);
                 }
                 else
                 {
@@ -132,7 +143,7 @@ public class UIUtility
                     Image img2 = starGos[i].GetComponentInChildren<Image>();
                     if (img2 != null)
                     {
-                        UISystem.LoadImage(AssetUtility.GetCommonPath(((OverStarColor)color).ToString()), img2, true);
+                        UISystem.LoadImage(AssetUtility.GetCommonPath(GetOverStarImgName(color)), img2, true);
                     }
                 }
             }
@@ -148,7 +159,7 @@ public class UIUtility
                     starGos[i].SetActive(true);
                     if (starGos[i].TryGetComponent<Image>(out Image image))
                     {
-                        UISystem.LoadImage(AssetUtility.GetCommonPath(((OverStarColor)(color - 1)).ToString()), image, true);
+                        UISystem.LoadImage(AssetUtility.GetCommonPath(GetOverStarImgName(color - 1)), image, true);
                     }
                     else
                     {
@@ -156,7 +167,7 @@ public class UIUtility
                         Image img2 = starGos[i].GetComponentInChildren<Image>();
                         if(img2 != null)
                         {
-                            UISystem.LoadImage(AssetUtility.GetCommonPath(((OverStarColor)(color - 1)).ToString()), img2, true);
+                            UISystem.LoadImage(AssetUtility.GetCommonPath(GetOverStarImgName(color - 1)), img2, true);
                         }
                     }
 
