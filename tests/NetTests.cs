@@ -363,6 +363,8 @@ public class NetTests : IDisposable
         }
         finally
         {
+            // The loop posts its give-up before it ends; run it here, or it marks the failure in a later test.
+            StandInEngine.RunFrame();
             SetStatic(typeof(NetSystem), "_reconnectFailedTypes", new HashSet<ServerConnectorType>());
         }
     }
