@@ -27,7 +27,7 @@ namespace Game.Data {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     [global::System.Diagnostics.DebuggerNonUserCode]
     public static MessageDescriptor Descriptor {
-      // Index 13 must match this message's position in the report descriptor; reordering the
+      // Index 12 must match this message's position in the report descriptor; reordering the
       // schema without regenerating breaks reflection and JSON output.
       get { if ((IFix.WrappersManagerImpl.IsPatched(31650))) {   return IFix.WrappersManagerImpl.GetPatch(31650).__Gen_Wrap_1736(); }  return global::Game.Data.ReportReflection.Descriptor.MessageTypes[12]; }
     }

@@ -24,7 +24,7 @@ namespace Game.Data {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public static pbr::MessageDescriptor Descriptor {
       get { if (IFix.WrappersManagerImpl.IsPatched(31773)) { return (global::Google.Protobuf.Reflection.MessageDescriptor) IFix.WrappersManagerImpl.GetPatch(31773).__Gen_Wrap_1736(); }
-        // Index 19 is this message's position in the descriptor list of ReportReflection. It must
+        // Index 18 is this message's position in the descriptor list of ReportReflection. It must
         // match the order of message declarations there, or reflection resolves to the wrong type.
         return global::Game.Data.ReportReflection.Descriptor.MessageTypes[18];
       }

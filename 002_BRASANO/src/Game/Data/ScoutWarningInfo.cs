@@ -26,7 +26,7 @@ namespace Game.Data {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public static pbr::MessageDescriptor Descriptor {
       get { if ((IFix.WrappersManagerImpl.IsPatched(31848))) { return (global::Google.Protobuf.Reflection.MessageDescriptor)IFix.WrappersManagerImpl.GetPatch(31848).__Gen_Wrap_1736(); }
-        // Index 20 is this message's position in the Report file's descriptor list. It goes stale
+        // Index 19 is this message's position in the Report file's descriptor list. It goes stale
         // if messages are added or reordered in that file without regenerating.
         return global::Game.Data.ReportReflection.Descriptor.MessageTypes[19]; }
     }

@@ -20,7 +20,7 @@ namespace Game.Data {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     [global::System.Diagnostics.DebuggerNonUserCode]
     public static MessageDescriptor Descriptor {
-      // Index 14 ties this class to its slot in the report descriptor and must move with the
+      // Index 13 ties this class to its slot in the report descriptor and must move with the
       // schema.
       get { if ((IFix.WrappersManagerImpl.IsPatched(31666))) {   return IFix.WrappersManagerImpl.GetPatch(31666).__Gen_Wrap_1736(); }  return global::Game.Data.ReportReflection.Descriptor.MessageTypes[13]; }
     }

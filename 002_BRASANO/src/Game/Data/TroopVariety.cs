@@ -20,7 +20,7 @@ namespace Game.Data {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     [global::System.Diagnostics.DebuggerNonUserCode]
     public static MessageDescriptor Descriptor {
-      // Index 15 is this message's slot in the report descriptor; it shifts if messages are
+      // Index 14 is this message's slot in the report descriptor; it shifts if messages are
       // inserted before it.
       get { if ((IFix.WrappersManagerImpl.IsPatched(31682))) {   return IFix.WrappersManagerImpl.GetPatch(31682).__Gen_Wrap_1736(); }  return global::Game.Data.ReportReflection.Descriptor.MessageTypes[14]; }
     }
