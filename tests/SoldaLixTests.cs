@@ -611,6 +611,44 @@ public class SoldaLixTests
         Assert.Equal(10f, sounds.positions[1].z, 3);
     }
 
+    // Start -> a combine (2) of the "Weapon" children of the two characters bound under
+    // "target" (node 3) -> node 4. Only the second character has one, so the combine delivers
+    // an object[] that opens with null.
+    static GameObject NewCombinedWeaponsAsset(string name)
+    {
+        var asset = NewAsset(name);
+        var combine = AddNode<DC.NodeCombineObjects>(asset, 2).data;
+        var weapons = AddNode<DC.NodeBindingTransforms>(asset, 3).data;
+        asset.GetComponentInChildren<DC.NodeStart>(true).data.nextNodes.connectedNodes.Add(2);
+        combine.appendNodes.connectedNodes.Add(3);
+        combine.nextNodes.connectedNodes.Add(4);
+        weapons.binderId = TargetId;
+        weapons.childName = "Weapon";
+        return asset;
+    }
+
+    static Transform BindOneArmedPair(SoldaLixPlayer player)
+    {
+        var armed = new GameObject("Armed").transform;
+        var weapon = new GameObject("Weapon").transform;
+        weapon.SetParent(armed, false);
+        player.BindTransforms(TargetId, new[] { new GameObject("Unarmed").transform, armed });
+        return weapon;
+    }
+
+    [Fact]
+    public void ASetLayerReachesTheTransformsAmongMixedCombinedObjects()
+    {
+        var asset = NewCombinedWeaponsAsset("LayerCombined");
+        AddNode<DC.NodeSetLayer>(asset, 4).data.layer = 5;
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(asset, stops);
+        var weapon = BindOneArmedPair(player);
+        player.Play();
+        Assert.True(StandInEngine.RunUntil(() => stops.Count > 0, 100));
+        Assert.Equal(5, weapon.gameObject.layer);
+    }
+
     [Fact]
     public void AFixedListFindsAnItemInItsSlotAfterAnEarlierOneIsRemoved()
     {

@@ -851,8 +851,8 @@ namespace SoldaLix.NodeData
             {
                 return 0;
             }
-            // Data that is neither a T nor a T[] gives 0 and leaves the array unchanged.
-            if(this.DeliverData is T == false && this.DeliverData is T[] == false)
+            // Data that is neither a T nor an array or list gives 0 and leaves the array unchanged.
+            if(this.DeliverData is T == false && this.DeliverData is System.Collections.IList == false)
             {
                 return 0;
             }
