@@ -650,6 +650,24 @@ public class SoldaLixTests
     }
 
     [Fact]
+    public void ADeliverTransformsEventCarriesTheTransformsAmongMixedCombinedObjects()
+    {
+        var asset = NewCombinedWeaponsAsset("EventCombined");
+        var hit = AddNode<DC.NodeBindingEvents>(asset, 4).data;
+        hit.binderId = HitId;
+        hit.sendType = eEventSendType.DeliverTransforms;
+        var stops = new List<GrapeStopEventArgs>();
+        var player = NewPlayer(asset, stops);
+        var weapon = BindOneArmedPair(player);
+        DeliverTransformsEventArgs sent = null;
+        player.BindEvent(HitId, (sender, e) => sent = (DeliverTransformsEventArgs)e);
+        player.Play();
+        Assert.True(StandInEngine.RunUntil(() => stops.Count > 0, 100));
+        Assert.Equal(1, sent.length);
+        Assert.Same(weapon, sent.data[0]);
+    }
+
+    [Fact]
     public void AFixedListFindsAnItemInItsSlotAfterAnEarlierOneIsRemoved()
     {
         var list = new FixedList<string>(4);

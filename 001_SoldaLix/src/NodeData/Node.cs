@@ -922,7 +922,7 @@ namespace SoldaLix.NodeData
         
         /// <summary>
         /// Same filtering as GetObjectsOfTypeNonAlloc, but always returns a new array, or null when
-        /// nothing matches.
+        /// the data is neither a T nor an array or list.
         /// </summary>
         protected int GetObjectsOfType<T>(out T[] array)
         {
@@ -931,7 +931,7 @@ namespace SoldaLix.NodeData
                 array = null;
                 return 0;
             }
-            if(this.DeliverData is T == false && this.DeliverData is T[] == false)
+            if(this.DeliverData is T == false && this.DeliverData is System.Collections.IList == false)
             {
                 array = null;
                 return 0;
