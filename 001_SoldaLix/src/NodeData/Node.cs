@@ -1015,11 +1015,11 @@ namespace SoldaLix.NodeData
             if(this.Playback.TryGetNode(this, blot.First(), out var node) == true)
             {
                 var obj = node.GetOutputData(this);
-                // Only array output whose element type is exactly T passes this check. Non-array
-                // output has no element type and fails it.
-                if(obj != null && obj.GetType().GetElementType() == typeof(T))
+                // Array or list output of T gives its first item; other output passes only when it
+                // is a T itself.
+                if(obj is T || obj is System.Collections.Generic.IList<T>)
                 {
-                    if(obj is System.Collections.IList list)
+                    if(obj is System.Collections.Generic.IList<T> list)
                     {
                         if(list.Count > 0)
                         {
