@@ -300,6 +300,47 @@ public class MapTests
     }
 
     [Fact]
+    public void ALoopingClipOfOneFrameStepsOnItsIntervalAndFiresItsEventFrameEachPass()
+    {
+        StandInEngine.Init();
+        // Unit data whose Move clip (looping) has one frame, an event frame, in every direction.
+        const BindingFlags Field = BindingFlags.NonPublic | BindingFlags.Instance;
+        var data = ScriptableObject.CreateInstance<AvatarUnitData>();
+        var frames = new AvatarFrames(new List<Sprite> { null }, new List<Sprite> { null }, null);
+        for (var direction = SpriteDirectionIndex.Down; direction <= SpriteDirectionIndex.Left_Down; direction++)
+            data.SetAvatarUnitData(SpriteClipIndex.Move, direction, frames);
+        var move = ((AtlasAnimationClip[])typeof(AvatarUnitData).GetField("_clips", Field).GetValue(data))[(int)SpriteClipIndex.Move];
+        ((List<int>)typeof(AtlasAnimationClip).GetField("_triggerEventFrames", Field).GetValue(move)).Add(0);
+
+        // The unit as the avatar prefab holds it (its three renderers and data), brought to life: it plays Move.
+        var go = new GameObject("Avatar");
+        go.SetActive(false);
+        var unit = go.AddComponent<AvatarUnit>();
+        var renderers = new AvatarAtlasRuntimeData();
+        foreach (var name in new[] { "_mainRenderer", "_shadowRenderer", "_glowRenderer" })
+        {
+            var child = new GameObject(name);
+            child.transform.SetParent(go.transform);
+            typeof(AvatarAtlasRuntimeData).GetField(name, Field).SetValue(renderers, child.AddComponent<SpriteRenderer>());
+        }
+        typeof(AvatarUnit).GetField("_runtimeData", Field).SetValue(unit, renderers);
+        typeof(AvatarUnit).GetField("_unitData", Field).SetValue(unit, data);
+        go.SetActive(true);
+        int events = 0;
+        unit.SetFrameEvent(_ => events++);
+
+        // Stepped each frame as AvatarUnitManager does, for a second: the clip runs at 10 frames a second.
+        for (int i = 0; i < 30; i++)
+        {
+            StandInEngine.RunFrame();
+            unit.UpdateAvatar(0);
+        }
+
+        Assert.InRange(events, 9, 11);
+        Object.DestroyImmediate(go);
+    }
+
+    [Fact]
     public void AnArmyThatLeavesThePlayersGuildIsNoLongerShownAsTheGuilds()
     {
         OnWorldMap(map =>

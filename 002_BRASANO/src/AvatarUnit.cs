@@ -417,15 +417,16 @@ public class AvatarUnit : MonoBehaviour, IAvatarUnit
         var frames = _unitData.GetFrames(_nowAnimationIndex, _direction);
         var isLoop = GpuInstance.SpriteCharactor.SI_AnimationUtility.IsLoop(_nowAnimationIndex);
         var frame = frames.GetFrame(_nowAnimationFrame, isLoop);
-        // If the frame data is the same as the last one, the method returns before scheduling. The
-        // next call then retries at once instead of waiting an interval.
-        if (frame == null || frame == _lastAvatarAtlasData)
+        // Past its end a clip that plays once holds its last frame: nothing more to draw or fire. Any
+        // other frame takes its interval and fires its event; one with the last frame's data is not
+        // drawn again.
+        if (frame == null || !isLoop && _nowAnimationFrame >= frames.Frames.Count && frame == _lastAvatarAtlasData)
         {
             return AvatarUnitSpriteState.NotUpdated;
         }
 
+        var res = frame != _lastAvatarAtlasData && SetAvatarSprites(frame, skippingFrames);
         _lastAvatarAtlasData = frame;
-        var res = SetAvatarSprites(frame, skippingFrames);
 
         // Events fire even when the sprite update was skipped, but never while the unit is knocked
         // or its object is inactive.
