@@ -103,6 +103,34 @@ public class SystemsTests
         }
     }
 
+    [Fact]
+    public void AnAssetInResourcesIsLoadedFromThereWhenTheLoadProfileListsResources()
+    {
+        // The profile's methods with Resources after the bundles and the built-ins; no catalog has come yet.
+        StartFormSystem();
+        var methods = AssetRequests.LoadProfiles.NowLoadAssetMode.LoadAssetMethods;
+        methods.Add(LoadAssetMethodType.Resources);
+        var loaderInstance = typeof(CommLoaderAdapt).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static);
+        var sharedLoader = loaderInstance.GetValue(null);
+        var loader = new GameObject("CommLoaderAdapt").AddComponent<CommLoaderAdapt>();
+        loader.Init(null);
+        try
+        {
+            // The SDK's settings file, in no bundle and not built in.
+            Object loaded = null;
+            CommLoaderAdapt.LoadTextAsset("ZalroTro/Settings/mars_settings", o => loaded = o);
+
+            Assert.True(StandInEngine.RunUntil(() => loaded != null, 100));
+            Assert.Contains("Mars_Service", Assert.IsType<TextAsset>(loaded).text);
+        }
+        finally
+        {
+            methods.Remove(LoadAssetMethodType.Resources);
+            Object.DestroyImmediate(loader.gameObject);
+            loaderInstance.SetValue(null, sharedLoader);
+        }
+    }
+
     // Told by AssetRequests when a bundle is unloaded.
     sealed class UnloadListener : AssetRequestEventListener
     {

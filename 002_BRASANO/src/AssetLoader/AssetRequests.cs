@@ -808,8 +808,8 @@ namespace AssetLoader
             for (int i = 0; i < LoadProfiles.NowLoadAssetMode.LoadAssetMethods.Count; i++)
             {
                 var loadType = LoadProfiles.NowLoadAssetMode.LoadAssetMethods[i];
-                // The profile order decides precedence. Resources always reports false here, so it
-                // is never chosen by this search, and AssetBundle is the fallback.
+                // The profile order decides precedence: the first method that has the asset is
+                // chosen, and AssetBundle is the fallback.
                 if (AssetExitsImp(loadType, path))
                 {
                     return loadType;
@@ -835,12 +835,11 @@ namespace AssetLoader
 
         private bool AssetExitsImp(LoadAssetMethodType loadType, string path)
         {
-            // Resources assets are only found when they are actually loaded, so existence cannot
-            // be known in advance.
+            // A Resources asset is there when Resources.Load finds it; ExecuteAssetLoad then gets
+            // the one already loaded.
             if (loadType == LoadAssetMethodType.Resources)
             {
-                //在之後呼叫的時候實際載入
-                return false;
+                return Resources.Load(path) != null;
             }
             else if (loadType == LoadAssetMethodType.BuiltInAsset)
             {
