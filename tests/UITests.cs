@@ -495,6 +495,14 @@ public class UITests
     }
 
     [Fact]
+    public void TheDateFormatShowsTheSecondsAsTheLocalYearMonthDayHoursAndMinutesOfTheUnixTime()
+    {
+        // 2023-11-14 22:13:20 UTC, in whatever zone the test runs.
+        var local = new System.DateTime(2023, 11, 14, 22, 13, 20, System.DateTimeKind.Utc).ToLocalTime();
+        Assert.Equal(local.ToString("yyyy'/'MM'/'dd HH':'mm"), TimeFormatUtility.ToString(TimeFormatUtility.TimeFormat.YsMsD_HcM, 1700000000));
+    }
+
+    [Fact]
     public void TheMarkerListKeepsTheAskedTypesListInStepWithAddsTypeChangesAndRemovesAndAskingAnotherTypeRebuildsIt()
     {
         static Game.Protobuf.Types.M2CMarkerData Sent(PersonalMarkerType type, float x) => new Game.Protobuf.Types.M2CMarkerData { MapId = 1, X = x, Y = 5, Type = (int)type };

@@ -16,7 +16,7 @@ namespace BRASANO.Framework.Utility
 
         /// <summary>
         /// Fields are TimeSpan remainders, so 90061 gives "1:1:1:1". Negative input yields negative
-        /// fields. Values beyond TimeSpan's range throw OverflowException.
+        /// fields. Values beyond TimeSpan's range throw OverflowException. YsMsD_HcM is a date instead.
         /// </summary>
         public static string ToString(TimeFormat format, long seconds)
         {
@@ -50,6 +50,11 @@ namespace BRASANO.Framework.Utility
                         }
                         return $"{t.Seconds} sec";
                     }
+                case TimeFormat.YsMsD_HcM:
+                    // The seconds are a Unix time, shown as the local date and time, so 0 gives
+                    // "1970/01/01 00:00" in UTC.
+                    var d = DateTimeOffset.FromUnixTimeSeconds(seconds).LocalDateTime;
+                    return string.Format("{0}/{1:00}/{2:00} {3:00}:{4:00}", d.Year, d.Month, d.Day, d.Hour, d.Minute);
                 case TimeFormat.DorHcMcS:
                     // The day field is dropped under one day, and fields are unpadded, so 3725
                     // gives "1:2:5".
