@@ -145,6 +145,30 @@ public class ZoneFlowTests
         Assert.True(client.Wait(() => troop.Transform.position.x > 100f), client.Log());
     }
 
+    // Entered from the city, the battlefield closes the city's windows: the info window a tap left open.
+    [Fact]
+    public void JoinBattlefieldFromTheCityClosesTheInfoWindowLeftOpen()
+    {
+        using var client = new Client();
+        var added = new List<BuiltInAsset>();
+        CityTests.City.AddBuiltins(added, "Assets/Res/UI/WndForm/WndForm_MapObjectInfo.prefab");
+        try
+        {
+            FormSystem.Table.BattlefieldSettingTable.Rows.Add(new BattlefieldSettingRow { Id = 7, BattlefieldScene = "stage_battlefield" });
+            FormSystem.Table.BattlefieldSettingTable.InitMap();
+            UIFramework.UISystem.LoadWnd("WndForm_MapObjectInfo", true);
+            Assert.True(client.Wait(() => UIFramework.UISystem.IsWndVisible("WndForm_MapObjectInfo")), client.Log());
+            GMInstruction.SendGMInstruction("JoinBattlefield", 7);
+            Assert.True(client.Wait(() => ScriptNet.Calls.Contains("C2MLeaveMap")), client.Log());
+            client.Enter<BattleTests.Field>(LoadSceneType.GameBattlefield);
+            Assert.False(UIFramework.UISystem.IsWndVisible("WndForm_MapObjectInfo"));
+        }
+        finally
+        {
+            CityTests.City.RemoveBuiltins(added);
+        }
+    }
+
     // The script side's senders: the scene switch's map requests are kept; the rest go to ILNetSystem.
     public class ScriptNet
     {

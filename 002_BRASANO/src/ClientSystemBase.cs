@@ -785,7 +785,7 @@ public class ClientSystemBase : MonoBehaviour, ISceneComponentProcessor
                         await (enterSceneType == LoadSceneType.GamePVP ? HandleEnterPVPLoading(exitSceneType) : HandleEnterZoneLoading(exitSceneType));
                         break;
                     case LoadSceneType.GameBattlefield:
-                        await HandleEnterBattlefieldLoading(enterSceneType);
+                        await HandleEnterBattlefieldLoading(exitSceneType);
                         break;
                     case LoadSceneType.GameMap:
                         await HandleEnterMapLoading();
@@ -852,7 +852,7 @@ public class ClientSystemBase : MonoBehaviour, ISceneComponentProcessor
                         await (enterSceneType == LoadSceneType.GamePVP ? HandleEnterPVPLoading(exitSceneType) : HandleEnterZoneLoading(exitSceneType));
                         break;
                     case LoadSceneType.GameBattlefield:
-                        await HandleEnterBattlefieldLoading(enterSceneType);
+                        await HandleEnterBattlefieldLoading(exitSceneType);
                         break;
                     default:
                         CommonUtility.Debug.Log($"Try to do change weird from {exitSceneType} to {enterSceneType} Scene");
