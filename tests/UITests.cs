@@ -322,6 +322,28 @@ public class UITests
     }
 
     [Fact]
+    public void APanelHiddenWhileItFadesInFadesOutAndStaysHidden()
+    {
+        StandInEngine.Init();
+        var panel = new GameObject("Panel").AddComponent<CanvasGroup>();
+        try
+        {
+            panel.alpha = 0;
+            panel.FadeIn();
+            StandInEngine.RunFrames(3);
+            Assert.InRange(panel.alpha, 0.01f, 0.99f);
+            panel.FadeOut();
+            StandInEngine.RunFrames(30);
+            Assert.Equal(0f, panel.alpha);
+            Assert.False(panel.interactable);
+        }
+        finally
+        {
+            Object.DestroyImmediate(panel.gameObject);
+        }
+    }
+
+    [Fact]
     public void TheLongLoadingBarEasesForwardToEachTargetNeverBackCountsAsDoneFrom094AndHidingReleasesTheBackground()
     {
         InUISystemWithPatchedWindow("WndForm_LoadingLong", () =>

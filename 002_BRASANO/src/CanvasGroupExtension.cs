@@ -71,11 +71,13 @@ public static class CanvasGroupExtension
     /// <param name="duration"></param>
     public static void FadeOut(this UnityEngine.CanvasGroup canvasGroup, float duration = doFadeDuration)
     {
-        // Only a fully opaque group fades out. One still fading in is left as it is.
-        if (!canvasGroup.IsEnable())
+        // Only a group already hidden (inactive or at alpha 0) is left as it is. One still fading
+        // in has its fade stopped and fades out from where it is.
+        if (!canvasGroup.gameObject.activeSelf || canvasGroup.alpha <= 0)
         {
             return;
         }
+        canvasGroup.DOKill();
         // Input is cut before the fade starts. The GameObject stays active at alpha 0.
         canvasGroup.interactable = false;
         canvasGroup.blocksRaycasts = false;
