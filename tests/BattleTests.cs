@@ -257,6 +257,31 @@ public class BattleTests
         });
     }
 
+    // A hero's group observes its guild's group directly and also through the troop's group; the
+    // troop's group let go, the guild's effect stays with the hero, in its list and its callback's.
+    [Fact]
+    public void ABuffGroupLetGoLeavesTheGroupItAlsoObservesDirectly()
+    {
+        StandInEngine.Init();
+        new GameObject("FormSystem").AddComponent<FormSystem>().Init(null);
+        FormSystem.Table.BuffStatusTable.Rows.Add(new BuffStatusSource { Id = 9001 });
+        FormSystem.Table.BuffStatusTable.InitMap();
+        var container = new Game.Shared.Buff.StaticBuffContainer(Game.Shared.Buff.BuffOwnerType.Guild, 1);
+        Assert.True(container.AddBuff(9001));
+        var guild = new Game.Shared.Buff.StaticBuffGroup(Game.Shared.Buff.BuffGroupOwnerType.Guild, 1);
+        var troop = new Game.Shared.Buff.StaticBuffGroup(Game.Shared.Buff.BuffGroupOwnerType.Troop, 1);
+        var hero = new Game.Shared.Buff.StaticBuffGroup(Game.Shared.Buff.BuffGroupOwnerType.Hero, 1);
+        guild.AttachContainer(container);
+        troop.AddObserveGroup(guild);
+        var shown = new List<uint>();
+        hero.RegisterNonStaticBuffCallback(1, buff => shown.Add(buff.BuffId), ids => shown.RemoveAll(ids.Contains));
+        hero.AddObserveGroup(guild);
+        hero.AddObserveGroup(troop);
+        hero.RemoveObserveGroup(troop);
+        Assert.Equal(new uint[] { 9001 }, hero.GetAllGroupNonStaticBuffs().Select(buff => buff.BuffId));
+        Assert.Contains(9001u, shown);
+    }
+
     static TroopDataToClient HeroTroop(ulong serial, uint player, int x, int y)
     {
         var troop = Troop(serial, player, x, y);

@@ -20,6 +20,9 @@ namespace Game.Shared.Buff
         // 被观察的组对象
         private HashSet<StaticBuffGroup> _beObservedGroups;
 
+        // The groups this one was told to observe, without those it observes only through them
+        private HashSet<StaticBuffGroup> _directObserveGroups;
+
         // 关联的容器
         private Dictionary<ulong, StaticBuffContainer> _refContainers;
 
@@ -50,6 +53,7 @@ namespace Game.Shared.Buff
         {
             _observeGroups = new HashSet<StaticBuffGroup>();
             _beObservedGroups = new HashSet<StaticBuffGroup>();
+            _directObserveGroups = new HashSet<StaticBuffGroup>();
             _refContainers = new Dictionary<ulong, StaticBuffContainer>();
             _nonStaticBuffCallbackDict = new Dictionary<ulong, NonStaticBuffCallback>();
             _nonStackBuffStatus = new Dictionary<uint, float>();
@@ -78,6 +82,7 @@ namespace Game.Shared.Buff
 
             _observeGroups.Clear();
             _beObservedGroups.Clear();
+            _directObserveGroups.Clear();
             _refContainers.Clear();
             _nonStaticBuffCallbackDict.Clear();
         }
@@ -96,6 +101,7 @@ namespace Game.Shared.Buff
         {
             // Registration runs first so that groups observing this one are linked before the
             // effects below are pushed through GroupAddNonStaticBuff.
+            _directObserveGroups.Add(group);
             RegisterObserveGroup(group);
             foreach (var nonStaticBuffData in group.GetAllGroupNonStaticBuffs())
             {
@@ -113,7 +119,42 @@ namespace Game.Shared.Buff
             }
 
             // Unlinking runs after the removals so they still reach the groups observing this one.
+            _directObserveGroups.Remove(group);
             UnregisterObservedGroup(group);
+
+            // Unlinking drops the target and its observed groups from this group and from every
+            // group observing it, also those one of them still observes through another link of
+            // its own; these are linked again and their effects pushed to it again.
+            var cutGroups = new List<StaticBuffGroup>(group._observeGroups) { group };
+            var cutObservers = new List<StaticBuffGroup>(_beObservedGroups) { this };
+            foreach (var observer in cutObservers)
+            {
+                foreach (var cutGroup in cutGroups)
+                {
+                    foreach (var directGroup in observer._directObserveGroups)
+                    {
+                        if (directGroup == cutGroup || directGroup._observeGroups.Contains(cutGroup))
+                        {
+                            observer.RegisterObserveGroup(cutGroup);
+                            break;
+                        }
+                    }
+                }
+            }
+
+            foreach (var observer in cutObservers)
+            {
+                foreach (var cutGroup in cutGroups)
+                {
+                    if (observer._observeGroups.Contains(cutGroup))
+                    {
+                        foreach (var nonStaticBuffData in cutGroup.GetGroupNonStaticBuffs())
+                        {
+                            observer.AddNonStaticBuff(nonStaticBuffData);
+                        }
+                    }
+                }
+            }
         }
 
         private void RegisterObserveGroup(StaticBuffGroup group)
