@@ -322,6 +322,28 @@ public class UITests
     }
 
     [Fact]
+    public void APanelHiddenWhileItFadesInFadesOutAndStaysHidden()
+    {
+        StandInEngine.Init();
+        var panel = new GameObject("Panel").AddComponent<CanvasGroup>();
+        try
+        {
+            panel.alpha = 0;
+            panel.FadeIn();
+            StandInEngine.RunFrames(3);
+            Assert.InRange(panel.alpha, 0.01f, 0.99f);
+            panel.FadeOut();
+            StandInEngine.RunFrames(30);
+            Assert.Equal(0f, panel.alpha);
+            Assert.False(panel.interactable);
+        }
+        finally
+        {
+            Object.DestroyImmediate(panel.gameObject);
+        }
+    }
+
+    [Fact]
     public void TheLongLoadingBarEasesForwardToEachTargetNeverBackCountsAsDoneFrom094AndHidingReleasesTheBackground()
     {
         InUISystemWithPatchedWindow("WndForm_LoadingLong", () =>
@@ -492,6 +514,14 @@ public class UITests
         {
             Object.DestroyImmediate(go);
         }
+    }
+
+    [Fact]
+    public void TheDateFormatShowsTheSecondsAsTheLocalYearMonthDayHoursAndMinutesOfTheUnixTime()
+    {
+        // 2023-11-14 22:13:20 UTC, in whatever zone the test runs.
+        var local = new System.DateTime(2023, 11, 14, 22, 13, 20, System.DateTimeKind.Utc).ToLocalTime();
+        Assert.Equal(local.ToString("yyyy'/'MM'/'dd HH':'mm"), TimeFormatUtility.ToString(TimeFormatUtility.TimeFormat.YsMsD_HcM, 1700000000));
     }
 
     [Fact]
