@@ -93,10 +93,12 @@ public class TeachFlowTests : IDisposable
 
     GameObject View(string path) => _teach.transform.Find(path).gameObject;
 
-    void EnterCity()
+    // the triggers run a frame after a real millisecond; the task ends once they have
+    System.Threading.Tasks.Task EnterCity()
     {
         typeof(ClientSystemBase).GetField("_nowScene", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_system, LoadSceneType.GameCity);
-        typeof(ClientSystemBase).GetMethod("TriggerTeachToEnterScene", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_system, new object[] { LoadSceneType.GameCity });
+        return (System.Threading.Tasks.Task)typeof(ClientSystemBase).GetMethod("TriggerTeachToEnterScene", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(_system, new object[] { LoadSceneType.GameCity });
     }
 
     [Fact]
@@ -123,9 +125,9 @@ public class TeachFlowTests : IDisposable
         Assert.True(TeachSystem.IsLastForceTeachingFinished);
         Assert.False(_teach.Visible);
 
-        // Entering the city again starts nothing.
-        EnterCity();
-        StandInEngine.RunFrames(10);
+        // Entering the city again starts nothing (waited out, so that its triggers do not reach the next test).
+        var again = EnterCity();
+        Assert.True(Pump(() => again.IsCompleted), Log());
         Assert.False(TeachSystem.IsTeaching());
     }
 
