@@ -74,9 +74,7 @@ public class HotFixTests
         typeof(AssetRequests).GetMethod("InitLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
         AssetRequests.DoInitBuiltin();
         // The patch step has read the bundle table (empty: no bundles besides the app's own).
-        var requests = typeof(AssetRequests).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        var table = typeof(AssetRequests).GetField("_runtimeAssetTable", BindingFlags.NonPublic | BindingFlags.Instance);
-        table.SetValue(requests, new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
+        LoginTests.AssetTable(new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
         var builtins = Resources.Load<BuiltinInfo>("Config/EssentialBuiltinInfo").BuiltinAssets;
         var asset = new BuiltInAsset { AssetPath = HotFixSystem.DLL_PATH, obj = dll };
         if (dll != null)
@@ -99,7 +97,7 @@ public class HotFixTests
         finally
         {
             Application.logMessageReceived -= onLog;
-            table.SetValue(requests, null);
+            LoginTests.AssetTable(null);
             builtins.Remove(asset);
             Object.DestroyImmediate(hotfix.gameObject);
             Object.DestroyImmediate(loader.gameObject);

@@ -267,13 +267,11 @@ public class HudTests
         StandInEngine.Init();
         var map = WorldMap.Open();
         var added = new List<BuiltInAsset>();
-        var requests = typeof(AssetRequests).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        var table = typeof(AssetRequests).GetField("_runtimeAssetTable", BindingFlags.NonPublic | BindingFlags.Instance);
         const string text = "Assets/Res/MapObject/WorldText/WorldTextManager.prefab";
         try
         {
             CityTests.City.AddBuiltins(added, "Assets/Res/Setting/HUD/HUDCanvasSetting.asset", text);
-            table.SetValue(requests, new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
+            LoginTests.AssetTable(new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
             var system = Object.FindObjectOfType<ClientSystemBase>();
             var levels = ScriptableObject.CreateInstance<HLODGroupSetting>();
             var troop = levels.AddHLODGroup(HLODGroupType.Troop);
@@ -299,7 +297,7 @@ public class HudTests
         finally
         {
             Object.DestroyImmediate(WorldTextManager.Instance.gameObject);
-            table.SetValue(requests, null);
+            LoginTests.AssetTable(null);
             map.Close();
             CityTests.City.RemoveBuiltins(added);
         }

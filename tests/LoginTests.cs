@@ -92,7 +92,7 @@ public class LoginTests : IDisposable
         system.AddSubSystem<LoginSystem>();
     }
 
-    static void AssetTable(RuntimeAssetTable table)
+    internal static void AssetTable(RuntimeAssetTable table)
     {
         var requests = typeof(AssetRequests).GetField("_instance", Hidden).GetValue(null);
         typeof(AssetRequests).GetField("_runtimeAssetTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(requests, table);

@@ -148,7 +148,6 @@ public class MapFlowTests
         static readonly BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
         readonly List<BuiltInAsset> _added = new List<BuiltInAsset>();
         readonly ClientSystemBase _system;
-        readonly object _requests;
         readonly ServerConnector _connector;
         readonly GameObject _touch = new GameObject("LeanTouch", typeof(LeanTouch));
         public readonly MapModule Map;
@@ -179,8 +178,7 @@ public class MapFlowTests
                 .Concat(new[] { PlatformLoadSceneSetting.PATH, BattleSetting.PATH, HLODGroupSetting.PATH, "Assets/Res/UI/Widget/Widget_Head_Circle.prefab", "Assets/Res/UI/WndForm/WndForm_Transitions.prefab", "Assets/Res/UI/WndForm/WndForm_BuildArmy_List.prefab", "Assets/Res/UI/WndForm/WndForm_RealmMap.prefab", "Assets/Res/Setting/HUD/HUDCanvasSetting.asset", "Assets/Res/MapObject/WorldText/WorldTextManager.prefab" }).ToArray());
 
             // The patch step has read the first bundle's table (no bundles besides the app's own).
-            _requests = typeof(AssetLoader.AssetRequests).GetField("_instance", Hidden).GetValue(null);
-            typeof(AssetLoader.AssetRequests).GetField("_runtimeAssetTable", Hidden).SetValue(_requests, new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
+            LoginTests.AssetTable(new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
             Object.FindObjectOfType<ClientSystem.GameConfigImpl>().GameSetting = ScriptableObject.CreateInstance<GameSetting>();
             var levels = (HLODGroupSetting)_added.Single(a => a.AssetPath == HLODGroupSetting.PATH).obj;
             typeof(RenderSystem).GetField("_hlodManager", Hidden).SetValue(_system.GetSubSystem<RenderSystem>(), new HLODManager(levels));
@@ -296,7 +294,7 @@ public class MapFlowTests
                 Object.DestroyImmediate(entry.gameObject);
             }
             Object.DestroyImmediate(WorldTextManager.Instance.gameObject);
-            typeof(AssetLoader.AssetRequests).GetField("_runtimeAssetTable", Hidden).SetValue(_requests, null);
+            LoginTests.AssetTable(null);
             Object.DestroyImmediate(_touch);
             // the modules' map events go, or a later test's map link is sent this test's block updates
             Map.Detach();

@@ -191,13 +191,11 @@ public class MapTests
         CityTests.City.AddBuiltins(added, defaultPath, AssetUtility.GetMapEffectPath("heroskill_9999_a01"));
         var troop = new GameObject("Troop");
         var requester = new Requester();
-        var requests = typeof(AssetRequests).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        var table = typeof(AssetRequests).GetField("_runtimeAssetTable", BindingFlags.NonPublic | BindingFlags.Instance);
         try
         {
             // The default effects are loaded once patching is done (its bundle table read: no bundle
             // holds the effect below); then a unit plays an effect that was not shipped.
-            table.SetValue(requests, new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
+            LoginTests.AssetTable(new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
             system.GetSubSystem<VfxLoaderAdapt>().EnterFlow(ClientSystemFlow.PatchDone);
             StandInEngine.RunFrames(2);
             EffectSystem.RegisterEffectRequester(requester);
@@ -212,7 +210,7 @@ public class MapTests
         }
         finally
         {
-            table.SetValue(requests, null);
+            LoginTests.AssetTable(null);
             CityTests.City.RemoveBuiltins(added);
             Object.DestroyImmediate(troop);
             WorldMap.StopClientSystems();
@@ -226,20 +224,18 @@ public class MapTests
         WorldMap.StartClientSystems();
         var added = new List<BuiltInAsset>();
         CityTests.City.AddBuiltins(added, AssetUtility.GetMapEffectPath("death_troop"), AssetUtility.GetMapEffectPath("death_castle"));
-        var requests = typeof(AssetRequests).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        var table = typeof(AssetRequests).GetField("_runtimeAssetTable", BindingFlags.NonPublic | BindingFlags.Instance);
         try
         {
             // The effects pre-spawned on the way to the map (as the exit from the login waits for
             // them): two are there, no bundle holds the third (player_protection).
-            table.SetValue(requests, new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
+            LoginTests.AssetTable(new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
             EffectSystem.PreSpawnEffects();
 
             Assert.True(StandInEngine.RunUntil(() => !EffectSystem.IsPreSpawning, 50));
         }
         finally
         {
-            table.SetValue(requests, null);
+            LoginTests.AssetTable(null);
             CityTests.City.RemoveBuiltins(added);
             WorldMap.StopClientSystems();
         }

@@ -255,8 +255,7 @@ public class ZoneFlowTests
             domain.LoadedTypes["ILModuleQuery"] = domain.GetType(typeof(Player));
             new ModuleQueryAdapter(null).SetILModuleQuery(new Player());
             CityTests.City.AddBuiltins(_added, "Assets/Res/UI/WndForm/WndForm_QuestBattle.prefab", "Assets/Res/UI/WndForm/WndForm_Transitions.prefab", PlatformLoadSceneSetting.PATH);
-            var requests = typeof(AssetLoader.AssetRequests).GetField("_instance", Hidden).GetValue(null);
-            typeof(AssetLoader.AssetRequests).GetField("_runtimeAssetTable", Hidden).SetValue(requests, new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
+            LoginTests.AssetTable(new RuntimeAssetTable(ScriptableObject.CreateInstance<AssetBundleTable>()));
             _system.AddSubSystem<ClientSetting>();
             _system.AddSubSystem<AudioFramework.AudioSystem>();
             _system.AddSubSystem<PerformanceSystem>();
