@@ -110,10 +110,7 @@ public class SystemsTests
         StartFormSystem();
         var methods = AssetRequests.LoadProfiles.NowLoadAssetMode.LoadAssetMethods;
         methods.Add(LoadAssetMethodType.Resources);
-        var loaderInstance = typeof(CommLoaderAdapt).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static);
-        var sharedLoader = loaderInstance.GetValue(null);
-        var loader = new GameObject("CommLoaderAdapt").AddComponent<CommLoaderAdapt>();
-        loader.Init(null);
+        var restoreLoader = OwnCommLoader();
         try
         {
             // The SDK's settings file, in no bundle and not built in.
@@ -126,9 +123,22 @@ public class SystemsTests
         finally
         {
             methods.Remove(LoadAssetMethodType.Resources);
-            Object.DestroyImmediate(loader.gameObject);
-            loaderInstance.SetValue(null, sharedLoader);
+            restoreLoader();
         }
+    }
+
+    // A loader for text assets of the test's own, in the shared one's place until the returned restore runs.
+    static System.Action OwnCommLoader()
+    {
+        var instance = typeof(CommLoaderAdapt).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static);
+        var shared = instance.GetValue(null);
+        var loader = new GameObject("CommLoaderAdapt").AddComponent<CommLoaderAdapt>();
+        loader.Init(null);
+        return () =>
+        {
+            Object.DestroyImmediate(loader.gameObject);
+            instance.SetValue(null, shared);
+        };
     }
 
     // Told by AssetRequests when a bundle is unloaded.
@@ -147,10 +157,7 @@ public class SystemsTests
         IEnumerator Catalog() { yield return AssetRequests.UpdateCatelogs(null); catalog = true; }
         Object.FindObjectOfType<AssetRequests>().StartCoroutine(Catalog());
         Assert.True(StandInEngine.RunUntil(() => { System.Threading.Thread.Sleep(1); return catalog; }, 3000));
-        var loaderInstance = typeof(CommLoaderAdapt).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static);
-        var sharedLoader = loaderInstance.GetValue(null);
-        var loader = new GameObject("CommLoaderAdapt").AddComponent<CommLoaderAdapt>();
-        loader.Init(null);
+        var restoreLoader = OwnCommLoader();
         var listener = new UnloadListener();
         AssetRequests.AddListener(listener);
         try
@@ -183,8 +190,7 @@ public class SystemsTests
         finally
         {
             AssetRequests.RemoveListener(listener);
-            Object.DestroyImmediate(loader.gameObject);
-            loaderInstance.SetValue(null, sharedLoader);
+            restoreLoader();
         }
     }
 }
